@@ -1,0 +1,74 @@
+// The start: boots the engine stand-in, registers the build's scenes and assets, loads scene 0 and runs the commands.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+
+public static class HostProgram
+{
+	public static int Main(string[] args)
+	{
+		string data = "playerdata", file = null;
+		for (int i = 0; i < args.Length; i++)
+		{
+			if (args[i] == "--data" && i + 1 < args.Length) data = args[++i];
+			else file = args[i];
+		}
+		Player.Boot(data);
+		TextReader input = file == null ? Console.In : new StreamReader(file);
+		string line;
+		while ((line = input.ReadLine()) != null && !Application.quitRequested)
+		{
+			line = line.Trim();
+			if (line.Length == 0 || line.StartsWith("#")) continue;
+			try { Player.Run(line); }
+			catch (Exception e) when (e is FormatException || e is ArgumentException) { Console.WriteLine("host: " + e.Message); }
+		}
+		PlayerPrefs.Save();
+		return 0;
+	}
+}
+
+// Plays the Unity player's part for the program and for the tests.
+public static class Player
+{
+	public static void Boot(string dataPath)
+	{
+		EngineHost.Boot(dataPath, RuntimePlatform.WindowsPlayer);
+		Scenes.Register();
+		Assets.Register();
+		EngineHost.LoadSceneNow(0);
+	}
+
+	public static void Run(string line)
+	{
+		string[] w = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+		switch (w[0])
+		{
+			case "frames": EngineHost.RunFrames(int.Parse(w[1])); break;
+			case "seconds": EngineHost.RunSeconds(float.Parse(w[1], System.Globalization.CultureInfo.InvariantCulture)); break;
+			case "key": Input.HostPress(Key(w[1])); EngineHost.Frame(); Input.HostRelease(Key(w[1])); EngineHost.Frame(); break;
+			case "hold": Input.HostPress(Key(w[1])); break;
+			case "release": Input.HostRelease(Key(w[1])); break;
+			case "mouse": Input.HostMouse(new Vector3(Num(w[1]), Num(w[2]), 0f)); break;
+			case "tap":
+				Input.HostMouse(new Vector3(Num(w[1]), Num(w[2]), 0f));
+				Input.HostPress(KeyCode.Mouse0); EngineHost.Frame();
+				Input.HostRelease(KeyCode.Mouse0); EngineHost.Frame();
+				break;
+			case "show": Show(); break;
+			default: throw new ArgumentException("unknown command: " + line);
+		}
+	}
+
+	static KeyCode Key(string name) { return (KeyCode)Enum.Parse(typeof(KeyCode), name, true); }
+	static float Num(string s) { return float.Parse(s, System.Globalization.CultureInfo.InvariantCulture); }
+
+	public static void Show()
+	{
+		Console.WriteLine("scene: " + UnityEngine.SceneManagement.SceneManager.GetActiveScene().name + "  (t=" + Time.time.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + "s, frame " + Time.frameCount + ")");
+		List<string> roots = new List<string>();
+		foreach (GameObject go in UnityEngine.Object.FindObjectsOfType<GameObject>()) if (go.transform.parent == null) roots.Add(go.name);
+		Console.WriteLine("objects: " + string.Join(", ", roots));
+	}
+}

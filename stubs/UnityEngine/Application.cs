@@ -1,0 +1,35 @@
+// Engine stand-in: Application, its platform and data folder set by the host; OpenURL and Quit are logged.
+using System;
+
+namespace UnityEngine
+{
+	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, OSXWebPlayer = 3, OSXDashboardPlayer = 4, WindowsWebPlayer = 5, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17 }
+	public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
+	public enum SystemLanguage { Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian, Faroese, Finnish, French, German, Greek, Hebrew, Hugarian, Icelandic, Indonesian, Italian, Japanese, Korean, Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian, Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown, Hungarian = 18 }
+
+	public static class Application
+	{
+		public static RuntimePlatform platform { get; internal set; } = RuntimePlatform.WindowsPlayer;
+		public static string persistentDataPath { get; internal set; }
+		public static string dataPath { get { return persistentDataPath; } }
+		public static string streamingAssetsPath { get { return persistentDataPath; } }
+		public static string temporaryCachePath { get { return persistentDataPath; } }
+		public static bool isPlaying { get { return true; } }
+		public static bool isEditor { get { return false; } }
+		public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
+		public static string version { get { return "1.0"; } }
+		public static string unityVersion { get { return "5.6.0f3"; } }
+		public static string identifier { get { return "com.game.naval"; } }
+		public static int targetFrameRate { get; set; } = -1;
+		public static bool runInBackground { get; set; }
+		public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
+		public static NetworkReachability internetReachability { get; set; } = NetworkReachability.NotReachable;
+		public static bool quitRequested { get; private set; }
+		public static string loadedLevelName { get { return SceneManagement.SceneManager.GetActiveScene().name; } }
+		public static int loadedLevel { get { return SceneManagement.SceneManager.GetActiveScene().buildIndex; } }
+		public static void LoadLevel(string name) { SceneManagement.SceneManager.LoadScene(name); }
+		public static void LoadLevel(int index) { SceneManagement.SceneManager.LoadScene(index); }
+		public static void OpenURL(string url) { Debug.Log("Application.OpenURL: " + url); }
+		public static void Quit() { quitRequested = true; Debug.Log("Application.Quit"); }
+	}
+}
