@@ -3,7 +3,7 @@ namespace UnityEngine
 {
 	public enum AudioRolloffMode { Logarithmic = 0, Linear = 1, Custom = 2 }
 
-	public sealed class AudioClip : Object
+	public sealed partial class AudioClip : Object
 	{
 		public float length { get; set; } = 1f;
 		public int frequency { get; set; } = 44100;
@@ -11,13 +11,13 @@ namespace UnityEngine
 		public int samples { get { return (int)(length * frequency); } }
 	}
 
-	public static class AudioListener
+	public static partial class AudioListener
 	{
 		public static float volume { get; set; } = 1f;
 		public static bool pause { get; set; }
 	}
 
-	public sealed class AudioSource : Behaviour
+	public sealed partial class AudioSource : Behaviour
 	{
 		float startTime = float.NegativeInfinity, pausedAt = -1f;
 		bool playing;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public class Component : Object
+	public partial class Component : Object
 	{
 		[NonSerialized] internal GameObject gameObjectRef;
 		internal virtual void EngineAwake() { }
@@ -51,7 +51,7 @@ namespace UnityEngine
 		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { gameObjectRef.BroadcastMessage(methodName, parameter, options); }
 	}
 
-	public class Behaviour : Component
+	public partial class Behaviour : Component
 	{
 		bool enabledFlag = true;
 		public bool enabled
@@ -67,7 +67,7 @@ namespace UnityEngine
 		public bool isActiveAndEnabled { get { return enabledFlag && !destroyed && gameObjectRef.activeInHierarchy; } }
 	}
 
-	public class MonoBehaviour : Behaviour
+	public partial class MonoBehaviour : Behaviour
 	{
 		[NonSerialized] internal bool awoken, started, enabledCalled;
 		public bool useGUILayout { get; set; }

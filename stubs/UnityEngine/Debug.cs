@@ -3,7 +3,7 @@ using System;
 
 namespace UnityEngine
 {
-	public static class Debug
+	public static partial class Debug
 	{
 		public static bool isDebugBuild { get { return true; } }
 		static void Write(string prefix, object message)

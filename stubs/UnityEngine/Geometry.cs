@@ -4,7 +4,7 @@ using System;
 namespace UnityEngine
 {
 	[Serializable]
-	public struct Rect : IEquatable<Rect>
+	public partial struct Rect : IEquatable<Rect>
 	{
 		float m_XMin;
 		float m_YMin;
@@ -150,7 +150,7 @@ namespace UnityEngine
 	}
 
 	[Serializable]
-	public struct Bounds : IEquatable<Bounds>
+	public partial struct Bounds : IEquatable<Bounds>
 	{
 		Vector3 m_Center;
 		Vector3 m_Extents;
@@ -277,7 +277,7 @@ namespace UnityEngine
 	}
 
 	[Serializable]
-	public struct Ray
+	public partial struct Ray
 	{
 		Vector3 m_Origin;
 		Vector3 m_Direction;
@@ -297,7 +297,7 @@ namespace UnityEngine
 	}
 
 	[Serializable]
-	public struct Plane
+	public partial struct Plane
 	{
 		Vector3 m_Normal;
 		float m_Distance;

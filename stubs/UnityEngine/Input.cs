@@ -19,7 +19,7 @@ namespace UnityEngine
 		public TouchPhase phase { get; set; }
 	}
 
-	public static class Input
+	public static partial class Input
 	{
 		static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
 		static readonly List<Touch> touchList = new List<Touch>();

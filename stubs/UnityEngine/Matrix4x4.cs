@@ -4,7 +4,7 @@ using System;
 namespace UnityEngine
 {
 	[Serializable]
-	public struct Matrix4x4 : IEquatable<Matrix4x4>
+	public partial struct Matrix4x4 : IEquatable<Matrix4x4>
 	{
 		public float m00;
 		public float m10;

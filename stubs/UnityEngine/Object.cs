@@ -7,7 +7,7 @@ namespace UnityEngine
 	public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
 
 	[Serializable]
-	public class Object
+	public partial class Object
 	{
 		static int nextId = 1;
 		[NonSerialized] internal bool destroyed;
@@ -77,7 +77,7 @@ namespace UnityEngine
 	}
 
 	[Serializable]
-	public class ScriptableObject : Object
+	public partial class ScriptableObject : Object
 	{
 		public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
 		public static ScriptableObject CreateInstance(Type type)

@@ -3,7 +3,7 @@ using System;
 
 namespace UnityEngine
 {
-	public static class Random
+	public static partial class Random
 	{
 		static int s_Seed;
 		static System.Random s_Rng = new System.Random(0);

@@ -10,7 +10,7 @@ namespace UnityEngine
 		public Object asset { get { return result; } }
 	}
 
-	public static class Resources
+	public static partial class Resources
 	{
 		static readonly Dictionary<string, Object> assets = new Dictionary<string, Object>();
 		internal static void Register(string path, Object asset) { assets[path] = asset; }

@@ -28,7 +28,7 @@ namespace UnityEngine.SceneManagement
 		public override int GetHashCode() { return sceneName == null ? 0 : sceneName.GetHashCode(); }
 	}
 
-	public static class SceneManager
+	public static partial class SceneManager
 	{
 		static Scene active;
 		public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;

@@ -4,7 +4,7 @@ namespace UnityEngine
 	public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5, Landscape = 3 }
 	public sealed class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
 
-	public static class Screen
+	public static partial class Screen
 	{
 		public static int width { get; set; } = 1280;
 		public static int height { get; set; } = 720;

@@ -1,7 +1,7 @@
 // Engine stand-in: Time with a fixed 1/30 s frame step, so that runs repeat exactly.
 namespace UnityEngine
 {
-	public static class Time
+	public static partial class Time
 	{
 		public const float frameStep = 1f / 30f;
 		internal static bool inFixedStep;

@@ -4,7 +4,7 @@ using System;
 namespace UnityEngine
 {
 	[Serializable]
-	public struct Vector2 : IEquatable<Vector2>
+	public partial struct Vector2 : IEquatable<Vector2>
 	{
 		public const float kEpsilon = 0.00001f;
 		public const float kEpsilonNormalSqrt = 1e-15f;
@@ -242,7 +242,7 @@ namespace UnityEngine
 	}
 
 	[Serializable]
-	public struct Vector3 : IEquatable<Vector3>
+	public partial struct Vector3 : IEquatable<Vector3>
 	{
 		public const float kEpsilon = 0.00001f;
 		public const float kEpsilonNormalSqrt = 1e-15f;
@@ -586,7 +586,7 @@ namespace UnityEngine
 	}
 
 	[Serializable]
-	public struct Vector4 : IEquatable<Vector4>
+	public partial struct Vector4 : IEquatable<Vector4>
 	{
 		public const float kEpsilon = 0.00001f;
 
