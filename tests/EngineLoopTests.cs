@@ -4,6 +4,7 @@ using Xunit;
 public class EngineLoopTests : Stage
 {
 	[Fact]
+	// Start (which caches the tilt) runs before the first Update, or the x tilt would be lost.
 	public void RotateTurnsItsTransformAHundredDegreesASecond()
 	{
 		Rotate rotate = Make<Rotate>("Turret");
