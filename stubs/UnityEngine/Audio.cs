@@ -40,7 +40,7 @@ namespace UnityEngine
 
 		float Length { get { return clip == null ? 0f : clip.length / (pitch == 0f ? 1f : Mathf.Abs(pitch)); } }
 		public bool isPlaying { get { return playing && pausedAt < 0f && (loop || Time.time - startTime < Length); } }
-		public float time { get { return playing ? (loop && Length > 0f ? (Time.time - startTime) % Length : Mathf.Min(Time.time - startTime, Length)) : 0f; } set { startTime = Time.time - value; } }
+		public float time { get { return playing && Time.time >= startTime ? (loop && Length > 0f ? (Time.time - startTime) % Length : Mathf.Min(Time.time - startTime, Length)) : 0f; } set { startTime = Time.time - value; } }
 
 		internal override void EngineAwake() { if (playOnAwake && enabled && clip != null && !playing) Play(); }
 		public void Play() { playing = true; pausedAt = -1f; startTime = Time.time; }
