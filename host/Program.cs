@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 
 public static class HostProgram
@@ -56,6 +57,10 @@ public static class Player
 				Input.HostPress(KeyCode.Mouse0); EngineHost.Frame();
 				Input.HostRelease(KeyCode.Mouse0); EngineHost.Frame();
 				break;
+			case "click":
+				if (!Click.Object(line.Substring(6).Trim())) Console.WriteLine("host: nothing to click named " + line.Substring(6).Trim());
+				EngineHost.Frame();
+				break;
 			case "show": Show(); break;
 			default: throw new ArgumentException("unknown command: " + line);
 		}
@@ -70,5 +75,13 @@ public static class Player
 		List<string> roots = new List<string>();
 		foreach (GameObject go in UnityEngine.Object.FindObjectsOfType<GameObject>()) if (go.transform.parent == null) roots.Add(go.name);
 		Console.WriteLine("objects: " + string.Join(", ", roots));
+		if (GUI.HostLastCaptions.Count > 0) Console.WriteLine("gui buttons: " + string.Join(" | ", GUI.HostLastCaptions.Select(Flat)));
+		if (GUI.HostLastLabels.Count > 0) Console.WriteLine("gui labels: " + string.Join(" | ", GUI.HostLastLabels.Select(Flat)));
+		foreach (UnityEngine.UI.Text t in UnityEngine.Object.FindObjectsOfType<UnityEngine.UI.Text>())
+			if (t.enabled && t.text.Length > 0) Console.WriteLine("text " + t.name + ": " + Flat(t.text));
+		foreach (GUIText t in UnityEngine.Object.FindObjectsOfType<GUIText>())
+			if (t.enabled && !string.IsNullOrEmpty(t.text)) Console.WriteLine("text " + t.name + ": " + Flat(t.text));
 	}
+
+	static string Flat(string text) { return text.Replace("\r", "").Replace("\n", "\\n"); }
 }
