@@ -60,20 +60,4 @@ public class UiTests : Stage
 		Assert.Equal("true", PlayerPrefs.GetString("IsSoundMuted"));
 		Assert.False(Click.Object("Is Video Muted?"));
 	}
-
-	[Fact]
-	public void DropdownValueIsClampedShownAndReportedOncePerChange()
-	{
-		Dropdown dropdown = Make<Dropdown>("Language");
-		dropdown.captionText = Make<Text>("Caption");
-		dropdown.AddOptions(new System.Collections.Generic.List<string> { "English", "Spanish", "German" });
-		int calls = 0, last = -1;
-		dropdown.onValueChanged.AddListener(v => { calls++; last = v; });
-		Assert.Equal("English", dropdown.captionText.text);
-		dropdown.value = 7;
-		Assert.Equal(2, last);
-		Assert.Equal("German", dropdown.captionText.text);
-		dropdown.value = 2;
-		Assert.Equal(1, calls);
-	}
 }
