@@ -91,7 +91,6 @@ public class PoolManagerTests : Stage, IDisposable
 }
 
 // SimpleSpawner names ParticleSystem, so it stays pending until the engine's particles are merged: then delete this #if and its #endif.
-#if PARTICLE_SYSTEM
 public class SimpleSpawnerTests : Stage
 {
 	[Fact]
