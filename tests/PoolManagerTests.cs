@@ -90,7 +90,6 @@ public class PoolManagerTests : Stage, IDisposable
 	}
 }
 
-// SimpleSpawner names ParticleSystem, so it stays pending until the engine's particles are merged: then delete this #if and its #endif.
 public class SimpleSpawnerTests : Stage
 {
 	[Fact]
@@ -117,4 +116,3 @@ public class SimpleSpawnerTests : Stage
 		Assert.Equal(3, pool.group.childCount);
 	}
 }
-#endif
