@@ -1,0 +1,110 @@
+// Engine stand-in: lights, fog and ambient settings keep their state; a terrain answers heights from its height map.
+using System;
+
+namespace UnityEngine
+{
+	public enum LightType { Spot = 0, Directional = 1, Point = 2, Area = 3 }
+	public enum LightShadows { None = 0, Hard = 1, Soft = 2 }
+	public enum LightRenderMode { Auto = 0, ForcePixel = 1, ForceVertex = 2 }
+	public enum FogMode { Linear = 1, Exponential = 2, ExponentialSquared = 3 }
+
+	public partial class Light : Behaviour
+	{
+		public LightType type { get; set; } = LightType.Point;
+		public Color color { get; set; } = Color.white;
+		public float intensity { get; set; } = 1f;
+		public float bounceIntensity { get; set; } = 1f;
+		public float range { get; set; } = 10f;
+		public float spotAngle { get; set; } = 30f;
+		public LightShadows shadows { get; set; } = LightShadows.None;
+		public float shadowStrength { get; set; } = 1f;
+		public float shadowBias { get; set; } = 0.05f;
+		public int cullingMask { get; set; } = -1;
+		public LightRenderMode renderMode { get; set; }
+		public Texture cookie { get; set; }
+		public float cookieSize { get; set; } = 10f;
+	}
+
+	public static partial class RenderSettings
+	{
+		public static bool fog { get; set; }
+		public static Color fogColor { get; set; } = new Color(0.5f, 0.5f, 0.5f, 1f);
+		public static float fogDensity { get; set; } = 0.01f;
+		public static FogMode fogMode { get; set; } = FogMode.ExponentialSquared;
+		public static float fogStartDistance { get; set; }
+		public static float fogEndDistance { get; set; } = 300f;
+		public static Color ambientLight { get; set; } = new Color(0.2f, 0.2f, 0.2f, 1f);
+		public static Color ambientSkyColor { get { return ambientLight; } set { ambientLight = value; } }
+		public static float ambientIntensity { get; set; } = 1f;
+		public static float reflectionIntensity { get; set; } = 1f;
+		public static float haloStrength { get; set; } = 0.5f;
+		public static float flareStrength { get; set; } = 1f;
+		public static Material skybox { get; set; }
+		public static Light sun { get; set; }
+	}
+
+	// Heights are normalized 0..1, indexed [y, x] with y along the terrain's z, scaled by size.y.
+	public partial class TerrainData : Object
+	{
+		int res = 33;
+		float[] heights = new float[33 * 33];
+		Vector3 terrainSize = new Vector3(1000f, 600f, 1000f);
+
+		public int heightmapResolution
+		{
+			get { return res; }
+			set { res = Mathf.Clamp(value, 33, 4097); heights = new float[res * res]; }
+		}
+		public int heightmapWidth { get { return res; } }
+		public int heightmapHeight { get { return res; } }
+		public Vector3 size { get { return terrainSize; } set { terrainSize = value; } }
+		public float[,] GetHeights(int xBase, int yBase, int width, int height)
+		{
+			float[,] r = new float[height, width];
+			for (int y = 0; y < height; y++) for (int x = 0; x < width; x++) r[y, x] = heights[(yBase + y) * res + xBase + x];
+			return r;
+		}
+		public void SetHeights(int xBase, int yBase, float[,] values)
+		{
+			for (int y = 0; y < values.GetLength(0); y++) for (int x = 0; x < values.GetLength(1); x++) heights[(yBase + y) * res + xBase + x] = Mathf.Clamp01(values[y, x]);
+		}
+		float At(int x, int y) { return heights[Mathf.Clamp(y, 0, res - 1) * res + Mathf.Clamp(x, 0, res - 1)]; }
+		public float GetHeight(int x, int y) { return At(x, y) * terrainSize.y; }
+		// Bilinear height at normalized coordinates, in world units above the terrain's base.
+		public float GetInterpolatedHeight(float u, float v)
+		{
+			float fx = Mathf.Clamp01(u) * (res - 1), fy = Mathf.Clamp01(v) * (res - 1);
+			int x0 = (int)fx, y0 = (int)fy;
+			float tx = fx - x0, ty = fy - y0;
+			return Mathf.Lerp(Mathf.Lerp(At(x0, y0), At(x0 + 1, y0), tx), Mathf.Lerp(At(x0, y0 + 1), At(x0 + 1, y0 + 1), tx), ty) * terrainSize.y;
+		}
+	}
+
+	public partial class Terrain : Behaviour
+	{
+		public TerrainData terrainData { get; set; }
+		public float basemapDistance { get; set; } = 1000f;
+		public float heightmapPixelError { get; set; } = 5f;
+		public Material materialTemplate { get; set; }
+		public float treeDistance { get; set; } = 5000f;
+		public float detailObjectDistance { get; set; } = 80f;
+		public bool drawTreesAndFoliage { get; set; } = true;
+		public static Terrain activeTerrain { get { return Object.FindObjectOfType<Terrain>(); } }
+		public Vector3 GetPosition() { return transform.position; }
+		// Height of the terrain surface under the world point, relative to the terrain's own position.
+		public float SampleHeight(Vector3 worldPosition)
+		{
+			if (terrainData == null) return 0f;
+			Vector3 local = worldPosition - transform.position, size = terrainData.size;
+			return terrainData.GetInterpolatedHeight(size.x == 0f ? 0f : local.x / size.x, size.z == 0f ? 0f : local.z / size.z);
+		}
+	}
+
+	public partial class Cloth : Component
+	{
+		public bool enabled { get; set; } = true;
+		public Vector3 externalAcceleration { get; set; }
+		public Vector3 randomAcceleration { get; set; }
+		public float damping { get; set; }
+	}
+}
