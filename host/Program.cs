@@ -52,7 +52,7 @@ public static class Player
 			case "release": Input.HostRelease(Key(w[1])); break;
 			case "mouse": Input.HostMouse(new Vector3(Num(w[1]), Num(w[2]), 0f)); break;
 			case "tap":
-				Input.HostMouse(new Vector3(Num(w[1]), Num(w[2]), 0f));
+				Input.HostMouse(TapPoint(line, w));
 				Input.HostPress(KeyCode.Mouse0); EngineHost.Frame();
 				Input.HostRelease(KeyCode.Mouse0); EngineHost.Frame();
 				break;
@@ -63,6 +63,23 @@ public static class Player
 
 	static KeyCode Key(string name) { return (KeyCode)Enum.Parse(typeof(KeyCode), name, true); }
 	static float Num(string s) { return float.Parse(s, System.Globalization.CultureInfo.InvariantCulture); }
+
+	// `tap X Y` taps that screen point; `tap NAME` taps where the main camera sees the active object of that name.
+	static Vector3 TapPoint(string line, string[] w)
+	{
+		float x, y;
+		System.Globalization.CultureInfo inv = System.Globalization.CultureInfo.InvariantCulture;
+		if (w.Length == 3 && float.TryParse(w[1], System.Globalization.NumberStyles.Float, inv, out x) && float.TryParse(w[2], System.Globalization.NumberStyles.Float, inv, out y))
+			return new Vector3(x, y, 0f);
+		if (w.Length < 2) throw new ArgumentException("tap needs a name or X Y");
+		string name = line.Substring(line.IndexOf(w[1], w[0].Length, StringComparison.Ordinal)).Trim();
+		GameObject go = GameObject.Find(name);
+		if (go == null) throw new ArgumentException("no active object named " + name);
+		Camera cam = Camera.main;
+		if (cam == null) throw new ArgumentException("no main camera to tap " + name + " through");
+		Vector3 p = cam.WorldToScreenPoint(go.transform.position);
+		return new Vector3(p.x, p.y, 0f);
+	}
 
 	public static void Show()
 	{
