@@ -73,7 +73,13 @@ namespace UnityEngine
 			foreach (Object o in EngineHost.FindLive(typeof(T))) list.Add((T)o);
 			return list.ToArray();
 		}
-		public static Object[] FindObjectsOfType(Type type) { return new List<Object>(EngineHost.FindLive(type)).ToArray(); }
+		public static Object[] FindObjectsOfType(Type type)
+		{
+			List<Object> found = new List<Object>(EngineHost.FindLive(type));
+			Object[] result = (Object[])Array.CreateInstance(type, found.Count);
+			found.CopyTo(result);
+			return result;
+		}
 	}
 
 	[Serializable]
