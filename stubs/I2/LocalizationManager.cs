@@ -162,7 +162,19 @@ namespace I2.Loc
 			return false;
 		}
 
-		public static string ApplyRTLfix(string line) { return ArabicSupport.ArabicFixer.Fix(line); }
+		// Right-to-left text for a left-to-right renderer: each line's characters in reverse order (no letter shaping).
+		public static string ApplyRTLfix(string line)
+		{
+			if (string.IsNullOrEmpty(line)) return line;
+			string[] lines = line.Split('\n');
+			for (int i = 0; i < lines.Length; i++)
+			{
+				char[] chars = lines[i].ToCharArray();
+				System.Array.Reverse(chars);
+				lines[i] = new string(chars);
+			}
+			return string.Join("\n", lines);
+		}
 
 		// Fills each "{[NAME]}" from the root's own parameter components first, then the global ones; unknown names stay as written.
 		public static void ApplyLocalizationParams(ref string translation, GameObject root)
