@@ -3,6 +3,7 @@ using UnityEngine;
 
 public partial class MPScrollHolder : MonoBehaviour {
 
+#if REPEAT // repeat of UpdateScroll in MPScrollHolder.cs, which uses the declared field names
 	/// <summary>
 	/// Runs once per frame. Each branch only acts on its own listed platforms, so mouse input and
 	/// touch input never both drive the bar in the same frame.
@@ -113,6 +114,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 			}
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Moves every entry from the active list, starting at index 1, into the deactive list, then

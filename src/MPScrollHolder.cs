@@ -71,6 +71,50 @@ public partial class MPScrollHolder : MonoBehaviour
     private float lastPosScroll;   // it is lastpos of scroll for save number
     private float tempDelta;      // just save delta time for velocity of scroll
     public float speedOfBar = 0;   // this is velocity of scroll
+    // The other parts use obfuscated names for the private fields of this file; each is the same field.
+    int PDCCOKDJDFF { get { return countOfIconInHolder; } set { countOfIconInHolder = value; } }
+    int AONMGLNJCJJ { get { return listType; } set { listType = value; } }
+    int ILJFEBAEJJK { get { return initState; } set { initState = value; } }
+    float MIFFCKBIBFD { get { return lastPosScroll; } set { lastPosScroll = value; } }
+    float FNFCHEGBJNG { get { return tempDelta; } set { tempDelta = value; } }
+    float HGHCPJEEEIF { get { return scrollRatio; } set { scrollRatio = value; } }
+    Vector3 CJOMLMDHDKH { get { return tempForScroll; } set { tempForScroll = value; } }
+    Touch BGIJNAFAEJA { get { return touchOfFinger; } set { touchOfFinger = value; } }
+    // ...and for the divider, clear and arrange methods of MPScrollHolder.3.cs.
+    void CELJDKKOCDP(Vector3 p) { CreateIconDivider(p); }
+    void CFOKEPBICHC(Vector3 p) { CreateIconDivider(p); }
+    void CGAIMOJBLGH(Vector3 p) { CreateIconDivider(p); }
+    void CGIHEGPOLOM(Vector3 p) { CreateIconDivider(p); }
+    void CLHJJEIKJNN(Vector3 p) { CreateIconDivider(p); }
+    void DCDCBLLKABO(Vector3 p) { CreateIconDivider(p); }
+    void EKICHOHMFEB(Vector3 p) { CreateIconDivider(p); }
+    void EMONOONLDOI(Vector3 p) { CreateIconDivider(p); }
+    void FLKKMCCPFAM(Vector3 p) { CreateIconDivider(p); }
+    void HALCODNKMAL(Vector3 p) { CreateIconDivider(p); }
+    void HJEDFFMAIKM(Vector3 p) { CreateIconDivider(p); }
+    void IBOHBHLPELF(Vector3 p) { CreateIconDivider(p); }
+    void ILBMNBFMFKC(Vector3 p) { CreateIconDivider(p); }
+    void IPCHGJIIIKK(Vector3 p) { CreateIconDivider(p); }
+    void KANEOMHGGCJ(Vector3 p) { CreateIconDivider(p); }
+    void LIBLKJEKDJL(Vector3 p) { CreateIconDivider(p); }
+    void LMIFJMAOBLP(Vector3 p) { CreateIconDivider(p); }
+    void NEPLHLOIDHF(Vector3 p) { CreateIconDivider(p); }
+    void NGDHBJPEGBM(Vector3 p) { CreateIconDivider(p); }
+    void NLEFAKIPAAN(Vector3 p) { CreateIconDivider(p); }
+    void OGMMNGAHKGO(Vector3 p) { CreateIconDivider(p); }
+    void PPKKOEBJFDH(Vector3 p) { CreateIconDivider(p); }
+    void EIOIEOPFIFF() { ClearIconDivider(); }
+    void HCAFHJNHFFM() { ClearIconDivider(); }
+    void JPMCKAHJIOL() { ClearIconDivider(); }
+    void KAHCJNPPKCE() { ClearIconDivider(); }
+    void LCJJAHFPIIJ() { ClearIconDivider(); }
+    void LNJGEJJOABI() { ClearIconDivider(); }
+    void NJOJKHNMBBJ() { ClearIconDivider(); }
+    void DICIIJHEJNF(bool withDividers) { ArrangeObject(withDividers); }
+    void EJEAMPFFNAI(bool withDividers) { ArrangeObject(withDividers); }
+    void ICMLLJCLNIB(bool withDividers) { ArrangeObject(withDividers); }
+    void KABBJIFKDKJ(bool withDividers) { ArrangeObject(withDividers); }
+    void PHGOMLKHBJD(bool withDividers) { ArrangeObject(withDividers); }
 
   /// <summary>
   /// Hides every divider it walks over and puts it back in the deactive pool, so the next layout

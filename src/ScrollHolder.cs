@@ -37,6 +37,38 @@ public partial class ScrollHolder : MonoBehaviour
     float pageWidth;
     int firstIndex;
     int lastIndex;
+    // The other parts use obfuscated names for the private fields above; each is the same field
+    // (the last five, written only, are paired by type).
+    int AJMAHPAMDJG { get { return pageCount; } set { pageCount = value; } }
+    Touch BGIJNAFAEJA { get { return activeTouch; } set { activeTouch = value; } }
+    Vector3 CJOMLMDHDKH { get { return touchOffset; } set { touchOffset = value; } }
+    int FOLLKKKELLM { get { return checkMarkSpacing; } set { checkMarkSpacing = value; } }
+    float MIFFCKBIBFD { get { return lastScrollX; } set { lastScrollX = value; } }
+    float MNPAOBEHMEF { get { return pageWidth; } set { pageWidth = value; } }
+    int PDCCOKDJDFF { get { return elementCount; } set { elementCount = value; } }
+    float HGHCPJEEEIF { get { return scrollValue; } set { scrollValue = value; } }
+    float FNFCHEGBJNG { get { return iconOffset; } set { iconOffset = value; } }
+    int KNJDNCBCBGE { get { return dividerCount; } set { dividerCount = value; } }
+    int AONMGLNJCJJ { get { return firstIndex; } set { firstIndex = value; } }
+    int ILJFEBAEJJK { get { return lastIndex; } set { lastIndex = value; } }
+    // ...and for the divider, page-dot and pool methods of ScrollHolder.8.cs.
+    void DCDCBLLKABO(Vector3 p) { PlaceIconDivider(p); }
+    void LGPAGLNOCHG(Vector3 p) { PlaceIconDivider(p); }
+    void FMOKBKKLEBA(Vector3 p) { PlaceIconDivider(p); }
+    void LPBCJHIKIGF(Vector3 p) { PlaceIconDivider(p); }
+    void KILEKOEOONM(Vector3 p) { PlaceIconDivider(p); }
+    void EHHIDAHOMCC(Vector3 p) { PlaceIconDivider(p); }
+    void IHICNDCDFJD(Vector3 p) { PlaceIconDivider(p); }
+    void HKLACJHCLDE(Vector3 p) { PlaceIconDivider(p); }
+    void DKOCILLIGHA(Vector3 p) { PlaceIconDivider(p); }
+    void ACFDJDGGNLL(Vector3 p) { PlaceIconDivider(p); }
+    void HODFGMPCOKF(Vector3 p) { PlaceIconDivider(p); }
+    void GKOMAEMGJEB(Vector3 p) { PlaceIconDivider(p); }
+    void KAHCJNPPKCE() { DeactivateIconDividers(); }
+    void KMILBPIDIOM() { DeactivateIconDividers(); }
+    void CHCBNDBKEBN() { DeactivateIconDividers(); }
+    void KBFKKANNEDB(int pages) { SetupRadioButtons(pages); }
+    void MOJNALJAIPK(int pages) { SetupRadioButtons(pages); }
     /// <summary>
     /// Per-frame scroll driver. The first branch handles mouse dragging and the second handles
     /// touch dragging. Each branch is chosen by comparing Application.platform against platform
