@@ -302,9 +302,11 @@ public partial class GamePlayManager : MonoBehaviour {
             }
         }
     }
+#if REPEAT // repeat of GetOilWellControlValue in GamePlayManager.4.cs, which returns the value its UpdateOilWellControlValue writes
     public float GetOilWellControlValue() {
         return oilWellControlValue;
     }
+#endif
     /// <summary>
     /// Returns -1 when the transform is not among allVesselTransforms.
     /// </summary>

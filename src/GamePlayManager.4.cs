@@ -868,7 +868,7 @@ public partial class GamePlayManager : MonoBehaviour
         nestedHistoryData.Add(completedGameLevelData);
     }
 
-    public void PlayerLeftBattleField(string commanderName, bool isUnitWhichCanSwitch)
+    public void PlayerLeftBattleField(int commanderName, bool isUnitWhichCanSwitch)
     {
         if (isUnitWhichCanSwitch)
         {

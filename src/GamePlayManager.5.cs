@@ -129,6 +129,7 @@ public partial class GamePlayManager : MonoBehaviour
             return;
         }
     }
+#if REPEAT // repeat of DeclareMpOilWellControlLostCP in GamePlayManager.4.cs (the same body)
     /// <summary>
     /// Shows the notification locally. Broadcasting it to the other players is done separately by
     /// the caller.
@@ -137,6 +138,7 @@ public partial class GamePlayManager : MonoBehaviour
     {
         LJBAKIAOBDP.ShowNotification(mpOilWellControlLostCP);
     }
+#endif
 
     /// <summary>
     /// True when either a submarine or a ship has been deployed in multiplayer.

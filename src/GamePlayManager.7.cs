@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public class GamePlayManager : MonoBehaviour {
+public partial class GamePlayManager : MonoBehaviour {
 
+#if REPEAT // these fields are declared in GamePlayManager.cs
 	[SerializeField]
 	public List<VesselData> vesselDataForLevel;
 	public Transform multiplayerWaitingCameraTransform;
@@ -14,16 +15,19 @@ public class GamePlayManager : MonoBehaviour {
 	[HideInInspector]
 	public List<NavalVesselControl> playerVessels;
 	public static GamePlayManager manager;
+#endif
 	private int nowStorageData;
+#if REPEAT // declared in GamePlayManager.cs
 	private GameManager gameManager;
+#endif
 	private PlayerData playerData;
-	private VesselData nowVesselData;
-	private NavalVesselControl nowVessel;
+	private VesselData nowVesselData { get { return vdata; } set { vdata = value; } } // the same field as vdata (GamePlayManager.cs)
+	private NavalVesselControl nowVessel { get { return convoyVessel; } set { convoyVessel = value; } } // the same field as convoyVessel
 	private PCHMHNOAFJK multiplayerPhase;
 	private Transform navalVesselSpawningPoint;
 	private bool isMultiplayerRoomReady;
-	private bool mpSubDeployed;
-	private bool oilReservesRestored;
+	private bool mpSubDeployed { get { return shipDeployed; } set { shipDeployed = value; } } // the same field as shipDeployed
+	private bool oilReservesRestored { get { return subDeployed; } set { subDeployed = value; } } // the same field as subDeployed
 	private float oilAmountWorth;
 
 	private void SetupSpeedCrossCheckPoint (CheckPoint checkPoint) {

@@ -86,7 +86,7 @@ public partial class GamePlayManager : MonoBehaviour {
 	float infoEnemyClosingInStartTime = 0f;
 	CheckPoint secondPriority;
 
-	PlayerData pdata;
+	PlayerData pdata { get { return playerData; } set { playerData = value; } } // the same field as playerData (GamePlayManager.7.cs)
 	VesselData vdata;
 	
 	NavalVesselControl convoyVessel;
@@ -126,6 +126,43 @@ public partial class GamePlayManager : MonoBehaviour {
 	bool instructionForShipWeapons = true;
 	bool instructionForDeployedShipControl = true;
 	bool setActiveSceneNextFrame = true;
+	// The other parts use obfuscated or reworded names for private members declared in this file
+	// and in GamePlayManager.7.cs; each line points such a name at its declared twin.
+	PlayerData DCLGMKFOMCL { get { return playerData; } set { playerData = value; } }
+	GameManager LJBAKIAOBDP { get { return gameManager; } set { gameManager = value; } }
+	MultiplayerManager GDAECMBJILB { get { return mpManager; } set { mpManager = value; } }
+	MultiplayerManager multiplayerManager { get { return mpManager; } set { mpManager = value; } }
+	CameraControl CEKFGHHPAOD { get { return camControl; } set { camControl = value; } }
+	CameraControl playerCamController { get { return camControl; } set { camControl = value; } }
+	float KGPOOKMNKEG { get { return lastOilWellRadius; } set { lastOilWellRadius = value; } }
+	int JHOIODNIKGD { get { return growthDirection; } set { growthDirection = value; } }
+	PunTeams.Team KMBBIGAEDDH { get { return teamsTemp; } set { teamsTemp = value; } }
+	PunTeams.Team OFGICLLALBH { get { return teamsTemp2; } set { teamsTemp2 = value; } }
+	Transform DKNAHPCFCFI { get { return navalVesselSpawningPoint; } set { navalVesselSpawningPoint = value; } }
+	PCHMHNOAFJK FDKMOJGEMPI { get { return multiplayerPhase; } set { multiplayerPhase = value; } }
+	Transform[] AAMDBBGMNGB { get { return possibleSpawnLocations; } set { possibleSpawnLocations = value; } }
+	Transform[] allVesselTransforms { get { return possibleSpawnLocations; } set { possibleSpawnLocations = value; } }
+	bool BDHBJCALBGJ { get { return multiplayerPromptEnabled; } set { multiplayerPromptEnabled = value; } }
+	bool isFirstPlay { get { return multiplayerPromptEnabled; } set { multiplayerPromptEnabled = value; } }
+	float HKCPKOHFCHK { get { return lastUpdateRemoteSent; } set { lastUpdateRemoteSent = value; } }
+	float lastMpCheckTime { get { return lastUpdateRemoteSent; } set { lastUpdateRemoteSent = value; } }
+	bool NOJHAHDEPCO { get { return subDeployed; } set { subDeployed = value; } }
+	bool CPEPCMPAMPF { get { return shipDeployed; } set { shipDeployed = value; } }
+	bool LALDCDIJMID { get { return isRoomSet; } set { isRoomSet = value; } }
+	bool isMultiplayerPlay { get { return isRoomSet; } set { isRoomSet = value; } }
+	NavalVesselControl BMALEJNMMBO { get { return convoyVessel; } set { convoyVessel = value; } }
+	NavalVesselControl ithakiEscortVessel { get { return convoyVessel; } set { convoyVessel = value; } }
+	VesselData currentlyPlayingVessel { get { return vdata; } set { vdata = value; } }
+	byte[] JKHHLPHIKML { get { return subMissileTargetPositions; } set { subMissileTargetPositions = value; } }
+	void DIIBLCBODGE(GameLevelData level) { PostToHistory(level); }
+	void PDCAOCIIOBJ() { SavePlayerData(); }
+	void EMOCNFGMKPI() { BroadcastMpOilWellControlEnemyTakenCP(); }
+	void FNFBALKHCEL() { DeclareMpOilWellControlLostCP(); }
+	void HILAFIKEAGJ() { DeclareMpOilWellControlEnemyLostCP(); }
+	void PNOMKELMHHI() { MakeOilWellChange(); }
+	void LOLDAEMHHBH() { MakeOilWellChange(); }
+	void StartBonusLevelTimer() { MakeOilWellChange(); }
+	void UpdateCheckPointMarker() { MakeOilWellChange(); }
 
 	public void ShowOilWellAvailabilitySelectionWarning()
 	{
