@@ -292,6 +292,7 @@ public partial class MainMenuControl : UnityEngine.MonoBehaviour
 		}
 		SaveGraphicSettings ();
 	}
+#if REPEAT // repeat of ShareOnTwitter in MainMenuControl.7.cs (this copy has scrambled literals)
 	public void ShareOnTwitter()
 	{
 		string appLink = "]";
@@ -299,6 +300,7 @@ public partial class MainMenuControl : UnityEngine.MonoBehaviour
 		Application.OpenURL("1.85" + appLink + "s" + appStoreLink); 
 		InviteFriendsPopupClosed ();
 	}
+#endif
 	/// <summary>
 	/// The store link is URI-escaped before it is appended as the u query parameter.
 	/// </summary>
@@ -310,6 +312,7 @@ public partial class MainMenuControl : UnityEngine.MonoBehaviour
 	}
 
 	//Load GamePlay Settings
+#if REPEAT // repeat of LoadGameplaySettings in MainMenuControl.13.cs, which reads the file SaveGameplaySettings writes
 	public void LoadGameplaySettings()  {
 		if (File.Exists (Application.persistentDataPath +"fr")) {
 			BinaryFormatter bf = new BinaryFormatter ();
@@ -324,6 +327,7 @@ public partial class MainMenuControl : UnityEngine.MonoBehaviour
 			fs.Close ();
 		}
 	}
+#endif
 	/// <summary>
 	/// Each rate falls as more has been exchanged. The remaining share of
 	/// maxOilOrDollarExchangeValue scales upperLimitExchange, and lowerLimitExchange is then added.

@@ -178,6 +178,7 @@ public partial class MainMenuControl : MonoBehaviour {
         RateNeverButtonClick();
     }
 
+#if REPEAT // repeat of SaveGameplaySettings in MainMenuControl.10.cs, which writes the file LoadGameplaySettings (MainMenuControl.13.cs) reads
     /// <summary>
     /// Writes gameplaySettingData with BinaryFormatter to a file under persistentDataPath. The
     /// reading side must use the same file name and a compatible serialized type.
@@ -189,6 +190,7 @@ public partial class MainMenuControl : MonoBehaviour {
         bf.Serialize(file, gameplaySettingData);
         file.Close();
     }
+#endif
 
     /// <summary>
     /// Returns the tierNo of the first matching strategic location, or 0 when the id is not in

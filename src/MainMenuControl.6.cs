@@ -610,6 +610,7 @@ public partial class MainMenuControl : MonoBehaviour
     }
 
 
+#if REPEAT // repeat of FacebookButtonClick in MainMenuControl.7.cs (this copy has scrambled literals)
     public void FacebookButtonClick()
     {
         if (Application.internetReachability != NetworkReachability.NotReachable)
@@ -622,6 +623,7 @@ public partial class MainMenuControl : MonoBehaviour
         }
 
     }
+#endif
 
 
 
@@ -885,7 +887,7 @@ public partial class MainMenuControl : MonoBehaviour
             }
         }
 
-        VesselsScrollHolder.HorizontalPanning(false);
+        VesselsScrollHolder.ArrangeObject(false);
 
     }
 

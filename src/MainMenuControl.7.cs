@@ -175,10 +175,12 @@ public partial class MainMenuControl : MonoBehaviour
         SaveGameplaySettings();
 
     }
+#if REPEAT // repeat of BuyTankerOfOil in MainMenuControl.3.cs (the same body)
     public void BuyTankerOfOil()
     {
         PluginManager.manager.BuyTankerOfOil();
     }
+#endif
 
     private List<PlayerVesselsOfCertainClass> GetPlayerVesselsByClass()
     {
@@ -421,7 +423,7 @@ public partial class MainMenuControl : MonoBehaviour
         }
         return null;
     }
-    public void ShowVesselInfoFromClass(VesselClass vesselClass, VesselButtonType buttonType, int buttonIndex)
+    public void OpenVesselInfoPopup(VesselClass vesselClass, VesselButtonType buttonType, int buttonIndex)
     {
         PopUpVesselInfo.SetActive(true);
         blackBG.enabled = true;

@@ -582,6 +582,44 @@ public partial class MainMenuControl : MonoBehaviour
     int selectedSubmarineIndex;
     bool createRoomWithTheseSettings;
     float mpWaitTimer;
+    // The other parts use obfuscated or reworded names for private members of this class; each
+    // line points such a name at its declared twin.
+    Color MHMJJDGGPLO { get { return activeTabColor; } set { activeTabColor = value; } }
+    Color JOIKBMLBAGM { get { return inactiveTabColor; } set { inactiveTabColor = value; } }
+    List<MPRoomIconScript> ILIEFLBDFGM { get { return mpRoomIcons; } set { mpRoomIcons = value; } }
+    List<MPRoomIconScript> localClocksList { get { return mpRoomIcons; } set { mpRoomIcons = value; } }
+    List<MPRoomIconScript> NIJNJHIFOPG { get { return mpRoomIconsPool; } set { mpRoomIconsPool = value; } }
+    List<MPRoomIconScript> availableRoomsIcons { get { return mpRoomIconsPool; } set { mpRoomIconsPool = value; } }
+    List<GameObject> BHLCFPKIFLJ { get { return mpRoomGameObjects; } set { mpRoomGameObjects = value; } }
+    List<GameObject> allBgIconList { get { return mpRoomGameObjects; } set { mpRoomGameObjects = value; } }
+    MPRoomIconScript PEOLELANCGD { get { return selectedMPRoomIcon; } set { selectedMPRoomIcon = value; } }
+    int NLNKAJGOAMG { get { return quickMatchTierNo; } set { quickMatchTierNo = value; } }
+    int PECPFKLADMK { get { return totalOilCostAmount; } set { totalOilCostAmount = value; } }
+    int currentBattleCharge { get { return totalOilCostAmount; } set { totalOilCostAmount = value; } }
+    int multiplayerOilCost { get { return totalOilCostAmount; } set { totalOilCostAmount = value; } }
+    int totalMultiplayerOilCost { get { return totalOilCostAmount; } set { totalOilCostAmount = value; } }
+    int totalOilCostForMinBid { get { return totalOilCostAmount; } set { totalOilCostAmount = value; } }
+    VesselIconButtonScript DBAMLCHCBGC(PlayerVesselsOfCertainClass v, int slot, VesselIconButtonScript b, Vector3 pos, int i) { return SetupVesselIconButton(v, slot, b, pos, i); }
+    VesselIconButtonScript CreateObjectFromAlreadyCreatedObject(PlayerVesselsOfCertainClass v, int slot, VesselIconButtonScript b, Vector3 pos, int i) { return SetupVesselIconButton(v, slot, b, pos, i); }
+    List<PlayerVesselsOfCertainClass> FFMFIHAJPOF() { return GetPlayerVesselsByClass(); }
+    List<PlayerVesselsOfCertainClass> getPlayerVesselsOfRecommendedClass() { return GetPlayerVesselsByClass(); }
+    List<PlayerVesselsOfCertainClass> JPDMCDBHACF(List<PlayerVesselsOfCertainClass> l) { return FindAllOwnedSubmarineVeselClasses(l); }
+    List<PlayerVesselsOfCertainClass> getAssistsVesselList(List<PlayerVesselsOfCertainClass> l) { return FindAllOwnedSubmarineVeselClasses(l); }
+    VesselParameters GetVesselParameters(VesselClass c) { return GetVesselParameterForVesselClass(c); }
+    LevelParameters GetLevelParameter(int stratLocId, LevelType levelType) { return GetLevelParameters(stratLocId, levelType); }
+    int getMaxVariant(int stratLocId, LevelType levelType) { return GetMaxVariant(stratLocId, levelType); }
+    Vector2 locationOnMapOfStratLoc(int stratLocId) { return OnMapLocationOfThisStratLoc(stratLocId); }
+    int GetStratLocIdOfOilField(int oilFieldId) { return GetStratLocIdForOilField(oilFieldId); }
+    OilFieldParameters GetOilWellParameters(int oilFieldId) { return GetOilFieldParameters(oilFieldId); }
+    void RemoveOilField(int oilFieldId) { RemovePlayerOilField(oilFieldId); }
+    void ShowBlurBackground(bool on) { SetBlurBackground(on); }
+    void UpdateVesselHolders() { UpdateActiveVesselHolders(); }
+    void BackButtonMP_VesselSelect() { BackButtonOfMultiplayerVesselSelection(); }
+    void MPOKKJMPIBG(Transform parent) { ShowPlayerDataLabel(parent); }
+    void refreshDataOnPlayerDataLabels(Transform parent) { ShowPlayerDataLabel(parent); }
+    void GFCMOADMICI(int oldOil, int oldDollars) { ReportCollectedOilAndMoney(oldOil, oldDollars); }
+    void HDMODDEAMCM(int oldOil, int oldDollars) { ReportCollectedOilAndMoney(oldOil, oldDollars); }
+    void ShowTributeCollected(int oldOil, int oldDollars) { ReportCollectedOilAndMoney(oldOil, oldDollars); }
     #endregion
 
 
