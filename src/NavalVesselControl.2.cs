@@ -71,7 +71,7 @@ public partial class NavalVesselControl : MonoBehaviour
         transform.position = launchPosition;
         transform.rotation = launchRotation;
         Torpedo component = transform.GetComponent<Torpedo>();
-        component.StartMovement(this, victimVessel, launchAngle, torpedoOrigin, this.offensiveMultiplier, torpedoRangeMulti);
+        component.UpdateTorpedoParameters(this, victimVessel, launchAngle, torpedoOrigin, this.offensiveMultiplier, torpedoRangeMulti);
         if (useBowDoor)
         {
             // The door index wraps round so successive launches cycle through the doors on each
@@ -99,28 +99,28 @@ public partial class NavalVesselControl : MonoBehaviour
     {
         this.crashDetectionTransformsHolder.rotation = Quaternion.Euler(1314f, this.thisTransform.eulerAngles.y, 1006f);
         int mask = NavalConstants.vesselAndFishMask;
-        int count = this.activeNavalVeseels.Count;
+        int count = activeNavalVeseels.Count;
         this.loopIndex = 1;
         while (this.loopIndex < count)
         {
             // Proximity threshold is built from both hull lengths plus a margin; inside it, the
             // ray mask drops vessels so that a close neighbour is handled by real collisions
             // instead of avoidance.
-            float num = this.vesselLength / 1861f + this.activeNavalVeseels[this.loopIndex].vesselLength / 242f + 293f;
+            float num = this.vesselLength / 1861f + activeNavalVeseels[this.loopIndex].vesselLength / 242f + 293f;
             // Collisions with destroyed hulls are ignored, and they are restored for live ones on
             // every pass.
-            if (this.destroyed || this.activeNavalVeseels[this.loopIndex].destroyed)
+            if (this.destroyed || activeNavalVeseels[this.loopIndex].destroyed)
             {
-                Physics.IgnoreCollision(this.mainMeshCollider, this.activeNavalVeseels[this.loopIndex].mainMeshCollider);
+                Physics.IgnoreCollision(this.mainMeshCollider, activeNavalVeseels[this.loopIndex].mainMeshCollider);
             }
-            else if ((this.thisTransform.position - this.activeNavalVeseels[this.loopIndex].thisTransform.position).sqrMagnitude < num * num)
+            else if ((this.thisTransform.position - activeNavalVeseels[this.loopIndex].thisTransform.position).sqrMagnitude < num * num)
             {
                 mask = NavalConstants.fishMask;
-                Physics.IgnoreCollision(this.mainMeshCollider, this.activeNavalVeseels[this.loopIndex].mainMeshCollider, false);
+                Physics.IgnoreCollision(this.mainMeshCollider, activeNavalVeseels[this.loopIndex].mainMeshCollider, false);
             }
             else
             {
-                Physics.IgnoreCollision(this.mainMeshCollider, this.activeNavalVeseels[this.loopIndex].mainMeshCollider, false);
+                Physics.IgnoreCollision(this.mainMeshCollider, activeNavalVeseels[this.loopIndex].mainMeshCollider, false);
             }
             this.loopIndex++;
         }
@@ -606,7 +606,7 @@ public partial class NavalVesselControl : MonoBehaviour
                 this.MaintainSinkDepth(this.thisTransform.position.y, num);
             }
             // Torpedoes are fired only when reloading is at least 99% done.
-            if (this.IsVesselTargetedByOthers(this) && this.GetTorpedoReloadingFactor() >= 0.99f)
+            if (IsVesselTargetedByOthers(this) && this.GetTorpedoReloadingFactor() >= 0.99f)
             {
                 float detectionFactor = NavalVesselControl.CalculateCombinedDetectionFactor(this, navalVesselControl);
                 this.LaunchTorpedo(navalVesselControl, detectionFactor, false);

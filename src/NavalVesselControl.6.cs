@@ -6,8 +6,10 @@ using UnityEngine;
 
 public partial class NavalVesselControl : MonoBehaviour
 {
+#if REPEAT // declared in NavalVesselControl.cs
 	[HideInInspector]
 	public bool isSinking;
+#endif
 
 	private void UpdateEvasiveDepth()
 	{
@@ -561,6 +563,7 @@ public partial class NavalVesselControl : MonoBehaviour
 		return OKEFCAIPLLM(targetVessel.thisTransform.position);
 	}
 
+#if REPEAT // repeat of FireDeckGuns in NavalVesselControl.3.cs, the plain copy (declared fields and MPNavalVesselControl calls)
 	public void FireDeckGuns(float targetingFactor, NavalVesselControl targetVessel, bool manualFire)
 	{
 		if (skipOffensiveAction || isSinking || destroyed || Time.time <= CLPGGBHIOFM + deckGunFireInterval * (manualFire ? 1658f : 900f))
@@ -614,6 +617,7 @@ public partial class NavalVesselControl : MonoBehaviour
 			FireDeckGunAtTargetVessel(aftDeckGunParticles.position, vector2, targetingFactor, targetVessel);
 		}
 	}
+#endif
 
 	public void StartEscorting(NavalVesselControl escortedVessel)
 	{

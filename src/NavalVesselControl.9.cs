@@ -16,13 +16,13 @@ public partial class NavalVesselControl : MonoBehaviour
 	{
 		// AI vessels share lastActionTime with torpedo orders, so a recent torpedo order also
 		// delays the next gun order; the player's vessel is never throttled here.
-		if (this != this.currentNavalVessel && Time.time < this.lastActionTime + this.minTimeBetweenFiringOrdersForAI)
+		if (this != currentNavalVessel && Time.time < this.lastActionTime + this.minTimeBetweenFiringOrdersForAI)
 		{
 			return;
 		}
 		// AI vessels hold fire when the line to the target would pass friendlies; the player may
 		// fire regardless.
-		if (this != this.currentNavalVessel && targetVessel != null && this.IsHittingFriendlies(gunLaunchPosition, targetVessel.thisTransform.position))
+		if (this != currentNavalVessel && targetVessel != null && this.IsHittingFriendlies(gunLaunchPosition, targetVessel.thisTransform.position))
 		{
 			return;
 		}
@@ -30,7 +30,7 @@ public partial class NavalVesselControl : MonoBehaviour
 		// consumes the AI's firing cooldown.
 		this.lastActionTime = Time.time;
 		Vector3 targetPosition = NavalConstants.vectorZero;
-		Vector3 horizontalVector = this.GetHorizontalVector(gunLaunchPosition);
+		Vector3 horizontalVector = GetHorizontalVector(gunLaunchPosition);
 		// These defaults are overwritten by CalculateDeckGunMinMaxRanges through its out
 		// parameters.
 		float minRange = 200f;
@@ -91,7 +91,7 @@ public partial class NavalVesselControl : MonoBehaviour
 				indicatorTransform.position = new Vector3(targetPosition.x, NavalConstants.deckGunTargetIndicatorHeight, targetPosition.z);
 				targetIndicator = indicatorTransform.gameObject;
 			}
-			else if (targetVessel && targetVessel == this.currentNavalVessel)
+			else if (targetVessel && targetVessel == currentNavalVessel)
 			{
 				Transform playerIndicatorTransform = PoolManager.Pools["DeckGunTargetIndicatorEffect"].Spawn(this.deckGunTargetIndicatorPrefab);
 				playerIndicatorTransform.localScale = 20f * NavalConstants.vectorOne;
@@ -115,7 +115,7 @@ public partial class NavalVesselControl : MonoBehaviour
 	/// </summary>
 	public void LaunchTorpedo(NavalVesselControl targetVessel, float overrideDetectionFactor, bool overridingPlayerAttempt)
 	{
-		if (this != this.currentNavalVessel && Time.time < this.lastActionTime + this.minTimeBetweenFiringOrdersForAI)
+		if (this != currentNavalVessel && Time.time < this.lastActionTime + this.minTimeBetweenFiringOrdersForAI)
 		{
 			return;
 		}
@@ -137,7 +137,7 @@ public partial class NavalVesselControl : MonoBehaviour
 		// range.
 		if (!overridingPlayerAttempt && targetVessel != null)
 		{
-			float horizontalDistance = this.Vector3Magnitude(this.GetHorizontalVector(this.thisTransform.position - targetVessel.thisTransform.position));
+			float horizontalDistance = Vector3Magnitude(GetHorizontalVector(this.thisTransform.position - targetVessel.thisTransform.position));
 			if (horizontalDistance > NavalConstants.maxTorpedoEngagementRange)
 			{
 				return;
@@ -209,7 +209,7 @@ public partial class NavalVesselControl : MonoBehaviour
 			{
 				return;
 			}
-			if (this != this.currentNavalVessel && targetVessel != null && this.IsHittingFriendlies(launchPoint.position, targetVessel.thisTransform.position))
+			if (this != currentNavalVessel && targetVessel != null && this.IsHittingFriendlies(launchPoint.position, targetVessel.thisTransform.position))
 			{
 				return;
 			}
@@ -262,7 +262,7 @@ public partial class NavalVesselControl : MonoBehaviour
 				// simulation turns at half the torpedo turn rate, a conservative turning model.
 				for (int k = 0; k < 200; k++)
 				{
-					Quaternion desiredHeading = Quaternion.LookRotation(this.GetHorizontalVector(interceptPosition - simulatedPosition), NavalConstants.vectorUp);
+					Quaternion desiredHeading = Quaternion.LookRotation(GetHorizontalVector(interceptPosition - simulatedPosition), NavalConstants.vectorUp);
 					if (searchingHeading)
 					{
 						float headingError = Quaternion.Angle(simulatedHeading, desiredHeading);
@@ -289,7 +289,7 @@ public partial class NavalVesselControl : MonoBehaviour
 					{
 						this.hasShotTorpedo = true;
 					}
-					this.LaunchTorpedoAtPosition(fireFromBow, launchPosition, launchRotation, targetVessel, targetVessel.thisTransform.position.y, this.GetHorizontalVector(interceptPosition - launchPoint.position), 0.0);
+					this.LaunchTorpedoAtPosition(fireFromBow, launchPosition, launchRotation, targetVessel, targetVessel.thisTransform.position.y, GetHorizontalVector(interceptPosition - launchPoint.position), 0.0);
 				}
 			}
 		}
@@ -323,7 +323,7 @@ public partial class NavalVesselControl : MonoBehaviour
 			}
 			Vector3 toAttacker = attacker.thisTransform.position - this.thisTransform.position;
 			Vector3 perpendicular = Vector3.Cross(toAttacker, NavalConstants.vectorUp);
-			float distanceToAttacker = this.Vector3Magnitude(toAttacker);
+			float distanceToAttacker = Vector3Magnitude(toAttacker);
 			// Estimates the distance a torpedo covers while the vessel changes depth to the
 			// surface: time = |y| / vertical speed, times torpedo speed. For example, y = -20 at
 			// vertical speed 2 gives 10 s, times speed 30 gives 300. Speed is used here in knots
@@ -355,7 +355,7 @@ public partial class NavalVesselControl : MonoBehaviour
 				// Beyond it, the direction blends from heading toward the attacker at max distance
 				// to sideways at min distance. A zero distance would divide by zero.
 				float avoidanceBlend = Mathf.InverseLerp(this.targetVesselAvoidanceMaxDistance, this.targetVesselAvoidanceMinDistance, distanceToAttacker);
-				this.avoidanceDirection = Vector3.Lerp(toAttacker / distanceToAttacker, perpendicular / this.Vector3Magnitude(perpendicular), avoidanceBlend);
+				this.avoidanceDirection = Vector3.Lerp(toAttacker / distanceToAttacker, perpendicular / Vector3Magnitude(perpendicular), avoidanceBlend);
 			}
 			// Targets depth 100 if only a sonar attacker is present; a surface attacker switches
 			// this to submergedDepth.
@@ -382,7 +382,7 @@ public partial class NavalVesselControl : MonoBehaviour
 			// its own cooldown and range checks.
 			if (this.GetTorpedoReloadingFactor() >= 0.99f)
 			{
-				float overrideDetectionFactor = this.CalculateCombinedDetectionFactor(this, attacker);
+				float overrideDetectionFactor = CalculateCombinedDetectionFactor(this, attacker);
 				this.LaunchTorpedo(attacker, overrideDetectionFactor, false);
 				return;
 			}
@@ -538,7 +538,7 @@ public partial class NavalVesselControl : MonoBehaviour
 				{
 					// Terrain damages only the player's vessel or a sinking one. Other AI vessels
 					// slide along terrain without damage and keep checking contacts.
-					if (this.currentNavalVessel == this || this.isSinking)
+					if (currentNavalVessel == this || this.isSinking)
 					{
 						float crashForce = impactSpeed * this.terrainCollisionDamageMultiplier;
 						this.NavalVesselMajorCrash(crashForce, otherObject.transform, collision.contacts[i].point, NavalConstants.vectorZero);
@@ -547,14 +547,14 @@ public partial class NavalVesselControl : MonoBehaviour
 				}
 				else if (otherObject.layer == 8)
 				{
-					if (this.currentNavalVessel == this && CameraControl.control != null)
+					if (currentNavalVessel == this && CameraControl.control != null)
 					{
 						// Volume rises from 0 at 15 knots of closing speed to full at 30 knots.
 						CameraControl.control.PlayShipShipCollisionSound(Mathf.InverseLerp(15f, 30f, impactSpeed / NavalConstants.knotsToUnits), UnityEngine.Random.Range(0.7f, 1f), collision.contacts[i].point);
 					}
 					NavalVesselControl otherVessel = otherObject.transform.root.GetComponent<NavalVesselControl>();
 					// AI vessels take collision damage only when they hit the player's vessel.
-					if (this.currentNavalVessel != this && this.currentNavalVessel != otherVessel)
+					if (currentNavalVessel != this && currentNavalVessel != otherVessel)
 					{
 						return;
 					}
@@ -595,7 +595,7 @@ public partial class NavalVesselControl : MonoBehaviour
 		for (this.crashSeperationCount = 0; this.crashSeperationGOs != null && this.crashSeperationCount < this.crashSeperationGOs.Length; this.crashSeperationCount++)
 		{
 			this.crashSeperationRBs[this.crashSeperationCount] = this.crashSeperationGOs[this.crashSeperationCount].AddComponent<Rigidbody>();
-			this.crashSeperationTransforms[this.crashSeperationCount].SetParent(this.movingPartsHolder, true);
+			this.crashSeperationTransforms[this.crashSeperationCount].SetParent(this.movingPartsHolder.transform, true);
 			this.crashSeperationRBs[this.crashSeperationCount].mass = partMass;
 			this.crashSeperationRBs[this.crashSeperationCount].useGravity = false;
 			this.crashSeperationRBDrags[this.crashSeperationCount] = UnityEngine.Random.Range(0.4f, 0.6f);
@@ -658,8 +658,8 @@ public partial class NavalVesselControl : MonoBehaviour
 		{
 			float highRoot = (-quadraticB + Mathf.Sqrt(quadraticB * quadraticB - 73f * quadraticA * distanceSquared)) / (1512f * quadraticA);
 			float lowRoot = (-quadraticB - Mathf.Sqrt(quadraticB * quadraticB - 1878f * quadraticA * distanceSquared)) / (551f * quadraticA);
-			float highAngle = this.TreatEulerAngle(233f * Mathf.Acos(Mathf.Sqrt(horizontalDistance * horizontalDistance / (gunMachineGunOffensiveMultiplier * gunMachineGunOffensiveMultiplier * highRoot))));
-			float lowAngle = this.TreatEulerAngle(1357f * Mathf.Acos(Mathf.Sqrt(horizontalDistance * horizontalDistance / (gunMachineGunOffensiveMultiplier * gunMachineGunOffensiveMultiplier * lowRoot))));
+			float highAngle = TreatEulerAngle(233f * Mathf.Acos(Mathf.Sqrt(horizontalDistance * horizontalDistance / (gunMachineGunOffensiveMultiplier * gunMachineGunOffensiveMultiplier * highRoot))));
+			float lowAngle = TreatEulerAngle(1357f * Mathf.Acos(Mathf.Sqrt(horizontalDistance * horizontalDistance / (gunMachineGunOffensiveMultiplier * gunMachineGunOffensiveMultiplier * lowRoot))));
 			float elevationAngle = 460f - highAngle;
 			// The lower of the two firing angles is preferred when valid, for a flatter, faster
 			// shot.

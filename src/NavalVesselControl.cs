@@ -293,6 +293,62 @@ public partial class NavalVesselControl : MonoBehaviour
     [HideInInspector]
     public bool isConstantlySonarPinging;
     private float lastConstantPingTime;
+    // The other parts use obfuscated or reworded names for private members of this class; each
+    // line points such a name at its declared twin (found by aligning the look-alike copies).
+    int CFDNICFHGHL { get { return loopIndex; } set { loopIndex = value; } }
+    float JLABJIDFCBP { get { return lastDepthChargeFireTime; } set { lastDepthChargeFireTime = value; } }
+    float lastFriendlyDepthChargeFiring { get { return lastDepthChargeFireTime; } set { lastDepthChargeFireTime = value; } }
+    bool ILJMLMPKKLK { get { return hasLaunchedDepthCharges; } set { hasLaunchedDepthCharges = value; } }
+    float JHJIHPOGJHF { get { return lastSonarPingTime; } set { lastSonarPingTime = value; } }
+    float lastSonarPingAppliedTime { get { return lastSonarPingTime; } set { lastSonarPingTime = value; } }
+    float CLPGGBHIOFM { get { return lastDeckGunFireTime; } set { lastDeckGunFireTime = value; } }
+    float lastGunFireTime { get { return lastDeckGunFireTime; } set { lastDeckGunFireTime = value; } }
+    float lastFriendlyDeckGunFiring { get { return lastDeckGunFireTime; } set { lastDeckGunFireTime = value; } }
+    float KPCIPFIADKG { get { return lastTorpedoFireTime; } set { lastTorpedoFireTime = value; } }
+    float lastTorpedoLaunchTime { get { return lastTorpedoFireTime; } set { lastTorpedoFireTime = value; } }
+    float lastFriendlyTorpedoFiring { get { return lastTorpedoFireTime; } set { lastTorpedoFireTime = value; } }
+    Rigidbody[] NLGDGMFAOHK { get { return crashPartRigidbodies; } set { crashPartRigidbodies = value; } }
+    Rigidbody[] crashSeperationRigidbodies { get { return crashPartRigidbodies; } set { crashPartRigidbodies = value; } }
+    Rigidbody[] crashSeperationRBs { get { return crashPartRigidbodies; } set { crashPartRigidbodies = value; } }
+    int crashSeperationCount { get { return loopIndex; } set { loopIndex = value; } }
+    float[] crashSeperationRBDrags { get { return crashPartUnderwaterDrags; } set { crashPartUnderwaterDrags = value; } }
+    float[] crashSeperationRBAngularDrags { get { return crashPartSurfaceDrags; } set { crashPartSurfaceDrags = value; } }
+    float[] EGMAILLGMLK { get { return crashPartUnderwaterDrags; } set { crashPartUnderwaterDrags = value; } }
+    float[] crashSeperationStartingDrags { get { return crashPartUnderwaterDrags; } set { crashPartUnderwaterDrags = value; } }
+    float[] FIOILEOIHKE { get { return crashPartSurfaceDrags; } set { crashPartSurfaceDrags = value; } }
+    float[] crashSeperationRisingDrags { get { return crashPartSurfaceDrags; } set { crashPartSurfaceDrags = value; } }
+    float DHJFDJKBGDG { get { return currentSpeed; } set { currentSpeed = value; } }
+    float relativeSpeed { get { return currentSpeed; } set { currentSpeed = value; } }
+    bool DJIJCOCBOMA { get { return destructionStarted; } set { destructionStarted = value; } }
+    Vector3[] MJFJNFFBNJI { get { return explosionPositions; } set { explosionPositions = value; } }
+    float DNNCHDFCHPI { get { return depthChargeLeadDistance; } set { depthChargeLeadDistance = value; } }
+    float EOHHFFKDLOH { get { return yawInput; } set { yawInput = value; } }
+    float DNCGGPEDBHA { get { return engineThrottle; } set { engineThrottle = value; } }
+    float throttleInput { get { return engineThrottle; } set { engineThrottle = value; } }
+    float currentEngineInput { get { return engineThrottle; } set { engineThrottle = value; } }
+    float aiThrottleInput { get { return engineThrottle; } set { engineThrottle = value; } }
+    Vector3 ENGKFNDLANL { get { return steeringDirection; } set { steeringDirection = value; } }
+    Vector3 escapeDirection { get { return steeringDirection; } set { steeringDirection = value; } }
+    Vector3 targetHitPoint { get { return steeringDirection; } set { steeringDirection = value; } }
+    Vector3 avoidanceDirection { get { return steeringDirection; } set { steeringDirection = value; } }
+    int userProvidedPathIndex { get { return prevUserProvidedPathIndex; } set { prevUserProvidedPathIndex = value; } }
+    int currentUsedPath { get { return prevUserProvidedPathIndex; } set { prevUserProvidedPathIndex = value; } }
+    float cachedExposureHeight { get { return prevExposureShipY; } set { prevExposureShipY = value; } }
+    float cachedExposureRoll { get { return prevExposureShipRoll; } set { prevExposureShipRoll = value; } }
+    float cachedExposurePitch { get { return prevExposureShipPitch; } set { prevExposureShipPitch = value; } }
+    float cachedExposedLength { get { return prevExposureArea; } set { prevExposureArea = value; } }
+    float cachedExposedWidth { get { return prevExposureWidth; } set { prevExposureWidth = value; } }
+    Vector3 cachedExposureLocalCenter { get { return prevExposureCenter; } set { prevExposureCenter = value; } }
+    PNKHEOJPCBO OKEFCAIPLLM(Vector3 p) { return GetShootingTypeForTargetPosition(p); }
+    PNKHEOJPCBO EvaluateShootingTypeAtPosition(Vector3 p) { return GetShootingTypeForTargetPosition(p); }
+    void LDLFPFINNBE() { PositionNavigation(); }
+    void ReturnToPatrol() { PositionNavigation(); }
+    void MGBFPHHOPKC(Vector3 v) { ComputeSubTargetInputs(v); }
+    void PerturbAnglesOfApproachTowards(Vector3 v) { ComputeSubTargetInputs(v); }
+    void GoBackToPatrol(Vector3 v) { ComputeSubTargetInputs(v); }
+    void DFKPMDMBHMB(bool bow, Vector3 pos, Quaternion rot, NavalVesselControl target, float depth, Vector3 dir, double t) { LaunchTorpedoAtPosition(bow, pos, rot, target, depth, dir, t); }
+    void LHCKKLGODGD(bool bow, Vector3 pos, Quaternion rot, NavalVesselControl target, float depth, Vector3 dir, double t) { LaunchTorpedoAtPosition(bow, pos, rot, target, depth, dir, t); }
+    static bool IsVesselDetectable(NavalVesselControl a, NavalVesselControl b) { return AreVesselsVisibleToOneAnother(a, b); }
     public void LaunchDepthCharges()
     {
         if (destroyed || skipOffensiveAction || isSinking)

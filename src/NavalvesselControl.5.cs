@@ -499,6 +499,7 @@ public partial class NavalVesselControl : MonoBehaviour {
         hasDepthChargeBeenLaunched = false;
     }
 
+#if REPEAT // repeat of DrawEmissionGizmos in NavalVesselControl.10.cs (the same body)
     void DrawEmissionGizmos() {
         // The loop starts at index 1, so the first propeller emission point gets no gizmo.
         for (int p = 1; p < propellerEmissionPoints.Length; p++) {
@@ -510,6 +511,7 @@ public partial class NavalVesselControl : MonoBehaviour {
             Gizmos.DrawSphere(smokePoints[p].position, smokePointRadii[p]);
         }
     }
+#endif
 
     /// <summary>
     /// In aggressive stances, and always for the current vessel, every visible hostile is ranked by
