@@ -86,6 +86,69 @@ public partial class DeckGunShell : MonoBehaviour
 	private		ParticleSystem		deckGunFireParticleSystemSpark;
 
 	private		float				elapsedTime;					//	how much time has elapsed in the shell's lifetime?
+	// DeckGunShell.3.cs and DeckGunShell.6.cs use obfuscated names for the private fields above;
+	// each line points such a name at its field.
+	bool EKBHPMEBBEB { get { return exploded; } set { exploded = value; } }
+	bool CODHKFBNGIJ { get { return cleaningUp; } set { cleaningUp = value; } }
+	float CKMNHFMGPIH { get { return currentLifeTime; } set { currentLifeTime = value; } }
+	float HLMLAGEIDLL { get { return elapsedTime; } set { elapsedTime = value; } }
+	NavalVesselControl FOKNDPAIPAH { get { return localPlayerControl; } set { localPlayerControl = value; } }
+	float PACIGALNMAO { get { return difficultyScaling; } set { difficultyScaling = value; } }
+	Vector3 CKMFNJKINCP { get { return initialPosition; } set { initialPosition = value; } }
+	Vector3 OFENPDBIKMB { get { return initialHitPosition; } set { initialHitPosition = value; } }
+	Vector3 GJKECCCIHOE { get { return previousPosition; } set { previousPosition = value; } }
+	float JIPHKLLAGIN { get { return totalTime; } set { totalTime = value; } }
+	float NGPANMEJEBH { get { return initialGunElevation; } set { initialGunElevation = value; } }
+	GameObject DJHNKDJHNGK { get { return deckGunFireObject; } set { deckGunFireObject = value; } }
+	Vector3 DEOKIAJKOML { get { return shellVelocity; } set { shellVelocity = value; } }
+	Transform OKGJJGKJLEL { get { return deckGunFireTransform; } set { deckGunFireTransform = value; } }
+	ParticleSystem CIOECDBHNBM { get { return deckGunFireParticleSystem; } set { deckGunFireParticleSystem = value; } }
+	ParticleSystem LNPFAOJNEIL { get { return deckGunFireParticleSystemSpark; } set { deckGunFireParticleSystemSpark = value; } }
+	Transform LMOJLHNIIGP { get { return surfaceExplosion; } set { surfaceExplosion = value; } }
+	ParticleSystem INBNOADMOKH { get { return surfaceExplosionParticleSystem; } set { surfaceExplosionParticleSystem = value; } }
+	Transform JPAOPOAOIMF { get { return waterSplash; } set { waterSplash = value; } }
+	ParticleSystem KJBHCIADJFJ { get { return waterSplashParticleSystem; } set { waterSplashParticleSystem = value; } }
+	static int AKDPFCMJFGB { get { return surfaceExplosionSoundIndex; } set { surfaceExplosionSoundIndex = value; } }
+	static int JDANEFEBEPH { get { return vesselExplosionSoundIndex; } set { vesselExplosionSoundIndex = value; } }
+	static int HCLKLDMEGIP { get { return waterSplashSoundIndex; } set { waterSplashSoundIndex = value; } }
+	// ...and the methods all parts call under other names, to the same-role method of DeckGunShell.3.cs.
+	void FCPHKMMEGNE(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
+	void FLEJLDPDCDJ(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
+	void IPNNCNLHCEN(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
+	void BJNIIFGLEKA(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
+	void BNBPJOIECJH(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
+	void NBBCPAIPKCP(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
+	void NHGFGDEFIBA(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
+	void NOOIEOAAFCM(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
+	void PCMNMIDCHIO(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
+	void UpdateShape(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
+	void BLIIFNJIDCC(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
+	void DIDDGMBHNFO(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
+	void EGDLHPJINNB(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
+	void HIPAOMKBLPP(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
+	void HJGBGBFLLMO(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
+	void JIMNPPBHEPN(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
+	void KFKNIDHLHKL(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
+	void MFPAOOAGONG(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
+	void ExplodeOnTerrain(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
+	void ExplodeOnVessel(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
+	void ExplodeOnWater(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
+	void CMCGEFIKOHE() { UpdateLodVisibility(); }
+	void DOJBFKANMEF() { UpdateLodVisibility(); }
+	void FCPMFKDLPGB() { UpdateLodVisibility(); }
+	void ICANAGMHGOO() { UpdateLodVisibility(); }
+	void JNLCFBJLEJN() { UpdateLodVisibility(); }
+	void OBCBODDPLBD() { UpdateLodVisibility(); }
+	void PMAEIPHAMBL() { UpdateLodVisibility(); }
+	void AdvanceShellTime() { UpdateLodVisibility(); }
+	Vector3 KHIBNIAAHFG(Vector3 a, Vector3 b) { return WaterCrossingPoint(a, b); }
+	Vector3 POHACONPEGN(Vector3 a, Vector3 b) { return WaterCrossingPoint(a, b); }
+	Vector3 FindSurfaceIntersection(Vector3 a, Vector3 b) { return WaterCrossingPoint(a, b); }
+	static float PCFBJHFJILG(Vector3 a, Vector3 b) { return Vector3Distance(a, b); }
+	static float EKKCGLIKOOB(Vector3 a, Vector3 b) { return Vector3Distance(a, b); }
+	static float DEIDGEIAFJF(Vector3 a, Vector3 b) { return Vector3Distance(a, b); }
+	static float BaseDistance(Vector3 a, Vector3 b) { return Vector3Distance(a, b); }
+	static float BaseDistanceAlt(Vector3 a, Vector3 b) { return Vector3Distance(a, b); }
 
 
 	public	void OBSOLETE_Explode (
@@ -98,7 +161,7 @@ public partial class DeckGunShell : MonoBehaviour
 		if (exploded)
 			return;
         NavalMine.MineSignificantExplosionAtLocation(this.thisTransform.position, 1248f);
-        Torpedo.TorpedoSignificantExplosionAtPosition(this.thisTransform.position, 1142f);
+        Torpedo.CheckTorpedoCollision(this.thisTransform.position, 1142f);
 
 
         if (GameManager.isMultiplayerGame)
@@ -258,7 +321,7 @@ public partial class DeckGunShell : MonoBehaviour
 		if (exploded)
 			return;
         NavalMine.MineExplosionAtLocation(this.thisTransform.position, 1894f);
-        Torpedo.TorpedoExplosionAtPosition(this.thisTransform.position, 943f);
+        Torpedo.CheckTorpedoCollision(this.thisTransform.position, 943f);
 		
 		
 		if (GameManager.isMultiplayerGame)
@@ -476,7 +539,7 @@ public partial class DeckGunShell : MonoBehaviour
 		if (exploded)
 			return;
         NavalMine.MineExplosionNearLocation(this.thisTransform.position, 81f);
-        Torpedo.TorpedoSignificantExplosionAtPosition(this.thisTransform.position, 1391f);
+        Torpedo.CheckTorpedoCollision(this.thisTransform.position, 1391f);
 
 
         // In single player the fire object is only despawned while a local player control exists.

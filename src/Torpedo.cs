@@ -92,6 +92,74 @@ public partial class Torpedo : MonoBehaviour
 		surfaceSplashParticles;
 	float
 		runningDepth = 0;
+	// Torpedo.6.cs reads these fields under obfuscated names and Torpedo.2.cs under reworded ones;
+	// each line points such a name at the field declared above.
+	float DMHNLHGDFAE { get { return launchModifier; } set { launchModifier = value; } }
+	float effectiveRange { get { return launchModifier; } set { launchModifier = value; } }
+	bool CMEICJHCJOH { get { return launchedByOtherVessel; } set { launchedByOtherVessel = value; } }
+	bool VisualOnly { get { return launchedByOtherVessel; } set { launchedByOtherVessel = value; } }
+	bool KFFLJCMIHCA { get { return isRunning; } set { isRunning = value; } }
+	bool forwardMoving { get { return isRunning; } set { isRunning = value; } }
+	float MNNMFBNPHHG { get { return timeSinceLaunch; } set { timeSinceLaunch = value; } }
+	float timeTravelling { get { return timeSinceLaunch; } set { timeSinceLaunch = value; } }
+	float MCOEKCKFGKN { get { return timeSinceExplosion; } set { timeSinceExplosion = value; } }
+	float destoryTimeElasped { get { return timeSinceExplosion; } set { timeSinceExplosion = value; } }
+	Vector3 PDJCCDAAHHD { get { return launchDirection; } set { launchDirection = value; } }
+	Vector3 targetPos { get { return launchDirection; } set { launchDirection = value; } }
+	Vector3 GJKECCCIHOE { get { return lastPosition; } set { lastPosition = value; } }
+	Vector3 oldPosition { get { return lastPosition; } set { lastPosition = value; } }
+	float JJKNGFKDMOJ { get { return remainingLifetime; } set { remainingLifetime = value; } }
+	float torpedoHealth { get { return remainingLifetime; } set { remainingLifetime = value; } }
+	ParticleSystem DFCEENOGJLB { get { return bubblesParticles; } set { bubblesParticles = value; } }
+	ParticleSystem bubblesParticleSystem { get { return bubblesParticles; } set { bubblesParticles = value; } }
+	Transform LMOJLHNIIGP { get { return explosionEffect; } set { explosionEffect = value; } }
+	Transform waterSurfaceLooper { get { return explosionEffect; } set { explosionEffect = value; } }
+	ParticleSystem INBNOADMOKH { get { return explosionEffectParticles; } set { explosionEffectParticles = value; } }
+	ParticleSystem torpedoSurfaceLoopSound { get { return explosionEffectParticles; } set { explosionEffectParticles = value; } }
+	Transform BPKPAKAKLAO { get { return secondaryEffect; } set { secondaryEffect = value; } }
+	Transform surfaceFoamLooper { get { return secondaryEffect; } set { secondaryEffect = value; } }
+	ParticleSystem MINDNDOMNFH { get { return secondaryEffectParticles; } set { secondaryEffectParticles = value; } }
+	ParticleSystem torpedoSurfaceFoamLoopSound { get { return secondaryEffectParticles; } set { secondaryEffectParticles = value; } }
+	ParticleSystem EPELJOBGGJC { get { return surfaceFoamParticles; } set { surfaceFoamParticles = value; } }
+	ParticleSystem surfaceFoamParticleSystem { get { return surfaceFoamParticles; } set { surfaceFoamParticles = value; } }
+	ParticleSystem BEBLMGGFBJN { get { return surfaceSplashParticles; } set { surfaceSplashParticles = value; } }
+	ParticleSystem surfaceSplashParticleSystem { get { return surfaceSplashParticles; } set { surfaceSplashParticles = value; } }
+	float CFPPGPKELGI { get { return runningDepth; } set { runningDepth = value; } }
+	float floatingHeight { get { return runningDepth; } set { runningDepth = value; } }
+	// ...and the methods they call under other names, to the same-role method of the built parts.
+	void Explode(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
+	void GHNNHMMCMPA(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
+	void OLMPJOLKBAN(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
+	void EGDLHPJINNB(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
+	void NOHKIHBDEOG(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
+	void GLHJHKIKKHJ(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
+	void EFBGPEOHJJL(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
+	void BMEKIDEACGH(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
+	void KLEDOCGAOOE(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
+	void BCAMOCOPLDO(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
+	void VesselHit(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
+	void TerrainHit(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
+	void TerrainExplode(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
+	void MineExplode(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
+	void DirectVesselHit(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
+	void FCPHKMMEGNE(float deltaTime, bool check) { TorpedoUpdate(deltaTime, check); }
+	void DGPLELLDNJI(float deltaTime, bool check) { StepTorpedo(deltaTime, check); }
+	void BCJJKLKODNL(float deltaTime, bool check) { AdvanceTorpedo(deltaTime, check); }
+	void ICANAGMHGOO() { UpdateLod(); }
+	void IIMDBEBDGGH() { UpdateLod(); }
+	void DOJBFKANMEF() { UpdateLod(); }
+	void GLOHDAFBNAL() { UpdateLod(); }
+	void OCBDCMMJMGA() { UpdateLod(); }
+	void AudioSourceLooper() { HandleLODSituations(); }
+	static Vector3 JNNGGHAIDFI(Vector3 v) { return GetHorizontalVector(v); }
+	static Vector3 BDOFLDILHEC(Vector3 v) { return GetHorizontalVector(v); }
+	static Vector3 LHACKGCCJPG(Vector3 v) { return GetHorizontalVector(v); }
+	static Vector3 EGCNAMOHDBH(Vector3 v) { return GetHorizontalVector(v); }
+	static Vector3 ABENOOGDHBD(Vector3 v) { return GetHorizontalVector(v); }
+	static float CEPBIPMIDGC(Vector3 v) { return AAPFFMMGGCI(v); }
+	static float IJMHKLJLLDN(Vector3 v) { return AAPFFMMGGCI(v); }
+	static float MBEANIDPFKG(Vector3 v) { return AAPFFMMGGCI(v); }
+	static float BGOJCBKIOHA(Vector3 a, Vector3 b) { return GetFastDistance(a, b); }
 	/// <summary>
 	/// Launch setup. It registers the torpedo, stores launcher, target, depth and heading, then
 	/// replays the time already elapsed since launch so that a late arrival starts where it should
