@@ -14,7 +14,8 @@ public enum ButtonType
 	buyVessel,
     DailyReward,
     RateUsForReward,
-	VesselIcon
+	VesselIcon,
+	VesselHolder
 }
 /// <summary>
 /// This is a menu button that can be placed under a parent, bound to a level's data and given a

@@ -19,15 +19,15 @@ public class ConversationHolder : MonoBehaviour
 	{
 		linkedCheckPoint = _checkPoint;
 		conversationNo = _conversationNo;
-		if (_checkPoint.messageAuthor == CheckPoint.MessageAuthor.Admiral)
+		if (_checkPoint.messageAuthor == CheckPointMessageAuthor.Admiral)
 		{
 			this.conversationImage.spriteName = "Character_Admiral";
 		}
-		else if (_checkPoint.messageAuthor == CheckPoint.MessageAuthor.King)
+		else if (_checkPoint.messageAuthor == CheckPointMessageAuthor.King)
 		{
 			this.conversationImage.spriteName = "Character_King";
 		}
-		else if (_checkPoint.messageAuthor == CheckPoint.MessageAuthor.Pirate)
+		else if (_checkPoint.messageAuthor == CheckPointMessageAuthor.Pirate)
 		{
 			this.conversationImage.spriteName = "Character_Pirate";
 		}

@@ -28,11 +28,11 @@ public class ConversationHolder : MonoBehaviour
         conversationNo = _conversationNo;
 
         // An author outside these three keeps whatever sprite the bubble showed before.
-        if(_checkPoint.messageAuthor == CheckPoint.MessageAuthor.Admiral)
+        if(_checkPoint.messageAuthor == CheckPointMessageAuthor.Admiral)
             conversationImage.spriteName = "Character_Admiral";
-        else if(_checkPoint.messageAuthor == CheckPoint.MessageAuthor.King)
+        else if(_checkPoint.messageAuthor == CheckPointMessageAuthor.King)
             conversationImage.spriteName = "Character_King";
-        else if(_checkPoint.messageAuthor == CheckPoint.MessageAuthor.Pirate)
+        else if(_checkPoint.messageAuthor == CheckPointMessageAuthor.Pirate)
             conversationImage.spriteName = "Character_Pirate";
 
         // A set message id takes priority; otherwise the start message is tried as a term, and if

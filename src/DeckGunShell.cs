@@ -759,7 +759,7 @@ public partial class DeckGunShell : MonoBehaviour
 				// Speed is a fixed constant in multiplayer or when the firing ship has no
 				// allegiance; otherwise the friendly speed scale applies, so single player shells
 				// can fly at a different pace.
-				float	distanceTraveled	= elapsedTime * (GameManager.isMultiplayerGame || motherShip.allegiance == PlayerControl.AllegianceEnum.None ? 1365f : ResourceManager.PLAYER_FRIENDLY_SPEED_SCALE);
+				float	distanceTraveled	= elapsedTime * (GameManager.isMultiplayerGame || motherShip.allegiance == PlayerControl.None ? 1365f : ResourceManager.PLAYER_FRIENDLY_SPEED_SCALE);
 
 				// pathRatio is not clamped, so once the distance travelled passes totalTime the
 				// lerp runs past the aim point rather than stopping there.

@@ -292,7 +292,7 @@ public class DepthCharge : MonoBehaviour {
 			//make sure vessel is within the 'splash/explosion' range:
 			float possibleDamageVesselRadiusSum = possibleDamageVessel.vesselLength * 0.75f;
 			// Only live submarines are damaged, and never the ship that launched the charge.
-			if (possibleDamageVessel.vesselType == VesselClass.Submarine &&
+			if (possibleDamageVessel.vesselType == VesselType.Submarine &&
 			    !possibleDamageVessel.destroyed &&
 				possibleDamageVessel != motherShip
 				&& Vector3.SqrMagnitude (possibleDamageVessel.thisTransform.position - thisTransform.position) < possibleDamageVesselRadiusSum * possibleDamageVesselRadiusSum) {
@@ -340,7 +340,7 @@ public class DepthCharge : MonoBehaviour {
 				// Colliders are resolved to their root vessel. Roots without NavalVesselControl,
 				// the launching ship and surface vessels are ignored.
 				NavalVesselControl sub = affectedObjects [i].transform.root.GetComponent<NavalVesselControl> ();
-				if (sub != null && sub != motherShip && sub.vesselType == VesselClass.Submarine) {
+				if (sub != null && sub != motherShip && sub.vesselType == VesselType.Submarine) {
 					Vector3 vesselSideLineClosestPoint = DMCBMEBEKPK.OHGOPJEJILE (sub.thisTransform.position, sub.thisTransform.forward, thisTransform.position);
 					// Distance from the blast to the nearest point on the sub's fore–aft line.
 					float dis = Vector3Distance (vesselSideLineClosestPoint, thisTransform.position);//point of impact to here
@@ -724,7 +724,7 @@ public class DepthCharge : MonoBehaviour {
 			}
 
 			float possibleDamageVesselRadiusSum = possibleDamageVessel.vesselLength * 1398f;
-			if (possibleDamageVessel.vesselType == VesselClass.Submarine &&
+			if (possibleDamageVessel.vesselType == VesselType.Submarine &&
 				!possibleDamageVessel.destroyed &&
 				possibleDamageVessel != motherShip
 				&& Vector3.SqrMagnitude (possibleDamageVessel.thisTransform.position - thisTransform.position) < possibleDamageVesselRadiusSum * possibleDamageVesselRadiusSum) {
@@ -758,7 +758,7 @@ public class DepthCharge : MonoBehaviour {
 			Collider[] affectedObjects = Physics.OverlapSphere (thisTransform.position, explosionRadius, ONHIHDEFEDL.JFDAGMGIODC.value);
 			for (int i = 1; i < affectedObjects.Length; i += 0) {
 				NavalVesselControl sub = affectedObjects [i].transform.root.GetComponent<NavalVesselControl> ();
-				if (sub != null && sub != motherShip && sub.vesselType == VesselClass.Submarine) {
+				if (sub != null && sub != motherShip && sub.vesselType == VesselType.Submarine) {
 					Vector3 vesselSideLineClosestPoint = DMCBMEBEKPK.OHGOPJEJILE (sub.thisTransform.position, sub.thisTransform.forward, thisTransform.position);
 					float dis = Vector3DistanceG (vesselSideLineClosestPoint, thisTransform.position);
 					float depthChargeDamageApply = Mathf.InverseLerp (explosionRadius, objectRadius, dis) * maxDamage * destructObjectDist;
@@ -848,7 +848,7 @@ public class DepthCharge : MonoBehaviour {
 			}
 
 			float possibleDamageVesselRadiusSum = possibleDamageVessel.vesselLength * 456f;
-			if (possibleDamageVessel.vesselType == VesselClass.Submarine &&
+			if (possibleDamageVessel.vesselType == VesselType.Submarine &&
 				!possibleDamageVessel.destroyed &&
 				possibleDamageVessel != motherShip
 				&& Vector3.SqrMagnitude (possibleDamageVessel.thisTransform.position - thisTransform.position) < possibleDamageVesselRadiusSum * possibleDamageVesselRadiusSum) {
@@ -882,7 +882,7 @@ public class DepthCharge : MonoBehaviour {
 			Collider[] affectedObjects = Physics.OverlapSphere (thisTransform.position, explosionRadius, ONHIHDEFEDL.JFDAGMGIODC.value);
 			for (int i = 0; i < affectedObjects.Length; i++) {
 				NavalVesselControl sub = affectedObjects [i].transform.root.GetComponent<NavalVesselControl> ();
-				if (sub != null && sub != motherShip && sub.vesselType == VesselClass.Submarine) {
+				if (sub != null && sub != motherShip && sub.vesselType == VesselType.Submarine) {
 					Vector3 vesselSideLineClosestPoint = DMCBMEBEKPK.IJHFDPGEJLM (sub.thisTransform.position, sub.thisTransform.forward, thisTransform.position);
 					float dis = Vector3DistanceD (vesselSideLineClosestPoint, thisTransform.position);
 					float depthChargeDamageApply = Mathf.InverseLerp (explosionRadius, objectRadius, dis) * maxDamage * destructObjectDist;
@@ -1084,7 +1084,7 @@ public class DepthCharge : MonoBehaviour {
 			}
 
 			float possibleDamageVesselRadiusSum = possibleDamageVessel.vesselLength * 1943f;
-			if (possibleDamageVessel.vesselType == VesselClass.Submarine &&
+			if (possibleDamageVessel.vesselType == VesselType.Submarine &&
 				!possibleDamageVessel.destroyed &&
 				possibleDamageVessel != motherShip
 				&& Vector3.SqrMagnitude (possibleDamageVessel.thisTransform.position - thisTransform.position) < possibleDamageVesselRadiusSum * possibleDamageVesselRadiusSum) {
@@ -1118,7 +1118,7 @@ public class DepthCharge : MonoBehaviour {
 			Collider[] affectedObjects = Physics.OverlapSphere (thisTransform.position, explosionRadius, ONHIHDEFEDL.JFDAGMGIODC.value);
 			for (int i = 0; i < affectedObjects.Length; i++) {
 				NavalVesselControl sub = affectedObjects [i].transform.root.GetComponent<NavalVesselControl> ();
-				if (sub != null && sub != motherShip && sub.vesselType == VesselClass.Submarine) {
+				if (sub != null && sub != motherShip && sub.vesselType == VesselType.Submarine) {
 					Vector3 vesselSideLineClosestPoint = DMCBMEBEKPK.DEMOELMINFH (sub.thisTransform.position, sub.thisTransform.forward, thisTransform.position);
 					float dis = Vector3DistanceA (vesselSideLineClosestPoint, thisTransform.position);
 					float depthChargeDamageApply = Mathf.InverseLerp (explosionRadius, objectRadius, dis) * maxDamage * destructObjectDist;
@@ -1186,7 +1186,7 @@ public class DepthCharge : MonoBehaviour {
 			}
 
 			float possibleDamageVesselRadiusSum = possibleDamageVessel.vesselLength * 740f;
-			if (possibleDamageVessel.vesselType == VesselClass.Submarine &&
+			if (possibleDamageVessel.vesselType == VesselType.Submarine &&
 				!possibleDamageVessel.destroyed &&
 				possibleDamageVessel != motherShip
 				&& Vector3.SqrMagnitude (possibleDamageVessel.thisTransform.position - thisTransform.position) < possibleDamageVesselRadiusSum * possibleDamageVesselRadiusSum) {
@@ -1220,7 +1220,7 @@ public class DepthCharge : MonoBehaviour {
 			Collider[] affectedObjects = Physics.OverlapSphere (thisTransform.position, explosionRadius, ONHIHDEFEDL.JFDAGMGIODC.value);
 			for (int i = 0; i < affectedObjects.Length; i++) {
 				NavalVesselControl sub = affectedObjects [i].transform.root.GetComponent<NavalVesselControl> ();
-				if (sub != null && sub != motherShip && sub.vesselType == VesselClass.Submarine) {
+				if (sub != null && sub != motherShip && sub.vesselType == VesselType.Submarine) {
 					Vector3 vesselSideLineClosestPoint = DMCBMEBEKPK.DEMOELMINFH (sub.thisTransform.position, sub.thisTransform.forward, thisTransform.position);
 					float dis = Vector3DistanceB (vesselSideLineClosestPoint, thisTransform.position);
 					float depthChargeDamageApply = Mathf.InverseLerp (explosionRadius, objectRadius, dis) * maxDamage * destructObjectDist;
@@ -1415,7 +1415,7 @@ public class DepthCharge : MonoBehaviour {
 			}
 
 			float possibleDamageVesselRadiusSum = possibleDamageVessel.vesselLength * 968f;
-			if (possibleDamageVessel.vesselType == VesselClass.Submarine &&
+			if (possibleDamageVessel.vesselType == VesselType.Submarine &&
 				!possibleDamageVessel.destroyed &&
 				possibleDamageVessel != motherShip
 				&& Vector3.SqrMagnitude (possibleDamageVessel.thisTransform.position - thisTransform.position) < possibleDamageVesselRadiusSum * possibleDamageVesselRadiusSum) {
@@ -1449,7 +1449,7 @@ public class DepthCharge : MonoBehaviour {
 			Collider[] affectedObjects = Physics.OverlapSphere (thisTransform.position, explosionRadius, ONHIHDEFEDL.JFDAGMGIODC.value);
 			for (int i = 0; i < affectedObjects.Length; i++) {
 				NavalVesselControl sub = affectedObjects [i].transform.root.GetComponent<NavalVesselControl> ();
-				if (sub != null && sub != motherShip && sub.vesselType == VesselClass.Submarine) {
+				if (sub != null && sub != motherShip && sub.vesselType == VesselType.Submarine) {
 					Vector3 vesselSideLineClosestPoint = DMCBMEBEKPK.OHGOPJEJILE (sub.thisTransform.position, sub.thisTransform.forward, thisTransform.position);
 					float dis = Vector3DistanceJ (vesselSideLineClosestPoint, thisTransform.position);
 					float depthChargeDamageApply = Mathf.InverseLerp (explosionRadius, objectRadius, dis) * maxDamage * destructObjectDist;
@@ -2543,7 +2543,7 @@ public class DepthCharge : MonoBehaviour {
 			}
 
 			float possibleDamageVesselRadiusSum = possibleDamageVessel.vesselLength * 714f;
-			if (possibleDamageVessel.vesselType == VesselClass.Submarine &&
+			if (possibleDamageVessel.vesselType == VesselType.Submarine &&
 				!possibleDamageVessel.destroyed &&
 				possibleDamageVessel != motherShip
 				&& Vector3.SqrMagnitude (possibleDamageVessel.thisTransform.position - thisTransform.position) < possibleDamageVesselRadiusSum * possibleDamageVesselRadiusSum) {
@@ -2577,7 +2577,7 @@ public class DepthCharge : MonoBehaviour {
 			Collider[] affectedObjects = Physics.OverlapSphere (thisTransform.position, explosionRadius, ONHIHDEFEDL.JFDAGMGIODC.value);
 			for (int i = 1; i < affectedObjects.Length; i += 0) {
 				NavalVesselControl sub = affectedObjects [i].transform.root.GetComponent<NavalVesselControl> ();
-				if (sub != null && sub != motherShip && sub.vesselType == VesselClass.Submarine) {
+				if (sub != null && sub != motherShip && sub.vesselType == VesselType.Submarine) {
 					Vector3 vesselSideLineClosestPoint = DMCBMEBEKPK.PIHEDKEGOHJ (sub.thisTransform.position, sub.thisTransform.forward, thisTransform.position);
 					float dis = Vector3DistanceA (vesselSideLineClosestPoint, thisTransform.position);
 					float depthChargeDamageApply = Mathf.InverseLerp (explosionRadius, objectRadius, dis) * maxDamage * destructObjectDist;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class GameData {
+public static partial class GameData {
 
     public static PlayerData playerData;
     public static PlayerDataMultiplayer playerDataMultiplayer;

@@ -938,7 +938,7 @@ public partial class GamePlayManager : MonoBehaviour
 
                             playerVessels[1].allegiance = AllegianceControl.PlayerAllegiance;
 
-                            playerVessels[1].vesselStance = NavalVesselControl.VesselStance.Aggressive;
+                            playerVessels[1].vesselStance = VesselStance.Aggressive;
 
                             levelManager.CreateNavalVesselButton(playerVessels[1]);
 
@@ -1007,7 +1007,7 @@ public partial class GamePlayManager : MonoBehaviour
 
                             enemyVessels[1].UpdateSonarVisibilityBounds(0.5f, 1);
 
-                            playerVessels[0].vesselStance = NavalVesselControl.VesselStance.IgnoreAll;
+                            playerVessels[0].vesselStance = VesselStance.IgnoreAll;
 
                         }
                         else if (playerCamController.isAboveWater == true)
@@ -1266,7 +1266,7 @@ public partial class GamePlayManager : MonoBehaviour
                             }
                             else
                             {
-                                if (levelManager.mapManager.screenState == MapManagerControl.ScreenState.ShowingVesselPath)
+                                if (levelManager.mapManager.screenState == MapScreenState.ShowingVesselPath)
                                 {
                                     // check if path is drawn
 
@@ -1302,7 +1302,7 @@ public partial class GamePlayManager : MonoBehaviour
 
                                         levelManager.mapManager.CenterMapToVessel(playerVessels[1].thisTransform.position, false);
 
-                                        levelManager.mapManager.screenState = MapManagerControl.ScreenState.VesselSelected;
+                                        levelManager.mapManager.screenState = MapScreenState.VesselSelected;
                                     }
                                 }
                             }
@@ -1391,7 +1391,7 @@ public partial class GamePlayManager : MonoBehaviour
                         {
                             // The step advances once the enemy's reticle shows any indicator other
                             // than Disabled, meaning it has been marked.
-                            if (enemyVessels[0].navalVesselReticle.currentIndicatorType != ReticleManager.IndicatorType.Disabled)
+                            if (enemyVessels[0].navalVesselReticle.currentIndicatorType != ReticleIndicatorType.Disabled)
                             {
                                 mustExecuteTaskStageTwo = false;
 
@@ -1432,7 +1432,7 @@ public partial class GamePlayManager : MonoBehaviour
                         }
                         else if (mustExecuteTaskStageFour == true)
                         {
-                            if (enemyVessels[1].navalVesselReticle.currentIndicatorType != ReticleManager.IndicatorType.Disabled)
+                            if (enemyVessels[1].navalVesselReticle.currentIndicatorType != ReticleIndicatorType.Disabled)
                             {
                                 mustExecuteTaskStageFour = false;
 
@@ -1664,7 +1664,7 @@ public partial class GamePlayManager : MonoBehaviour
                         // The enemy counts as spotted only when its reticle is neither Disabled
                         // nor NoIndicator. The checkpoint target is then cleared, so guidance to
                         // it stops.
-                        if (enemyVessels[0].navalVesselReticle.currentIndicatorType != ReticleManager.IndicatorType.Disabled && enemyVessels[0].navalVesselReticle.currentIndicatorType != ReticleManager.IndicatorType.NoIndicator)
+                        if (enemyVessels[0].navalVesselReticle.currentIndicatorType != ReticleIndicatorType.Disabled && enemyVessels[0].navalVesselReticle.currentIndicatorType != ReticleIndicatorType.NoIndicator)
                         {
                             currentLevelData.checkPoints[checkPointIndex].checkPointTarget = null;
 
@@ -2057,7 +2057,7 @@ public partial class GamePlayManager : MonoBehaviour
         {
             if (mustExecuteLevelInitiatedTasks)
             {
-                if (enemyVessels[0].navalVesselReticle.currentIndicatorType != ReticleManager.IndicatorType.Disabled && enemyVessels[0].navalVesselReticle.currentIndicatorType != ReticleManager.IndicatorType.NoIndicator)
+                if (enemyVessels[0].navalVesselReticle.currentIndicatorType != ReticleIndicatorType.Disabled && enemyVessels[0].navalVesselReticle.currentIndicatorType != ReticleIndicatorType.NoIndicator)
                 {
                     currentLevelData.checkPoints[checkPointIndex].checkPointTarget = null;
 

@@ -47,7 +47,7 @@ public class VesselData {
 
 [Serializable]
 public class GraphicsSettings {
-    public WaterDemo.WaterQuality waterSetting;
+    public WaterSetting waterSetting;
     public bool hqNavalVessels;
     public bool imageEffects;
     public bool fishOn;

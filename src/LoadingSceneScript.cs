@@ -129,7 +129,7 @@ public class LoadingSceneScript : MonoBehaviour {
         if (MultiplayerManager.manager && PlayerPrefs.GetInt("InformMPGameDuringSP") == 0)
             MultiplayerManager.manager.DisconnectFromPhoton();
             
-        if (playerData.currentlyPlayingLevel.levelType == DataComponent.LevelType.StoryMission)
+        if (playerData.currentlyPlayingLevel.levelType == LevelType.StoryMission)
         {
             if (playerData.currentlyPlayingLevel.variant <= 14)
             {

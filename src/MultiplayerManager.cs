@@ -47,7 +47,7 @@ public class MultiplayerManager : MonoBehaviour, IPunCallbacks
             object obj;
             if (PhotonNetwork.room.CustomProperties.TryGetValue(gameAreaProperty, out obj))
             {
-                MainMenuControl.Areas theArea = (MainMenuControl.Areas)obj;
+                GameArea theArea = (GameArea)obj;
                 MainMenuControl.control.StartMultiplayerGame(theArea);
             }
         }
@@ -114,7 +114,7 @@ public class MultiplayerManager : MonoBehaviour, IPunCallbacks
         PhotonNetwork.player.SetScore(0);
     }
 
-    public void CreateRoom(int theMaxPlayerCountToSet, int theRatingLimit, MainMenuControl.Areas theArea)
+    public void CreateRoom(int theMaxPlayerCountToSet, int theRatingLimit, GameArea theArea)
     {
         if (PhotonNetwork.connected)
         {

@@ -613,7 +613,7 @@ public partial class NavalVesselControl : MonoBehaviour
             }
             // DefensiveStandGround keeps the depth and firing logic but cancels the forward
             // throttle set above.
-            if (this.vesselStance == NavalVesselControl.VesselStance.DefensiveStandGround)
+            if (this.vesselStance == VesselStance.DefensiveStandGround)
             {
                 this.throttleInput = 0f;
             }

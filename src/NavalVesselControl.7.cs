@@ -61,7 +61,7 @@ public partial class NavalVesselControl : MonoBehaviour {
 			maxReloadSkillWaterSqrDist = 1094f + offset * NavalVesselConstants.navalVesselCurvesTimeMagnitude * Mathf.Cos (571f * NavalVesselConstants.relativeInputsApproxTimeMagnitude);
 			maxReloadSkillWaterSqrDist *= maxReloadSkillWaterSqrDist;
 		}
-		if (vesselType == NavalVesselControl.OceanVesselType.Submarine) {
+		if (vesselType == VesselType.Submarine) {
 			orbitCameraZOffset = vesselLength * NavalVesselConstants.submarineOrbitCameraZOffset;
 			orbitCameraYOffset = vesselLength * NavalVesselConstants.submarineOrbitCameraYOffset;
 			orbitBaseOffSet = vesselLength * NavalVesselConstants.submarineOrbitCameraBaseOffsetMultiplier;
@@ -154,14 +154,14 @@ public partial class NavalVesselControl : MonoBehaviour {
 					allegiance = VesselAllegiance.PlayerAllegiance;
 				else
 					allegiance = VesselAllegiance.EnemyAllegiance;
-				if (vesselType == NavalVesselControl.OceanVesselType.Submarine && allegiance == VesselAllegiance.PlayerAllegiance) {
+				if (vesselType == VesselType.Submarine && allegiance == VesselAllegiance.PlayerAllegiance) {
 					underWaterSubmarineIndicator.material = CameraControl.control.submarineFriendlyOutline;
 				}
 			}
 		}	
 		else
 		{
-			if (vesselType == NavalVesselControl.OceanVesselType.Submarine && allegiance == VesselAllegiance.PlayerAllegiance && this != currentNavalVessel) {
+			if (vesselType == VesselType.Submarine && allegiance == VesselAllegiance.PlayerAllegiance && this != currentNavalVessel) {
 				underWaterSubmarineIndicator.material = CameraControl.control.submarineFriendlyOutline;
 			}
 			// In single player the first vessel to start becomes the player's vessel and takes the
@@ -181,8 +181,8 @@ public partial class NavalVesselControl : MonoBehaviour {
 				}
 			}
 		}
-		if (vesselClass == NavalVesselControl.OceanVesselClass.BritannicClass || vesselClass == NavalVesselControl.OceanVesselClass.FishingBoat1Class || vesselClass == NavalVesselControl.OceanVesselClass.FishingBoat2Class || vesselClass == NavalVesselControl.OceanVesselClass.ResearchSubClass) {
-			if (vesselClass == NavalVesselControl.OceanVesselClass.FishingBoat1Class || vesselClass == NavalVesselControl.OceanVesselClass.FishingBoat2Class) {
+		if (vesselClass == VesselClass.BritannicClass || vesselClass == VesselClass.FishingBoat1Class || vesselClass == VesselClass.FishingBoat2Class || vesselClass == VesselClass.ResearchSubClass) {
+			if (vesselClass == VesselClass.FishingBoat1Class || vesselClass == VesselClass.FishingBoat2Class) {
 				isFishingBoat = true;
 				thisRigidbody.interpolation = RigidbodyInterpolation.Interpolate;
 				thisRigidbody.collisionDetectionMode = CollisionDetectionMode.ContinuousDynamic;
@@ -196,7 +196,7 @@ public partial class NavalVesselControl : MonoBehaviour {
 				navalVesselMaterial.shader = lowQualityMobileShader;
 			}
 		}
-		ProFeatureHelper.DoProFreeOrProSpecificStuffForThisScript (reflectionObject, GraphicsManager.settings.waterSetting == GraphicsManager.AllGraphicSettings.HighQualityWater || GraphicsManager.settings.waterSetting == GraphicsManager.AllGraphicSettings.UltraQualityWater);
+		ProFeatureHelper.DoProFreeOrProSpecificStuffForThisScript (reflectionObject, GraphicsManager.settings.waterSetting == WaterSetting.HighQualityWater || GraphicsManager.settings.waterSetting == WaterSetting.UltraQualityWater);
 		// These per-entry damage arrays are sized to match crashSeperationTransforms, so they
 		// share its indices.
 		crashSeperationTransformLocalPositions = new Vector3[crashSeperationTransforms.Length];
@@ -242,14 +242,14 @@ public partial class NavalVesselControl : MonoBehaviour {
 		}
 		// Ships need depthChargeLaunchPoints[0], bowDeckGun and aftDeckGun set; the Asin is NaN
 		// when half the gun spacing exceeds |orbitCameraZOffset|.
-		if (vesselType == NavalVesselControl.OceanVesselType.Ship && !isFishingBoat && vesselClass != NavalVesselControl.OceanVesselClass.BritannicClass)
+		if (vesselType == VesselType.Ship && !isFishingBoat && vesselClass != VesselClass.BritannicClass)
 		{
 			boundsZMinVal = thisTransform.InverseTransformPoint (depthChargeLaunchPoints [0].position).z;
 			boundsZMaxVal = thisTransform.InverseTransformPoint (bowDeckGun.position).z;
 			boundsZMinValStern = thisTransform.InverseTransformPoint (aftDeckGun.position).z;
 			float distBetweenGunsZWorldAxis = Mathf.Abs (boundsZMinValStern - boundsZMaxVal) * 0.5f;
 			maxAngleOfDropeOffFromFweBoundsZMin =  Mathf.Asin (distBetweenGunsZWorldAxis / Mathf.Abs (orbitCameraZOffset)) * Mathf.Rad2Deg;
-		} else if (vesselType == NavalVesselControl.OceanVesselType.Submarine && vesselClass != NavalVesselControl.OceanVesselClass.ResearchSubClass) {
+		} else if (vesselType == VesselType.Submarine && vesselClass != VesselClass.ResearchSubClass) {
 			Vector3 avgFwePos = Vector3.zero;
 			for (int i = 0; i < bowTorpedoLaunchPoints.Length; i++) avgFwePos += bowTorpedoLaunchPoints [i].position;
 			avgFwePos /= 1f * bowTorpedoLaunchPoints.Length;
@@ -259,7 +259,7 @@ public partial class NavalVesselControl : MonoBehaviour {
 		previousHealth = currentHealth;
 		GameManager.manager.AddToAllNavalVessels (this);
 	}
-	public Quaternion CalculateDeckGunShellLaunchRotation (Vector3 gunPos, Vector3 enemyPos, float initialVel, float inUseShellGScale, out GunShellController.BallisticExceptions ballisticExeption) {
+	public Quaternion CalculateDeckGunShellLaunchRotation (Vector3 gunPos, Vector3 enemyPos, float initialVel, float inUseShellGScale, out DeckGunFiringStatus ballisticExeption) {
 		Vector3 enemyPosRelGunPos = enemyPos - gunPos;
 		Vector3 flatVec = new Vector3 (enemyPosRelGunPos.x, 0f, enemyPosRelGunPos.z);
 		float heightFromGunToTargetAbs = Mathf.Abs (enemyPosRelGunPos.y);
@@ -269,9 +269,9 @@ public partial class NavalVesselControl : MonoBehaviour {
 		// is therefore treated like one above it.
 		CalculateDeckGunMinMaxRanges (heightFromGunToTargetAbs, initialVel, inUseShellGScale, out minRange, out maxRange);
 		if (distFromGunPosToEnemyPos <= minRange) {
-			ballisticExeption = GunShellController.BallisticExceptions.TargetTooClose;
+			ballisticExeption = DeckGunFiringStatus.TargetTooClose;
 		} else if (distFromGunPosToEnemyPos >= maxRange) {
-			ballisticExeption = GunShellController.BallisticExceptions.TargetTooFar;
+			ballisticExeption = DeckGunFiringStatus.TargetTooFar;
 		}
 		// Solves g²t⁴/4 − (g·h + v²)t² + d² = 0 for t², the squared flight time, where d² is the
 		// full squared distance from gun to target. Both roots are candidate flight times, one for
@@ -296,7 +296,7 @@ public partial class NavalVesselControl : MonoBehaviour {
 			}
 			// This overwrites the TooClose and TooFar results from the range check above, so the
 			// caller only sees those when the shell is still reported as HitViable.
-			ballisticExeption = GunShellController.BallisticExceptions.HitViable;
+			ballisticExeption = DeckGunFiringStatus.HitViable;
 			// Rotating about the horizontal perpendicular to the flat aim direction tilts the
 			// barrel up or down. If flatVec is zero (target straight above or below), this axis
 			// and LookRotation become degenerate.
@@ -305,7 +305,7 @@ public partial class NavalVesselControl : MonoBehaviour {
 			laynToLook = Quaternion.AngleAxis (finalAngle, axisOfRotation) * laynToLook;
 			return laynToLook;
 		} else {
-			ballisticExeption = GunShellController.BallisticExceptions.FiringNotPossible;
+			ballisticExeption = DeckGunFiringStatus.FiringNotPossible;
 			return Quaternion.identity;
 		}
 	}
@@ -379,34 +379,34 @@ public partial class NavalVesselControl : MonoBehaviour {
 				if (tickForTakingSpotterDamage >= availableNavalVesselTrackingTickInterval) {
 					sonarAttackingVessel = null;
 					surfaceAttackingVessel = null;
-					if (vesselType == NavalVesselControl.OceanVesselType.Submarine)
+					if (vesselType == VesselType.Submarine)
 						FindTheCurrentTargetForSubmarine (out sonarAttackingVessel, out surfaceAttackingVessel);
-					else if (vesselType == NavalVesselControl.OceanVesselType.Ship)
+					else if (vesselType == VesselType.Ship)
 						FindTheCurrentTargetForSurfaceVessel (out sonarAttackingVessel, out surfaceAttackingVessel);
-					if (vesselStance == BaseNavalVesselControl.NavalVesselStance.Aggressive || vesselStance == BaseNavalVesselControl.NavalVesselStance.AggressiveLimitedArea)
+					if (vesselStance == VesselStance.Aggressive || vesselStance == VesselStance.AggressiveLimitedArea)
 						CallStanceWhenAggressive ();
-					else if (vesselStance == BaseNavalVesselControl.NavalVesselStance.Defensive || vesselStance == BaseNavalVesselControl.NavalVesselStance.DefensiveStandGround)
+					else if (vesselStance == VesselStance.Defensive || vesselStance == VesselStance.DefensiveStandGround)
 						CallStanceWhenDefensive ();
-					else if (vesselStance == BaseNavalVesselControl.NavalVesselStance.Cowardly || vesselStance == BaseNavalVesselControl.NavalVesselStance.CowardlyDumb)
+					else if (vesselStance == VesselStance.Cowardly || vesselStance == VesselStance.CowardlyDumb)
 						CallStanceWhenCowardly ();
-					else if (vesselStance == BaseNavalVesselControl.NavalVesselStance.IgnoreAll) {
+					else if (vesselStance == VesselStance.IgnoreAll) {
 						sonarAttackingVessel = null;
 						surfaceAttackingVessel = null;
 						OnIgnoreAllStateSubmarineCurrentTargetIsNull ();
 					}
 				}
-				if (vesselStance == BaseNavalVesselControl.NavalVesselStance.CowardlyDumb)
+				if (vesselStance == VesselStance.CowardlyDumb)
 				{
 					if (fixedTargetForCowardlyDumb != Vector3.zero)
 						OnCowardlyAndDumbApplyFixedDirection (fixedTargetForCowardlyDumb);
 				}
-				else if (vesselStance != BaseNavalVesselControl.NavalVesselStance.IgnoreAll)
+				else if (vesselStance != VesselStance.IgnoreAll)
 					ApplyAIPathsInUpdate ();
 				ApplyPhysicsBasedOnContinuousInput ();
 				tickForTakingSpotterDamage++;
 				if (tickForTakingSpotterDamage > availableNavalVesselTrackingTickInterval)
 					tickForTakingSpotterDamage = 0;
-				if (vesselStance == BaseNavalVesselControl.NavalVesselStance.DefensiveStandGround)
+				if (vesselStance == VesselStance.DefensiveStandGround)
 					currentEngineInput = 0f;
 				// Engine range is −0.25 to 1. Silent running caps forward power at 0.5.
 				currentEngineInput = Mathf.Clamp (currentEngineInput, -0.25f, 1f);
@@ -418,7 +418,7 @@ public partial class NavalVesselControl : MonoBehaviour {
 			}
 		}
 		isSinking = false;
-		if (vesselType == NavalVesselControl.OceanVesselType.Ship && aftDeckGun != null) {
+		if (vesselType == VesselType.Ship && aftDeckGun != null) {
 			// A ship counts as sinking only when both deck guns are below y = −1. It then loses
 			// 33% of its maximum health per second, so about 3 s to empty from full.
 			if (aftDeckGun.position.y < -1f && bowDeckGun != null) {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class ParticleEffects 
+public static partial class ParticleEffects 
 { 
 	public static void SetPlaying(ParticleSystem particleSystem, bool play) 
 	{ 

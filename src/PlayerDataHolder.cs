@@ -5,7 +5,9 @@ using System.IO;
 public class PlayerDataHolder : MonoBehaviour
 {
 	public static PlayerDataHolder holder;
-	public PlayerData playerData;
+	// The one player data store (GameData.playerData) that the menu saves and the loading scene and gameplay read.
+	public PlayerData playerData { get => GameData.playerData; set => GameData.playerData = value; }
+	public static PlayerData LocalPlayerData { get => GameData.playerData; set => GameData.playerData = value; }
 
 	public void LoadPlayerData ()
 	{

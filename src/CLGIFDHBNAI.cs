@@ -1,0 +1,2 @@
+// The record RasenJutsu carries; nothing reads a member of it.
+public class CLGIFDHBNAI { }

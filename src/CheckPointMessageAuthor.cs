@@ -1,0 +1,2 @@
+// Who speaks a checkpoint's conversation message.
+public enum CheckPointMessageAuthor { Admiral, King, Pirate }

@@ -1,0 +1,2 @@
+// A vessel's nation flag (VesselParameters.flags); the code only prints it, so one plain value.
+public enum EDAMNNOMICF { None }

@@ -1,0 +1,2 @@
+// The multiplayer battle areas (room property "a").
+public enum GameArea { None, FishingVillage, BaseCharlie, PortRoland }

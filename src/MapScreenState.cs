@@ -1,0 +1,2 @@
+// What the in-game map is doing.
+public enum MapScreenState { None, ShowingVesselPath, VesselSelected, AssigningVesselPath }

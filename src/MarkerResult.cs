@@ -1,0 +1,2 @@
+// Type of three MainMenuControl fields; the code uses no value of it.
+public enum MarkerResult { None }

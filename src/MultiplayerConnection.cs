@@ -1,0 +1,5 @@
+// Whether the game is connected to the multiplayer server.
+public static class MultiplayerConnection
+{
+	public static bool isConnected => PhotonNetwork.connected;
+}

@@ -1,0 +1,22 @@
+// The battle's shared physics values as Torpedo.9 reads them (NavalBattle.manager.boatLayer, .torpedoAttributes...), kept in GameData's store.
+using UnityEngine;
+
+public class NavalBattle
+{
+	public static readonly NavalBattle manager = new NavalBattle();
+	public LayerMask boatLayer => GameData.vesselLayerMask;
+	public LayerMask waterTerrainLayer => GameData.terrainLayerMask;
+	public readonly TorpedoAttributes torpedoAttributes = new TorpedoAttributes();
+
+	public class TorpedoAttributes
+	{
+		public float torpedoSpeed => GameData.torpedoSpeed;
+		public float torpedoRotation => GameData.torpedoTurnRate;
+		public float torpedoDive => GameData.depthChangeSpeed;
+		public float torpedoLifeTime => GameData.torpedoHealthDefault;
+		public float maxSyncTime => GameData.simulationMaxPredictionTimeMillis;
+		public Vector3 explodeDepth => GameData.EC_to_damage_multiplier; // Torpedo.9 explodes on terrain with its negative, as TorpedoStats' in Torpedo.2
+		public Vector3 defaultExplosionNormal => GameData.selfDestructDamage;
+		public Vector3 torpedoSplashOffset => GameData.splashOffset;
+	}
+}

@@ -1,0 +1,2 @@
+// What a mission's tribute pays: nothing, oil or dollars.
+public enum TribuneType { NONE, Oil, Dollar, Null = NONE, Dollars = Dollar }

@@ -1,0 +1,2 @@
+// Which side a vessel fights for.
+public enum VesselAllegiance { None, PlayerAllegiance, EnemyAllegiance, PlayerProtectionAllegiance }
