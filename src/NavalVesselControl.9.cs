@@ -634,6 +634,7 @@ public partial class NavalVesselControl : MonoBehaviour
 	/// Solves the shell's ballistic elevation and reports through functionIssue. Every path that
 	/// leaves this method assigns it one of the TargetTooFar or TargetTooClose statuses.
 	/// </summary>
+#if REPEAT // scrambled twin of NavalVesselControl.7.cs
 	public Quaternion CalculateDeckGunShellLaunchRotation(Vector3 gunLaunchPosition, Vector3 targetVesselPosition, float gunMachineGunOffensiveMultiplier, float gunShellVelocityMultiplier, out DeckGunFiringStatus functionIssue)
 	{
 		Vector3 toTarget = targetVesselPosition - gunLaunchPosition;
@@ -678,6 +679,7 @@ public partial class NavalVesselControl : MonoBehaviour
 		functionIssue = DeckGunFiringStatus.TargetTooClose;
 		return NavalConstants.quaternionIdentity;
 	}
+#endif
 
 	private void SpawnCrashExplosion(Vector3 crashPosition, float avgCrashForce)
 	{
