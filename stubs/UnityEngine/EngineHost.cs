@@ -45,6 +45,10 @@ namespace UnityEngine
 			SceneManager.Reset();
 			Time.Reset();
 			Input.Reset();
+			// Engine-wide settings a scene or test may have changed.
+			Physics.gravity = new Vector3(0f, -9.81f, 0f); Physics2D.gravity = new Vector2(0f, -9.81f);
+			RenderSettings.Reset(); QualitySettings.Reset();
+			AudioListener.volume = 1f; AudioListener.pause = false;
 		}
 
 		public static void RegisterScene(string name, Action builder) { scenes.Add(new KeyValuePair<string, Action>(name, builder)); }
@@ -81,6 +85,7 @@ namespace UnityEngine
 				}
 				finally { Time.inFixedStep = false; }
 			}
+			MouseEvents.Send();
 			CallAll("Update");
 			ResumeCoroutines(ReadyAfterUpdate);
 			RunInvokes();

@@ -27,18 +27,25 @@ namespace UnityEngine
 
 	public static partial class RenderSettings
 	{
+		static RenderSettings() { Reset(); }
+		// Back to a new scene's settings (EngineHost.Reset).
+		internal static void Reset()
+		{
+			fog = false; fogStartDistance = 0f; skybox = null; sun = null;
+			fogColor = new Color(0.5f, 0.5f, 0.5f, 1f); fogDensity = 0.01f; fogMode = FogMode.ExponentialSquared; fogEndDistance = 300f; ambientLight = new Color(0.2f, 0.2f, 0.2f, 1f); ambientIntensity = 1f; reflectionIntensity = 1f; haloStrength = 0.5f; flareStrength = 1f;
+		}
 		public static bool fog { get; set; }
-		public static Color fogColor { get; set; } = new Color(0.5f, 0.5f, 0.5f, 1f);
-		public static float fogDensity { get; set; } = 0.01f;
-		public static FogMode fogMode { get; set; } = FogMode.ExponentialSquared;
+		public static Color fogColor { get; set; }
+		public static float fogDensity { get; set; }
+		public static FogMode fogMode { get; set; }
 		public static float fogStartDistance { get; set; }
-		public static float fogEndDistance { get; set; } = 300f;
-		public static Color ambientLight { get; set; } = new Color(0.2f, 0.2f, 0.2f, 1f);
+		public static float fogEndDistance { get; set; }
+		public static Color ambientLight { get; set; }
 		public static Color ambientSkyColor { get { return ambientLight; } set { ambientLight = value; } }
-		public static float ambientIntensity { get; set; } = 1f;
-		public static float reflectionIntensity { get; set; } = 1f;
-		public static float haloStrength { get; set; } = 0.5f;
-		public static float flareStrength { get; set; } = 1f;
+		public static float ambientIntensity { get; set; }
+		public static float reflectionIntensity { get; set; }
+		public static float haloStrength { get; set; }
+		public static float flareStrength { get; set; }
 		public static Material skybox { get; set; }
 		public static Light sun { get; set; }
 	}

@@ -8,7 +8,13 @@ namespace UnityEngine
 
 	public static partial class QualitySettings
 	{
-		static int level = 5;
+		static int level;
+		static QualitySettings() { Reset(); }
+		// Back to the project's defaults (EngineHost.Reset).
+		internal static void Reset()
+		{
+			level = 5; shadowDistance = 150f; shadows = ShadowQuality.All; shadowCascades = 4; antiAliasing = 0; vSyncCount = 1; pixelLightCount = 4; masterTextureLimit = 0; lodBias = 2f; maximumLODLevel = 0; softParticles = true; anisotropicFiltering = AnisotropicFiltering.Enable;
+		}
 		public static string[] names { get { return new[] { "Fastest", "Fast", "Simple", "Good", "Beautiful", "Fantastic" }; } }
 		public static int GetQualityLevel() { return level; }
 		public static void SetQualityLevel(int index) { SetQualityLevel(index, true); }
@@ -17,17 +23,17 @@ namespace UnityEngine
 		public static void DecreaseLevel() { SetQualityLevel(level - 1); }
 		public static void IncreaseLevel(bool applyExpensiveChanges) { IncreaseLevel(); }
 		public static void DecreaseLevel(bool applyExpensiveChanges) { DecreaseLevel(); }
-		public static float shadowDistance { get; set; } = 150f;
-		public static ShadowQuality shadows { get; set; } = ShadowQuality.All;
-		public static int shadowCascades { get; set; } = 4;
+		public static float shadowDistance { get; set; }
+		public static ShadowQuality shadows { get; set; }
+		public static int shadowCascades { get; set; }
 		public static int antiAliasing { get; set; }
-		public static int vSyncCount { get; set; } = 1;
-		public static int pixelLightCount { get; set; } = 4;
+		public static int vSyncCount { get; set; }
+		public static int pixelLightCount { get; set; }
 		public static int masterTextureLimit { get; set; }
-		public static float lodBias { get; set; } = 2f;
+		public static float lodBias { get; set; }
 		public static int maximumLODLevel { get; set; }
-		public static bool softParticles { get; set; } = true;
-		public static AnisotropicFiltering anisotropicFiltering { get; set; } = AnisotropicFiltering.Enable;
+		public static bool softParticles { get; set; }
+		public static AnisotropicFiltering anisotropicFiltering { get; set; }
 	}
 
 	public static partial class SystemInfo
