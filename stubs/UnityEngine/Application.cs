@@ -24,7 +24,7 @@ namespace UnityEngine
 		public static bool runInBackground { get; set; }
 		public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
 		public static NetworkReachability internetReachability { get; set; } = NetworkReachability.NotReachable;
-		public static bool quitRequested { get; private set; }
+		public static bool quitRequested { get; internal set; }
 		public static string loadedLevelName { get { return SceneManagement.SceneManager.GetActiveScene().name; } }
 		public static int loadedLevel { get { return SceneManagement.SceneManager.GetActiveScene().buildIndex; } }
 		public static void LoadLevel(string name) { SceneManagement.SceneManager.LoadScene(name); }

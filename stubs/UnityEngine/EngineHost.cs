@@ -48,7 +48,7 @@ namespace UnityEngine
 			// Engine-wide settings a scene or test may have changed.
 			Physics.gravity = new Vector3(0f, -9.81f, 0f); Physics2D.gravity = new Vector2(0f, -9.81f);
 			RenderSettings.Reset(); QualitySettings.Reset();
-			AudioListener.volume = 1f; AudioListener.pause = false;
+			AudioListener.volume = 1f; AudioListener.pause = false; Random.InitState(0); Application.quitRequested = false;
 		}
 
 		public static void RegisterScene(string name, Action builder) { scenes.Add(new KeyValuePair<string, Action>(name, builder)); }
