@@ -48,6 +48,7 @@ namespace UnityEngine
 		internal bool done;
 		internal object waitFor;
 		internal float resumeTime;
+		internal int yieldFrame;
 	}
 
 	public partial class AsyncOperation : YieldInstruction

@@ -334,6 +334,7 @@ namespace UnityEngine
 			if (!moved || c.done) { c.done = true; coroutines.Remove(c); return; }
 			object y = c.routine.Current;
 			c.waitFor = y;
+			c.yieldFrame = Time.frameCount;
 			WaitForSeconds wfs = y as WaitForSeconds;
 			if (wfs != null) c.resumeTime = Time.time + wfs.seconds;
 			else if (y is IEnumerator && !(y is CustomYieldInstruction)) c.waitFor = StartCoroutine(c.owner, (IEnumerator)y, null);
@@ -342,6 +343,7 @@ namespace UnityEngine
 		static bool ReadyAfterUpdate(Coroutine c)
 		{
 			object y = c.waitFor;
+			if (c.yieldFrame >= Time.frameCount) return false;
 			if (y == null) return true;
 			if (y is WaitForSeconds) return Time.time >= c.resumeTime;
 			if (y is WaitForFixedUpdate || y is WaitForEndOfFrame) return false;
