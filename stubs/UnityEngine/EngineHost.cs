@@ -45,6 +45,10 @@ namespace UnityEngine
 			SceneManager.Reset();
 			Time.Reset();
 			Input.Reset();
+			// Engine-wide settings a scene or test may have changed.
+			Physics.gravity = new Vector3(0f, -9.81f, 0f); Physics2D.gravity = new Vector2(0f, -9.81f);
+			RenderSettings.Reset(); QualitySettings.Reset();
+			AudioListener.volume = 1f; AudioListener.pause = false; Random.InitState(0); Application.quitRequested = false;
 		}
 
 		public static void RegisterScene(string name, Action builder) { scenes.Add(new KeyValuePair<string, Action>(name, builder)); }
@@ -81,6 +85,7 @@ namespace UnityEngine
 				}
 				finally { Time.inFixedStep = false; }
 			}
+			MouseEvents.Send();
 			CallAll("Update");
 			ResumeCoroutines(ReadyAfterUpdate);
 			RunInvokes();
@@ -329,6 +334,7 @@ namespace UnityEngine
 			if (!moved || c.done) { c.done = true; coroutines.Remove(c); return; }
 			object y = c.routine.Current;
 			c.waitFor = y;
+			c.yieldFrame = Time.frameCount;
 			WaitForSeconds wfs = y as WaitForSeconds;
 			if (wfs != null) c.resumeTime = Time.time + wfs.seconds;
 			else if (y is IEnumerator && !(y is CustomYieldInstruction)) c.waitFor = StartCoroutine(c.owner, (IEnumerator)y, null);
@@ -337,6 +343,7 @@ namespace UnityEngine
 		static bool ReadyAfterUpdate(Coroutine c)
 		{
 			object y = c.waitFor;
+			if (c.yieldFrame >= Time.frameCount) return false;
 			if (y == null) return true;
 			if (y is WaitForSeconds) return Time.time >= c.resumeTime;
 			if (y is WaitForFixedUpdate || y is WaitForEndOfFrame) return false;
