@@ -1,0 +1,85 @@
+// NGUI stand-in: the other names src uses for NGUI's static helpers (obfuscated type names, and plain names this game's copy of NGUI gave NGUITools members).
+global using HHJELGEOCHH = NGUITools;
+global using GNFANCHHHGN = NGUIMath;
+using UnityEngine;
+
+// NGUITools.soundVolume: the global sound volume, kept in PlayerPrefs under "Sound".
+public static class OptionManager
+{
+	public static float SoundVolume { get { return PlayerPrefs.GetFloat("Sound", 1f); } set { PlayerPrefs.SetFloat("Sound", value); } }
+}
+
+// NGUITools.SetDirty: marks an object changed for the editor; a player has nothing to do.
+public static class NavigationUtility
+{
+	public static void SetDirty(Object obj) { }
+}
+
+// NGUITools.RandomRange: a random int in [min, max], both ends included.
+public static class Utilities
+{
+	public static int CalculateRandomLevel(int min, int max) { return min == max ? min : Random.Range(min, max + 1); }
+}
+
+// Setter methods the game's own code calls on widgets, under plain and obfuscated names: each sets the NGUI property it stands for.
+public abstract partial class UIWidget
+{
+	public void SetDirty() { MarkAsChanged(); }
+	public void SetColour(Color c) { color = c; }
+	public void ChangeColour(Color c) { color = c; }
+	public void SetColourDirect(Color c) { color = c; }
+	public void SetHoverColourDirect(Color c) { color = c; }
+	public void CBDALOBLCPE(Color c) { color = c; }
+	public void IBIGGFBOOMD(Color c) { color = c; }
+	public Color OIPPJGLBNMD { get { return color; } set { color = value; } }
+	public void SetWidth(int w) { width = w; }
+	public void ChangeWidth(int w) { width = w; }
+	public void GADHOPOAFEJ(int w) { width = w; }
+	public void KOFJGKBMDDO(int w) { width = w; }
+	public void SetHeight(int h) { height = h; }
+	public void ChangeHeight(int h) { height = h; }
+	public void JIEKDHEILMI(int h) { height = h; }
+	public void DEFGJDEPLKB(int h) { height = h; }
+	public void SetDepth(int d) { depth = d; }
+	public void UpdateDepth(int d) { depth = d; }
+}
+
+public partial class UILabel
+{
+	public void SetText(string s) { text = s; }
+}
+
+public abstract partial class UIWidget
+{
+	public int spriteId { get { return depth; } set { depth = value; } }
+	public Color sprite2D { get { return color; } set { color = value; } }
+}
+
+// Members src's NGUI classes (UISprite, UIScrollBar, InvDatabase) are called by under a name they don't declare: each stands for the member it forwards to.
+public static class NGUIMemberAliases
+{
+	extension(UISprite s)
+	{
+		public UIAtlas atlas { get { return s.KFLNAEOIHCI; } set { s.KFLNAEOIHCI = value; } }
+		public string spriteName { get { return s.LGNCIFGKNFP; } set { s.LGNCIFGKNFP = value; } }
+		public string SpriteName { get { return s.LGNCIFGKNFP; } set { s.LGNCIFGKNFP = value; } }
+		public string LanguageStringKeyKGroup { get { return s.LGNCIFGKNFP; } set { s.LGNCIFGKNFP = value; } }
+		public void SetSpriteName(string name) { s.LGNCIFGKNFP = name; }
+		public void ApplySpriteName(string name) { s.LGNCIFGKNFP = name; }
+		public void LoadSpriteByName(string name) { s.LGNCIFGKNFP = name; }
+		public void SetAtlasName(string name) { s.LGNCIFGKNFP = name; }
+		public void ReplaceWithPixels(string name) { s.LGNCIFGKNFP = name; }
+		public void ClearMaterialProperty(string name) { s.LGNCIFGKNFP = name; }
+		public void ChangeText(string name) { s.LGNCIFGKNFP = name; }
+	}
+
+	extension(UIScrollBar sb)
+	{
+		public float barSize { get { return sb.MMBJFBBGGNL; } set { sb.MMBJFBBGGNL = value; } }
+	}
+
+	extension(InvDatabase)
+	{
+		public static InvDatabase[] databases { get { return InvDatabase.list; } }
+	}
+}

@@ -1,0 +1,121 @@
+// NGUI stand-in: EventDelegate, a callback in a list (onClick, onChange, onFinished...) that calls its target's method, by delegate or by name.
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+
+[System.Serializable]
+public partial class EventDelegate
+{
+	public delegate void Callback();
+
+	[SerializeField] MonoBehaviour mTarget;
+	[SerializeField] string mMethodName;
+	public bool oneShot = false;
+	[System.NonSerialized] Callback mCachedCallback;
+
+	public EventDelegate() { }
+	public EventDelegate(Callback call) { Set(call); }
+	public EventDelegate(MonoBehaviour target, string methodName) { Set(target, methodName); }
+
+	public MonoBehaviour target { get { return mTarget; } set { mTarget = value; mCachedCallback = null; } }
+	public string methodName { get { return mMethodName; } set { mMethodName = value; mCachedCallback = null; } }
+	public bool isValid { get { return mCachedCallback != null || (mTarget && !string.IsNullOrEmpty(mMethodName)); } }
+
+	void Set(Callback call)
+	{
+		mCachedCallback = call;
+		mTarget = call != null ? call.Target as MonoBehaviour : null;
+		mMethodName = call != null ? call.Method.Name : null;
+	}
+
+	public void Set(MonoBehaviour target, string methodName) { mTarget = target; mMethodName = methodName; mCachedCallback = null; }
+
+	// Calls the method (found by name on the target's type and its bases the first time); false if there is nothing to call.
+	public bool Execute()
+	{
+		if (mCachedCallback == null && mTarget && !string.IsNullOrEmpty(mMethodName))
+			for (System.Type t = mTarget.GetType(); t != null && mCachedCallback == null; t = t.BaseType)
+			{
+				MethodInfo m = t.GetMethod(mMethodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, System.Type.EmptyTypes, null);
+				if (m != null && m.ReturnType == typeof(void)) mCachedCallback = (Callback)System.Delegate.CreateDelegate(typeof(Callback), mTarget, m);
+			}
+		if (mCachedCallback == null) return false;
+		// A destroyed target is not called.
+		if (mCachedCallback.Target is Object && !(Object)mCachedCallback.Target) return false;
+		mCachedCallback();
+		return true;
+	}
+
+	public override bool Equals(object obj)
+	{
+		if (obj == null) return !isValid;
+		Callback call = obj as Callback;
+		if (call != null) return call.Equals(mCachedCallback) || (mTarget == call.Target as MonoBehaviour && mMethodName == call.Method.Name);
+		EventDelegate del = obj as EventDelegate;
+		if (del != null) return mTarget == del.mTarget && mMethodName == del.mMethodName;
+		return false;
+	}
+	public override int GetHashCode() { return mMethodName != null ? mMethodName.GetHashCode() : 0; }
+
+	// Calls each delegate in turn; one-shot delegates leave the list once called.
+	public static void Execute(List<EventDelegate> list)
+	{
+		if (list == null) return;
+		for (int i = 0; i < list.Count; )
+		{
+			EventDelegate del = list[i];
+			if (del == null) { ++i; continue; }
+			try { del.Execute(); }
+			catch (System.Exception e) { Debug.LogException(e); }
+			if (i >= list.Count) break;
+			if (list[i] != del) continue;
+			if (del.oneShot) { list.RemoveAt(i); continue; }
+			++i;
+		}
+	}
+	public static void PFHOMOOAIOA(List<EventDelegate> list) { Execute(list); }
+	public static void EADIGFBNIIJ(List<EventDelegate> list) { Execute(list); }
+	public static void GJLKLLALDPF(List<EventDelegate> list) { Execute(list); }
+	public static void JNEJKJDNGPC(List<EventDelegate> list) { Execute(list); }
+	public static void EBOKGNPJCME(List<EventDelegate> list) { Execute(list); }
+	public static void LIJCIPPJGMP(List<EventDelegate> list) { Execute(list); }
+
+	public static bool IsValid(List<EventDelegate> list)
+	{
+		if (list != null) foreach (EventDelegate del in list) if (del != null && del.isValid) return true;
+		return false;
+	}
+
+	// The list's only delegate becomes callback.
+	public static EventDelegate Set(List<EventDelegate> list, Callback callback)
+	{
+		if (list == null) return null;
+		EventDelegate del = new EventDelegate(callback);
+		list.Clear();
+		list.Add(del);
+		return del;
+	}
+
+	public static EventDelegate Add(List<EventDelegate> list, Callback callback) { return Add(list, callback, false); }
+	public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
+	{
+		if (list == null) return null;
+		foreach (EventDelegate d in list) if (d != null && d.Equals(callback)) return d;
+		EventDelegate del = new EventDelegate(callback) { oneShot = oneShot };
+		list.Add(del);
+		return del;
+	}
+	public static void Add(List<EventDelegate> list, EventDelegate ev)
+	{
+		if (list == null || ev == null) return;
+		foreach (EventDelegate d in list) if (d != null && d.Equals(ev)) return;
+		list.Add(ev);
+	}
+
+	public static bool Remove(List<EventDelegate> list, Callback callback)
+	{
+		if (list == null) return false;
+		for (int i = 0; i < list.Count; ++i) if (list[i] != null && list[i].Equals(callback)) { list.RemoveAt(i); return true; }
+		return false;
+	}
+}
