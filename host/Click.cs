@@ -1,4 +1,4 @@
-// The host's `click NAME`: delivers a click to the active object of that name the way the UI receives it, else to an OnGUI button of that caption.
+// The host's `click NAME`: delivers a click to the active object of that name the way the UI receives it (uGUI, or NGUI through UICamera), else to an OnGUI button of that caption.
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -8,7 +8,7 @@ public static class Click
 	public static bool Object(string name)
 	{
 		foreach (GameObject go in UnityEngine.Object.FindObjectsOfType<GameObject>())
-			if (go.name == name && UGui(go)) return true;
+			if (go.name == name && (UGui(go) || Ngui(go))) return true;
 		GUI.HostClick(name);
 		EngineHost.Frame();
 		return GUI.HostClickTaken;
@@ -29,5 +29,12 @@ public static class Click
 		PointerEventData data = new PointerEventData(EventSystem.current) { position = Input.mousePosition, pressPosition = Input.mousePosition, button = PointerEventData.InputButton.Left, clickCount = 1, clickTime = Time.unscaledTime, pointerPress = target, pointerEnter = go };
 		ExecuteEvents.Execute(target, data, ExecuteEvents.pointerClickHandler);
 		return taken;
+	}
+
+	// NGUI: an object with a collider on a layer a UICamera sees gets OnPress(true), OnPress(false) and OnClick from UICamera, as a pointer press and release over it would.
+	static bool Ngui(GameObject go)
+	{
+		if (go.GetComponent<Collider>() == null || UICamera.FindCameraForLayer(go.layer) == null) return false;
+		return UICamera.Click(go);
 	}
 }

@@ -98,6 +98,8 @@ public static class Player
 			if (t.enabled && t.text.Length > 0) Console.WriteLine("text " + t.name + ": " + Flat(t.text));
 		foreach (GUIText t in UnityEngine.Object.FindObjectsOfType<GUIText>())
 			if (t.enabled && !string.IsNullOrEmpty(t.text)) Console.WriteLine("text " + t.name + ": " + Flat(t.text));
+		foreach (UILabel l in UnityEngine.Object.FindObjectsOfType<UILabel>())
+			if (l.enabled && l.text.Length > 0) Console.WriteLine("label " + l.name + ": " + Flat(l.text));
 	}
 
 	static string Flat(string text) { return text.Replace("\r", "").Replace("\n", "\\n"); }
