@@ -108,10 +108,10 @@ public class NguiTests : Stage
 		EngineHost.RunFrames(1);
 		// A half-size thumb's centre runs from 0.25 to 0.75 of the track: value 0.25 puts it at 0.375.
 		Assert.Equal(new Vector4(0.125f, 0f, 0.625f, 1f), thumb.drawRegion);
-		Assert.Equal(new Vector4(-75f, -10f, 25f, 10f), thumb.drawingDimensions);
+		Assert.Equal(new Vector4(-75f, -10f, 25f, 10f), thumb.DODIFLMHBJD);
 
 		UIAtlas atlas = new GameObject("Atlas").AddComponent<UIAtlas>();
-		atlas.spriteMaterial = new Material(Shader.Find("Unlit/Transparent Colored")) { mainTexture = new Texture2D(256, 128) };
+		atlas.material = new Material(Shader.Find("Unlit/Transparent Colored")) { mainTexture = new Texture2D(256, 128) };
 		atlas.spriteList.Add(new UISpriteData { name = "bar", x = 64, y = 32, width = 128, height = 32 });
 		UISprite fuel = new GameObject("Fuel").AddComponent<UISprite>();
 		fuel.atlas = atlas;

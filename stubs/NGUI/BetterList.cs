@@ -1,8 +1,7 @@
 // NGUI stand-in: BetterList<T>, NGUI's list with a public buffer and size (BNBIDMCCDEF<T> is the same list under its obfuscated member names).
-using System.Collections;
 using System.Collections.Generic;
 
-public class BetterList<T> : IEnumerable<T>
+public class BetterList<T>
 {
 	public T[] buffer;
 	public int size;
@@ -33,9 +32,6 @@ public class BetterList<T> : IEnumerable<T>
 	}
 
 	public void Clear() { size = 0; }
-
-	public IEnumerator<T> GetEnumerator() { for (int i = 0; i < size; ++i) yield return buffer[i]; }
-	IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 }
 
 public class BNBIDMCCDEF<T> : BetterList<T>

@@ -20,218 +20,7 @@ public abstract partial class UIBasicSprite
 	protected void GCPNPHEKEEJ() { base.FBHFNDHBNGJ(); }
 	protected void KLGCKPEKLDK() { base.OLFEOOLEDEG(); }
 	public void LDLNLDDACDA() { MakePixelPerfect(); }
-}
 
-public partial class UISpriteData
-{
-	public bool FFBKFKDDEAD() { return hasBorder; }
-	public bool KKIIJCMDOLE() { return hasBorder; }
-	public bool NGKNGEBNJNJ() { return hasBorder; }
-	public bool PDIIJGNCKDL() { return hasBorder; }
-	public bool FLNJINMNCDO() { return hasBorder; }
-	public bool LPJJKDJGOIO() { return hasBorder; }
-}
-
-public partial class UIAtlas
-{
-	public float HENKFFBLLJC() { return pixelSize; }
-	public bool KOCPAEDHBKA() { return premultipliedAlpha; }
-	public UISpriteData KGFOJPMKCLN(string name) { return GetSprite(name); }
-}
-
-public partial class UIProgressBar
-{
-	protected bool ANDCBBPFDPM() { return PJKCPKBLFNI; }
-	protected bool HAKDICPHKPJ() { return PJKCPKBLFNI; }
-	protected bool NFCFPJHIDAG() { return PJKCPKBLFNI; }
-	protected bool OFIIGFADJOM() { return PJKCPKBLFNI; }
-	protected bool OINDPKIAHNE() { return PJKCPKBLFNI; }
-	protected bool APKBHIFHNAA() { return BALPMFAKCAP; }
-	protected bool CJNIGOLCNCO() { return BALPMFAKCAP; }
-	protected bool EPDEAMBPEJM() { return BALPMFAKCAP; }
-	protected float EJCAKIPBCOO() { return value; }
-	protected float EKKAILJHCNB() { return value; }
-	protected float JAPOFJELONN() { return value; }
-	protected float LKOIGNIKABP() { return value; }
-	protected float MMPJKCOIOFA() { return value; }
-	protected float OLCDHLOHIKP() { return value; }
-	protected void CMODIGFDJAI(float val) { value = val; }
-	protected void CNOKGLCLHDN(float val) { value = val; }
-	protected void OEGBGEGHNLK(float val) { value = val; }
-	protected void EHKICCMOMMA(Vector3 worldPos) { IOONFFDDACA(worldPos); }
-	protected void GGMLBMJMDJJ(Vector3 worldPos) { IOONFFDDACA(worldPos); }
-	protected void NAHDFMOFMCO(Vector3 worldPos) { IOONFFDDACA(worldPos); }
-	protected void CAPFCKCKJCE() { ForceUpdate(); }
-	protected void CCALPKAHPIO() { ForceUpdate(); }
-	protected void DMDANCMOJDL() { ForceUpdate(); }
-	protected void HCCOOICMLIH() { ForceUpdate(); }
-	protected void IJIBDENGPFF() { ForceUpdate(); }
-	protected void OMNGAJGOICF() { ForceUpdate(); }
-}
-
-public partial class UISlider
-{
-	protected void BAJCCMBMAEP() { Hook(); }
-	protected void HFMGJAOADFJ() { Hook(); }
-	protected void KPNKCACACPM() { Hook(); }
-	protected void MJGAMOJDIHF() { Hook(); }
-	protected float AHEFOJHELJC(Vector2 pos) { return base.NLOCMHEEKJC(pos); }
-	protected float EBBLDILBHNP(Vector2 pos) { return base.NLOCMHEEKJC(pos); }
-	protected float EOILHNIEMHD(Vector2 pos) { return base.NLOCMHEEKJC(pos); }
-	protected float FOHNMEFBEAM(Vector2 pos) { return base.NLOCMHEEKJC(pos); }
-	protected void BNOGHLBEMGA(GameObject go, bool isPressed) { LIEGIILKNGG(go, isPressed); }
-	protected void EMCNOLAKCJL(GameObject go, bool isPressed) { LIEGIILKNGG(go, isPressed); }
-	protected void CCEIIOAALKO(GameObject go, Vector2 delta) { IBCOBOCEBDK(go, delta); }
-	protected void GBGJGIIEOOL(GameObject go, Vector2 delta) { IBCOBOCEBDK(go, delta); }
-	protected void JFMLONIIHIB(GameObject go, Vector2 delta) { IBCOBOCEBDK(go, delta); }
-	protected void KBFJPMJELKN(GameObject go, Vector2 delta) { IBCOBOCEBDK(go, delta); }
-	protected void NNGNHBFPPKL(GameObject go, Vector2 delta) { IBCOBOCEBDK(go, delta); }
-	protected void POCLNNKNIMK(GameObject go, Vector2 delta) { IBCOBOCEBDK(go, delta); }
-}
-
-public partial class UITable
-{
-	public void GHDOBBCIBJJ(bool now) { repositionNow = now; }
-	public void GIKJKACOEFD(bool now) { repositionNow = now; }
-	public void NLALKJIIKKL(bool now) { repositionNow = now; }
-	public void PDOAELLGMPK(bool now) { repositionNow = now; }
-}
-
-public partial class InvGameItem
-{
-	public InvBaseItem CFOABEGDCIG() { return baseItem; }
-	public InvBaseItem ECICNPEAHFB() { return baseItem; }
-	public InvBaseItem EMNEDIPAMEK() { return baseItem; }
-	public InvBaseItem GLCEDKDCEPD() { return baseItem; }
-	public InvBaseItem IGDBDJJDMEA() { return baseItem; }
-	public InvBaseItem IPGAAFCIOIK() { return baseItem; }
-	public InvBaseItem KGMNLHCOEOC() { return baseItem; }
-	public InvBaseItem LMIJJPHAKNM() { return baseItem; }
-	public InvBaseItem NCAPDKDJFMH() { return baseItem; }
-	public InvBaseItem NOJICHCHAJL() { return baseItem; }
-	public InvBaseItem NPLLIGALEDG() { return baseItem; }
-	public InvBaseItem OCMBMPHAKKE() { return baseItem; }
-	public string CPECIKKKGHE() { return name; }
-	public string EDONADDAJGF() { return name; }
-	public string FNGOJCJEPDI() { return name; }
-	public string GNOPGACOMGE() { return name; }
-	public string IHKGMBEBBKF() { return name; }
-	public string LALFHEBGDCP() { return name; }
-	public int DNJLKBKOPMB() { return baseItemID; }
-	public int GKJMJBDPBHI() { return baseItemID; }
-	public int IIGBJFAOPAO() { return baseItemID; }
-	public int LLNNKDIMMCM() { return baseItemID; }
-	public int NEBGKDAGAPO() { return baseItemID; }
-}
-
-public partial class InvAttachmentPoint
-{
-	public GameObject BILFLLMAPBA(GameObject prefab) { return Attach(prefab); }
-	public GameObject CODEOKCOCEP(GameObject prefab) { return Attach(prefab); }
-	public GameObject GFBNKONOMJB(GameObject prefab) { return Attach(prefab); }
-	public GameObject HEGGJCPANJF(GameObject prefab) { return Attach(prefab); }
-	public GameObject NGOKCHLJDLF(GameObject prefab) { return Attach(prefab); }
-}
-
-public partial class UIDragDropItem
-{
-	protected void ReleaseFallback1(GameObject surface) { Drop(surface); }
-	protected void ReleaseFallback2(GameObject surface) { Drop(surface); }
-	protected void ReleaseFallback3(GameObject surface) { Drop(surface); }
-	protected void ReleaseFallback4(GameObject surface) { Drop(surface); }
-	protected void ReleaseFallback5(GameObject surface) { Drop(surface); }
-	protected void ReleaseFallback6(GameObject surface) { Drop(surface); }
-}
-
-public partial class UIDragDropItem
-{
-	protected virtual void PlaceOnSurface1(GameObject surface) { }
-	protected virtual void PlaceOnSurface10(GameObject surface) { }
-	protected virtual void PlaceOnSurface11(GameObject surface) { }
-	protected virtual void PlaceOnSurface12(GameObject surface) { }
-	protected virtual void PlaceOnSurface13(GameObject surface) { }
-	protected virtual void PlaceOnSurface2(GameObject surface) { }
-	protected virtual void PlaceOnSurface3(GameObject surface) { }
-	protected virtual void PlaceOnSurface4(GameObject surface) { }
-	protected virtual void PlaceOnSurface5(GameObject surface) { }
-	protected virtual void PlaceOnSurface6(GameObject surface) { }
-	protected virtual void PlaceOnSurface7(GameObject surface) { }
-	protected virtual void PlaceOnSurface8(GameObject surface) { }
-	protected virtual void PlaceOnSurface9(GameObject surface) { }
-}
-
-public abstract partial class UITweener
-{
-	protected virtual void ADHHMMDKHGE(float factor, bool isFinished) { }
-	protected virtual void AMNIFNMNCAG(float factor, bool isFinished) { }
-	public virtual void BAEGGEOIKDM() { }
-	public virtual void BBLABHMEKDF() { }
-	protected virtual void BBNKHAEALGO(float factor, bool isFinished) { }
-	public virtual void BCHJGKFHDFC() { }
-	public virtual void BEEOBODMBLB() { }
-	public virtual void BJANMAFHIJC() { }
-	protected virtual void BNICFLINKIH(float factor, bool isFinished) { }
-	public virtual void BNKIKGMKOFC() { }
-	protected virtual void BPEEIBMFKLE(float factor, bool isFinished) { }
-	public virtual void CCPLFIOLHMA() { }
-	protected virtual void CEFCLOGEGMK(float factor, bool isFinished) { }
-	public virtual void CGCLEFGCFEF() { }
-	protected virtual void CLHHJFJKIPO(float factor, bool isFinished) { }
-	protected virtual void CNELGBBHJFP(float factor, bool isFinished) { }
-	public virtual void COEGOOKDOHH() { }
-	public virtual void DCALKGAGMGD() { }
-	public virtual void DNNPGHANDLL() { }
-	public virtual void DOBILEBMDGL() { }
-	public virtual void DOLPGEPFICM() { }
-	protected virtual void EBKACNPPECG(float factor, bool isFinished) { }
-	public virtual void ENJIGOEMGKD() { }
-	public virtual void EOGNPNAHEHD() { }
-	public virtual void FEOPELKMHJC() { }
-	public virtual void FFDDHNEJGHH() { }
-	public virtual void FHOPCHHENDP() { }
-	public virtual void FIEFBGHLFOC() { }
-	protected virtual void GDMNIHFMEKG(float factor, bool isFinished) { }
-	public virtual void GFNIGJMDANL() { }
-	public virtual void HFBKGGLACAP() { }
-	public virtual void HHMNBAAAOOI() { }
-	public virtual void HIHFEPOGLDH() { }
-	public virtual void HKANOJEKPHH() { }
-	public virtual void IBLHGKFGDAL() { }
-	protected virtual void IKJBANALNMA(float factor, bool isFinished) { }
-	public virtual void JBFKIIFBNCC() { }
-	protected virtual void JDBJBMABMJJ(float factor, bool isFinished) { }
-	public virtual void JDOBFBOGHHJ() { }
-	public virtual void JEKIJFICBBM() { }
-	public virtual void JFECEEKFEGH() { }
-	public virtual void JKEPPNGFADJ() { }
-	public virtual void KDOHIAJBIMK() { }
-	public virtual void KEBCAJMKGHL() { }
-	public virtual void KFNPKMPPIGG() { }
-	public virtual void KKOJAFMKENM() { }
-	protected virtual void LBNODBAHIAE(float factor, bool isFinished) { }
-	public virtual void LECKHDFNFKP() { }
-	public virtual void LFKLJJMAGKK() { }
-	public virtual void LGLDCMEAAPK() { }
-	public virtual void LIFJLKAOFPK() { }
-	public virtual void LMGKKOOPDOE() { }
-	protected virtual void LNBPDKBBLHA(float factor, bool isFinished) { }
-	protected virtual void LPAMMEIBJMH(float factor, bool isFinished) { }
-	protected virtual void MCBNCAAOCEH(float factor, bool isFinished) { }
-	public virtual void MCEPOIPAKHB() { }
-	protected virtual void MFHIDAIMOCI(float factor, bool isFinished) { }
-	protected virtual void MIOGBPPDLGG(float factor, bool isFinished) { }
-	protected virtual void MLAKBOOHLBO(float factor, bool isFinished) { }
-	public virtual void NCJOAOIFOFI() { }
-	protected virtual void NNNFEFALAGO(float factor, bool isFinished) { }
-	protected virtual void OACJCDFEKGL(float factor, bool isFinished) { }
-	protected virtual void OFMMGMIDFOM(float factor, bool isFinished) { }
-	public virtual void OJCMEIIDDFM() { }
-	public virtual void OLHDANFJKDE() { }
-	public virtual void OPKGPIJJFNK() { }
-}
-
-public abstract partial class UIBasicSprite
-{
 	public virtual void AAJGENADNGE() { }
 	public virtual bool ADDCHMMAGLA() { return default(bool); }
 	protected virtual void AEOODPCMLHH() { }
@@ -334,8 +123,72 @@ public abstract partial class UIBasicSprite
 	public virtual void PPCPJODOEGP() { }
 }
 
+public partial class UISpriteData
+{
+	public bool FFBKFKDDEAD() { return hasBorder; }
+	public bool KKIIJCMDOLE() { return hasBorder; }
+	public bool NGKNGEBNJNJ() { return hasBorder; }
+	public bool PDIIJGNCKDL() { return hasBorder; }
+	public bool FLNJINMNCDO() { return hasBorder; }
+	public bool LPJJKDJGOIO() { return hasBorder; }
+}
+
+public partial class UIAtlas
+{
+	public float HENKFFBLLJC() { return pixelSize; }
+	public bool KOCPAEDHBKA() { return premultipliedAlpha; }
+	public UISpriteData KGFOJPMKCLN(string name) { return GetSprite(name); }
+}
+
+public partial class UIProgressBar
+{
+	protected bool ANDCBBPFDPM() { return PJKCPKBLFNI; }
+	protected bool HAKDICPHKPJ() { return PJKCPKBLFNI; }
+	protected bool NFCFPJHIDAG() { return PJKCPKBLFNI; }
+	protected bool OFIIGFADJOM() { return PJKCPKBLFNI; }
+	protected bool OINDPKIAHNE() { return PJKCPKBLFNI; }
+	protected bool APKBHIFHNAA() { return BALPMFAKCAP; }
+	protected bool CJNIGOLCNCO() { return BALPMFAKCAP; }
+	protected bool EPDEAMBPEJM() { return BALPMFAKCAP; }
+	protected float EJCAKIPBCOO() { return value; }
+	protected float EKKAILJHCNB() { return value; }
+	protected float JAPOFJELONN() { return value; }
+	protected float LKOIGNIKABP() { return value; }
+	protected float MMPJKCOIOFA() { return value; }
+	protected float OLCDHLOHIKP() { return value; }
+	protected void CMODIGFDJAI(float val) { value = val; }
+	protected void CNOKGLCLHDN(float val) { value = val; }
+	protected void OEGBGEGHNLK(float val) { value = val; }
+	protected void EHKICCMOMMA(Vector3 worldPos) { IOONFFDDACA(worldPos); }
+	protected void GGMLBMJMDJJ(Vector3 worldPos) { IOONFFDDACA(worldPos); }
+	protected void NAHDFMOFMCO(Vector3 worldPos) { IOONFFDDACA(worldPos); }
+	protected void CAPFCKCKJCE() { ForceUpdate(); }
+	protected void CCALPKAHPIO() { ForceUpdate(); }
+	protected void DMDANCMOJDL() { ForceUpdate(); }
+	protected void HCCOOICMLIH() { ForceUpdate(); }
+	protected void IJIBDENGPFF() { ForceUpdate(); }
+	protected void OMNGAJGOICF() { ForceUpdate(); }
+}
+
 public partial class UISlider
 {
+	protected void BAJCCMBMAEP() { Hook(); }
+	protected void HFMGJAOADFJ() { Hook(); }
+	protected void KPNKCACACPM() { Hook(); }
+	protected void MJGAMOJDIHF() { Hook(); }
+	protected float AHEFOJHELJC(Vector2 pos) { return base.NLOCMHEEKJC(pos); }
+	protected float EBBLDILBHNP(Vector2 pos) { return base.NLOCMHEEKJC(pos); }
+	protected float EOILHNIEMHD(Vector2 pos) { return base.NLOCMHEEKJC(pos); }
+	protected float FOHNMEFBEAM(Vector2 pos) { return base.NLOCMHEEKJC(pos); }
+	protected void BNOGHLBEMGA(GameObject go, bool isPressed) { LIEGIILKNGG(go, isPressed); }
+	protected void EMCNOLAKCJL(GameObject go, bool isPressed) { LIEGIILKNGG(go, isPressed); }
+	protected void CCEIIOAALKO(GameObject go, Vector2 delta) { IBCOBOCEBDK(go, delta); }
+	protected void GBGJGIIEOOL(GameObject go, Vector2 delta) { IBCOBOCEBDK(go, delta); }
+	protected void JFMLONIIHIB(GameObject go, Vector2 delta) { IBCOBOCEBDK(go, delta); }
+	protected void KBFJPMJELKN(GameObject go, Vector2 delta) { IBCOBOCEBDK(go, delta); }
+	protected void NNGNHBFPPKL(GameObject go, Vector2 delta) { IBCOBOCEBDK(go, delta); }
+	protected void POCLNNKNIMK(GameObject go, Vector2 delta) { IBCOBOCEBDK(go, delta); }
+
 	protected virtual void AEEPBMGMFOM() { }
 	protected virtual void AJNAGLFJOIP() { }
 	protected virtual void AMAONMLKIAE() { }
@@ -395,3 +248,140 @@ public partial class UISlider
 	protected virtual void PNKJHBCMPDN() { }
 }
 
+public partial class UITable
+{
+	public void GHDOBBCIBJJ(bool now) { repositionNow = now; }
+	public void GIKJKACOEFD(bool now) { repositionNow = now; }
+	public void NLALKJIIKKL(bool now) { repositionNow = now; }
+	public void PDOAELLGMPK(bool now) { repositionNow = now; }
+}
+
+public partial class InvGameItem
+{
+	public InvBaseItem CFOABEGDCIG() { return baseItem; }
+	public InvBaseItem ECICNPEAHFB() { return baseItem; }
+	public InvBaseItem EMNEDIPAMEK() { return baseItem; }
+	public InvBaseItem GLCEDKDCEPD() { return baseItem; }
+	public InvBaseItem IGDBDJJDMEA() { return baseItem; }
+	public InvBaseItem IPGAAFCIOIK() { return baseItem; }
+	public InvBaseItem KGMNLHCOEOC() { return baseItem; }
+	public InvBaseItem LMIJJPHAKNM() { return baseItem; }
+	public InvBaseItem NCAPDKDJFMH() { return baseItem; }
+	public InvBaseItem NOJICHCHAJL() { return baseItem; }
+	public InvBaseItem NPLLIGALEDG() { return baseItem; }
+	public InvBaseItem OCMBMPHAKKE() { return baseItem; }
+	public string CPECIKKKGHE() { return name; }
+	public string EDONADDAJGF() { return name; }
+	public string FNGOJCJEPDI() { return name; }
+	public string GNOPGACOMGE() { return name; }
+	public string IHKGMBEBBKF() { return name; }
+	public string LALFHEBGDCP() { return name; }
+	public int DNJLKBKOPMB() { return baseItemID; }
+	public int GKJMJBDPBHI() { return baseItemID; }
+	public int IIGBJFAOPAO() { return baseItemID; }
+	public int LLNNKDIMMCM() { return baseItemID; }
+	public int NEBGKDAGAPO() { return baseItemID; }
+}
+
+public partial class InvAttachmentPoint
+{
+	public GameObject BILFLLMAPBA(GameObject prefab) { return Attach(prefab); }
+	public GameObject CODEOKCOCEP(GameObject prefab) { return Attach(prefab); }
+	public GameObject GFBNKONOMJB(GameObject prefab) { return Attach(prefab); }
+	public GameObject HEGGJCPANJF(GameObject prefab) { return Attach(prefab); }
+	public GameObject NGOKCHLJDLF(GameObject prefab) { return Attach(prefab); }
+}
+
+public partial class UIDragDropItem
+{
+	protected void ReleaseFallback1(GameObject surface) { Drop(surface); }
+	protected void ReleaseFallback2(GameObject surface) { Drop(surface); }
+	protected void ReleaseFallback3(GameObject surface) { Drop(surface); }
+	protected void ReleaseFallback4(GameObject surface) { Drop(surface); }
+	protected void ReleaseFallback5(GameObject surface) { Drop(surface); }
+	protected void ReleaseFallback6(GameObject surface) { Drop(surface); }
+
+	protected virtual void PlaceOnSurface1(GameObject surface) { }
+	protected virtual void PlaceOnSurface10(GameObject surface) { }
+	protected virtual void PlaceOnSurface11(GameObject surface) { }
+	protected virtual void PlaceOnSurface12(GameObject surface) { }
+	protected virtual void PlaceOnSurface13(GameObject surface) { }
+	protected virtual void PlaceOnSurface2(GameObject surface) { }
+	protected virtual void PlaceOnSurface3(GameObject surface) { }
+	protected virtual void PlaceOnSurface4(GameObject surface) { }
+	protected virtual void PlaceOnSurface5(GameObject surface) { }
+	protected virtual void PlaceOnSurface6(GameObject surface) { }
+	protected virtual void PlaceOnSurface7(GameObject surface) { }
+	protected virtual void PlaceOnSurface8(GameObject surface) { }
+	protected virtual void PlaceOnSurface9(GameObject surface) { }
+}
+
+public abstract partial class UITweener
+{
+	protected virtual void ADHHMMDKHGE(float factor, bool isFinished) { }
+	protected virtual void AMNIFNMNCAG(float factor, bool isFinished) { }
+	public virtual void BAEGGEOIKDM() { }
+	public virtual void BBLABHMEKDF() { }
+	protected virtual void BBNKHAEALGO(float factor, bool isFinished) { }
+	public virtual void BCHJGKFHDFC() { }
+	public virtual void BEEOBODMBLB() { }
+	public virtual void BJANMAFHIJC() { }
+	protected virtual void BNICFLINKIH(float factor, bool isFinished) { }
+	public virtual void BNKIKGMKOFC() { }
+	protected virtual void BPEEIBMFKLE(float factor, bool isFinished) { }
+	public virtual void CCPLFIOLHMA() { }
+	protected virtual void CEFCLOGEGMK(float factor, bool isFinished) { }
+	public virtual void CGCLEFGCFEF() { }
+	protected virtual void CLHHJFJKIPO(float factor, bool isFinished) { }
+	protected virtual void CNELGBBHJFP(float factor, bool isFinished) { }
+	public virtual void COEGOOKDOHH() { }
+	public virtual void DCALKGAGMGD() { }
+	public virtual void DNNPGHANDLL() { }
+	public virtual void DOBILEBMDGL() { }
+	public virtual void DOLPGEPFICM() { }
+	protected virtual void EBKACNPPECG(float factor, bool isFinished) { }
+	public virtual void ENJIGOEMGKD() { }
+	public virtual void EOGNPNAHEHD() { }
+	public virtual void FEOPELKMHJC() { }
+	public virtual void FFDDHNEJGHH() { }
+	public virtual void FHOPCHHENDP() { }
+	public virtual void FIEFBGHLFOC() { }
+	protected virtual void GDMNIHFMEKG(float factor, bool isFinished) { }
+	public virtual void GFNIGJMDANL() { }
+	public virtual void HFBKGGLACAP() { }
+	public virtual void HHMNBAAAOOI() { }
+	public virtual void HIHFEPOGLDH() { }
+	public virtual void HKANOJEKPHH() { }
+	public virtual void IBLHGKFGDAL() { }
+	protected virtual void IKJBANALNMA(float factor, bool isFinished) { }
+	public virtual void JBFKIIFBNCC() { }
+	protected virtual void JDBJBMABMJJ(float factor, bool isFinished) { }
+	public virtual void JDOBFBOGHHJ() { }
+	public virtual void JEKIJFICBBM() { }
+	public virtual void JFECEEKFEGH() { }
+	public virtual void JKEPPNGFADJ() { }
+	public virtual void KDOHIAJBIMK() { }
+	public virtual void KEBCAJMKGHL() { }
+	public virtual void KFNPKMPPIGG() { }
+	public virtual void KKOJAFMKENM() { }
+	protected virtual void LBNODBAHIAE(float factor, bool isFinished) { }
+	public virtual void LECKHDFNFKP() { }
+	public virtual void LFKLJJMAGKK() { }
+	public virtual void LGLDCMEAAPK() { }
+	public virtual void LIFJLKAOFPK() { }
+	public virtual void LMGKKOOPDOE() { }
+	protected virtual void LNBPDKBBLHA(float factor, bool isFinished) { }
+	protected virtual void LPAMMEIBJMH(float factor, bool isFinished) { }
+	protected virtual void MCBNCAAOCEH(float factor, bool isFinished) { }
+	public virtual void MCEPOIPAKHB() { }
+	protected virtual void MFHIDAIMOCI(float factor, bool isFinished) { }
+	protected virtual void MIOGBPPDLGG(float factor, bool isFinished) { }
+	protected virtual void MLAKBOOHLBO(float factor, bool isFinished) { }
+	public virtual void NCJOAOIFOFI() { }
+	protected virtual void NNNFEFALAGO(float factor, bool isFinished) { }
+	protected virtual void OACJCDFEKGL(float factor, bool isFinished) { }
+	protected virtual void OFMMGMIDFOM(float factor, bool isFinished) { }
+	public virtual void OJCMEIIDDFM() { }
+	public virtual void OLHDANFJKDE() { }
+	public virtual void OPKGPIJJFNK() { }
+}

@@ -10,15 +10,12 @@ public partial class EventDelegate
 
 	[SerializeField] MonoBehaviour mTarget;
 	[SerializeField] string mMethodName;
-	public bool oneShot = false;
 	[System.NonSerialized] Callback mCachedCallback;
 
 	public EventDelegate() { }
 	public EventDelegate(Callback call) { Set(call); }
-	public EventDelegate(MonoBehaviour target, string methodName) { Set(target, methodName); }
+	public EventDelegate(MonoBehaviour target, string methodName) { mTarget = target; mMethodName = methodName; }
 
-	public MonoBehaviour target { get { return mTarget; } set { mTarget = value; mCachedCallback = null; } }
-	public string methodName { get { return mMethodName; } set { mMethodName = value; mCachedCallback = null; } }
 	public bool isValid { get { return mCachedCallback != null || (mTarget && !string.IsNullOrEmpty(mMethodName)); } }
 
 	void Set(Callback call)
@@ -27,8 +24,6 @@ public partial class EventDelegate
 		mTarget = call != null ? call.Target as MonoBehaviour : null;
 		mMethodName = call != null ? call.Method.Name : null;
 	}
-
-	public void Set(MonoBehaviour target, string methodName) { mTarget = target; mMethodName = methodName; mCachedCallback = null; }
 
 	// Calls the method (found by name on the target's type and its bases the first time); false if there is nothing to call.
 	public bool Execute()
@@ -57,7 +52,7 @@ public partial class EventDelegate
 	}
 	public override int GetHashCode() { return mMethodName != null ? mMethodName.GetHashCode() : 0; }
 
-	// Calls each delegate in turn; one-shot delegates leave the list once called.
+	// Calls each delegate in turn (a delegate may take itself or others off the list as it runs).
 	public static void Execute(List<EventDelegate> list)
 	{
 		if (list == null) return;
@@ -68,9 +63,7 @@ public partial class EventDelegate
 			try { del.Execute(); }
 			catch (System.Exception e) { Debug.LogException(e); }
 			if (i >= list.Count) break;
-			if (list[i] != del) continue;
-			if (del.oneShot) { list.RemoveAt(i); continue; }
-			++i;
+			if (list[i] == del) ++i;
 		}
 	}
 	public static void PFHOMOOAIOA(List<EventDelegate> list) { Execute(list); }
@@ -96,20 +89,14 @@ public partial class EventDelegate
 		return del;
 	}
 
-	public static EventDelegate Add(List<EventDelegate> list, Callback callback) { return Add(list, callback, false); }
-	public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
+	// Adds callback unless the list already calls it.
+	public static EventDelegate Add(List<EventDelegate> list, Callback callback)
 	{
 		if (list == null) return null;
 		foreach (EventDelegate d in list) if (d != null && d.Equals(callback)) return d;
-		EventDelegate del = new EventDelegate(callback) { oneShot = oneShot };
+		EventDelegate del = new EventDelegate(callback);
 		list.Add(del);
 		return del;
-	}
-	public static void Add(List<EventDelegate> list, EventDelegate ev)
-	{
-		if (list == null || ev == null) return;
-		foreach (EventDelegate d in list) if (d != null && d.Equals(ev)) return;
-		list.Add(ev);
 	}
 
 	public static bool Remove(List<EventDelegate> list, Callback callback)

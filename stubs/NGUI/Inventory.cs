@@ -9,14 +9,11 @@ public partial class InvBaseItem
 
 	public int id16;
 	public string name;
-	public string description;
 	public CHNEIMIJEEA slot = CHNEIMIJEEA.None;
 	public int minItemLevel = 1;
 	public int maxItemLevel = 50;
 	public GameObject attachment;
 	public Color color = Color.white;
-	public UIAtlas iconAtlas;
-	public string iconName = "";
 }
 
 [System.Serializable]

@@ -11,22 +11,19 @@ public static class NGUITools
 	public static bool HHLCGFNKGKH(GameObject go) { return GetActive(go); }
 
 	// Activating also wakes the children when none of them is active (NGUI's compatibility mode).
-	public static void SetActive(GameObject go, bool state) { SetActive(go, state, true); }
-	public static void SetActive(GameObject go, bool state, bool compatibilityMode)
+	public static void SetActive(GameObject go, bool state)
 	{
 		if (!go) return;
-		if (state) Activate(go.transform, compatibilityMode);
+		if (state) Activate(go.transform);
 		else go.SetActive(false);
 	}
 	public static void GPLLINCPALJ(GameObject go, bool state) { SetActive(go, state); }
-	public static void GPLLINCPALJ(GameObject go, bool state, bool compatibilityMode) { SetActive(go, state, compatibilityMode); }
 
-	static void Activate(Transform t, bool compatibilityMode)
+	static void Activate(Transform t)
 	{
 		t.gameObject.SetActive(true);
-		if (!compatibilityMode) return;
 		for (int i = 0; i < t.childCount; ++i) if (t.GetChild(i).gameObject.activeSelf) return;
-		for (int i = 0; i < t.childCount; ++i) Activate(t.GetChild(i), true);
+		for (int i = 0; i < t.childCount; ++i) Activate(t.GetChild(i));
 	}
 
 	public static void SetChildLayer(Transform t, int layer)
@@ -250,15 +247,6 @@ public static class NGUIText
 	static bool IsHex(string s) { foreach (char c in s) if (!System.Uri.IsHexDigit(c)) return false; return true; }
 
 	public static string EncodeAlpha(float a) { return Mathf.Clamp(Mathf.RoundToInt(a * 255f), 0, 255).ToString("X2"); }
-
-	// The text without its inline symbols.
-	public static string StripSymbols(string text)
-	{
-		if (string.IsNullOrEmpty(text)) return text;
-		StringBuilder sb = new StringBuilder();
-		for (int i = 0; i < text.Length; ) { if (ParseSymbol(text, ref i)) continue; sb.Append(text[i++]); }
-		return sb.ToString();
-	}
 }
 
 // NGUI's clock that ignores the time scale.

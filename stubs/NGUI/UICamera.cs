@@ -1,6 +1,6 @@
 // NGUI stand-in: UICamera, which casts a ray from its camera to the collider under the pointer (on the layers it sees) and sends that object
 // NGUI's events by SendMessage (OnHover, OnPress, OnSelect, OnClick, OnDoubleClick, OnDragStart, OnDrag, OnDragOver, OnDragOut, OnDragEnd, OnDrop,
-// OnScroll, OnKey); and UIEventListener, which turns those events into delegates.
+// OnScroll, OnKey); and UIEventListener, which turns press and drag events into delegates.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -8,14 +8,12 @@ using UnityEngine;
 public partial class UICamera : MonoBehaviour
 {
 	public static BetterList<UICamera> list = new BetterList<UICamera>();
-	public static UICamera current;
 	public static Camera currentCamera;
 	public static GameObject hoveredObject;
 	public static RaycastHit lastHit;
 	public static Vector3 lastWorldPosition = Vector3.zero;
 	public static Vector2 lastEventPosition = Vector2.zero;
 	public static Vector2 JKCGMKHCJME { get { return lastEventPosition; } }
-	public static bool isDragging;
 	static GameObject mSelected, mPressed, mDragOver;
 	static bool mDragStarted, mClickable;
 	static Vector2 mPressPos, mLastPos;
@@ -23,11 +21,8 @@ public partial class UICamera : MonoBehaviour
 	static GameObject mLastClicked;
 
 	public LayerMask eventReceiverMask = -1;
-	public float rangeDistance = -1f;
 	public float mouseDragThreshold = 4f;
 	public float mouseClickThreshold = 10f;
-	public bool useMouse = true, useTouch = true, useKeyboard = true;
-	public string scrollAxisName = "Mouse ScrollWheel";
 	Camera mCam;
 
 	public Camera cachedCamera { get { if (mCam == null) mCam = GetComponent<Camera>(); return mCam; } }
@@ -61,11 +56,17 @@ public partial class UICamera : MonoBehaviour
 		if (go != null && go.activeInHierarchy) go.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
 	}
 
-	void OnEnable() { Purge(); if (!list.Contains(this)) list.Add(this); }
+	// The deepest camera's UICamera comes first: it reads the input, and its hits are tried first.
+	void OnEnable()
+	{
+		Purge();
+		if (!list.Contains(this)) list.Add(this);
+		System.Array.Sort(list.buffer, 0, list.size, Comparer<UICamera>.Create((a, b) => b.cachedCamera.depth.CompareTo(a.cachedCamera.depth)));
+	}
 	void OnDisable() { list.Remove(this); }
 	static void Purge() { for (int i = list.size - 1; i >= 0; --i) if (!list.buffer[i]) list.RemoveAt(i); }
 
-	// The object the pointer is over: the hit whose widget is drawn on top (then the nearest), of every UICamera's ray.
+	// The object the pointer is over: the first UICamera whose ray hits something decides; of its hits, the widget drawn on top, then the nearest.
 	public static bool Raycast(Vector3 screenPos, out RaycastHit hit)
 	{
 		hit = new RaycastHit();
@@ -80,7 +81,7 @@ public partial class UICamera : MonoBehaviour
 			Vector3 vp = cam.ScreenToViewportPoint(screenPos);
 			if (vp.x < 0f || vp.x > 1f || vp.y < 0f || vp.y > 1f) continue;
 			Ray ray = cam.ScreenPointToRay(screenPos);
-			float dist = uc.rangeDistance > 0f ? uc.rangeDistance : cam.farClipPlane - cam.nearClipPlane;
+			float dist = cam.farClipPlane - cam.nearClipPlane;
 			int mask = cam.cullingMask & (int)uc.eventReceiverMask;
 			foreach (RaycastHit h in Physics.RaycastAll(ray, dist, mask))
 			{
@@ -115,12 +116,10 @@ public partial class UICamera : MonoBehaviour
 	{
 		Purge();
 		if (list.size == 0 || list.buffer[0] != this) return;
-		current = this;
-		if (useTouch && Input.touchCount > 0) { Touch t = Input.GetTouch(0); Pointer(t.position, t.phase == TouchPhase.Began, t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled, t.phase != TouchPhase.Ended && t.phase != TouchPhase.Canceled); }
-		else if (useMouse) Pointer(Input.mousePosition, Input.GetMouseButtonDown(0), Input.GetMouseButtonUp(0), Input.GetMouseButton(0));
-		if (useMouse && hoveredObject != null) { float scroll = Input.GetAxis(scrollAxisName); if (scroll != 0f) Notify(hoveredObject, "OnScroll", scroll); }
-		if (useKeyboard && mSelected != null) Keys();
-		current = null;
+		if (Input.touchCount > 0) { Touch t = Input.GetTouch(0); Pointer(t.position, t.phase == TouchPhase.Began, t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled, t.phase != TouchPhase.Ended && t.phase != TouchPhase.Canceled); }
+		else Pointer(Input.mousePosition, Input.GetMouseButtonDown(0), Input.GetMouseButtonUp(0), Input.GetMouseButton(0));
+		if (hoveredObject != null) { float scroll = Input.GetAxis("Mouse ScrollWheel"); if (scroll != 0f) Notify(hoveredObject, "OnScroll", scroll); }
+		if (mSelected != null) Keys();
 	}
 
 	void Pointer(Vector2 pos, bool down, bool up, bool held)
@@ -137,7 +136,7 @@ public partial class UICamera : MonoBehaviour
 		{
 			Vector2 delta = pos - mLastPos;
 			mLastPos = pos;
-			if (!mDragStarted && (pos - mPressPos).magnitude > mouseDragThreshold) { mDragStarted = isDragging = true; Notify(mPressed, "OnDragStart", null); mDragOver = mPressed; }
+			if (!mDragStarted && (pos - mPressPos).magnitude > mouseDragThreshold) { mDragStarted = true; Notify(mPressed, "OnDragStart", null); mDragOver = mPressed; }
 			if (mDragStarted)
 			{
 				if ((pos - mPressPos).magnitude > mouseClickThreshold) mClickable = false;
@@ -173,11 +172,11 @@ public partial class UICamera : MonoBehaviour
 		}
 		else if (mDragStarted) Notify(over, "OnDrop", pressed);
 		mPressed = null;
-		mDragStarted = isDragging = false;
+		mDragStarted = false;
 		mDragOver = null;
 	}
 
-	// Arrow keys and Tab go to the selected object as OnKey; Return presses and clicks it.
+	// Arrow keys, Tab and Escape go to the selected object as OnKey; Return presses and clicks it.
 	static readonly KeyCode[] keys = { KeyCode.UpArrow, KeyCode.DownArrow, KeyCode.LeftArrow, KeyCode.RightArrow, KeyCode.Tab, KeyCode.Escape };
 	void Keys()
 	{
@@ -201,15 +200,12 @@ public partial class UICamera : MonoBehaviour
 
 public partial class UIEventListener : MonoBehaviour
 {
-	public delegate void VoidDelegate(GameObject go);
 	public delegate void DIPBPJLHIEE(GameObject go, bool state);
 	public delegate void GHJJJEFFEPC(GameObject go, Vector2 delta);
 
-	public VoidDelegate onClick;
 	public DIPBPJLHIEE onPress;
 	public GHJJJEFFEPC onDrag;
 
-	void OnClick() { if (onClick != null) onClick(gameObject); }
 	void OnPress(bool isPressed) { if (onPress != null) onPress(gameObject, isPressed); }
 	void OnDrag(Vector2 delta) { if (onDrag != null) onDrag(gameObject, delta); }
 

@@ -1,10 +1,8 @@
 // NGUI stand-in: UIPanel (a rect that groups widgets: alpha and depth for the widgets under it) and UIRoot (scales the UI so one unit is one pixel).
-using System.Collections.Generic;
 using UnityEngine;
 
 public partial class UIPanel : UIRect
 {
-	public static List<UIPanel> list = new List<UIPanel>();
 	[SerializeField] float mAlpha = 1f;
 	[SerializeField] int mDepth = 0;
 	// The clip rectangle as centre (x, y) and size (z, w); finalClip is the rectangle this game's panels clip with.
@@ -15,7 +13,7 @@ public partial class UIPanel : UIRect
 
 	public float alpha { get { return mAlpha; } set { float val = Mathf.Clamp01(value); if (mAlpha != val) { mAlpha = val; Invalidate(true); } } }
 	public override float LCOMJCFGAHH { get { return alpha; } set { alpha = value; } }
-	public int depth { get { return mDepth; } set { if (mDepth != value) { mDepth = value; list.Sort((a, b) => a.mDepth.CompareTo(b.mDepth)); } } }
+	public int depth { get { return mDepth; } set { mDepth = value; } }
 
 	public override float CalculateFinalAlpha(int frameID)
 	{
@@ -45,10 +43,6 @@ public partial class UIPanel : UIRect
 	// Makes every widget under this panel rebuild.
 	public void Refresh() { foreach (UIWidget w in GetComponentsInChildren<UIWidget>(true)) w.MarkAsChanged(); }
 
-	public static UIPanel Find(Transform trans) { return NGUITools.FindInParents<UIPanel>(trans); }
-
-	protected override void OnEnable() { list.Add(this); list.Sort((a, b) => a.mDepth.CompareTo(b.mDepth)); base.OnEnable(); }
-	protected override void OnDisable() { list.Remove(this); base.OnDisable(); }
 	protected override void EJCAJCFBAGJ() { }
 	// Without clipping a panel has no rectangle of its own to anchor or set.
 	protected override void JBGLILOIKOC() { }
@@ -57,7 +51,6 @@ public partial class UIPanel : UIRect
 
 public partial class UIRoot : MonoBehaviour
 {
-	public static List<UIRoot> list = new List<UIRoot>();
 	public enum Scaling { Flexible, Constrained, ConstrainedOnMobiles }
 
 	public Scaling scalingStyle = Scaling.Flexible;
@@ -74,11 +67,9 @@ public partial class UIRoot : MonoBehaviour
 			return Mathf.Clamp(Screen.height, minimumHeight, maximumHeight);
 		}
 	}
-	public float pixelSizeAdjustment { get { return GetPixelSizeAdjustment(Screen.height); } }
-	public float GetPixelSizeAdjustment(int height) { return (float)activeHeight / Mathf.Max(2, height); }
+	// UI units per screen pixel.
+	public float pixelSizeAdjustment { get { return (float)activeHeight / Mathf.Max(2, Screen.height); } }
 
-	void OnEnable() { list.Add(this); }
-	void OnDisable() { list.Remove(this); }
 	void Start() { UpdateScale(); }
 	void Update() { UpdateScale(); }
 

@@ -5,7 +5,6 @@ using UnityEngine;
 
 namespace AnimationOrTween
 {
-	public enum Trigger { OnClick, OnHover, OnPress, OnHoverTrue, OnHoverFalse, OnPressTrue, OnPressFalse, OnActivate, OnActivateTrue, OnActivateFalse, OnDoubleClick, OnSelect, OnSelectTrue, OnSelectFalse }
 	public enum Direction { Reverse = -1, Toggle = 0, Forward = 1 }
 	public enum EnableCondition { DoNothing = 0, EnableThenPlay, IgnoreDisabledState }
 	public enum DisableCondition { DisableAfterReverse = -1, DoNotDisable = 0, DisableAfterForward = 1 }
@@ -24,11 +23,7 @@ public abstract partial class UITweener : MonoBehaviour
 	public bool ignoreTimeScale = true;
 	public float delay = 0f;
 	public float duration = 1f;
-	public bool steeperCurves = false;
-	public int tweenGroup = 0;
 	public List<EventDelegate> onFinished = new List<EventDelegate>();
-	public GameObject eventReceiver;
-	public string callWhenFinished;
 
 	bool mStarted = false;
 	float mStartTime = 0f;
@@ -45,8 +40,6 @@ public abstract partial class UITweener : MonoBehaviour
 			return mAmountPerDelta;
 		}
 	}
-	public float tweenFactor { get { return mFactor; } set { mFactor = Mathf.Clamp01(value); } }
-	public AnimationOrTween.Direction direction { get { return amountPerDelta < 0f ? AnimationOrTween.Direction.Reverse : AnimationOrTween.Direction.Forward; } }
 
 	protected virtual void Start() { Update(); }
 
@@ -75,16 +68,11 @@ public abstract partial class UITweener : MonoBehaviour
 				UITweener before = current;
 				current = this;
 				EventDelegate.Execute(onFinished);
-				if (eventReceiver != null && !string.IsNullOrEmpty(callWhenFinished)) eventReceiver.SendMessage(callWhenFinished, this, SendMessageOptions.DontRequireReceiver);
 				current = before;
 			}
 		}
 		else Sample(mFactor, false);
 	}
-
-	public void SetOnFinished(EventDelegate.Callback del) { EventDelegate.Set(onFinished, del); }
-	public void AddOnFinished(EventDelegate.Callback del) { EventDelegate.Add(onFinished, del); }
-	public void RemoveOnFinished(EventDelegate del) { if (onFinished != null) onFinished.Remove(del); }
 
 	void OnDisable() { mStarted = false; }
 
@@ -94,12 +82,9 @@ public abstract partial class UITweener : MonoBehaviour
 		float val = Mathf.Clamp01(factor);
 		switch (method)
 		{
-			case Method.EaseIn: val = 1f - Mathf.Sin(0.5f * Mathf.PI * (1f - val)); if (steeperCurves) val *= val; break;
-			case Method.EaseOut: val = Mathf.Sin(0.5f * Mathf.PI * val); if (steeperCurves) { val = 1f - val; val = 1f - val * val; } break;
-			case Method.EaseInOut:
-				val = val - Mathf.Sin(val * 2f * Mathf.PI) / (2f * Mathf.PI);
-				if (steeperCurves) { val = val * 2f - 1f; float sign = Mathf.Sign(val); val = 1f - Mathf.Abs(val); val = 1f - val * val; val = sign * val * 0.5f + 0.5f; }
-				break;
+			case Method.EaseIn: val = 1f - Mathf.Sin(0.5f * Mathf.PI * (1f - val)); break;
+			case Method.EaseOut: val = Mathf.Sin(0.5f * Mathf.PI * val); break;
+			case Method.EaseInOut: val = val - Mathf.Sin(val * 2f * Mathf.PI) / (2f * Mathf.PI); break;
 			case Method.BounceIn: val = Bounce(val); break;
 			case Method.BounceOut: val = 1f - Bounce(1f - val); break;
 		}
@@ -108,36 +93,11 @@ public abstract partial class UITweener : MonoBehaviour
 
 	static float Bounce(float val)
 	{
-		if (val < 0.363636f) return 7.5685f * val * val;
+		if (val < 0.363636f) return 7.5625f * val * val;
 		if (val < 0.727272f) { val -= 0.545454f; return 7.5625f * val * val + 0.75f; }
 		if (val < 0.90909f) { val -= 0.818181f; return 7.5625f * val * val + 0.9375f; }
 		val -= 0.9545454f;
 		return 7.5625f * val * val + 0.984375f;
-	}
-
-	public void PlayForward() { Play(true); }
-	public void PlayReverse() { Play(false); }
-
-	public void Play(bool forward)
-	{
-		mAmountPerDelta = Mathf.Abs(amountPerDelta);
-		if (!forward) mAmountPerDelta = -mAmountPerDelta;
-		if (!enabled) { enabled = true; mStarted = false; }
-		Update();
-	}
-
-	public void ResetToBeginning()
-	{
-		mStarted = false;
-		mFactor = amountPerDelta < 0f ? 1f : 0f;
-		Sample(mFactor, false);
-	}
-
-	public void Toggle()
-	{
-		if (mFactor > 0f) mAmountPerDelta = -amountPerDelta;
-		else mAmountPerDelta = Mathf.Abs(amountPerDelta);
-		enabled = true;
 	}
 
 	// OnUpdate: applies the eased factor to the tweened value.
@@ -147,11 +107,6 @@ public abstract partial class UITweener : MonoBehaviour
 	public static T Begin<T>(GameObject go, float duration) where T : UITweener
 	{
 		T comp = go.GetComponent<T>();
-		if (comp != null && comp.tweenGroup != 0)
-		{
-			comp = null;
-			foreach (T c in go.GetComponents<T>()) if (c != null && c.tweenGroup == 0) { comp = c; break; }
-		}
 		if (comp == null) comp = go.AddComponent<T>();
 		comp.mStarted = false;
 		comp.duration = duration;
@@ -159,8 +114,6 @@ public abstract partial class UITweener : MonoBehaviour
 		comp.mAmountPerDelta = Mathf.Abs(comp.amountPerDelta);
 		comp.style = Style.Once;
 		comp.animationCurve = new AnimationCurve(new Keyframe(0f, 0f, 0f, 1f), new Keyframe(1f, 1f, 1f, 0f));
-		comp.eventReceiver = null;
-		comp.callWhenFinished = null;
 		comp.enabled = true;
 		return comp;
 	}

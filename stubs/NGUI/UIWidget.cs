@@ -16,7 +16,7 @@ public abstract partial class UIWidget : UIRect
 	[System.NonSerialized] public UIPanel panel;
 	[System.NonSerialized] public bool mChanged = true;
 	// drawRegion: the part of the rectangle drawn, as (left, bottom, right, top) fractions.
-	[System.NonSerialized] protected Vector4 BLIONAFGPCJ = new Vector4(0f, 0f, 1f, 1f);
+	[SerializeField] protected Vector4 BLIONAFGPCJ = new Vector4(0f, 0f, 1f, 1f);
 	[System.NonSerialized] protected Vector3[] mCorners = new Vector3[4];
 	int mAlphaFrameID = -1;
 
@@ -25,7 +25,6 @@ public abstract partial class UIWidget : UIRect
 	public override float LCOMJCFGAHH { get { return alpha; } set { alpha = value; } }
 	public int depth { get { return mDepth; } set { if (mDepth != value) { mDepth = value; MarkAsChanged(); } } }
 	public int raycastDepth { get { return panel != null ? panel.depth * 1000 + mDepth : mDepth; } }
-	public bool isVisible { get { return finalAlpha > 0.001f && NGUITools.GetActive(this); } }
 
 	public int width { get { return mWidth; } set { SetDimensions(value, mHeight); } }
 	public int height { get { return mHeight; } set { SetDimensions(mWidth, value); } }
@@ -81,7 +80,6 @@ public abstract partial class UIWidget : UIRect
 			return new Vector4(Mathf.Lerp(x0, x1, BLIONAFGPCJ.x), Mathf.Lerp(y0, y1, BLIONAFGPCJ.y), Mathf.Lerp(x0, x1, BLIONAFGPCJ.z), Mathf.Lerp(y0, y1, BLIONAFGPCJ.w));
 		}
 	}
-	public Vector4 drawingDimensions { get { return DODIFLMHBJD; } }
 
 	// Corners bottom-left, top-left, top-right, bottom-right.
 	public Vector3[] localCorners
@@ -105,7 +103,6 @@ public abstract partial class UIWidget : UIRect
 		}
 	}
 	public override Vector3[] IJNDEEHMCKE { get { return worldCorners; } }
-	public Vector3 localCenter { get { Vector3[] c = localCorners; return Vector3.Lerp(c[0], c[2], 0.5f); } }
 
 	// The middles of the left, top, right and bottom edges.
 	public override Vector3[] GetSides(Transform relativeTo)
@@ -129,10 +126,6 @@ public abstract partial class UIWidget : UIRect
 	public virtual int HNINNKELAMC { get { return 2; } }
 	public Material material { get { return OHDEMCOOALJ; } set { OHDEMCOOALJ = value; } }
 	public Texture mainTexture { get { return NCGDNCMNBJK; } set { NCGDNCMNBJK = value; } }
-	public Shader shader { get { return HNNHIOEMDGI; } set { HNNHIOEMDGI = value; } }
-	public Vector4 border { get { return KABABPBJEJG; } set { KABABPBJEJG = value; } }
-	public int minWidth { get { return ILAEHCIHCFJ; } }
-	public int minHeight { get { return HNINNKELAMC; } }
 
 	public virtual void MarkAsChanged() { mChanged = true; }
 
@@ -239,21 +232,19 @@ public abstract partial class UIBasicSprite : UIWidget
 	public ADOOKKLLILJ centerType = ADOOKKLLILJ.Sliced;
 
 	public ACNJJCFKLKF type { get { return mType; } set { if (mType != value) { mType = value; MarkAsChanged(); } } }
-	public BACDHEACPHJ flip { get { return mFlip; } set { if (mFlip != value) { mFlip = value; MarkAsChanged(); } } }
 	public FillDirection fillDirection { get { return mFillDirection; } set { if (mFillDirection != value) { mFillDirection = value; MarkAsChanged(); } } }
 	public float fillAmount { get { return mFillAmount; } set { float val = Mathf.Clamp01(value); if (mFillAmount != val) { mFillAmount = val; MarkAsChanged(); } } }
 	public bool invert { get { return mInvert; } set { if (mInvert != value) { mInvert = value; MarkAsChanged(); } } }
-	public bool hasBorder { get { Vector4 br = border; return br.x != 0f || br.y != 0f || br.z != 0f || br.w != 0f; } }
+	public bool hasBorder { get { Vector4 br = KABABPBJEJG; return br.x != 0f || br.y != 0f || br.z != 0f || br.w != 0f; } }
 	public bool ALABIIGNCBL { get { return hasBorder; } }
 
 	// pixelSize and premultipliedAlpha.
 	public virtual float CGIJPANFGED { get { return 1f; } }
 	public virtual bool MFBNIBFBCNK { get { Material mat = material; return mat != null && mat.shader != null && mat.shader.name.Contains("Premultiplied"); } }
-	public float pixelSize { get { return CGIJPANFGED; } }
 
 	// Sliced and advanced sprites are at least as big as their borders.
-	public override int ILAEHCIHCFJ { get { return MinSize(base.ILAEHCIHCFJ, border.x + border.z); } }
-	public override int HNINNKELAMC { get { return MinSize(base.HNINNKELAMC, border.y + border.w); } }
+	public override int ILAEHCIHCFJ { get { return MinSize(base.ILAEHCIHCFJ, KABABPBJEJG.x + KABABPBJEJG.z); } }
+	public override int HNINNKELAMC { get { return MinSize(base.HNINNKELAMC, KABABPBJEJG.y + KABABPBJEJG.w); } }
 	int MinSize(int min, float borders)
 	{
 		if (mType != ACNJJCFKLKF.Sliced && mType != ACNJJCFKLKF.Advanced) return min;
