@@ -42,6 +42,8 @@ public abstract partial class UIWidget
 	public void DEFGJDEPLKB(int h) { height = h; }
 	public void SetDepth(int d) { depth = d; }
 	public void UpdateDepth(int d) { depth = d; }
+	public void AdjustDepth(int d) { depth = d; }
+	public int Depth { get { return depth; } set { depth = value; } }
 }
 
 public partial class UILabel
@@ -71,6 +73,14 @@ public static class NGUIMemberAliases
 		public void ReplaceWithPixels(string name) { s.LGNCIFGKNFP = name; }
 		public void ClearMaterialProperty(string name) { s.LGNCIFGKNFP = name; }
 		public void ChangeText(string name) { s.LGNCIFGKNFP = name; }
+		public void SetSprite(string name) { s.LGNCIFGKNFP = name; }
+		public void SwapSprite(string name) { s.LGNCIFGKNFP = name; }
+		public void ChangeSprite(string name) { s.LGNCIFGKNFP = name; }
+		public void LoadSprite(string name) { s.LGNCIFGKNFP = name; }
+		public void UpdateSprite(string name) { s.LGNCIFGKNFP = name; }
+		public void ReplaceSprite(string name) { s.LGNCIFGKNFP = name; }
+		public float FillAmount { get { return s.fillAmount; } set { s.fillAmount = value; } }
+		public float value { get { return s.fillAmount; } set { s.fillAmount = value; } }
 	}
 
 	extension(UIScrollBar sb)
