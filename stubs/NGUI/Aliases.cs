@@ -1,4 +1,5 @@
-// NGUI stand-in: the other names src uses for NGUI's static helpers (obfuscated type names, and plain names this game's copy of NGUI gave NGUITools members).
+// NGUI stand-in: the other names src uses for NGUI things: NGUITools and NGUIMath under obfuscated names, the plain names this game gave NGUITools
+// members and widget setters, and members src's own NGUI classes are called by under names they don't declare.
 global using HHJELGEOCHH = NGUITools;
 global using GNFANCHHHGN = NGUIMath;
 using UnityEngine;
