@@ -1,0 +1,28 @@
+// Photon stand-in: the other names the game's files use for Photon types, each pointed at the one type that holds it.
+global using ConnectionManager = PhotonNetwork;
+global using GFNLAKGHPAL = PhotonNetwork;
+global using PlayerInfo = PhotonPlayer;
+global using RoomInfo = RoomDescriptor;
+global using AFIAOABIKGL = PhotonStream;
+global using DDHLHOJHKHE = PhotonMessageInfo;
+global using MessageInfo = PhotonMessageInfo;
+global using AIAHFLOLCGA = PhotonTargets;
+global using RpcTarget = PhotonTargets;
+global using DNGDCENPNJM = PunRPC;
+global using RemoteCall = PunRPC;
+global using KMEMOGNPODB = IPunObservable;
+global using ICellSubscriber = IPunObservable;
+global using KEIJPBCMOCN = Extensions;
+global using PropertyUtils = Extensions;
+global using ObjectUtility = Extensions;
+global using TeamResolver = TeamExtensions;
+global using PhotonPlayerUtilities = TeamExtensions;
+global using ScoreExtensions = PlayerScoreExtensions;
+global using CECJDHNCDGH = AuthenticationValues;
+global using EPJIIIIBABO = ExitGames.Client.Photon.Chat.ChatState;
+global using OOFNLNHEFAM = ExitGames.Client.Photon.Chat.ChatDisconnectCause;
+global using NEAJCIGFKOA = ExitGames.Client.Photon.Chat.IChatClientListener;
+global using ICDGKOJCIPB = ExitGames.Client.Photon.Chat.ChatPeer;
+global using MPFJCPJFMDL = ExitGames.Client.Photon.Chat.ChatChannel;
+// Files that import both UnityEngine and Photon mean Unity's MonoBehaviour when they write it unqualified.
+global using MonoBehaviour = UnityEngine.MonoBehaviour;

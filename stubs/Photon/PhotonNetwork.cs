@@ -1,0 +1,390 @@
+// Photon stand-in: PUN classic's static PhotonNetwork API over the loopback client: connect using settings, offline mode, lobby, rooms, instantiation, RPCs, events, groups, time.
+using System;
+using System.Collections.Generic;
+using ExitGames.Client.Photon;
+using UnityEngine;
+using Hashtable = ExitGames.Client.Photon.Hashtable;
+
+public static class PhotonNetwork
+{
+	public const string versionPUN = "1.90";
+	public const int MAX_VIEW_IDS = 1000;
+
+	public delegate void EventCallback(byte eventCode, object content, int senderId);
+	public static EventCallback OnEventCall;
+
+	static NetworkingPeer peer;
+	static ServerSettings settings;
+	static bool isOfflineMode;
+	static Room offlineModeRoom;
+	static int lastUsedViewSubId, lastUsedViewSubIdStatic;
+	static readonly List<int> manuallyAllocatedViewIds = new List<int>();
+
+	public static string gameVersion { get; set; }
+	public static PhotonLogLevel logLevel = PhotonLogLevel.ErrorsOnly;
+	public static bool autoJoinLobby = true;
+	public static bool automaticallySyncScene;
+	public static bool autoCleanUpPlayerObjects = true;
+	public static bool EnableLobbyStatistics;
+	public static bool isMessageQueueRunning = true;
+	public static int sendRate = 20;
+	public static int sendRateOnSerialize = 10;
+	public static bool InstantiateInRoomOnly = true;
+
+	static int session;
+
+	// A fresh engine starts a fresh client: not connected, no room, the settings read again.
+	static void StartSession()
+	{
+		session = LoopbackNetwork.Session;
+		settings = null;
+		isOfflineMode = false;
+		offlineModeRoom = null;
+		lastUsedViewSubId = lastUsedViewSubIdStatic = 0;
+		manuallyAllocatedViewIds.Clear();
+		peer = new NetworkingPeer(string.Empty, PhotonServerSettings.Protocol);
+		peer.DebugOut = PhotonServerSettings.NetworkLogging;
+	}
+
+	public static NetworkingPeer networkingPeer
+	{
+		get
+		{
+			if (LoopbackNetwork.Ensure() != session || peer == null) StartSession();
+			return peer;
+		}
+	}
+
+	public static ServerSettings PhotonServerSettings
+	{
+		get
+		{
+			if (settings == null) settings = Resources.Load("PhotonServerSettings", typeof(ServerSettings)) as ServerSettings;
+			if (settings == null) settings = ScriptableObject.CreateInstance<ServerSettings>();
+			return settings;
+		}
+	}
+
+	internal static void ServiceFrame() { if (peer != null && session == LoopbackNetwork.Session) peer.ServiceFrame(); }
+
+	public static int ServerTimestamp { get { return offlineMode ? (int)(Time.time * 1000f) : LoopbackNetwork.ServerTimeMs; } }
+	public static double time { get { return (uint)ServerTimestamp / 1000.0; } }
+
+	// ---- state ----
+	public static bool offlineMode
+	{
+		get { return networkingPeer != null && isOfflineMode; }
+		set
+		{
+			if (value == offlineMode) return;
+			if (value && connected) { Debug.LogError("Can't start OFFLINE mode while connected!"); return; }
+			if (networkingPeer.PeerState != PeerStateValue.Disconnected) networkingPeer.Disconnect();
+			isOfflineMode = value;
+			offlineModeRoom = null;
+			networkingPeer.LocalPlayer.InternalChangeLocalID(-1);
+			networkingPeer.mActors.Clear();
+			networkingPeer.RebuildPlayerListCopies();
+			if (isOfflineMode) SendMonoMessage("OnConnectedToMaster");
+		}
+	}
+
+	public static bool connected { get { return offlineMode || networkingPeer.IsConnected; } }
+	public static bool connecting { get { return networkingPeer.IsInitialConnect && !offlineMode; } }
+	public static bool connectedAndReady { get { return offlineMode || networkingPeer.IsReady; } }
+	public static ConnectionState connectionState
+	{
+		get
+		{
+			if (offlineMode) return ConnectionState.Connected;
+			switch (networkingPeer.PeerState)
+			{
+				case PeerStateValue.Connected: return ConnectionState.Connected;
+				case PeerStateValue.Connecting: return ConnectionState.Connecting;
+				case PeerStateValue.Disconnecting: return ConnectionState.Disconnecting;
+				default: return ConnectionState.Disconnected;
+			}
+		}
+	}
+	public static ClientState connectionStateDetailed
+	{
+		get
+		{
+			if (offlineMode) return offlineModeRoom != null ? ClientState.Joined : ClientState.ConnectedToMaster;
+			return networkingPeer.State;
+		}
+	}
+	public static bool insideLobby { get { return !offlineMode && networkingPeer.insideLobby; } }
+	public static TypedLobby lobby { get { return networkingPeer.lobby; } set { networkingPeer.lobby = value; } }
+	public static bool inRoom { get { return connectionStateDetailed == ClientState.Joined; } }
+	public static Room room { get { return offlineMode ? offlineModeRoom : networkingPeer.CurrentRoom; } }
+	public static PhotonPlayer player { get { return networkingPeer.LocalPlayer; } }
+	public static PhotonPlayer masterClient { get { return offlineMode ? player : networkingPeer.GetPlayerWithId(networkingPeer.MasterClientId); } }
+	public static bool isMasterClient { get { return offlineMode || (networkingPeer.MasterClientId == player.ID && player.ID > 0); } }
+	public static bool isNonMasterClientInRoom { get { return !isMasterClient && room != null; } }
+	public static PhotonPlayer[] playerList { get { return networkingPeer.mPlayerListCopy; } }
+	public static PhotonPlayer[] otherPlayers { get { return networkingPeer.mOtherPlayerListCopy; } }
+	public static string playerName { get { return player.NickName; } set { player.NickName = value; } }
+	public static RoomInfo[] GetRoomList() { return offlineMode ? new RoomInfo[0] : networkingPeer.mGameListCopy; }
+
+	// ---- connecting ----
+	public static bool ConnectUsingSettings(string gameVersion)
+	{
+		if (networkingPeer.PeerState != PeerStateValue.Disconnected) { Debug.LogWarning("ConnectUsingSettings() failed. Can only connect while in state 'Disconnected'. Current state: " + networkingPeer.PeerState); return false; }
+		ServerSettings s = PhotonServerSettings;
+		if (s.HostType == HostingOption.OfflineMode) { offlineMode = true; return true; }
+		if (offlineMode) Debug.LogWarning("ConnectUsingSettings() disabled the offline mode. No longer offline.");
+		isOfflineMode = false;
+		offlineModeRoom = null;
+		PhotonNetwork.gameVersion = gameVersion;
+		networkingPeer.DebugOut = s.NetworkLogging;
+		return networkingPeer.ConnectToMaster(s.ServerAddress + ":" + s.ServerPort, s.AppID, gameVersion + "_" + versionPUN);
+	}
+
+	public static bool ConnectToMaster(string masterServerAddress, int port, string appID, string gameVersion)
+	{
+		if (networkingPeer.PeerState != PeerStateValue.Disconnected) { Debug.LogWarning("ConnectToMaster() failed. Can only connect while in state 'Disconnected'. Current state: " + networkingPeer.PeerState); return false; }
+		isOfflineMode = false;
+		PhotonNetwork.gameVersion = gameVersion;
+		return networkingPeer.ConnectToMaster(masterServerAddress + ":" + port, appID, gameVersion + "_" + versionPUN);
+	}
+
+	public static bool Reconnect()
+	{
+		if (string.IsNullOrEmpty(networkingPeer.MasterServerAddress)) { Debug.LogWarning("Reconnect() failed. It seems the client wasn't connected before?! Current state: " + networkingPeer.PeerState); return false; }
+		if (networkingPeer.PeerState != PeerStateValue.Disconnected) { Debug.LogWarning("Reconnect() failed. Can only connect while in state 'Disconnected'. Current state: " + networkingPeer.PeerState); return false; }
+		return networkingPeer.ConnectToMaster(networkingPeer.MasterServerAddress, networkingPeer.AppId, networkingPeer.AppVersion);
+	}
+
+	public static void Disconnect()
+	{
+		if (offlineMode)
+		{
+			offlineMode = false;
+			offlineModeRoom = null;
+			SendMonoMessage("OnDisconnectedFromPhoton");
+			return;
+		}
+		networkingPeer.Disconnect();
+	}
+
+	// ---- lobby and rooms ----
+	public static bool JoinLobby() { return JoinLobby(null); }
+	public static bool JoinLobby(TypedLobby typedLobby)
+	{
+		if (!connected || !networkingPeer.OnMaster) { if (!offlineMode) Debug.LogError("JoinLobby() failed. Client is not connected to the Master Server (not ready for operations). State: " + connectionStateDetailed); return false; }
+		return networkingPeer.OpJoinLobby(typedLobby);
+	}
+
+	public static bool LeaveLobby() { return connected && insideLobby && networkingPeer.OpLeaveLobby(); }
+
+	public static bool CreateRoom(string roomName) { return CreateRoom(roomName, null, null, null); }
+	public static bool CreateRoom(string roomName, RoomOptions roomOptions, TypedLobby typedLobby) { return CreateRoom(roomName, roomOptions, typedLobby, null); }
+	public static bool CreateRoom(string roomName, RoomOptions roomOptions, TypedLobby typedLobby, string[] expectedUsers)
+	{
+		if (offlineMode)
+		{
+			if (offlineModeRoom != null) { Debug.LogError("CreateRoom failed. In offline mode you still have to leave a room to enter another."); return false; }
+			EnterOfflineRoom(roomName, roomOptions, true);
+			return true;
+		}
+		if (!networkingPeer.OnMaster) { Debug.LogError("CreateRoom failed. Client is not on Master Server or not yet ready to call operations. Wait for callback: OnJoinedLobby or OnConnectedToMaster."); return false; }
+		return networkingPeer.OpCreateGame(roomName, roomOptions, typedLobby ?? networkingPeer.lobby);
+	}
+
+	public static bool JoinRoom(string roomName)
+	{
+		if (offlineMode)
+		{
+			if (offlineModeRoom != null) { Debug.LogError("JoinRoom failed. In offline mode you still have to leave a room to enter another."); return false; }
+			EnterOfflineRoom(roomName, null, true);
+			return true;
+		}
+		if (!networkingPeer.OnMaster) { Debug.LogError("JoinRoom failed. Client is on " + connectionStateDetailed + " (must be Master Server for matchmaking)" + (connectedAndReady ? " and ready" : " but not ready for operations (State: " + connectionStateDetailed + ")") + ". Wait for callback: OnJoinedLobby or OnConnectedToMaster."); return false; }
+		if (string.IsNullOrEmpty(roomName)) { Debug.LogError("JoinRoom failed. A roomname is required. If you don't know one, how will you join?"); return false; }
+		return networkingPeer.OpJoinRoom(roomName);
+	}
+
+	public static bool JoinRandomRoom() { return JoinRandomRoom(null, 0); }
+	public static bool JoinRandomRoom(Hashtable expectedCustomRoomProperties, byte expectedMaxPlayers)
+	{
+		if (offlineMode)
+		{
+			if (offlineModeRoom != null) { Debug.LogError("JoinRandomRoom failed. In offline mode you still have to leave a room to enter another."); return false; }
+			EnterOfflineRoom("offline room", null, true);
+			return true;
+		}
+		if (!networkingPeer.OnMaster) { Debug.LogError("JoinRandomRoom failed. Client is on " + connectionStateDetailed + " (must be Master Server for matchmaking)" + (connectedAndReady ? " and ready" : " but not ready for operations (State: " + connectionStateDetailed + ")") + ". Wait for callback: OnJoinedLobby or OnConnectedToMaster."); return false; }
+		return networkingPeer.OpJoinRandomRoom(expectedCustomRoomProperties, expectedMaxPlayers);
+	}
+
+	static void EnterOfflineRoom(string roomName, RoomOptions roomOptions, bool createdRoom)
+	{
+		Hashtable props = new Hashtable { { ExitGames.Client.Photon.LoadBalancing.GamePropertyKey.MasterClientId, 1 } };
+		if (roomOptions != null)
+		{
+			props.MergeStringKeys(roomOptions.CustomRoomProperties);
+			if (roomOptions.MaxPlayers > 0) props[ExitGames.Client.Photon.LoadBalancing.GamePropertyKey.MaxPlayers] = roomOptions.MaxPlayers;
+		}
+		offlineModeRoom = new Room(roomName, props);
+		networkingPeer.LocalPlayer.InternalChangeLocalID(1);
+		networkingPeer.mActors.Clear();
+		networkingPeer.mActors[1] = networkingPeer.LocalPlayer;
+		networkingPeer.RebuildPlayerListCopies();
+		if (createdRoom) SendMonoMessage("OnCreatedRoom");
+		SendMonoMessage("OnJoinedRoom");
+	}
+
+	public static bool LeaveRoom()
+	{
+		if (offlineMode)
+		{
+			offlineModeRoom = null;
+			networkingPeer.LocalPlayer.InternalChangeLocalID(-1);
+			networkingPeer.mActors.Clear();
+			networkingPeer.RebuildPlayerListCopies();
+			SendMonoMessage("OnLeftRoom");
+			return true;
+		}
+		if (room == null) Debug.LogWarning("PhotonNetwork.room is null. You don't have to call LeaveRoom() when you're not in one. State: " + connectionStateDetailed);
+		return networkingPeer.OpLeave();
+	}
+
+	// ---- objects ----
+	public static GameObject Instantiate(string prefabName, Vector3 position, Quaternion rotation, byte group) { return Instantiate(prefabName, position, rotation, group, null); }
+	public static GameObject Instantiate(string prefabName, Vector3 position, Quaternion rotation, byte group, object[] data)
+	{
+		if (!connected || (InstantiateInRoomOnly && !inRoom)) { Debug.LogError("Failed to Instantiate prefab: " + prefabName + ". Client should be in a room. Current connectionStateDetailed: " + connectionStateDetailed); return null; }
+		GameObject prefab = Resources.Load(prefabName, typeof(GameObject)) as GameObject;
+		if (prefab == null) { Debug.LogError("Failed to Instantiate prefab: " + prefabName + ". Verify the Prefab is in a Resources folder (and not in a subfolder)"); return null; }
+		if (prefab.GetComponent<PhotonView>() == null) { Debug.LogError("Failed to Instantiate prefab:" + prefabName + ". Prefab must have a PhotonView component."); return null; }
+		int[] viewIDs = new int[prefab.GetComponentsInChildren<PhotonView>(true).Length];
+		for (int i = 0; i < viewIDs.Length; i++) viewIDs[i] = AllocateViewID(player.ID);
+		Hashtable ev = networkingPeer.SendInstantiate(prefabName, position, rotation, group, viewIDs, data, false);
+		return networkingPeer.DoInstantiate(ev, player, prefab);
+	}
+
+	public static GameObject InstantiateSceneObject(string prefabName, Vector3 position, Quaternion rotation, byte group, object[] data)
+	{
+		if (!isMasterClient) { Debug.LogError("Failed to InstantiateSceneObject prefab: " + prefabName + ". Client is not the MasterClient in this room."); return null; }
+		GameObject prefab = Resources.Load(prefabName, typeof(GameObject)) as GameObject;
+		if (prefab == null || prefab.GetComponent<PhotonView>() == null) { Debug.LogError("Failed to InstantiateSceneObject prefab: " + prefabName + ". Prefab must be in a Resources folder and have a PhotonView."); return null; }
+		int[] viewIDs = new int[prefab.GetComponentsInChildren<PhotonView>(true).Length];
+		for (int i = 0; i < viewIDs.Length; i++) viewIDs[i] = AllocateViewID(0);
+		Hashtable ev = networkingPeer.SendInstantiate(prefabName, position, rotation, group, viewIDs, data, true);
+		return networkingPeer.DoInstantiate(ev, player, prefab);
+	}
+
+	public static void Destroy(PhotonView targetView) { if (targetView != null) networkingPeer.RemoveInstantiatedGO(targetView.gameObject, !inRoom); else Debug.LogError("Destroy(targetPhotonView) failed, cause targetPhotonView is null."); }
+	public static void Destroy(GameObject targetGo) { networkingPeer.RemoveInstantiatedGO(targetGo, !inRoom); }
+
+	public static int AllocateViewID()
+	{
+		int id = AllocateViewID(player.ID);
+		manuallyAllocatedViewIds.Add(id);
+		return id;
+	}
+
+	public static void UnAllocateViewID(int viewID) { manuallyAllocatedViewIds.Remove(viewID); }
+
+	static int AllocateViewID(int ownerId)
+	{
+		int offset = ownerId * MAX_VIEW_IDS;
+		int last = ownerId == 0 ? lastUsedViewSubIdStatic : lastUsedViewSubId;
+		for (int i = 1; i < MAX_VIEW_IDS; i++)
+		{
+			int sub = (last + i) % MAX_VIEW_IDS;
+			if (sub == 0) continue;
+			int id = sub + offset;
+			if (!networkingPeer.photonViewList.ContainsKey(id) && !manuallyAllocatedViewIds.Contains(id))
+			{
+				if (ownerId == 0) lastUsedViewSubIdStatic = sub; else lastUsedViewSubId = sub;
+				return id;
+			}
+		}
+		throw new Exception(string.Format("AllocateViewID() failed. User {0} is out of subIds, as all viewIDs are used.", ownerId));
+	}
+
+	// ---- messages ----
+	internal static void RPC(PhotonView view, string methodName, PhotonTargets target, object[] parameters)
+	{
+		if (!VerifyCanUseNetwork()) return;
+		networkingPeer.RPC(view, methodName, target, null, parameters);
+	}
+
+	internal static void RPC(PhotonView view, string methodName, PhotonPlayer targetPlayer, object[] parameters)
+	{
+		if (!VerifyCanUseNetwork()) return;
+		if (room == null) { Debug.LogWarning("RPCs can only be sent in rooms. Call of \"" + methodName + "\" gets executed locally only, if at all."); return; }
+		if (targetPlayer == null) Debug.LogError("RPC - Error: RPC method " + methodName + " must have a valid player as target.");
+		else networkingPeer.RPC(view, methodName, PhotonTargets.Others, targetPlayer, parameters);
+	}
+
+	public static bool RaiseEvent(byte eventCode, object eventContent, bool sendReliable, RaiseEventOptions options)
+	{
+		if (!inRoom || eventCode >= 200) { Debug.LogWarning("RaiseEvent() failed. Your event is not being sent! Check if your are in a Room and the eventCode must be less than 200 (0..199)."); return false; }
+		if (offlineMode) return false;
+		return networkingPeer.OpRaiseEvent(eventCode, eventContent, sendReliable, options);
+	}
+
+	public static void SetInterestGroups(byte group, bool enabled)
+	{
+		if (!VerifyCanUseNetwork()) return;
+		byte[] groups = { group };
+		if (enabled) networkingPeer.SetInterestGroups(null, groups);
+		else networkingPeer.SetInterestGroups(groups, null);
+	}
+	public static void SetInterestGroups(byte[] disableGroups, byte[] enableGroups)
+	{
+		if (!VerifyCanUseNetwork()) return;
+		networkingPeer.SetInterestGroups(disableGroups, enableGroups);
+	}
+
+	public static void SetSendingEnabled(byte group, bool enabled)
+	{
+		if (!VerifyCanUseNetwork()) return;
+		if (enabled) networkingPeer.SetSendingEnabled(null, new[] { group });
+		else networkingPeer.SetSendingEnabled(new[] { group }, null);
+	}
+	public static void SetSendingEnabled(byte[] disableGroups, byte[] enableGroups)
+	{
+		if (!VerifyCanUseNetwork()) return;
+		networkingPeer.SetSendingEnabled(disableGroups, enableGroups);
+	}
+
+	static bool VerifyCanUseNetwork()
+	{
+		if (connected) return true;
+		Debug.LogError("Cannot send messages when not connected. Either connect to Photon OR use offline mode!");
+		return false;
+	}
+
+	// PUN's callbacks: sent by name to every active GameObject that has a MonoBehaviour.
+	internal static void SendMonoMessage(string methodName, params object[] parameters)
+	{
+		List<GameObject> targets = new List<GameObject>();
+		HashSet<GameObject> seen = new HashSet<GameObject>();
+		foreach (UnityEngine.MonoBehaviour mb in UnityEngine.Object.FindObjectsOfType<UnityEngine.MonoBehaviour>())
+			if (seen.Add(mb.gameObject)) targets.Add(mb.gameObject);
+		foreach (GameObject go in targets)
+		{
+			if (go == null) continue;
+			if (parameters != null && parameters.Length == 1) go.SendMessage(methodName, parameters[0], SendMessageOptions.DontRequireReceiver);
+			else go.SendMessage(methodName, parameters, SendMessageOptions.DontRequireReceiver);
+		}
+	}
+
+	// The game's names for these members.
+	public static GameObject LILPNMILIPJ(string prefabName, Vector3 position, Quaternion rotation, byte group) { return Instantiate(prefabName, position, rotation, group); }
+	public static int DIKAHPECBCP() { return AllocateViewID(); }
+	public static Room MCOCHIGGEBO { get { return room; } }
+	public static PhotonPlayer[] ENPFAOBKKBM { get { return playerList; } }
+	public static PhotonPlayer MLCPLGFFOOJ { get { return player; } }
+	public static double PLFJKNJLOJA { get { return time; } }
+	public static bool IHFADNKNHEB { get { return autoCleanUpPlayerObjects; } set { autoCleanUpPlayerObjects = value; } }
+	public static NetworkingPeer HLEDIMDPJNP { get { return networkingPeer; } }
+	public static bool ILJNNOEACLM { get { return inRoom; } }
+	public static void FLKNENMDGIG(byte group, bool enabled) { SetInterestGroups(group, enabled); }
+	public static void FLKNENMDGIG(byte[] disableGroups, byte[] enableGroups) { SetInterestGroups(disableGroups, enableGroups); }
+	public static void NLALLBINDLJ(byte group, bool enabled) { SetSendingEnabled(group, enabled); }
+	public static void NLALLBINDLJ(byte[] disableGroups, byte[] enableGroups) { SetSendingEnabled(disableGroups, enableGroups); }
+}
