@@ -255,6 +255,8 @@ public class ChatGui : UnityEngine.MonoBehaviour, ExitGames.Client.Photon.Chat.I
 	public void Connect()
 	{
 		chatClient = new ExitGames.Client.Photon.Chat.DLGJMIHLCHM(this);
+		// Sending runs on the frame loop (the client's own service sends by wall-clock time).
+		chatClient.OHKOGGKMNME = true;
 		chatClient.AOMCMOGJIPB(PhotonNetwork.PhotonServerSettings.ChatAppID, "1.0", new AuthenticationValues(UserName));
 	}
 

@@ -54,12 +54,17 @@ namespace ExitGames.Client.Photon
 
 		static LoopbackNetwork() { EngineHost.BeforeFrame += Frame; }
 
-		// The network lives as long as the engine: a fresh engine (its objects all gone) gets fresh servers and clients.
+		static int handlerFrame;
+
+		// The network lives as long as the engine: a fresh engine (its objects gone, its frame count back to zero) gets fresh servers and clients.
+		public static bool Alive { get { return handler != null && Time.frameCount >= handlerFrame; } }
+
 		public static int Ensure()
 		{
-			if (handler == null)
+			if (!Alive)
 			{
 				Session++;
+				handlerFrame = Time.frameCount;
 				servers.Clear(); backgroundCalls.Clear(); clientServices.Clear();
 				Game = new GameServer();
 				Chat = new ChatServer();
@@ -89,7 +94,7 @@ namespace ExitGames.Client.Photon
 
 		static void Frame()
 		{
-			if (handler == null) return;
+			if (!Alive) return;
 			PhotonNetwork.ServiceFrame();
 			foreach (Action service in clientServices.ToArray()) service();
 			foreach (Func<bool> call in backgroundCalls.ToArray()) if (!call()) backgroundCalls.Remove(call);

@@ -55,6 +55,9 @@ public static class PhotonNetwork
 		}
 	}
 
+	// The client of the running session, if there is one (teardown must not start a session).
+	internal static NetworkingPeer CurrentPeer { get { return peer != null && session == LoopbackNetwork.Session && LoopbackNetwork.Alive ? peer : null; } }
+
 	public static ServerSettings PhotonServerSettings
 	{
 		get

@@ -145,7 +145,8 @@ public class PhotonView : Photon.MonoBehaviour
 
 	protected internal void OnDestroy()
 	{
-		if (!removedFromLocalViewList) PhotonNetwork.networkingPeer.LocalCleanPhotonView(this);
+		NetworkingPeer peer = PhotonNetwork.CurrentPeer;
+		if (!removedFromLocalViewList && peer != null) peer.LocalCleanPhotonView(this);
 	}
 
 	public void TransferOwnership(PhotonPlayer newOwner) { TransferOwnership(newOwner.ID); }
