@@ -69,6 +69,22 @@ public class PhotonTests : Stage
 	}
 
 	[Fact]
+	public void OfflineModeEntersRoomsAtOnceAndRunsRpcsLocally()
+	{
+		GameLogic logic = Make<GameLogic>("Logic");
+		logic.gameObject.AddComponent<PhotonView>().viewID = 1;
+		GameLogic.playerWhoIsIt = 0;
+		EngineHost.Frame();
+		PhotonNetwork.offlineMode = true;
+		Assert.True(PhotonNetwork.connected);
+		PhotonNetwork.CreateRoom("solo");
+		Assert.True(PhotonNetwork.inRoom);
+		Assert.Equal(1, GameLogic.playerWhoIsIt);
+		GameLogic.TagPlayer(7);
+		Assert.Equal(7, GameLogic.playerWhoIsIt);
+	}
+
+	[Fact]
 	public void TagDemoPassesItByRpcBetweenTwoClients()
 	{
 		GameLogic logic = Make<GameLogic>("Logic");

@@ -22,13 +22,11 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 	internal TypedLobby lobby = TypedLobby.Default;
 	internal readonly Dictionary<int, PhotonPlayer> mActors = new Dictionary<int, PhotonPlayer>();
 	internal PhotonPlayer[] mPlayerListCopy = new PhotonPlayer[0];
-	internal PhotonPlayer[] mOtherPlayerListCopy = new PhotonPlayer[0];
 	internal readonly Dictionary<string, RoomDescriptor> mGameList = new Dictionary<string, RoomDescriptor>();
 	internal RoomDescriptor[] mGameListCopy = new RoomDescriptor[0];
 	internal readonly Dictionary<int, PhotonView> photonViewList = new Dictionary<int, PhotonView>();
 	internal readonly HashSet<byte> allowedReceivingGroups = new HashSet<byte>();
 	internal readonly HashSet<byte> blockSendingGroups = new HashSet<byte>();
-	readonly Dictionary<int, object[]> instantiationData = new Dictionary<int, object[]>();
 	readonly Dictionary<int, object[]> lastSerialized = new Dictionary<int, object[]>();
 	int mMasterClientId;
 	bool wasConnected;
@@ -118,8 +116,6 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 		lobby = typedLobby ?? TypedLobby.Default;
 		return OpCustom(OperationCode.JoinLobby, new Dictionary<byte, object> { { ParameterCode.LobbyName, lobby.Name }, { ParameterCode.LobbyType, (byte)lobby.Type } }, true);
 	}
-
-	internal bool OpLeaveLobby() { return OpCustom(OperationCode.LeaveLobby, null, true); }
 
 	internal bool OpCreateGame(string roomName, RoomOptions options, TypedLobby typedLobby)
 	{
@@ -380,7 +376,6 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 		mMasterClientId = 0;
 		allowedReceivingGroups.Clear();
 		blockSendingGroups.Clear();
-		instantiationData.Clear();
 		lastSerialized.Clear();
 	}
 
@@ -389,7 +384,6 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 		List<PhotonPlayer> all = new List<PhotonPlayer>(mActors.Values);
 		all.Sort();
 		mPlayerListCopy = all.ToArray();
-		mOtherPlayerListCopy = all.FindAll(p => !p.IsLocal).ToArray();
 	}
 
 	internal PhotonPlayer GetPlayerWithId(int number)
@@ -427,20 +421,11 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 		return false;
 	}
 
-	internal object[] FetchInstantiationData(int instantiationId)
-	{
-		object[] data;
-		instantiationData.TryGetValue(instantiationId, out data);
-		return data;
-	}
-
 	// ---- instantiation ----
-	internal Hashtable SendInstantiate(string prefabName, Vector3 position, Quaternion rotation, byte group, int[] viewIDs, object[] data, bool isGlobalObject)
+	internal Hashtable SendInstantiate(string prefabName, Vector3 position, Quaternion rotation, byte group, int[] viewIDs)
 	{
 		Hashtable ev = new Hashtable { { (byte)0, prefabName }, { (byte)1, position }, { (byte)2, rotation }, { (byte)3, group }, { (byte)4, viewIDs }, { (byte)6, PhotonNetwork.ServerTimestamp }, { (byte)7, viewIDs[0] } };
-		if (data != null) ev[(byte)5] = data;
-		if (!PhotonNetwork.offlineMode)
-			OpRaiseEvent(EvInstantiation, ev, true, new RaiseEventOptions { CachingOption = isGlobalObject ? EventCaching.AddToRoomCacheGlobal : EventCaching.AddToRoomCache });
+		if (!PhotonNetwork.offlineMode) OpRaiseEvent(EvInstantiation, ev, true, new RaiseEventOptions { CachingOption = EventCaching.AddToRoomCache });
 		return ev;
 	}
 
@@ -451,7 +436,6 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 		Quaternion rotation = (Quaternion)ev[(byte)2];
 		byte group = (byte)ev[(byte)3];
 		int[] viewIDs = (int[])ev[(byte)4];
-		object[] data = ev[(byte)5] as object[];
 		int serverTime = (int)ev[(byte)6];
 		int instantiationId = (int)ev[(byte)7];
 		if (group != 0 && !allowedReceivingGroups.Contains(group) && creator != null && !creator.IsLocal) return null;
@@ -461,7 +445,6 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 		if (views.Length != viewIDs.Length) throw new Exception("Error in Instantiation! The resource's PhotonView count is not the same as in incoming data.");
 		// The prefab's views carry the new ids into the clone, so the clone's views wake up registered.
 		for (int i = 0; i < views.Length; i++) views[i].Prepare(viewIDs[i], group, instantiationId, true);
-		if (data != null) instantiationData[instantiationId] = data;
 		GameObject go;
 		try { go = (GameObject)UnityEngine.Object.Instantiate(resource, position, rotation); }
 		finally { for (int i = 0; i < views.Length; i++) views[i].Prepare(0, 0, 0, false); }
@@ -632,10 +615,11 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 		if (PhotonNetwork.offlineMode || CurrentRoom == null || State != ClientState.Joined || mActors.Count <= 1) return;
 		foreach (PhotonView view in new List<PhotonView>(photonViewList.Values))
 		{
-			if (view == null || view.synchronization == ViewSynchronization.Off || !view.isMine || !view.gameObject.activeInHierarchy || blockSendingGroups.Contains(view.group)) continue;
+			if (view == null || view.synchronization == ViewSynchronization.Off || !view.isMine || !view.gameObject.activeInHierarchy) continue;
 			PhotonStream stream = new PhotonStream(true, null);
 			view.SerializeView(stream, new PhotonMessageInfo(LocalPlayer, PhotonNetwork.ServerTimestamp, view));
-			if (stream.Count == 0) continue;
+			// Serializing may move the view to another group (culling does); a blocked group sends nothing.
+			if (stream.Count == 0 || blockSendingGroups.Contains(view.group)) continue;
 			object[] values = stream.ToArray();
 			bool reliable = view.synchronization == ViewSynchronization.ReliableDeltaCompressed;
 			if (view.synchronization != ViewSynchronization.Unreliable)

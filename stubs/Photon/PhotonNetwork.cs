@@ -29,7 +29,6 @@ public static class PhotonNetwork
 	public static bool isMessageQueueRunning = true;
 	public static int sendRate = 20;
 	public static int sendRateOnSerialize = 10;
-	public static bool InstantiateInRoomOnly = true;
 
 	static int session;
 
@@ -94,20 +93,6 @@ public static class PhotonNetwork
 	public static bool connected { get { return offlineMode || networkingPeer.IsConnected; } }
 	public static bool connecting { get { return networkingPeer.IsInitialConnect && !offlineMode; } }
 	public static bool connectedAndReady { get { return offlineMode || networkingPeer.IsReady; } }
-	public static ConnectionState connectionState
-	{
-		get
-		{
-			if (offlineMode) return ConnectionState.Connected;
-			switch (networkingPeer.PeerState)
-			{
-				case PeerStateValue.Connected: return ConnectionState.Connected;
-				case PeerStateValue.Connecting: return ConnectionState.Connecting;
-				case PeerStateValue.Disconnecting: return ConnectionState.Disconnecting;
-				default: return ConnectionState.Disconnected;
-			}
-		}
-	}
 	public static ClientState connectionStateDetailed
 	{
 		get
@@ -117,15 +102,12 @@ public static class PhotonNetwork
 		}
 	}
 	public static bool insideLobby { get { return !offlineMode && networkingPeer.insideLobby; } }
-	public static TypedLobby lobby { get { return networkingPeer.lobby; } set { networkingPeer.lobby = value; } }
 	public static bool inRoom { get { return connectionStateDetailed == ClientState.Joined; } }
 	public static Room room { get { return offlineMode ? offlineModeRoom : networkingPeer.CurrentRoom; } }
 	public static PhotonPlayer player { get { return networkingPeer.LocalPlayer; } }
 	public static PhotonPlayer masterClient { get { return offlineMode ? player : networkingPeer.GetPlayerWithId(networkingPeer.MasterClientId); } }
 	public static bool isMasterClient { get { return offlineMode || (networkingPeer.MasterClientId == player.ID && player.ID > 0); } }
-	public static bool isNonMasterClientInRoom { get { return !isMasterClient && room != null; } }
 	public static PhotonPlayer[] playerList { get { return networkingPeer.mPlayerListCopy; } }
-	public static PhotonPlayer[] otherPlayers { get { return networkingPeer.mOtherPlayerListCopy; } }
 	public static string playerName { get { return player.NickName; } set { player.NickName = value; } }
 	public static RoomInfo[] GetRoomList() { return offlineMode ? new RoomInfo[0] : networkingPeer.mGameListCopy; }
 
@@ -141,14 +123,6 @@ public static class PhotonNetwork
 		PhotonNetwork.gameVersion = gameVersion;
 		networkingPeer.DebugOut = s.NetworkLogging;
 		return networkingPeer.ConnectToMaster(s.ServerAddress + ":" + s.ServerPort, s.AppID, gameVersion + "_" + versionPUN);
-	}
-
-	public static bool ConnectToMaster(string masterServerAddress, int port, string appID, string gameVersion)
-	{
-		if (networkingPeer.PeerState != PeerStateValue.Disconnected) { Debug.LogWarning("ConnectToMaster() failed. Can only connect while in state 'Disconnected'. Current state: " + networkingPeer.PeerState); return false; }
-		isOfflineMode = false;
-		PhotonNetwork.gameVersion = gameVersion;
-		return networkingPeer.ConnectToMaster(masterServerAddress + ":" + port, appID, gameVersion + "_" + versionPUN);
 	}
 
 	public static bool Reconnect()
@@ -171,15 +145,6 @@ public static class PhotonNetwork
 	}
 
 	// ---- lobby and rooms ----
-	public static bool JoinLobby() { return JoinLobby(null); }
-	public static bool JoinLobby(TypedLobby typedLobby)
-	{
-		if (!connected || !networkingPeer.OnMaster) { if (!offlineMode) Debug.LogError("JoinLobby() failed. Client is not connected to the Master Server (not ready for operations). State: " + connectionStateDetailed); return false; }
-		return networkingPeer.OpJoinLobby(typedLobby);
-	}
-
-	public static bool LeaveLobby() { return connected && insideLobby && networkingPeer.OpLeaveLobby(); }
-
 	public static bool CreateRoom(string roomName) { return CreateRoom(roomName, null, null, null); }
 	public static bool CreateRoom(string roomName, RoomOptions roomOptions, TypedLobby typedLobby) { return CreateRoom(roomName, roomOptions, typedLobby, null); }
 	public static bool CreateRoom(string roomName, RoomOptions roomOptions, TypedLobby typedLobby, string[] expectedUsers)
@@ -253,27 +218,15 @@ public static class PhotonNetwork
 	}
 
 	// ---- objects ----
-	public static GameObject Instantiate(string prefabName, Vector3 position, Quaternion rotation, byte group) { return Instantiate(prefabName, position, rotation, group, null); }
-	public static GameObject Instantiate(string prefabName, Vector3 position, Quaternion rotation, byte group, object[] data)
+	public static GameObject Instantiate(string prefabName, Vector3 position, Quaternion rotation, byte group)
 	{
-		if (!connected || (InstantiateInRoomOnly && !inRoom)) { Debug.LogError("Failed to Instantiate prefab: " + prefabName + ". Client should be in a room. Current connectionStateDetailed: " + connectionStateDetailed); return null; }
+		if (!connected || !inRoom) { Debug.LogError("Failed to Instantiate prefab: " + prefabName + ". Client should be in a room. Current connectionStateDetailed: " + connectionStateDetailed); return null; }
 		GameObject prefab = Resources.Load(prefabName, typeof(GameObject)) as GameObject;
 		if (prefab == null) { Debug.LogError("Failed to Instantiate prefab: " + prefabName + ". Verify the Prefab is in a Resources folder (and not in a subfolder)"); return null; }
 		if (prefab.GetComponent<PhotonView>() == null) { Debug.LogError("Failed to Instantiate prefab:" + prefabName + ". Prefab must have a PhotonView component."); return null; }
 		int[] viewIDs = new int[prefab.GetComponentsInChildren<PhotonView>(true).Length];
 		for (int i = 0; i < viewIDs.Length; i++) viewIDs[i] = AllocateViewID(player.ID);
-		Hashtable ev = networkingPeer.SendInstantiate(prefabName, position, rotation, group, viewIDs, data, false);
-		return networkingPeer.DoInstantiate(ev, player, prefab);
-	}
-
-	public static GameObject InstantiateSceneObject(string prefabName, Vector3 position, Quaternion rotation, byte group, object[] data)
-	{
-		if (!isMasterClient) { Debug.LogError("Failed to InstantiateSceneObject prefab: " + prefabName + ". Client is not the MasterClient in this room."); return null; }
-		GameObject prefab = Resources.Load(prefabName, typeof(GameObject)) as GameObject;
-		if (prefab == null || prefab.GetComponent<PhotonView>() == null) { Debug.LogError("Failed to InstantiateSceneObject prefab: " + prefabName + ". Prefab must be in a Resources folder and have a PhotonView."); return null; }
-		int[] viewIDs = new int[prefab.GetComponentsInChildren<PhotonView>(true).Length];
-		for (int i = 0; i < viewIDs.Length; i++) viewIDs[i] = AllocateViewID(0);
-		Hashtable ev = networkingPeer.SendInstantiate(prefabName, position, rotation, group, viewIDs, data, true);
+		Hashtable ev = networkingPeer.SendInstantiate(prefabName, position, rotation, group, viewIDs);
 		return networkingPeer.DoInstantiate(ev, player, prefab);
 	}
 

@@ -9,7 +9,6 @@ using Hashtable = ExitGames.Client.Photon.Hashtable;
 public enum PhotonTargets { All, Others, MasterClient, AllBuffered, OthersBuffered, AllViaServer, AllBufferedViaServer }
 public enum PhotonLogLevel { ErrorsOnly, Informational, Full }
 public enum ViewSynchronization { Off, ReliableDeltaCompressed, Unreliable, UnreliableOnChange }
-public enum OwnershipOption { Fixed, Takeover, Request }
 public enum LobbyType : byte { Default = 0, SqlLobby = 2, AsyncRandomLobby = 3 }
 public enum EventCaching : byte { DoNotCache = 0, AddToRoomCache = 4, AddToRoomCacheGlobal = 5, RemoveFromRoomCache = 6, RemoveFromRoomCacheForActorsLeft = 7 }
 public enum ReceiverGroup : byte { Others = 0, All = 1, MasterClient = 2 }
@@ -21,8 +20,6 @@ public enum ClientState
 	Uninitialized, PeerCreated, Queued, Authenticated, JoinedLobby, DisconnectingFromMasterserver, ConnectingToGameserver, ConnectedToGameserver, Joining, Joined, Leaving,
 	DisconnectingFromGameserver, ConnectingToMasterserver, QueuedComingFromGameserver, Disconnecting, Disconnected, ConnectedToMaster, ConnectingToNameServer, ConnectedToNameServer, DisconnectingFromNameServer, Authenticating
 }
-
-public enum ConnectionState { Disconnected, Connecting, Connected, Disconnecting, InitializingApplication }
 
 public enum DisconnectCause
 {
@@ -115,16 +112,11 @@ public class ServerSettings : ScriptableObject
 	public int ServerPort = LoopbackNetwork.GamePort;
 	public string AppID = "loopback";
 	public string ChatAppID = "loopback";
-	public bool JoinLobby;
-	public bool EnableLobbyStatistics;
-	public PhotonLogLevel PunLogging = PhotonLogLevel.ErrorsOnly;
 	public DebugLevel NetworkLogging = DebugLevel.ERROR;
-	public bool RunInBackground = true;
-	public List<string> RpcList = new List<string>();
 	public override string ToString() { return "ServerSettings: " + HostType + " " + ServerAddress + ":" + ServerPort; }
 }
 
-public class PhotonPlayer : IComparable<PhotonPlayer>, IComparable<int>, IEquatable<PhotonPlayer>, IEquatable<int>
+public class PhotonPlayer : IComparable<PhotonPlayer>, IEquatable<PhotonPlayer>
 {
 	int actorID = -1;
 	string nameField = string.Empty;
@@ -156,9 +148,7 @@ public class PhotonPlayer : IComparable<PhotonPlayer>, IComparable<int>, IEquata
 	}
 	public string name { get { return NickName; } set { NickName = value; } }
 	public bool isLocal { get { return IsLocal; } }
-	public string UserId { get; internal set; }
 	public bool IsMasterClient { get { return PhotonNetwork.offlineMode ? IsLocal : PhotonNetwork.networkingPeer.MasterClientId == ID && ID > 0; } }
-	public bool IsInactive { get; internal set; }
 	public Hashtable AllProperties
 	{
 		get
@@ -176,7 +166,6 @@ public class PhotonPlayer : IComparable<PhotonPlayer>, IComparable<int>, IEquata
 	{
 		if (properties == null || properties.Count == 0 || CustomProperties.Equals(properties)) return;
 		if (properties.ContainsKey(ActorProperties.PlayerName)) nameField = (string)properties[ActorProperties.PlayerName];
-		if (properties.ContainsKey(ActorProperties.UserId)) UserId = (string)properties[ActorProperties.UserId];
 		CustomProperties.MergeStringKeys(properties);
 		CustomProperties.StripKeysWithNullValues();
 	}
@@ -198,33 +187,17 @@ public class PhotonPlayer : IComparable<PhotonPlayer>, IComparable<int>, IEquata
 	}
 
 	public static PhotonPlayer Find(int ID) { return PhotonNetwork.networkingPeer.GetPlayerWithId(ID); }
-	public PhotonPlayer Get(int id) { return Find(id); }
-	public PhotonPlayer GetNext() { return GetNextFor(ID); }
-	public PhotonPlayer GetNextFor(PhotonPlayer currentPlayer) { return currentPlayer == null ? null : GetNextFor(currentPlayer.ID); }
-	public PhotonPlayer GetNextFor(int currentPlayerId)
-	{
-		PhotonPlayer[] list = PhotonNetwork.playerList;
-		PhotonPlayer next = null, lowest = null;
-		foreach (PhotonPlayer p in list)
-		{
-			if (p.ID > currentPlayerId && (next == null || p.ID < next.ID)) next = p;
-			if (lowest == null || p.ID < lowest.ID) lowest = p;
-		}
-		return next ?? lowest;
-	}
 
 	public int CompareTo(PhotonPlayer other) { return other == null ? -1 : ID.CompareTo(other.ID); }
-	public int CompareTo(int other) { return ID.CompareTo(other); }
 	public bool Equals(PhotonPlayer other) { return other != null && ID == other.ID; }
-	public bool Equals(int other) { return ID == other; }
 	public override bool Equals(object p) { PhotonPlayer pp = p as PhotonPlayer; return pp != null && GetHashCode() == pp.GetHashCode(); }
 	public override int GetHashCode() { return ID; }
 	public override string ToString()
 	{
-		if (string.IsNullOrEmpty(NickName)) return string.Format("#{0:00}{1}{2}", ID, IsInactive ? " (inactive)" : " ", IsMasterClient ? "(master)" : "");
-		return string.Format("'{0}'{1}{2}", NickName, IsInactive ? " (inactive)" : " ", IsMasterClient ? "(master)" : "");
+		if (string.IsNullOrEmpty(NickName)) return string.Format("#{0:00} {1}", ID, IsMasterClient ? "(master)" : "");
+		return string.Format("'{0}' {1}", NickName, IsMasterClient ? "(master)" : "");
 	}
-	public string ToStringFull() { return string.Format("#{0:00} '{1}'{2} {3}", ID, NickName, IsInactive ? " (inactive)" : "", CustomProperties.ToStringFull()); }
+	public string ToStringFull() { return string.Format("#{0:00} '{1}' {2}", ID, NickName, CustomProperties.ToStringFull()); }
 
 	// The game's names for these members.
 	public int HMKFECFKONM { get { return ID; } }
@@ -240,7 +213,6 @@ public class Room : RoomDescriptor
 	public new int PlayerCount { get { return PhotonNetwork.playerList.Length; } }
 	public int MasterClientId { get { return sequence; } }
 	public bool AutoCleanUp { get { return autoCleanup; } }
-	public string[] ExpectedUsers { get { return expectedUsers; } }
 
 	public new int MaxPlayers
 	{
@@ -287,11 +259,6 @@ public class Room : RoomDescriptor
 		}
 	}
 
-	public void SetPropertiesListedInLobby(string[] propsListedInLobby)
-	{
-		if (!PhotonNetwork.offlineMode) PhotonNetwork.networkingPeer.OpSetPropertiesOfRoom(new Hashtable { { GamePropertyKey.PropsListedInLobby, propsListedInLobby } }, null);
-	}
-
 	// The game's name for the player count.
 	public int JFOPLEACNBO { get { return PlayerCount; } }
 }
@@ -335,11 +302,6 @@ public class PhotonStream
 		if (write) { Debug.LogError("Error: you cannot read this stream that you are writing!"); return null; }
 		return readData[currentItem++];
 	}
-	public object PeekNext()
-	{
-		if (write) { Debug.LogError("Error: you cannot read this stream that you are writing!"); return null; }
-		return readData[currentItem];
-	}
 	public void SendNext(object obj)
 	{
 		if (!write) { Debug.LogError("Error: you cannot write/send to this stream that you are reading!"); return; }
@@ -352,20 +314,8 @@ public class PhotonStream
 		if (write) writeData.Add(value);
 		else if (readData.Length > currentItem) value = (T)readData[currentItem++];
 	}
-	public void Serialize(ref bool value) { Serialize<bool>(ref value); }
-	public void Serialize(ref int value) { Serialize<int>(ref value); }
-	public void Serialize(ref string value) { Serialize<string>(ref value); }
-	public void Serialize(ref char value) { Serialize<char>(ref value); }
-	public void Serialize(ref short value) { Serialize<short>(ref value); }
-	public void Serialize(ref float value) { Serialize<float>(ref value); }
-	public void Serialize(ref Vector2 value) { Serialize<Vector2>(ref value); }
 	public void Serialize(ref Vector3 value) { Serialize<Vector3>(ref value); }
 	public void Serialize(ref Quaternion value) { Serialize<Quaternion>(ref value); }
-	public void Serialize(ref PhotonPlayer value)
-	{
-		if (write) { writeData.Add(value != null ? value.ID : -1); return; }
-		if (readData.Length > currentItem) value = PhotonPlayer.Find((int)readData[currentItem++]);
-	}
 
 	// The game's names for these members.
 	public bool MANDOEJCHMO { get { return isWriting; } }

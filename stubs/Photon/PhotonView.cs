@@ -1,4 +1,4 @@
-// Photon stand-in: PUN's PhotonView (network identity, ownership, RPCs, observed components) and the Photon.MonoBehaviour / PunBehaviour bases.
+// Photon stand-in: PUN's PhotonView (network identity, ownership, RPCs, observed components) and the Photon.MonoBehaviour base.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -50,40 +50,6 @@ namespace Photon
 		public PhotonView NHMODHCJFOP() { return photonView; }
 		public PhotonView NLIGLEGABBL() { return photonView; }
 	}
-
-	// A MonoBehaviour with every PUN callback as an overridable method.
-	public class PunBehaviour : MonoBehaviour, IPunCallbacks
-	{
-		public virtual void OnConnectedToPhoton() { }
-		public virtual void OnLeftRoom() { }
-		public virtual void OnMasterClientSwitched(PhotonPlayer newMasterClient) { }
-		public virtual void OnPhotonCreateRoomFailed(object[] codeAndMsg) { }
-		public virtual void OnPhotonJoinRoomFailed(object[] codeAndMsg) { }
-		public virtual void OnCreatedRoom() { }
-		public virtual void OnJoinedLobby() { }
-		public virtual void OnLeftLobby() { }
-		public virtual void OnFailedToConnectToPhoton(DisconnectCause cause) { }
-		public virtual void OnConnectionFail(DisconnectCause cause) { }
-		public virtual void OnDisconnectedFromPhoton() { }
-		public virtual void OnPhotonInstantiate(PhotonMessageInfo info) { }
-		public virtual void OnReceivedRoomListUpdate() { }
-		public virtual void OnJoinedRoom() { }
-		public virtual void OnPhotonPlayerConnected(PhotonPlayer newPlayer) { }
-		public virtual void OnPhotonPlayerDisconnected(PhotonPlayer otherPlayer) { }
-		public virtual void OnPhotonRandomJoinFailed(object[] codeAndMsg) { }
-		public virtual void OnConnectedToMaster() { }
-		public virtual void OnPhotonMaxCccuReached() { }
-		public virtual void OnPhotonCustomRoomPropertiesChanged(Hashtable propertiesThatChanged) { }
-		public virtual void OnPhotonPlayerPropertiesChanged(object[] playerAndUpdatedProps) { }
-		public virtual void OnUpdatedFriendList() { }
-		public virtual void OnCustomAuthenticationFailed(string debugMessage) { }
-		public virtual void OnCustomAuthenticationResponse(Dictionary<string, object> data) { }
-		public virtual void OnWebRpcResponse(OperationResponse response) { }
-		public virtual void OnOwnershipRequest(object[] viewAndPlayer) { }
-		public virtual void OnLobbyStatisticsUpdate() { }
-		public virtual void OnPhotonPlayerActivityChanged(PhotonPlayer otherPlayer) { }
-		public virtual void OnOwnershipTransfered(object[] viewAndPlayers) { }
-	}
 }
 
 public class PhotonView : Photon.MonoBehaviour
@@ -94,11 +60,9 @@ public class PhotonView : Photon.MonoBehaviour
 	[SerializeField] bool runtimeInstantiated;
 	public byte group;
 	public ViewSynchronization synchronization = ViewSynchronization.UnreliableOnChange;
-	public OwnershipOption ownershipTransfer = OwnershipOption.Fixed;
 	public List<Component> ObservedComponents = new List<Component>();
 	[NonSerialized] bool didAwake;
 	[NonSerialized] internal bool removedFromLocalViewList;
-	[NonSerialized] object[] instantiationDataField;
 
 	public int viewID
 	{
@@ -114,11 +78,8 @@ public class PhotonView : Photon.MonoBehaviour
 	public int ownerId { get { return ownerIdField; } set { ownerIdField = value; } }
 	public int instantiationId { get { return instantiationIdField; } }
 	public bool isRuntimeInstantiated { get { return runtimeInstantiated; } }
-	public object[] instantiationData { get { return instantiationDataField; } set { instantiationDataField = value; } }
 	public int CreatorActorNr { get { return viewIdField / PhotonNetwork.MAX_VIEW_IDS; } }
-	public bool isSceneView { get { return CreatorActorNr == 0; } }
 	public PhotonPlayer owner { get { return PhotonPlayer.Find(ownerIdField); } }
-	public int OwnerActorNr { get { return ownerIdField; } }
 	public bool isOwnerActive { get { return ownerIdField != 0 && PhotonNetwork.networkingPeer.mActors.ContainsKey(ownerIdField); } }
 	// Mine when this client owns it, or when it has no owner in the room and this client is the master.
 	public bool isMine { get { return ownerIdField == PhotonNetwork.player.ID || (!isOwnerActive && PhotonNetwork.isMasterClient); } }
@@ -135,11 +96,7 @@ public class PhotonView : Photon.MonoBehaviour
 
 	protected internal void Awake()
 	{
-		if (viewIdField != 0)
-		{
-			PhotonNetwork.networkingPeer.RegisterPhotonView(this);
-			instantiationDataField = PhotonNetwork.networkingPeer.FetchInstantiationData(instantiationIdField);
-		}
+		if (viewIdField != 0) PhotonNetwork.networkingPeer.RegisterPhotonView(this);
 		didAwake = true;
 	}
 
@@ -149,9 +106,6 @@ public class PhotonView : Photon.MonoBehaviour
 		if (!removedFromLocalViewList && peer != null) peer.LocalCleanPhotonView(this);
 	}
 
-	public void TransferOwnership(PhotonPlayer newOwner) { TransferOwnership(newOwner.ID); }
-	public void TransferOwnership(int newOwnerId) { ownerIdField = newOwnerId; }
-
 	// The controller is the owner while the owner is in the room, else the master client.
 	public PhotonPlayer GetOwner() { return owner; }
 	public PhotonPlayer GetController() { return isOwnerActive ? owner : PhotonNetwork.masterClient; }
@@ -160,7 +114,6 @@ public class PhotonView : Photon.MonoBehaviour
 
 	public void RPC(string methodName, PhotonTargets target, params object[] parameters) { PhotonNetwork.RPC(this, methodName, target, parameters); }
 	public void RPC(string methodName, PhotonPlayer targetPlayer, params object[] parameters) { PhotonNetwork.RPC(this, methodName, targetPlayer, parameters); }
-	public void RpcSecure(string methodName, PhotonTargets target, bool encrypt, params object[] parameters) { PhotonNetwork.RPC(this, methodName, target, parameters); }
 
 	// Observed components write (owner) or read (others) their state: scripts through OnPhotonSerializeView, a Transform its pose.
 	internal void SerializeView(PhotonStream stream, PhotonMessageInfo info) { foreach (Component c in ObservedComponents) Serialize(c, stream, info); }
@@ -190,7 +143,7 @@ public class PhotonView : Photon.MonoBehaviour
 	public static PhotonView Get(GameObject gameObj) { return gameObj.GetComponent<PhotonView>(); }
 	public static PhotonView Find(int viewID) { return PhotonNetwork.networkingPeer.GetPhotonView(viewID); }
 
-	public override string ToString() { return string.Format("View ({3}){0} on {1} {2}", viewID, gameObject != null ? gameObject.name : "GO==null", isSceneView ? "(scene)" : string.Empty, 0); }
+	public override string ToString() { return string.Format("View {0} on {1} {2}", viewID, gameObject != null ? gameObject.name : "GO==null", CreatorActorNr == 0 ? "(scene)" : string.Empty); }
 
 	// The game's names for these members.
 	public bool MDEONCFKLLC { get { return isMine; } }

@@ -99,10 +99,18 @@ public static class PunInfoExtensions
 		public Hashtable customProperties { get { return info.CustomProperties; } }
 		public byte maxPlayers { get { return info.MaxPlayers; } }
 		public int playerCount { get { return info.PlayerCount; } }
-		public string name { get { return info.Name; } }
 		public bool open { get { return info.IsOpen; } }
 		public bool visible { get { return info.IsVisible; } }
-		public bool removedFromList { get { return info.IsRemoved; } }
+		public bool isOpen { get { return info.IsOpen; } }
+		public bool isVisible { get { return info.IsVisible; } }
+	}
+
+	extension(Room room)
+	{
+		public int playerCount { get { return room.PlayerCount; } }
+		public int maxPlayers { get { return room.MaxPlayers; } set { room.MaxPlayers = value; } }
+		public bool open { get { return room.IsOpen; } set { room.IsOpen = value; } }
+		public bool visible { get { return room.IsVisible; } set { room.IsVisible = value; } }
 	}
 
 	extension(AuthenticationValues values)
