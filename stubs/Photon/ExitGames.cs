@@ -183,7 +183,7 @@ namespace ExitGames.Client.Photon
 				return false;
 			}
 			LoopbackConnection c = connection;
-			Dictionary<byte, object> parameters = customOpParameters == null ? new Dictionary<byte, object>() : new Dictionary<byte, object>(customOpParameters);
+			Dictionary<byte, object> parameters = customOpParameters == null ? new Dictionary<byte, object>() : Wire(customOpParameters);
 			outgoing.Enqueue(() => { if (c.open) c.app.OnOperation(c, customOpCode, parameters); });
 			return true;
 		}
@@ -211,7 +211,33 @@ namespace ExitGames.Client.Photon
 		}
 
 		internal void Queue(Action message) { if (!Stale) incoming.Enqueue(message); }
-		internal void Deliver(LoopbackConnection c, OperationResponse response) { Queue(() => { if (c == connection) Listener.OnOperationResponse(response); }); }
-		internal void Deliver(LoopbackConnection c, EventData ev) { Queue(() => { if (c == connection) Listener.OnEvent(ev); }); }
+		internal void Deliver(LoopbackConnection c, OperationResponse response)
+		{
+			OperationResponse copy = new OperationResponse { OperationCode = response.OperationCode, ReturnCode = response.ReturnCode, DebugMessage = response.DebugMessage, Parameters = Wire(response.Parameters) };
+			Queue(() => { if (c == connection) Listener.OnOperationResponse(copy); });
+		}
+		internal void Deliver(LoopbackConnection c, EventData ev)
+		{
+			EventData copy = new EventData { Code = ev.Code, Parameters = Wire(ev.Parameters) };
+			Queue(() => { if (c == connection) Listener.OnEvent(copy); });
+		}
+
+		// What crosses the wire is a copy, as after serialization: arrays and tables are never shared between sender and receivers.
+		static Dictionary<byte, object> Wire(Dictionary<byte, object> parameters)
+		{
+			Dictionary<byte, object> copy = new Dictionary<byte, object>(parameters.Count);
+			foreach (KeyValuePair<byte, object> e in parameters) copy[e.Key] = Wire(e.Value);
+			return copy;
+		}
+		static object Wire(object value)
+		{
+			Hashtable table = value as Hashtable;
+			if (table != null) { Hashtable copy = new Hashtable(table.Count); foreach (KeyValuePair<object, object> e in table) copy[Wire(e.Key)] = Wire(e.Value); return copy; }
+			IDictionary dictionary = value as IDictionary;
+			if (dictionary != null) { IDictionary copy = (IDictionary)Activator.CreateInstance(value.GetType()); foreach (DictionaryEntry e in dictionary) copy[Wire(e.Key)] = Wire(e.Value); return copy; }
+			Array array = value as Array;
+			if (array != null) { Array copy = (Array)array.Clone(); if (array.Rank == 1 && !array.GetType().GetElementType().IsValueType) for (int i = 0; i < copy.Length; i++) copy.SetValue(Wire(array.GetValue(i)), i); return copy; }
+			return value;
+		}
 	}
 }
