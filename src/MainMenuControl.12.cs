@@ -917,7 +917,7 @@ public partial class MainMenuControl : MonoBehaviour {
     /// </summary>
     void UpdateVesselNavigationButtons()
     {
-        if (lastButtonType != MainMenuControlLastButtonType.buyVessel)
+        if (lastButtonType != ButtonType.buyVessel)
         {
             if (lastIndexButtonClicked == 0)
             {
@@ -927,7 +927,7 @@ public partial class MainMenuControl : MonoBehaviour {
             {
                 perviousButtonInfo.SetActive(true);
             }
-            if (lastButtonType == MainMenuControlLastButtonType.VesselIcon)
+            if (lastButtonType == ButtonType.VesselIcon)
             {
                 if (lastIndexButtonClicked == CountVesselIcons(listOfVesselIcon) - 1)
                 {
@@ -938,7 +938,7 @@ public partial class MainMenuControl : MonoBehaviour {
                     nextButtonInfo.SetActive(true);
                 }
             }
-            else if (lastButtonType == MainMenuControlLastButtonType.VesselHasBought)
+            else if (lastButtonType == ButtonType.VesselHasBought)
             {
                 if (lastIndexButtonClicked == listOfVesselIconForHasbought.Count - 1)
                 {
@@ -949,7 +949,7 @@ public partial class MainMenuControl : MonoBehaviour {
                     nextButtonInfo.SetActive(true);
                 }
             }
-            else if (lastButtonType == MainMenuControlLastButtonType.VesselHolder)
+            else if (lastButtonType == ButtonType.VesselHolder)
             {
                 if (lastIndexButtonClicked == vhActive.Count - 1)
                 {
