@@ -4,7 +4,7 @@ using Xunit;
 
 // PUN demos that also need physics, animation or IMGUI (Collider, BoxCollider2D, Physics2D, Animator, Rigidbody2D, GUI): they join the build
 // (rename to .cs) once those engine parts are in; the Collider messages stand for what the physics engine sends.
-public class PhotonPendingTests : Stage
+public class PhotonDemoTests : Stage
 {
 	static void RunUntil(Func<bool> done, int maxFrames = 30)
 	{
