@@ -2,8 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// PUN demos that also need physics, animation or IMGUI (Collider, BoxCollider2D, Physics2D, Animator, Rigidbody2D, GUI): they join the build
-// (rename to .cs) once those engine parts are in; the Collider messages stand for what the physics engine sends.
+// PUN demos that also need physics, animation or IMGUI.
 public class PhotonDemoTests : Stage
 {
 	static void RunUntil(Func<bool> done, int maxFrames = 30)
@@ -59,11 +58,16 @@ public class PhotonDemoTests : Stage
 		PickupItemSimple pickup = item.AddComponent<PickupItemSimple>();
 		pickup.PickupOnCollide = true;
 		PhotonRemotePlayer remote = InRoomWithRemote("pickup");
+		item.AddComponent<SphereCollider>().isTrigger = true;
 		GameObject avatar = new GameObject("Avatar");
+		avatar.transform.position = new Vector3(0f, 0f, 5f);
 		avatar.AddComponent<PhotonView>().viewID = PhotonNetwork.AllocateViewID();
+		avatar.AddComponent<BoxCollider>();
+		avatar.AddComponent<Rigidbody>().isKinematic = true;
+		EngineHost.RunFrames(2);
+		Assert.True(item.activeSelf);
 
-		item.SendMessage("OnTriggerEnter", avatar.AddComponent<BoxCollider>());
-		Assert.True(pickup.SentPickup);
+		avatar.transform.position = Vector3.zero;
 		RunUntil(() => !item.activeSelf);
 		Assert.False(pickup.SentPickup);
 		RunUntil(() => remote.Rpcs.Exists(r => r.Method == "PunPickupSimple"));

@@ -85,7 +85,7 @@ public class PickupItem : Photon.MonoBehaviour, IPunObservable
 	public int ViewID { get { return photonView.viewID; } }
 
 	// Unity sends the entering collider; only the holder of an owned view picks up.
-	public void OnTriggerEnter(Component other)
+	public void OnTriggerEnter(Collider other)
 	{
 		PhotonView view = other.GetComponent<PhotonView>();
 		if (PickupOnTrigger && view != null && view.isMine) Pickup();
@@ -148,15 +148,15 @@ public class PickupItem : Photon.MonoBehaviour, IPunObservable
 	}
 
 	// The game's names for OnTriggerEnter.
-	public void AGCHPGJEBHD(Component other) { OnTriggerEnter(other); }
-	public void HOEHHDNJPIL(Component other) { OnTriggerEnter(other); }
-	public void OJMCADAOKNG(Component other) { OnTriggerEnter(other); }
-	public void EDFBGLDLEOI(Component other) { OnTriggerEnter(other); }
-	public void NAMGKHDLACE(Component other) { OnTriggerEnter(other); }
-	public void HDCDEHHHPBI(Component other) { OnTriggerEnter(other); }
-	public void PMDILDHDJPG(Component other) { OnTriggerEnter(other); }
-	public void DBGOPGAOIOK(Component other) { OnTriggerEnter(other); }
-	public void FMKOMNACFFB(Component other) { OnTriggerEnter(other); }
+	public void AGCHPGJEBHD(Collider other) { OnTriggerEnter(other); }
+	public void HOEHHDNJPIL(Collider other) { OnTriggerEnter(other); }
+	public void OJMCADAOKNG(Collider other) { OnTriggerEnter(other); }
+	public void EDFBGLDLEOI(Collider other) { OnTriggerEnter(other); }
+	public void NAMGKHDLACE(Collider other) { OnTriggerEnter(other); }
+	public void HDCDEHHHPBI(Collider other) { OnTriggerEnter(other); }
+	public void PMDILDHDJPG(Collider other) { OnTriggerEnter(other); }
+	public void DBGOPGAOIOK(Collider other) { OnTriggerEnter(other); }
+	public void FMKOMNACFFB(Collider other) { OnTriggerEnter(other); }
 }
 
 // A click removes the networked object: directly, or by a buffered RPC when its id was allocated by hand.
