@@ -2,7 +2,7 @@ using UnityEngine;
 using ExitGames.Client.Photon;
 using UnityEngine.SceneManagement;
 
-public class MPNavalVesselControl : Photon.MonoBehaviour, IPunObservable {
+public partial class MPNavalVesselControl : Photon.MonoBehaviour, IPunObservable {
 
 	public NavalVesselControl linkedNavalVessel;
 	

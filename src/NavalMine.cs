@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public class NavalMine : MonoBehaviour {
+public partial class NavalMine : MonoBehaviour {
 
 	public float maxDamage; // Damage done at its center.
 	public float explosionRadius;
