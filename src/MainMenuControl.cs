@@ -561,7 +561,7 @@ public partial class MainMenuControl : MonoBehaviour
     public string[] progressionRanks;
     public UISprite xpBar;
     public UISprite xpBarBG;
-    public UILabel playerRank;
+    public UILabel playerRankLabel;
     public UILabel playerXpOverNextLevelXp;
     bool isQuickGame;
     bool isLobbyOpen;
