@@ -180,7 +180,6 @@ public partial class MainMenuControl : MonoBehaviour
 	int GetCurrentLevelWithLevelType(int stratLocId, LevelType levelType) { return GetMaxVaribaleForMission(stratLocId, levelType); }
 	int GetCurrentVariant(int stratLocId, LevelType levelType) { return GetMaxVaribaleForMission(stratLocId, levelType); }
 	int getCurrentVariant(int stratLocId, LevelType levelType) { return GetMaxVaribaleForMission(stratLocId, levelType); }
-	int nextVariaentAssign(int stratLocId, LevelType levelType) { return calculateLevelNumber(stratLocId, levelType); }
 	int GetVariantForMission(int stratLocId, LevelType levelType) { return GetNextLevelWithLevelType(stratLocId, levelType); }
 	int GetNextVariantForMission(int stratLocId, LevelType levelType) { return GetNextLevelWithLevelType(stratLocId, levelType); }
 	bool isMissionAlreadyGenerated(GameLevelData levelData) { return isMissionDone(levelData); }
