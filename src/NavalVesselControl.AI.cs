@@ -1,0 +1,97 @@
+// NavalVesselControl: the AI's stances, targets, path following and torpedo aim.
+using UnityEngine;
+
+public partial class NavalVesselControl
+{
+	// the threats an AI vessel engages: every hostile it detects in aggressive stances, else those attacking it
+	void FindTheCurrentTargetForSubmarine(out NavalVesselControl sonarTarget, out NavalVesselControl surfaceTarget) => DetermineMostDangerousVessel(out sonarTarget, out surfaceTarget);
+	void FindTheCurrentTargetForSurfaceVessel(out NavalVesselControl sonarTarget, out NavalVesselControl surfaceTarget) => DetermineMostDangerousVessel(out sonarTarget, out surfaceTarget);
+
+	// aggressive, defensive and ignoring vessels make their tick's decision through their type's combat AI
+	void CallStanceWhenAggressive() => ResumeDefaultBehaviour();
+	void CallStanceWhenDefensive() => ResumeDefaultBehaviour();
+	void OnIgnoreAllStateSubmarineCurrentTargetIsNull() => ResumeDefaultBehaviour();
+
+	// a ship hunts with depth charges and deck guns
+	void MHPMEIADOIG() => UpdateCombatAI();
+	void EngageSurfaceTargetForwardMovement() => UpdateCombatAI();
+	void ComputeInputShip() => UpdateCombatAI();
+	void ShipRunSilent() => UpdateCombatAI();
+	// a submarine turns on its attacker, changes depth and fires torpedoes
+	void DLGPJNJLFHA() => UpdateAIEvasion();
+	void EngageShipTargetMovement() => UpdateAIEvasion();
+	void ComputeSubmarineInput() => UpdateAIEvasion();
+	void SubmarineRunSilent() => UpdateAIEvasion();
+
+	// with nobody to fight: escort, drawn path or patrol path
+	void MMJPDFNJLEF() => PositionNavigation();
+	void BNOAPHPAOAB() => PositionNavigation();
+	void GenerateShipPath() => PositionNavigation();
+	void ResetSAMAim() => PositionNavigation();
+	void ResetNavigationState() => PositionNavigation();
+	void SubCrashesWithoutRads() => PositionNavigation();
+
+	// last each frame: turn or slow down for what lies ahead
+	void ApplyPhysicsBasedOnContinuousInput() => CheckCrash();
+
+	/// <summary>
+	/// Each frame an AI vessel that no threat gave a heading follows its escort, drawn path or patrol
+	/// path; then it turns towards its heading, or away from a torpedo running at it.
+	/// </summary>
+	void ApplyAIPathsInUpdate()
+	{
+		if (steeringDirection == Vector3.zero)
+		{
+			PositionNavigation();
+		}
+		AvoidTorpedoes();
+	}
+
+	/// <summary>
+	/// A cowardly vessel runs from its nearest attacker and keeps to its path while nobody attacks it.
+	/// A dumb coward picks one point away from the first attacker and keeps running there.
+	/// </summary>
+	void CallStanceWhenCowardly()
+	{
+		yawInput = 0f;
+		steeringDirection = Vector3.zero;
+		SetDirectionAwayFromAttackers();
+		if (vesselStance == VesselStance.CowardlyDumb && fixedTargetForCowardlyDumb == Vector3.zero && steeringDirection != Vector3.zero)
+		{
+			fixedTargetForCowardlyDumb = thisTransform.position + GetHorizontalVector(steeringDirection).normalized * surfaceDetectionRange;
+		}
+	}
+
+	void OnCowardlyAndDumbApplyFixedDirection(Vector3 fixedTarget)
+	{
+		ComputeSubTargetInputs(GetHorizontalVector(fixedTarget - thisTransform.position));
+	}
+
+	/// <summary>
+	/// Whether this vessel may attack the given one and detects it, on the surface or by sonar.
+	/// </summary>
+	public bool CheckEnemyInRange(NavalVesselControl targetVessel)
+	{
+		return AllegianceCheckAttack(this, targetVessel) && CalculateCombinedDetectionFactor(this, targetVessel) > 0f;
+	}
+
+	/// <summary>
+	/// Where a torpedo from the launch point meets the target if the target holds its course and
+	/// speed. The lead is scaled by how well the target is detected (0 to 1).
+	/// </summary>
+	Vector3 CalculateTorpedoInterceptPosition(Transform launchPoint, NavalVesselControl targetVessel, float detectionFactor)
+	{
+		Vector3 targetVelocity = GetHorizontalVector(targetVessel.thisRigidbody.velocity) * detectionFactor;
+		float torpedoSpeed = GameData.torpedoSpeedKnots * GameData.knotsToUnits;
+		Vector3 interceptPosition = targetVessel.thisTransform.position;
+		// Each pass times the run to the last estimate; it settles quickly while the torpedo is the
+		// faster of the two.
+		for (int i = 0; i < 4; i++)
+		{
+			float runTime = Vector3Magnitude(GetHorizontalVector(interceptPosition - launchPoint.position)) / torpedoSpeed;
+			interceptPosition = targetVessel.thisTransform.position + targetVelocity * runTime;
+		}
+		return interceptPosition;
+	}
+	Vector3 IADDFKDHLKD(Transform launchPoint, NavalVesselControl targetVessel, float detectionFactor) => CalculateTorpedoInterceptPosition(launchPoint, targetVessel, detectionFactor);
+}
