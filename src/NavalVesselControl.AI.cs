@@ -36,13 +36,18 @@ public partial class NavalVesselControl
 
 	/// <summary>
 	/// Each frame an AI vessel that no threat gave a heading follows its escort, drawn path or patrol
-	/// path; then it turns towards its heading, or away from a torpedo running at it.
+	/// path; a ship in attack mode runs its combat heading at full throttle. Then the vessel turns
+	/// towards its heading, or away from a torpedo running at it.
 	/// </summary>
 	void ApplyAIPathsInUpdate()
 	{
 		if (steeringDirection == Vector3.zero)
 		{
 			PositionNavigation();
+		}
+		else if (attackModeFactor > 0f)
+		{
+			engineThrottle = attackModeFactor;
 		}
 		AvoidTorpedoes();
 	}
