@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// Checkpoint that is armed, asserts when its condition holds, then reports through isTriggered
 /// after an optional wait.
 /// </summary>
-public class CheckPoint : MonoBehaviour {
+public partial class CheckPoint : MonoBehaviour {
 	public CheckPointType checkPointType;
 	public CheckPointMessageType messageType;
 	public string checkPointStartMessage;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class LevelData : MonoBehaviour
+public partial class LevelData : MonoBehaviour
 {
 	private void OnDrawGizmos()
 	{

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 
-public class MultiplayerManager : MonoBehaviour, IPunCallbacks
+public partial class MultiplayerManager : MonoBehaviour, IPunCallbacks
 {
 	public static MultiplayerManager manager = null;
 	

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class PatrolPath : MonoBehaviour {
+public partial class PatrolPath : MonoBehaviour {
     public float patrolPointTriggerDist = 25f;
     public Transform[] patrolPoints;
     public PatrolType patrolType;

@@ -1,0 +1,92 @@
+// GamePlayManager's mission flow: the level setup steps Awake calls, the single-player frame, the info messages, and the master's part of a multiplayer match.
+using UnityEngine;
+using System.Collections.Generic;
+
+public partial class GamePlayManager : MonoBehaviour {
+
+	#region Level setup
+	// The enemy fleet takes the level's patrol paths, allegiances, stances, starting states and wait times.
+	void SetStrategicLocation(LevelData levelData, List<NavalVesselControl> enemies) { UpdateEnemiesForEscort(levelData, enemies); }
+	void SetUpCameraAndHUD(LevelData levelData, List<NavalVesselControl> enemies) { UpdateEnemiesForEscort(levelData, enemies); }
+	void SetUpCameraAndHUDForLevel(LevelData levelData, List<NavalVesselControl> enemies) { UpdateEnemiesForEscort(levelData, enemies); }
+
+	/// <summary>
+	/// Arms the start of the level. It runs on the first single-player frame, once every vessel has
+	/// started, because the first player vessel takes the camera in its own Start.
+	/// </summary>
+	void Update_HUD_Layout_Target_Indicator()
+	{
+		levelStartPending = true;
+	}
+	void ResetVessels() { Update_HUD_Layout_Target_Indicator(); }
+	#endregion
+
+	#region Single player
+	void UpdateSinglePlayerLevel()
+	{
+		if (levelStartPending)
+		{
+			levelStartPending = false;
+			// The escorts and convoys are set up and the HUD points at the first checkpoint's target.
+			AiActivationBeforeGameStart();
+			UpdateCheckPointMarker();
+		}
+		HandleTutorialsRelatedToStoryMissions();
+		CheckPlayerDestroyed();
+		DisplayMultiplayerJoinPopup();
+	}
+
+	/// <summary>
+	/// The first time an enemy goes after the player's fleet, the enemy-closing-in info is armed;
+	/// its start time marks it as used for the rest of the level.
+	/// </summary>
+	void CheckEnemyClosingIn()
+	{
+		if (infoEnemyClosingInStartTime > 0f || levelCompleted)
+		{
+			return;
+		}
+		if (IsPlayerBeingTargeted())
+		{
+			infoEnemyClosingInStartTime = Time.time;
+			infoEnemyClosingIn.EnableCheckPoint(this);
+			infoEnemyClosingIn.TriggerCheckPoint();
+		}
+	}
+
+	// The armed info is shown once its checkpoint has waited out its time.
+	void UpdateInfoMessages()
+	{
+		if (infoEnemyClosingInStartTime > 0f && !infoEnemyClosingIn.isTriggered)
+		{
+			infoEnemyClosingIn.ValidateCheckPoint();
+			if (infoEnemyClosingIn.isTriggered)
+			{
+				gameManager.ShowNotification(infoEnemyClosingIn);
+			}
+		}
+	}
+	#endregion
+
+	#region Multiplayer master
+	// The room is full and loaded: teams and spawn slots are dealt and sent to every player.
+	void BeginVesselSelection()
+	{
+		battleState = MultiplayerBattleState.FirstVesselSelection;
+		AssignTeamsAndPositions();
+	}
+
+	/// <summary>
+	/// The master judges the match for the room: the oil well control and the fleets. Its own
+	/// deployment moves it on from the vessel selection to the running game.
+	/// </summary>
+	void MasterClientUpdate()
+	{
+		if (battleState == MultiplayerBattleState.FirstVesselSelection && multiplayerPhase == GameState.GameBegan)
+		{
+			battleState = MultiplayerBattleState.GameBegan;
+		}
+		UpdateMultiplayerGameplay();
+	}
+	#endregion
+}
