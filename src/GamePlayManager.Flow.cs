@@ -31,9 +31,9 @@ public partial class GamePlayManager : MonoBehaviour {
 			AiActivationBeforeGameStart();
 			UpdateCheckPointMarker();
 		}
+		// The story missions' tutorial stages and the failure checkpoint, then the fleet's loss.
 		HandleTutorialsRelatedToStoryMissions();
 		CheckPlayerDestroyed();
-		DisplayMultiplayerJoinPopup();
 	}
 
 	/// <summary>
