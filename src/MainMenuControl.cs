@@ -117,8 +117,8 @@ public partial class MainMenuControl : MonoBehaviour
 
     #region savedObject
     [Header("savedObject")]
-    public PlayerData playerData;
-    public PlayerDataMultiplayer playerDataMultiplayer;
+    public PlayerData playerData { get => GameData.playerData; set => GameData.playerData = value; }
+    public PlayerDataMultiplayer playerDataMultiplayer { get => GameData.playerDataMultiplayer; set => GameData.playerDataMultiplayer = value; }
 	public GameplaySettings gameplaySettingData;
 	public GraphicsSettings graphicSettingData;
 	#endregion

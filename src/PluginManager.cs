@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using GoogleMobileAds.Api;
 using UnityEngine.Advertisements;
 
-public class PluginManager : MonoBehaviour {
+public partial class PluginManager : MonoBehaviour {
 	#region Google AdMob
 	private BannerView bannerView;
 	private InterstitialAd skipableVideoAd;
@@ -55,11 +55,11 @@ public class PluginManager : MonoBehaviour {
 	#endregion
 
 	#region App Profile
-	public PlayerData playerdata;
+	public PlayerData playerdata { get => GameData.playerData; set => GameData.playerData = value; }
 	#endregion
 
 	#region multiplayer
-	public PlayerDataMultiplayer playerDataMultiplayer;
+	public PlayerDataMultiplayer playerDataMultiplayer { get => GameData.playerDataMultiplayer; set => GameData.playerDataMultiplayer = value; }
 	private int mpOilCost;
 	#endregion
 

@@ -1,0 +1,339 @@
+// The menu's setup, its screens and popups, the oil and dollar labels and their count, the exchange, settings, and the debug panel's values.
+using UnityEngine;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+
+public partial class MainMenuControl : MonoBehaviour
+{
+	#region setup
+	// A new player's data: starting oil and dollars, one tier-1 ship and one tier-1 submarine, empty map progress.
+	public PlayerData GetPlayerDefaultData()
+	{
+		PlayerData data = new PlayerData();
+		data.oil = 1000;
+		data.dollars = 1000;
+		data.playerProgress = 0;
+		data.vesselsPlayerCanBuy = new List<VesselClass>();
+		data.vesselsPlayerHasBought = new List<VesselData>();
+		data.playerStratLocs = new List<StratLocData>();
+		data.playerOilFields = new List<OilFieldData>();
+		data.currentLevelsData = new List<GameLevelData>();
+		data.historicLevelsData = new List<GameLevelData>();
+		data.playerFleetForLevel = new List<VesselData>();
+		bool hasShip = false;
+		bool hasSubmarine = false;
+		for (int i = 0; i < vesselParameters.Length; i++)
+		{
+			if (vesselParameters[i].tierNo != 1)
+			{
+				continue;
+			}
+			bool submarine = IsSubmarine(vesselParameters[i].vesselClass);
+			if ((submarine && !hasSubmarine) || (!submarine && !hasShip))
+			{
+				data.vesselsPlayerHasBought.Add(new VesselData(vesselParameters[i].vesselClass, vesselParameters[i].health));
+				hasSubmarine |= submarine;
+				hasShip |= !submarine;
+			}
+		}
+		return data;
+	}
+
+	public void LoadGraphicSettings()
+	{
+		if (File.Exists(Application.persistentDataPath + "/GraphicSettingInfo.dat"))
+		{
+			BinaryFormatter bf = new BinaryFormatter();
+			FileStream file = File.Open(Application.persistentDataPath + "/GraphicSettingInfo.dat", FileMode.Open);
+			graphicSettingData = (GraphicsSettings)bf.Deserialize(file);
+			file.Close();
+		}
+		else
+		{
+			BinaryFormatter bf = new BinaryFormatter();
+			FileStream file = File.Create(Application.persistentDataPath + "/GraphicSettingInfo.dat");
+			graphicSettingData = GetDefaultGraphicSettingsData();
+			bf.Serialize(file, graphicSettingData);
+			file.Close();
+		}
+		GraphicsManager.settings = graphicSettingData;
+	}
+
+	// The gameplay settings the missions read, and the sound on or off.
+	void ApplyGameplaySettings()
+	{
+		GameData.gameplaySettings = gameplaySettingData;
+		AudioListener.volume = gameplaySettingData.audioOn ? 1f : 0f;
+	}
+
+	// The largest attack, speed, defence and health of all classes, which the info bars are drawn against; and the classes the player may buy.
+	void SetupVessels()
+	{
+		for (int i = 0; i < vesselParameters.Length; i++)
+		{
+			maxAttack = Mathf.Max(maxAttack, vesselParameters[i].attack);
+			MaxSpeed = Mathf.Max(MaxSpeed, vesselParameters[i].speed);
+			MaxDefence = Mathf.Max(MaxDefence, vesselParameters[i].defence);
+			maxHealthOfFleet = Mathf.Max(maxHealthOfFleet, vesselParameters[i].health);
+		}
+		FillUpVesselToBuyList();
+	}
+
+	// The main menu opens with its popups closed; the sign-in holder of the platform's service is shown.
+	void SetupMainMenuGUI()
+	{
+		PopupOpen = false;
+		blackBG.enabled = false;
+		BlurrBg.SetActive(false);
+		PopUpQuit.SetActive(false);
+		messagePopUp.SetActive(false);
+		NGUITools.SetActive(rateUsPopup, false);
+		NGUITools.SetActive(thankYouPopup, false);
+		inviteFriendsPopup.SetActive(false);
+		SetAccountInfo(false);
+		currentScreen = MenuScreen.MainMenuScreen;
+		LastOpenedScreen = MenuScreen.MainMenuScreen;
+	}
+
+	void SetupExchangeGUI()
+	{
+		exchangeMarketScreen.SetActive(false);
+		iapScreen.SetActive(false);
+		oilLabelExchange.text = playerData.oil.ToString();
+		dollarLabelExchange.text = playerData.dollars.ToString();
+	}
+	#endregion
+
+	#region screens and popups
+	// The screen the IAP screen returns to (written as currentScreen, iapBackScreen, iapPreviousScreen, KBGMMPLBLKE, currentUiScreen).
+	MenuScreen currentScreen;
+	MenuScreen iapBackScreen { get => currentScreen; set => currentScreen = value; }
+	MenuScreen iapPreviousScreen { get => currentScreen; set => currentScreen = value; }
+	MenuScreen KBGMMPLBLKE { get => currentScreen; set => currentScreen = value; }
+	MenuScreen currentUiScreen { get => currentScreen; set => currentScreen = value; }
+	// The screen the exchange market returns to.
+	MenuScreen lastScreen { get => LastOpenedScreen; set => LastOpenedScreen = value; }
+	MenuScreen goForThisScreen { get => LastOpenedScreen; set => LastOpenedScreen = value; }
+	MenuScreen FCJFBMNBHNB { get => LastOpenedScreen; set => LastOpenedScreen = value; }
+
+	bool isMainMenuReady;
+	float menuStartTime;
+	float lastRefreshTime;
+	bool IsSetting;
+	bool isDeveloperMode;
+	bool isPlayerSettingPanelOpen;
+	bool playerSettingOpen { get => isPlayerSettingPanelOpen; set => isPlayerSettingPanelOpen = value; }
+	bool isMessagePopUpOpen;
+	// Set when the scene reloads itself over restored data (RefreshScene); the new menu then shows the restore message.
+	static bool isRefreshingScene;
+	static bool playerDataRestored { get => isRefreshingScene; set => isRefreshingScene = value; }
+	List<string> availableLanguages;
+	bool showEnglishRecommendedToast = true;
+	// The game's store page, shared on social networks.
+	public string appStoreLink;
+	// Grows while the menu waits for Photon; the top and bottom buttons shrink with it.
+	float timerConnectionToPhoton;
+
+	void ShowLocalizedMessagePopUp(string term)
+	{
+		ShowMessagePopUp(I2.Loc.ScriptLocalization.Get(term));
+		isMessagePopUpOpen = true;
+	}
+	void ShowNoInternetMessage(string term) { ShowLocalizedMessagePopUp(term); }
+	void ShowConnectingPopUp(string message) { ShowMessagePopUp(message); }
+	void OnDontHaveEnoghtOil() { ShowDontHaveEnoughOilText(); }
+	void OnPlayClicked() { OpenMissionBriefingOrLoadMission(); }
+	void ClickButtonEffect() { playButtonClickSound(); }
+	void BackButtonMainScreen() { HandleBackKeyOnMainMenu(); }
+	void BackButtonVesselBuy() { backToVesselSection(); }
+	void ShowMultiplayerTutorial() { ShowInformPlayerAboutMPPopup(); }
+
+	public void ThankYouPopupClose()
+	{
+		NGUITools.SetActive(thankYouPopup, false);
+		PopupOpen = false;
+		blackBG.enabled = false;
+	}
+
+	public void InviteFriendsPopupClosed()
+	{
+		inviteFriendsPopup.SetActive(false);
+		PopupOpen = false;
+		blackBG.enabled = false;
+	}
+
+	// The sign-in holders: shown when asked, else only on the platform whose service they stand for.
+	void SetAccountInfo(bool show)
+	{
+		googlePlayGamerServicesHolder.SetActive(show || Application.platform == RuntimePlatform.Android);
+		iosGamerCenterHolder.SetActive(show || Application.platform == RuntimePlatform.IPhonePlayer);
+	}
+	void SetNickNameOkButton(bool show) { SetAccountInfo(show); }
+
+	// The blurred background stands behind the IAP screen's return to the exchange and the vessel screens, not the map.
+	void SetOilBuyBackButtonActive(bool active) { SetBlurBackground(!active); }
+
+	// The settings gear turns slowly while the main menu shows.
+	void AnimateSettingButton()
+	{
+		if (mainMenuScreen.activeInHierarchy)
+		{
+			settingButtonTrans.localRotation = Quaternion.Euler(0f, 0f, -Time.unscaledTime * 30f);
+		}
+	}
+
+	// The map's animations when no tribute is being collected: the buy hand, the tribute icons and fuel bars, and the fresh mission buttons' animation time.
+	void Animations()
+	{
+		UpdateBuyVesselsHandIcon();
+		if (mapGO.activeInHierarchy)
+		{
+			UpdateTribuneIconPositions();
+			UpdateFuelBarFunction();
+		}
+		if (buttonAnimationPlaying)
+		{
+			buttonAnimationTimer += Time.deltaTime;
+			if (buttonAnimationTimer >= animationDuration)
+			{
+				buttonAnimationTimer = 0f;
+				buttonAnimationPlaying = false;
+			}
+		}
+	}
+
+	// Fresh mission buttons start their animation.
+	void UpdateButtons() { makeFreshMissionsFalse(); }
+	void UpdateButtons(List<GameObject> buttons) { ShowMultiplayerVesselTier(buttons); }
+	void ShowVesselButtons(List<GameObject> buttons) { ShowMultiplayerVesselTier(buttons); }
+
+	void IconText() { UpdateOilTributeFuelBars(); }
+
+	// The video-ad buttons beside the oil and dollar prices show only while an ad can be watched.
+	void UpdatePriceButtons()
+	{
+		UpdateVideoAdButton(PluginManager.manager != null && PluginManager.manager.IsVideoAdAvailable());
+	}
+	#endregion
+
+	#region oil and dollars
+	void UpdatePlayerDataLabels(Transform parent) { ShowPlayerDataLabel(parent); }
+	void MovePlayerDataLabelsTo(Transform parent) { ShowPlayerDataLabel(parent); }
+	void SetPlayerDataLabelsParent(Transform parent) { ShowPlayerDataLabel(parent); }
+
+	// The oil and dollar counters show their current values, and open the exchange only where it is not already open.
+	void EnableDisableTheStatsIndicator()
+	{
+		bool exchangeShown = exchangeMarketScreen.activeInHierarchy || iapScreen.activeInHierarchy;
+		oilLabelCollider.enabled = !exchangeShown;
+		dollarLabelCollider.enabled = !exchangeShown;
+		UpdateOilAndMoneyLabel();
+	}
+
+	// The labels' resting places, taken at the start.
+	Vector3 oilLabelOriginalPos;
+	Vector3 dollarLabelOriginalPos;
+	// The tribute icons' flight to the labels: when it began and whether it runs.
+	float animationStartTime;
+	bool startCountAnimation;
+
+	// Where a UI label sits on the map, for the tribute icons to fly to.
+	Vector3 LabelPosToWorldPos(Transform label)
+	{
+		Vector3 screenPos = uiCamera.WorldToScreenPoint(label.position);
+		Vector3 worldPos = mapCamera.ScreenToWorldPoint(screenPos);
+		worldPos.z = oilTribuneIconContainer.position.z;
+		return worldPos;
+	}
+
+	// The count ends on the player's total.
+	void FinishDollarCount()
+	{
+		dollarLabel.text = playerData.dollars.ToString();
+	}
+	void FinishOilCount()
+	{
+		oilLabel.text = playerData.oil.ToString();
+	}
+
+	void UpdateExchangeRateLabel() { OilAndDollarToGoldExchangeRate(); }
+
+	void PlayExchangeSound()
+	{
+		tributeSoundEffect.Play();
+	}
+
+	// What OnGuiinitialization keeps for RestoreCachedPlayerData.
+	int cachedDollars;
+	int cachedOil;
+	bool cachedPlayerThanked;
+	#endregion
+
+	#region debug panel
+	// The debug panel's fields (ShowPlayerData): progress, owned islands and oil fields, the island and types of a mission to add, dollars and oil.
+	int DBGKKPJNKID;
+	string PGDMANCKMHI = string.Empty;
+	string AKLEPEJMACJ = string.Empty;
+	int IMAMLBNNCIK;
+	bool KCKICLMGJHJ;
+	bool IAJCOIKNNGI;
+	bool LBBJDFEJEBM;
+	bool JFLICBAIHIK;
+	bool AFLHEAMJHKI;
+	bool LANMAKIDEGB;
+	bool GINDJMLFPFP;
+	bool GHFLBKHCHFO;
+	bool JJDLHEACDEB;
+	int CEFCNLJGKPH;
+	int KMDJCLHCNLN;
+
+	// Writes the panel's values into the player data: progress, dollars, oil, owned islands and oil fields, and a mission of the ticked type on the chosen island.
+	void SavePlayerDataOnGUI()
+	{
+		playerData.playerProgress = DBGKKPJNKID;
+		playerData.dollars = CEFCNLJGKPH;
+		playerData.oil = KMDJCLHCNLN;
+		RestoreStratLocsFromString(PGDMANCKMHI);
+		RestoreOilFieldsFromString(AKLEPEJMACJ);
+		LevelType levelType = GetTutorialMissionType();
+		if (levelType != LevelType.None)
+		{
+			GameLevelData mission = new GameLevelData();
+			mission.stratLocId = IMAMLBNNCIK;
+			mission.levelType = levelType;
+			mission.variant = 1;
+			mission.isFresh = true;
+			playerData.currentLevelsData.Add(mission);
+		}
+		SavePlayerData();
+		UpdateOilAndMoneyLabel();
+	}
+
+	// The digits of a code typed in the settings; a whole code turns on developer mode.
+	string enteredCodeDigits = string.Empty;
+	void AddDigit(int digit)
+	{
+		enteredCodeDigits += digit.ToString();
+	}
+	void ApplyCode(string code)
+	{
+		isDeveloperMode = enteredCodeDigits.Length > 0 && enteredCodeDigits == code;
+		enteredCodeDigits = string.Empty;
+	}
+
+	// Puts the fleet screen back as it was for the selected mission after the debug panel restored the player data.
+	void fleetButtonCreation(int missionIndex, LevelType levelType, int vesselIndex)
+	{
+		if (missionIndex >= 0 && missionIndex < allMissionButton.Count && allMissionButton[missionIndex].thisButtonLevelData.levelType == levelType)
+		{
+			playerData.currentlyPlayingLevel = allMissionButton[missionIndex].thisButtonLevelData;
+		}
+		if (vesselIndex >= 0 && vesselSectionScreen.activeInHierarchy)
+		{
+			SpawnBoughtVesselIcons(Vector3.one);
+		}
+		UpdateOilAndMoneyLabel();
+	}
+	#endregion
+}
