@@ -315,4 +315,27 @@ public partial class MainMenuControl : MonoBehaviour
 	public void VesselHasBoughtActiveTrue(VesselClass vesselClass, VesselButtonType buttonType, int index) { OpenVesselInfoPopup(vesselClass, buttonType, index); }
 	public void VesselHasBoughtActiveTrue(VesselClass vesselClass, float health, VesselButtonType buttonType, int index) { OpenVesselInfoPopup(vesselClass, health, buttonType, index); }
 	#endregion
+
+	#region repair for a video ad
+	// The holder whose vessel the player could not pay to repair, and the dollars the repair costs; a watched video pays them.
+	VesselHolderScript selectedVesselHolder;
+	VesselHolderScript vesselToRepair { get => selectedVesselHolder; set => selectedVesselHolder = value; }
+	int requiredMoneyForVideoAd;
+	int repairCostForVideo { get => requiredMoneyForVideoAd; set => requiredMoneyForVideoAd = value; }
+	#endregion
+
+	void RefreshInfoButtons() { UpdateVesselNavigationButtons(); }
+
+	// Back in the vessel section from the buy screen: its icons show the vessels now in base.
+	void SetPlayerCurrentVessel()
+	{
+		RefreshBoughtVesselList();
+		SpawnBoughtVesselIcons(Vector3.one);
+	}
+
+	// The last mission button the tutorial spawned.
+	ButtonScript isAnySpawnedButtonScript;
+
+	// The variant a new mission of this type at this location gets.
+	int nextVariaentAssign(int stratLocId, LevelType levelType) { return GetNextVariantForMission(stratLocId, levelType); }
 }

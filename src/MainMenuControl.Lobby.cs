@@ -152,4 +152,36 @@ public partial class MainMenuControl : MonoBehaviour
 			tickMarkHolder.localPosition = Vector3.zero;
 		}
 	}
+
+	// The player emptied one of the two lobby holders: that kind of vessel is to be chosen again.
+	public void VesselHolderRemovedVessel(MPVesselHolderScript holder)
+	{
+		if (holder == mpSelectedShipHolder)
+		{
+			isShipChosen = false;
+			playerDataMultiplayer.chosenShip = VesselClass.None;
+		}
+		else if (holder == mpSelectedSubmarineHolder)
+		{
+			isSubmarineChosen = false;
+			playerDataMultiplayer.chosenSubmarine = VesselClass.None;
+		}
+	}
+
+	// In a game another player hosts, the host sets the vessels: both choices are cleared.
+	public void NonhostedGameClearVesselHolders(MPVesselHolderScript holder)
+	{
+		isShipChosen = false;
+		isSubmarineChosen = false;
+		playerDataMultiplayer.chosenShip = VesselClass.None;
+		playerDataMultiplayer.chosenSubmarine = VesselClass.None;
+	}
+
+	// A vessel's stats in the lobby, without the previous and next buttons of the fleet lists.
+	public void ShowVesselOnlyInMPLobby(VesselClass vesselClass, VesselButtonType buttonType, int buttonIndex)
+	{
+		OpenVesselInfoPopup(vesselClass, buttonType, buttonIndex);
+		perviousButtonInfo.SetActive(false);
+		nextButtonInfo.SetActive(false);
+	}
 }
