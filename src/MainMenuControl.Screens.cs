@@ -80,15 +80,11 @@ public partial class MainMenuControl : MonoBehaviour
 		FillUpVesselToBuyList();
 	}
 
-	// The main menu opens with its popups closed; the sign-in holder of the platform's service is shown.
+	// The main menu opens with its quit, thank-you and invite popups closed (the rate-us popup may already be up); the sign-in holder of the platform's service is shown.
 	void SetupMainMenuGUI()
 	{
-		PopupOpen = false;
-		blackBG.enabled = false;
 		BlurrBg.SetActive(false);
 		PopUpQuit.SetActive(false);
-		messagePopUp.SetActive(false);
-		NGUITools.SetActive(rateUsPopup, false);
 		NGUITools.SetActive(thankYouPopup, false);
 		inviteFriendsPopup.SetActive(false);
 		SetAccountInfo(false);
@@ -132,7 +128,7 @@ public partial class MainMenuControl : MonoBehaviour
 	bool showEnglishRecommendedToast = true;
 	// The game's store page, shared on social networks.
 	public string appStoreLink;
-	// Grows while the menu waits for Photon; the top and bottom buttons shrink with it.
+	// The top and bottom buttons shrink as it rises from 0 to 1 (MainMenuController.Update reads it).
 	float timerConnectionToPhoton;
 
 	void ShowLocalizedMessagePopUp(string term)
