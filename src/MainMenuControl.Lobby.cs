@@ -14,7 +14,6 @@ public partial class MainMenuControl : MonoBehaviour
 	bool submarinesSelected;
 	// The lobby shows a chosen vessel by its icon sprite.
 	string shipIconPathPrefix = "Icon_";
-	int GOHEBJPAEHC { get => selectedTier; set => selectedTier = value; }
 	int gameTypePageIndex;
 
 	// A connection to Photon was asked for from the multiplayer button; its success reopens the multiplayer screen.

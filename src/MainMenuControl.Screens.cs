@@ -267,69 +267,13 @@ public partial class MainMenuControl : MonoBehaviour
 	#endregion
 
 	#region debug panel
-	// The debug panel's fields (ShowPlayerData): progress, owned islands and oil fields, the island and types of a mission to add, dollars and oil.
-	int DBGKKPJNKID;
-	string PGDMANCKMHI = string.Empty;
-	string AKLEPEJMACJ = string.Empty;
-	int IMAMLBNNCIK;
-	bool KCKICLMGJHJ;
-	bool IAJCOIKNNGI;
-	bool LBBJDFEJEBM;
-	bool JFLICBAIHIK;
-	bool AFLHEAMJHKI;
-	bool LANMAKIDEGB;
-	bool GINDJMLFPFP;
-	bool GHFLBKHCHFO;
-	bool JJDLHEACDEB;
-	int CEFCNLJGKPH;
-	int KMDJCLHCNLN;
+	// The debug panel's "Update Money/oil" and "Add Mission" write its values (the cached* fields and mission flags) into the player data.
+	void SavePlayerDataOnGUI() { RestoreCachedPlayerData(); }
+	// Adds a mission of the ticked type on the chosen island.
+	void fleetButtonCreation(int stratLocId, LevelType levelType, int variantIndex) { InitiateSingleLevelSelect(stratLocId, levelType, variantIndex); }
 
-	// Writes the panel's values into the player data: progress, dollars, oil, owned islands and oil fields, and a mission of the ticked type on the chosen island.
-	void SavePlayerDataOnGUI()
-	{
-		playerData.playerProgress = DBGKKPJNKID;
-		playerData.dollars = CEFCNLJGKPH;
-		playerData.oil = KMDJCLHCNLN;
-		RestoreStratLocsFromString(PGDMANCKMHI);
-		RestoreOilFieldsFromString(AKLEPEJMACJ);
-		LevelType levelType = GetTutorialMissionType();
-		if (levelType != LevelType.None)
-		{
-			GameLevelData mission = new GameLevelData();
-			mission.stratLocId = IMAMLBNNCIK;
-			mission.levelType = levelType;
-			mission.variant = 1;
-			mission.isFresh = true;
-			playerData.currentLevelsData.Add(mission);
-		}
-		SavePlayerData();
-		UpdateOilAndMoneyLabel();
-	}
-
-	// The digits of a code typed in the settings; a whole code turns on developer mode.
-	string enteredCodeDigits = string.Empty;
-	void AddDigit(int digit)
-	{
-		enteredCodeDigits += digit.ToString();
-	}
-	void ApplyCode(string code)
-	{
-		isDeveloperMode = enteredCodeDigits.Length > 0 && enteredCodeDigits == code;
-		enteredCodeDigits = string.Empty;
-	}
-
-	// Puts the fleet screen back as it was for the selected mission after the debug panel restored the player data.
-	void fleetButtonCreation(int missionIndex, LevelType levelType, int vesselIndex)
-	{
-		if (missionIndex >= 0 && missionIndex < allMissionButton.Count && allMissionButton[missionIndex].thisButtonLevelData.levelType == levelType)
-		{
-			playerData.currentlyPlayingLevel = allMissionButton[missionIndex].thisButtonLevelData;
-		}
-		if (vesselIndex >= 0 && vesselSectionScreen.activeInHierarchy)
-		{
-			SpawnBoughtVesselIcons(Vector3.one);
-		}
-		UpdateOilAndMoneyLabel();
-	}
+	// ProcessCodeDigits reads a code of owned islands: each digit's island is added, then the oil fields of islands not in the code are locked.
+	void AddDigit(int stratLocId) { AddStratLocIfMissing(stratLocId); }
+	void ApplyCode(string code) { LockOilFieldsNotInRequest(code); }
 	#endregion
 }
