@@ -29,7 +29,6 @@ public partial class MainMenuControl : MonoBehaviour
 	{
 		return Mathf.RoundToInt(Mathf.Max(0f, originalHealth - health) * costPerHealth);
 	}
-	int GetRepairCost(float health, float originalHealth, float costPerHealth) { return CalculateRepairCost(health, originalHealth, costPerHealth); }
 	#endregion
 
 	#region bought vessels
