@@ -67,8 +67,10 @@ public partial class MainMenuControl : MonoBehaviour
 		ShowGameTypePage(0);
 	}
 
+	// The screen the multiplayer button leads to; a connection asked for on the way is now answered.
 	public void ShowMultiplayerGameSelectionScreen()
 	{
+		mpSelectButtonTappedPhotonConnectNotStarted = false;
 		mainMenuScreen.SetActive(false);
 		multiplayerSelectionScreen.SetActive(true);
 		BlurrBg.SetActive(true);
