@@ -22,7 +22,7 @@ public enum ButtonType
 /// role. Its animator can be toggled, with matching updates to
 /// MainMenuControl.control.buttonAnimationPlaying.
 /// </summary>
-public class ButtonScript : MonoBehaviour {
+public partial class ButtonScript : MonoBehaviour {
 	public ButtonType buttonType;
 	/// <summary>
 	/// thisTransform is used instead of transform in every method. It must be assigned before any

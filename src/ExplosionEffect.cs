@@ -4,7 +4,7 @@ using PathologicalGames;
 /// Pooled explosion driver: ConfigureExplosion arms it, Update spawns on the next frame, places and
 /// plays after explosionDuration, despawns after soundDuration, then disables itself.
 /// </summary>
-public class ExplosionEffect : MonoBehaviour
+public partial class ExplosionEffect : MonoBehaviour
 {
     float startTime;
     float explosionDuration;

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Tutorial spotlight: dims the screen around a target, shows a hint beside it, hides the oil and
 /// dollar bar, and fades in on focus and out on unfocus.
 /// </summary>
-public class FocusOnPointTute: MonoBehaviour
+public partial class FocusOnPointTute: MonoBehaviour
 {
     public static FocusOnPointTute fucosOnPointTute;
 

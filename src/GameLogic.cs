@@ -5,7 +5,7 @@ using System;
 /// Tracks which player is "it" in the room and pushes that id to the other clients through remote
 /// calls. Every instance shares the same static state.
 /// </summary>
-public class GameLogic : MonoBehaviour
+public partial class GameLogic : MonoBehaviour
 {
     /// <summary>
     /// Photon player ids; 0 means no one has been claimed yet. Only TaggedPlayer, the SetItPlayer

@@ -4,7 +4,7 @@ using UnityEngine;
 /// One lobby slot: records the chosen vessel class, draws its icon and oil cost, and routes remove
 /// and inspect clicks back to the main menu controller.
 /// </summary>
-public class MPVesselHolderScript : MonoBehaviour {
+public partial class MPVesselHolderScript : MonoBehaviour {
 
     /// <summary>
     /// Removal callbacks go through this assigned reference, while inspect calls use the static
