@@ -114,7 +114,11 @@ public partial class GameManager
 			hudTargetIndicator.indicatorSprite.enabled = show;
 		if (!show)
 			return;
-		Vector3 screenPoint = CameraControl.control.thisCamera.WorldToScreenPoint(currentCheckPointTransform.position);
+		// Until a tutorial asks for the target itself, the indicator marks the sea surface above it.
+		Vector3 targetPosition = currentCheckPointTransform.position;
+		if (!targetIndicatorStaysUnderWater)
+			targetPosition.y = Mathf.Max(targetPosition.y, 0f);
+		Vector3 screenPoint = CameraControl.control.thisCamera.WorldToScreenPoint(targetPosition);
 		// Behind the camera, the point mirrors to the bottom edge.
 		if (screenPoint.z < 0f)
 			screenPoint = new Vector3(Screen.width - screenPoint.x, 0f, 0f);

@@ -127,7 +127,7 @@ public partial class GameManager
 		for (int i = 0; i < navalVesselBlips.Count; i++)
 		{
 			NavalVesselControl vessel = navalVesselBlips[i].linkedNavalVessel;
-			if (vessel.destroyed || vessel.allegiance != VesselAllegiance.PlayerAllegiance)
+			if (vessel.destroyed || vessel.allegiance != VesselAllegiance.PlayerAllegiance || navalVesselBlips[i] == ignoredNavalVesselBlip)
 				continue;
 			Vector3 offset = navalVesselBlips[i].thisTransform.localPosition - tapMapPosition;
 			float distance = offset.x * offset.x + offset.y * offset.y;

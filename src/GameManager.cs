@@ -109,6 +109,7 @@ public partial class GameManager : MonoBehaviour
 	void LateUpdate()
 	{
 		UpdateNotification();
+		UpdateSlidingNotification();
 		if (NavalVesselControl.currentNavalVessel == null)
 			return;
 		UpdateNavalVesselReticles();
