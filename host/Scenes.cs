@@ -13,8 +13,16 @@ public static class Scenes
 		foreach (string mission in Missions) EngineHost.RegisterScene(mission, Mission);
 	}
 
-	// SplashScreenManager, PluginManager and MultiplayerManager join here when the game's core compiles.
-	static void Splash() { }
+	// The first scene: the splash's own code starts the plugins and loads Menu; PluginManager and MultiplayerManager keep themselves alive.
+	static void Splash()
+	{
+		SplashScreenManager splash = Build.Root<SplashScreenManager>("SplashScreenManager");
+		splash.bannerSound = splash.gameObject.AddComponent<AudioSource>();
+		splash.bannerSound.clip = (AudioClip)Build.Placeholder(typeof(AudioClip), "banner");
+		Build.Fill(Build.Root<PluginManager>("PluginManager"));
+		Build.Root<MultiplayerManager>("MultiplayerManager");
+		Build.Wake();
+	}
 	static void Menu() { }
 	static void Loading() { }
 	static void Mission() { }

@@ -50,6 +50,7 @@ public abstract partial class UIWidget
 public partial class UILabel
 {
 	public void SetText(string s) { text = s; }
+	public string Text { get { return text; } set { text = value; } }
 }
 
 public abstract partial class UIWidget
