@@ -24,6 +24,6 @@ public static class Scenes
 		Build.Wake();
 	}
 	static void Menu() { }
-	static void Loading() { }
-	static void Mission() { }
+	static void Loading() { MissionScenes.Loading(); }
+	static void Mission() { MissionScenes.Mission(); }
 }
