@@ -23,7 +23,7 @@ public static class Scenes
 		Build.Root<MultiplayerManager>("MultiplayerManager");
 		Build.Wake();
 	}
-	static void Menu() { }
+	static void Menu() { MenuScene.Create(); }
 	static void Loading() { MissionScenes.Loading(); }
 	static void Mission() { MissionScenes.Mission(); }
 }

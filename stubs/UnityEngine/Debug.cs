@@ -27,8 +27,10 @@ namespace UnityEngine
 			string where = "";
 			if (exception.StackTrace != null)
 			{
-				string first = exception.StackTrace.Split('\n')[0].Trim();
-				where = " (" + first + ")";
+				// Unity prints the whole stack; the first frames are enough to find the line.
+				string[] frames = exception.StackTrace.Split('\n');
+				for (int i = 0; i < frames.Length && i < 4; i++) where += (i == 0 ? " (" : " < ") + frames[i].Trim();
+				where += ")";
 			}
 			Write("Exception: ", exception.GetType().Name + ": " + exception.Message + where);
 		}
