@@ -99,6 +99,10 @@ public static class Build
 	static object Make(Type type, string name, Transform owner, List<Component> made)
 	{
 		foreach (KeyValuePair<Type, UnityEngine.Object> s in shared) if (type.IsAssignableFrom(s.Key)) return s.Value;
+		// A field named this… holds the object itself, and a component field the object's own component of that type, where it has one.
+		if (name.StartsWith("this", StringComparison.OrdinalIgnoreCase) && type == typeof(GameObject)) return owner.gameObject;
+		if (name.StartsWith("this", StringComparison.OrdinalIgnoreCase) && type == typeof(Transform)) return owner;
+		if (typeof(Component).IsAssignableFrom(type) && owner.GetComponent(type) != null) return owner.GetComponent(type);
 		if (type == typeof(GameObject)) return Child(owner, name);
 		if (type == typeof(Transform)) return Child(owner, name).transform;
 		if (typeof(Component).IsAssignableFrom(type))

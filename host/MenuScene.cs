@@ -1,0 +1,78 @@
+// The Menu scene: MainMenuControl with its screens, labels, map, cameras, prefabs and data tables, and the menu's other scripts.
+using UnityEngine;
+
+public static class MenuScene
+{
+	// The map lies apart from the UI, so that the map camera's rays meet only map icons.
+	static readonly Vector3 mapOrigin = new Vector3(5000f, 0f, 0f);
+
+	public static void Create()
+	{
+		Camera uiCamera = Build.UICamera("UI Camera");
+		GameObject uiRoot = Build.Root("UI Root", Build.UILayer);
+		uiRoot.AddComponent<UIRoot>();
+		uiRoot.AddComponent<UIPanel>();
+
+		GameObject mapHolder = Build.Root("MapCameraPanningHolder");
+		mapHolder.transform.position = mapOrigin + new Vector3(0f, 0f, -10f);
+		Camera mapCamera = Build.Child<Camera>(mapHolder.transform, "Map Camera");
+		mapCamera.orthographic = true;
+		mapCamera.orthographicSize = 12f;
+		mapCamera.depth = -1f;
+		mapCamera.tag = "MainCamera";
+		GameObject map = Build.Root("Map");
+		map.transform.position = mapOrigin;
+
+		MainMenuControl mmc = Build.Child<MainMenuControl>(uiRoot.transform, "MainMenuControl");
+		Build.shared[typeof(MainMenuControl)] = mmc;
+		Build.shared[typeof(UICamera)] = uiCamera.GetComponent<UICamera>();
+		mmc.uiCamera = uiCamera;
+		mmc.mapCamera = mapCamera;
+		mmc.mapCameraPanningHolder = mapHolder.transform;
+		mmc.mapGO = map;
+		mmc.buttonLayerNumber = 1 << Build.UILayer;
+		mmc.stratLocParameters = Data.StratLocs();
+		mmc.TuteStratLocParameter = Data.TuteStratLoc();
+		mmc.oilFieldsParameters = Data.OilFields();
+		mmc.TuteOilFieldsParameters = Data.TuteOilField();
+		mmc.vesselParameters = Data.Vessels();
+		mmc.storyMissionParameters = Data.StoryMissions();
+		mmc.tut10LevelParameter = Data.TuteLevel(10);
+		mmc.tut11LevelParameter = Data.TuteLevel(11);
+		mmc.tut12LevelParameter = Data.TuteLevel(12);
+		mmc.tut13LevelParameter = Data.TuteLevel(13);
+		mmc.tut14LevelParameter = Data.TuteLevel(14);
+		mmc.progressionXps = Data.RankXps();
+		mmc.progressionRanks = Data.RankNames();
+		// The lobby's room list drags the first child of its first child.
+		mmc.lobbyScroll = Build.Child<MPLobbyRoomScrollHolder>(mmc.transform, "lobbyScroll");
+		Build.Child(Build.Child(mmc.lobbyScroll.transform, "Scroll").transform, "Strip");
+		mmc.levelbuttonPrefab = Prefab<ButtonScript>("LevelButton", 0, true, (go, b) => b.thisTransform = go.transform);
+		mmc.stratLocPerfab = Prefab<StratLocIcon>("StratLoc", 0, false, null);
+		mmc.oilFieldPrefab = Prefab<OilFieldIcon>("OilField", 0, false, null);
+		mmc.oilTribunePrefab = Prefab<OilTribuneScript>("OilTribute", 0, true, (go, t) => { t.oilTribuneGameObject = go; t.oilTribuneTransform = go.transform; });
+		mmc.dollerTribunePrefab = Prefab<DollarTribuneScript>("DollarTribute", 0, true, (go, t) => { t.dollarTribuneGameObject = go; t.dollarTribuneTransform = go.transform; });
+		mmc.vesselIconPlayerCanBuyPrefab = Prefab<VesselCanBuyButtonScript>("VesselCanBuy", Build.UILayer, true, (go, v) => v.vesselCanBuyGameObject = go);
+		mmc.VesseIconPlayerHasBoughtPrefab = Prefab<VesselHasBoughtScript>("VesselHasBought", Build.UILayer, true, (go, v) => v.vesselHasBoughtGameObject = go);
+		mmc.VesselIcon = Prefab<VesselIconButtonScript>("VesselIcon", Build.UILayer, true, (go, v) => v.vesselIconGameObject = go);
+		mmc.mpRoomPrefab = Prefab<MPRoomIconScript>("MPRoom", Build.UILayer, true, null);
+		Build.lengths["topBottomScaleDownButtons"] = 10;
+		Build.Fill(mmc);
+		Build.Fill(mmc.lobbyScroll);
+		Build.Wake();
+	}
+
+	// A prefab with its script, filled as the scene's objects are; the map's icons (layer 0) are tapped through the map camera, the lists' (UI layer) through the UI camera, on the root's collider or a child's.
+	static GameObject Prefab<T>(string name, int layer, bool colliderOnRoot, System.Action<GameObject, T> links) where T : MonoBehaviour
+	{
+		return EngineHost.CreateAsset(name, go =>
+		{
+			go.layer = layer;
+			T script = go.AddComponent<T>();
+			go.AddComponent<SpriteRenderer>();
+			(colliderOnRoot ? go : Build.Child(go.transform, "Collider")).AddComponent<BoxCollider>();
+			if (links != null) links(go, script);
+			Build.Fill(script);
+		});
+	}
+}
