@@ -102,7 +102,7 @@ public static class Build
 		// A field named this… holds the object itself, and a component field the object's own component of that type, where it has one.
 		if (name.StartsWith("this", StringComparison.OrdinalIgnoreCase) && type == typeof(GameObject)) return owner.gameObject;
 		if (name.StartsWith("this", StringComparison.OrdinalIgnoreCase) && type == typeof(Transform)) return owner;
-		if (typeof(Component).IsAssignableFrom(type) && owner.GetComponent(type) != null) return owner.GetComponent(type);
+		if (typeof(Component).IsAssignableFrom(type) && type != typeof(Transform) && owner.GetComponent(type) != null) return owner.GetComponent(type);
 		if (type == typeof(GameObject)) return Child(owner, name);
 		if (type == typeof(Transform)) return Child(owner, name).transform;
 		if (typeof(Component).IsAssignableFrom(type))

@@ -6,6 +6,42 @@ public static class MenuScene
 	// The map lies apart from the UI, so that the map camera's rays meet only map icons.
 	static readonly Vector3 mapOrigin = new Vector3(5000f, 0f, 0f);
 
+	// Each menu button, named after the MainMenuControl handler it calls, under the screen, popup or button object that shows it.
+	static readonly string[][] buttons =
+	{
+		new[] { "mainMenuScreen", "PlayButton", "SettingButton", "MultiplayerButton", "ExchangeMarketFromCurrentScreen", "IapoilLabel", "RestoreGameData", "ShowLeaderBoards", "ShowAchievements", "StoreButtonClick", "FacebookButtonClick", "TwitterButtonClick", "GooglePlusButtonClick", "NewsButtonClick", "RateUsOnclick" },
+		new[] { "mapGoUI", "BackButtonMap", "BuyVesselsMap", "HomeButton" },
+		new[] { "PopUpMissonBriefing", "OkPlayMissionBrief", "cancelMissionBrief" },
+		new[] { "missionBriefPlayButton", "MissionBriefPlayButtonClick" },
+		new[] { "vesselSectionScreen", "BuyVesselsVesseLSelection", "BackButtonOfVesselSelection", "StartMission" },
+		new[] { "vesselBuyScreen", "backToVesselSection" },
+		new[] { "yesSureButton", "ConfirmBuyVessel" },
+		new[] { "PopUpAreYouSureBuyVessel", "CancelBuy" },
+		new[] { "PopUpDontHaveEnoghtMoney", "OkButtondontHaveEnoughtMoney", "ExchangeMarketdontHaveEnoughtMoney" },
+		new[] { "PopUpdontHaveEnoughtOil", "OkButtonDontHaveEnoughtOil", "ExchangeDontHaveEnoughtOil", "BuyOilDontHaveEnoughtOil" },
+		new[] { "PopUpDontHaveEnoughVessel", "OkButtonDontHaveEnoughVessel" },
+		new[] { "PopUpVesselInfo", "OkButtonVesselInfo" },
+		new[] { "nextButtonInfo", "nextInfo" },
+		new[] { "perviousButtonInfo", "PerviousInfo" },
+		new[] { "exchangeMarketScreen", "ExchangeOilToDollar", "ExchangeDollarToOil", "BackButtonExChangeMarket", "BuyOilUIEXChangeMArket" },
+		new[] { "iapScreen", "BuyDrumsOfOil", "BuyTankerOfOil", "BuySuitcaseOfMoney", "BackButtonOilBuy" },
+		new[] { "settingScreen", "BackButtonSettingScreen", "playerSettingButton", "graphicSettingButton", "SoundBtnTapped", "LanguageChangeLeftButtonClick", "LanguageChangeRightButtonClick" },
+		new[] { "playerSettingPanel", "deckGunFiringRecoilButton", "deckGunTargetSnappingButton", "friendlyFireButton", "InformPlayerAboutMPGameButton" },
+		new[] { "graphicSettingPanel", "imageEffectsButton", "fishOnButton", "underWaterPlantsOnButton", "shadowsOnButton", "RefreshChimneySmokeSwitch" },
+		new[] { "rateUsPopup", "RateNowButtonClick", "RateLaterButtonClick", "RateNeverButtonClick" },
+		new[] { "PopUpQuit", "QuitApplication", "CancelQuitPopUp" },
+		new[] { "messagePopUp", "CloseMessage" },
+		new[] { "thankYouPopup", "ThankYouPopupClose" },
+		new[] { "inviteFriendsPopup", "InviteFriendsPopupClosed" },
+		new[] { "giftFromKingRichardPopup", "GiftFromKinRichardClosed" },
+		new[] { "fleetSelectionWarningPopup", "FleetSelectionOkButtonTap" },
+		new[] { "videoAdButton", "WatchAdForOil" },
+		new[] { "videoAdButtonForRepair", "RepairVesselWithRewardedVideoClick" },
+	};
+
+	// The map's own layers and containers, which move and show with it.
+	static readonly string[] mapParts = { "iconLayerGameObj", "levelButtonContainerGameobject", "levelButtonContainer", "storyMissionContainer", "stratLocContainer", "oilFieldContainer", "oilTribuneIconContainer", "dollerTribuneIconContainer", "buttonContainer" };
+
 	public static void Create()
 	{
 		Camera uiCamera = Build.UICamera("UI Camera");
@@ -31,6 +67,12 @@ public static class MenuScene
 		mmc.mapCameraPanningHolder = mapHolder.transform;
 		mmc.mapGO = map;
 		mmc.buttonLayerNumber = 1 << Build.UILayer;
+		foreach (string part in mapParts)
+		{
+			System.Reflection.FieldInfo f = typeof(MainMenuControl).GetField(part);
+			GameObject go = Build.Child(map.transform, part);
+			f.SetValue(mmc, f.FieldType == typeof(Transform) ? (object)go.transform : go);
+		}
 		mmc.stratLocParameters = Data.StratLocs();
 		mmc.TuteStratLocParameter = Data.TuteStratLoc();
 		mmc.oilFieldsParameters = Data.OilFields();
@@ -59,6 +101,22 @@ public static class MenuScene
 		Build.lengths["topBottomScaleDownButtons"] = 10;
 		Build.Fill(mmc);
 		Build.Fill(mmc.lobbyScroll);
+		// The fleet's holders in the vessel section (a tier-3 mission asks for four vessels), each with its repair button.
+		for (int i = 0; i < 4; i++)
+		{
+			VesselHolderScript holder = Build.Child<VesselHolderScript>(mmc.VesselHolderContainer.transform, "VesselHolder" + i);
+			holder.vesselHolder = holder.gameObject;
+			holder.index = i;
+			Build.Fill(holder);
+			holder.gameObject.AddComponent<BoxCollider>();
+			Build.Button(holder.RepairButton.transform, holder, "RepairVessel");
+			mmc.VesselHolder.Add(holder);
+		}
+		foreach (string[] row in buttons)
+		{
+			object parent = typeof(MainMenuControl).GetField(row[0]).GetValue(mmc);
+			for (int i = 1; i < row.Length; i++) Build.Button(parent is GameObject ? ((GameObject)parent).transform : (Transform)parent, mmc, row[i]);
+		}
 		Build.Wake();
 	}
 

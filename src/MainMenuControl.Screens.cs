@@ -7,13 +7,13 @@ using System.Runtime.Serialization.Formatters.Binary;
 public partial class MainMenuControl : MonoBehaviour
 {
 	#region setup
-	// A new player's data: starting oil and dollars, one tier-1 ship and one tier-1 submarine, empty map progress.
+	// A new player's data: starting oil and dollars, the first story mission (story ids start at 1), no vessels yet (story mission 14 gives the first two), empty map progress.
 	public PlayerData GetPlayerDefaultData()
 	{
 		PlayerData data = new PlayerData();
 		data.oil = 1000;
 		data.dollars = 1000;
-		data.playerProgress = 0;
+		data.playerProgress = 1;
 		data.vesselsPlayerCanBuy = new List<VesselClass>();
 		data.vesselsPlayerHasBought = new List<VesselData>();
 		data.playerStratLocs = new List<StratLocData>();
@@ -21,22 +21,6 @@ public partial class MainMenuControl : MonoBehaviour
 		data.currentLevelsData = new List<GameLevelData>();
 		data.historicLevelsData = new List<GameLevelData>();
 		data.playerFleetForLevel = new List<VesselData>();
-		bool hasShip = false;
-		bool hasSubmarine = false;
-		for (int i = 0; i < vesselParameters.Length; i++)
-		{
-			if (vesselParameters[i].tierNo != 1)
-			{
-				continue;
-			}
-			bool submarine = IsSubmarine(vesselParameters[i].vesselClass);
-			if ((submarine && !hasSubmarine) || (!submarine && !hasShip))
-			{
-				data.vesselsPlayerHasBought.Add(new VesselData(vesselParameters[i].vesselClass, vesselParameters[i].health));
-				hasSubmarine |= submarine;
-				hasShip |= !submarine;
-			}
-		}
 		return data;
 	}
 
