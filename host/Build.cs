@@ -103,7 +103,13 @@ public static class Build
 		if (name.StartsWith("this", StringComparison.OrdinalIgnoreCase) && type == typeof(GameObject)) return owner.gameObject;
 		if (name.StartsWith("this", StringComparison.OrdinalIgnoreCase) && type == typeof(Transform)) return owner;
 		if (typeof(Component).IsAssignableFrom(type) && type != typeof(Transform) && owner.GetComponent(type) != null) return owner.GetComponent(type);
-		if (type == typeof(GameObject)) return Child(owner, name);
+		if (type == typeof(GameObject))
+		{
+			// Popups are saved hidden.
+			GameObject go = Child(owner, name);
+			go.SetActive(name.IndexOf("popup", StringComparison.OrdinalIgnoreCase) < 0);
+			return go;
+		}
 		if (type == typeof(Transform)) return Child(owner, name).transform;
 		if (typeof(Component).IsAssignableFrom(type))
 		{

@@ -56,7 +56,7 @@ public static class MenuScene
 		mapCamera.orthographicSize = 12f;
 		mapCamera.depth = -1f;
 		mapCamera.tag = "MainCamera";
-		GameObject map = Build.Root("Map");
+		GameObject map = Build.Root("MapScreen");
 		map.transform.position = mapOrigin;
 
 		MainMenuControl mmc = Build.Child<MainMenuControl>(uiRoot.transform, "MainMenuControl");
@@ -112,6 +112,9 @@ public static class MenuScene
 			Build.Button(holder.RepairButton.transform, holder, "RepairVessel");
 			mmc.VesselHolder.Add(holder);
 		}
+		// The screens are saved hidden, but the main one.
+		foreach (System.Reflection.FieldInfo f in typeof(MainMenuControl).GetFields())
+			if (f.FieldType == typeof(GameObject) && f.Name.EndsWith("Screen") && f.Name != "mainMenuScreen") ((GameObject)f.GetValue(mmc)).SetActive(false);
 		foreach (string[] row in buttons)
 		{
 			object parent = typeof(MainMenuControl).GetField(row[0]).GetValue(mmc);

@@ -92,6 +92,10 @@ public static class Player
 		List<string> roots = new List<string>();
 		foreach (GameObject go in UnityEngine.Object.FindObjectsOfType<GameObject>()) if (go.transform.parent == null) roots.Add(go.name);
 		Console.WriteLine("objects: " + string.Join(", ", roots));
+		List<string> screens = new List<string>();
+		foreach (GameObject go in UnityEngine.Object.FindObjectsOfType<GameObject>())
+			if (System.Text.RegularExpressions.Regex.IsMatch(go.name, "(screen|popup)$", System.Text.RegularExpressions.RegexOptions.IgnoreCase) && go.GetComponent<Collider>() == null) screens.Add(go.name);
+		if (screens.Count > 0) Console.WriteLine("screens: " + string.Join(", ", screens));
 		if (GUI.HostLastCaptions.Count > 0) Console.WriteLine("gui buttons: " + string.Join(" | ", GUI.HostLastCaptions.Select(Flat)));
 		if (GUI.HostLastLabels.Count > 0) Console.WriteLine("gui labels: " + string.Join(" | ", GUI.HostLastLabels.Select(Flat)));
 		foreach (UnityEngine.UI.Text t in UnityEngine.Object.FindObjectsOfType<UnityEngine.UI.Text>())
