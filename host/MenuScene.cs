@@ -3,8 +3,8 @@ using UnityEngine;
 
 public static class MenuScene
 {
-	// The map lies apart from the UI, so that the map camera's rays meet only map icons.
-	static readonly Vector3 mapOrigin = new Vector3(5000f, 0f, 0f);
+	// The UI lies apart from the map, so that the map camera's rays meet only map icons.
+	static readonly Vector3 uiOrigin = new Vector3(10000f, 0f, 0f);
 
 	// Each menu button, named after the MainMenuControl handler it calls, under the screen, popup or button object that shows it.
 	static readonly string[][] buttons =
@@ -45,19 +45,20 @@ public static class MenuScene
 	public static void Create()
 	{
 		Camera uiCamera = Build.UICamera("UI Camera");
+		uiCamera.transform.position += uiOrigin;
 		GameObject uiRoot = Build.Root("UI Root", Build.UILayer);
+		uiRoot.transform.position = uiOrigin;
 		uiRoot.AddComponent<UIRoot>();
 		uiRoot.AddComponent<UIPanel>();
 
 		GameObject mapHolder = Build.Root("MapCameraPanningHolder");
-		mapHolder.transform.position = mapOrigin + new Vector3(0f, 0f, -10f);
 		Camera mapCamera = Build.Child<Camera>(mapHolder.transform, "Map Camera");
+		mapCamera.transform.localPosition = new Vector3(0f, 0f, -10f);
 		mapCamera.orthographic = true;
 		mapCamera.orthographicSize = 12f;
 		mapCamera.depth = -1f;
 		mapCamera.tag = "MainCamera";
 		GameObject map = Build.Root("MapScreen");
-		map.transform.position = mapOrigin;
 
 		MainMenuControl mmc = Build.Child<MainMenuControl>(uiRoot.transform, "MainMenuControl");
 		Build.shared[typeof(MainMenuControl)] = mmc;

@@ -96,6 +96,17 @@ public static class Player
 		foreach (GameObject go in UnityEngine.Object.FindObjectsOfType<GameObject>())
 			if (System.Text.RegularExpressions.Regex.IsMatch(go.name, "(screen|popup)$", System.Text.RegularExpressions.RegexOptions.IgnoreCase) && go.GetComponent<Collider>() == null) screens.Add(go.name);
 		if (screens.Count > 0) Console.WriteLine("screens: " + string.Join(", ", screens));
+		// What the main camera shows that a tap can reach, with the screen point `tap X Y` takes.
+		List<string> tappable = new List<string>();
+		Camera cam = Camera.main;
+		if (cam != null)
+			foreach (Collider c in UnityEngine.Object.FindObjectsOfType<Collider>())
+			{
+				Vector3 p = cam.WorldToScreenPoint(c.bounds.center);
+				if (c.enabled && p.z > 0f && p.x >= 0f && p.y >= 0f && p.x <= Screen.width && p.y <= Screen.height && (cam.cullingMask & (1 << c.gameObject.layer)) != 0)
+					tappable.Add(c.name + " (" + Mathf.RoundToInt(p.x) + " " + Mathf.RoundToInt(p.y) + ")");
+			}
+		if (tappable.Count > 0) Console.WriteLine("tappable: " + string.Join(", ", tappable));
 		if (GUI.HostLastCaptions.Count > 0) Console.WriteLine("gui buttons: " + string.Join(" | ", GUI.HostLastCaptions.Select(Flat)));
 		if (GUI.HostLastLabels.Count > 0) Console.WriteLine("gui labels: " + string.Join(" | ", GUI.HostLastLabels.Select(Flat)));
 		foreach (UnityEngine.UI.Text t in UnityEngine.Object.FindObjectsOfType<UnityEngine.UI.Text>())
