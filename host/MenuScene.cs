@@ -9,7 +9,7 @@ public static class MenuScene
 	// Each menu button, named after the MainMenuControl handler it calls, under the screen, popup or button object that shows it.
 	static readonly string[][] buttons =
 	{
-		new[] { "mainMenuScreen", "PlayButton", "SettingButton", "MultiplayerButton", "ExchangeMarketFromCurrentScreen", "IapoilLabel", "RestoreGameData", "ShowLeaderBoards", "ShowAchievements", "StoreButtonClick", "FacebookButtonClick", "TwitterButtonClick", "GooglePlusButtonClick", "NewsButtonClick", "RateUsOnclick" },
+		new[] { "mainMenuScreen", "PlayButton", "SettingButton", "MultiplayerButton", "RestoreGameData", "ShowLeaderBoards", "ShowAchievements", "StoreButtonClick", "FacebookButtonClick", "TwitterButtonClick", "GooglePlusButtonClick", "NewsButtonClick", "RateUsOnclick" },
 		new[] { "mapGoUI", "BackButtonMap", "BuyVesselsMap", "HomeButton" },
 		new[] { "PopUpMissonBriefing", "OkPlayMissionBrief", "cancelMissionBrief" },
 		new[] { "missionBriefPlayButton", "MissionBriefPlayButtonClick" },
@@ -95,13 +95,23 @@ public static class MenuScene
 		mmc.oilFieldPrefab = Prefab<OilFieldIcon>("OilField", 0, false, null);
 		mmc.oilTribunePrefab = Prefab<OilTribuneScript>("OilTribute", 0, true, (go, t) => { t.oilTribuneGameObject = go; t.oilTribuneTransform = go.transform; });
 		mmc.dollerTribunePrefab = Prefab<DollarTribuneScript>("DollarTribute", 0, true, (go, t) => { t.dollarTribuneGameObject = go; t.dollarTribuneTransform = go.transform; });
-		mmc.vesselIconPlayerCanBuyPrefab = Prefab<VesselCanBuyButtonScript>("VesselCanBuy", Build.UILayer, true, (go, v) => v.vesselCanBuyGameObject = go);
+		// The buy icon's root is its vessel sprite (the menu takes it with GetComponent); the other sprites are its children.
+		mmc.vesselIconPlayerCanBuyPrefab = Prefab<VesselCanBuyButtonScript>("VesselCanBuy", Build.UILayer, true, (go, v) =>
+		{
+			v.vesselCanBuyGameObject = go;
+			v.tierSprite = Build.Child<UISprite>(go.transform, "tierSprite");
+			v.lockSprite = Build.Child<UISprite>(go.transform, "lockSprite");
+			v.UnlockSprite = Build.Child<UISprite>(go.transform, "UnlockSprite");
+			v.vesselIcon = go.AddComponent<UISprite>();
+		});
 		mmc.VesseIconPlayerHasBoughtPrefab = Prefab<VesselHasBoughtScript>("VesselHasBought", Build.UILayer, true, (go, v) => v.vesselHasBoughtGameObject = go);
 		mmc.VesselIcon = Prefab<VesselIconButtonScript>("VesselIcon", Build.UILayer, true, (go, v) => v.vesselIconGameObject = go);
 		mmc.mpRoomPrefab = Prefab<MPRoomIconScript>("MPRoom", Build.UILayer, true, null);
 		Build.lengths["topBottomScaleDownButtons"] = 10;
 		Build.Fill(mmc);
 		Build.Fill(mmc.lobbyScroll);
+		// No map target is set in the scene: the map camera goes to the player's last location or next story mission.
+		mmc.mapTargetTrans = null;
 		// The fleet's holders in the vessel section (a tier-3 mission asks for four vessels), each with its repair button.
 		for (int i = 0; i < 4; i++)
 		{
@@ -113,15 +123,64 @@ public static class MenuScene
 			Build.Button(holder.RepairButton.transform, holder, "RepairVessel");
 			mmc.VesselHolder.Add(holder);
 		}
-		// The screens are saved hidden, but the main one.
+		// The oil and dollar counters travel with the map, vessel section and vessel buy screens; a tap on them opens the oil shop or the exchange.
+		mmc.playerDataLabesContainerMap.SetParent(mmc.mapGoUI.transform, false);
+		mmc.playerDataLabesContainerVesselSection.SetParent(mmc.vesselSectionScreen.transform, false);
+		mmc.playerDataLabesContainerVesselBuy.SetParent(mmc.vesselBuyScreen.transform, false);
+		mmc.playerDataLabesTrans.SetParent(mmc.playerDataLabesContainerMap, false);
+		mmc.oilLabelCollider = LabelButton(mmc, mmc.oilLabel, "IapoilLabel");
+		mmc.dollarLabelCollider = LabelButton(mmc, mmc.dollarLabel, "ExchangeMarketDollarLabel");
+		// The vessel lists: each scroll holder's first grandchild is the strip that holds its icons.
+		GameObject divider = EngineHost.CreateAsset("IconDivider", go => { IconDivider d = go.AddComponent<IconDivider>(); d.iconDivider = go; d.iconDividerTransform = go.transform; });
+		foreach (ScrollHolder sh in new[] { mmc.VesselsCanbuyScrollHolder, mmc.VesselsHasBoughtScrollHolder, mmc.VesselsScrollHolder, mmc.VesselHolderScrollHolder }) sh.DividerPrefab = divider;
+		Scroll(mmc.VesselsCanbuyScrollHolder, mmc.vesselBuyScreen, mmc.vesselIconPlayerCanBuyContainer.transform, uiCamera);
+		Scroll(mmc.VesselsHasBoughtScrollHolder, mmc.vesselBuyScreen, mmc.vesselIconPlayerHasBoughtContainer.transform, uiCamera);
+		Scroll(mmc.VesselsScrollHolder, mmc.vesselSectionScreen, mmc.VesselUIGrid.transform, uiCamera);
+		Scroll(mmc.VesselHolderScrollHolder, mmc.vesselSectionScreen, mmc.VesselHolderContainer.transform, uiCamera);
+		// Panels and buttons that show only with their screen or popup.
+		string[][] under =
+		{
+			new[] { "settingScreen", "playerSettingPanel", "graphicSettingPanel" },
+			new[] { "PopUpMissonBriefing", "missionBriefPlayButton" },
+			new[] { "PopUpAreYouSureBuyVessel", "yesSureButton" },
+			new[] { "PopUpVesselInfo", "nextButtonInfo", "perviousButtonInfo" },
+			new[] { "PopUpdontHaveEnoughtOil", "videoAdButton" },
+			new[] { "PopUpDontHaveEnoghtMoney", "videoAdButtonForRepair" },
+		};
+		foreach (string[] row in under)
+			for (int i = 1; i < row.Length; i++)
+				((GameObject)typeof(MainMenuControl).GetField(row[i]).GetValue(mmc)).transform.SetParent(((GameObject)typeof(MainMenuControl).GetField(row[0]).GetValue(mmc)).transform, false);
+		// The screens are saved hidden, but the main one; the map's own UI shows with the map.
 		foreach (System.Reflection.FieldInfo f in typeof(MainMenuControl).GetFields())
 			if (f.FieldType == typeof(GameObject) && f.Name.EndsWith("Screen") && f.Name != "mainMenuScreen") ((GameObject)f.GetValue(mmc)).SetActive(false);
+		mmc.mapGoUI.SetActive(false);
 		foreach (string[] row in buttons)
 		{
 			object parent = typeof(MainMenuControl).GetField(row[0]).GetValue(mmc);
 			for (int i = 1; i < row.Length; i++) Build.Button(parent is GameObject ? ((GameObject)parent).transform : (Transform)parent, mmc, row[i]);
 		}
 		Build.Wake();
+	}
+
+	// A list that scrolls sideways on its screen, as wide as the screen, its icons under the strip.
+	static void Scroll(ScrollHolder holder, GameObject screen, Transform strip, Camera uiCamera)
+	{
+		holder.transform.SetParent(screen.transform, false);
+		Transform panel = Build.Child(holder.transform, "Panel").transform;
+		panel.SetAsFirstSibling();
+		strip.SetParent(panel, false);
+		holder.scroll = strip.gameObject;
+		holder.UICam = uiCamera;
+		holder.uiLayer = 1 << Build.UILayer;
+		holder.defaultAnchorTan.localPosition = new Vector3(-Screen.width / 2f, 0f, 0f);
+		holder.widthIcon = 150;
+	}
+
+	// A counter and its collider under the player data labels, the collider's object a button named after its handler.
+	static Collider LabelButton(MainMenuControl mmc, UILabel label, string method)
+	{
+		label.transform.SetParent(mmc.playerDataLabesTrans, false);
+		return Build.Button(label.transform, mmc, method).GetComponent<Collider>();
 	}
 
 	// A prefab with its script, filled as the scene's objects are; the map's icons (layer 0) are tapped through the map camera, the lists' (UI layer) through the UI camera, on the root's collider or a child's.
@@ -132,7 +191,9 @@ public static class MenuScene
 			go.layer = layer;
 			T script = go.AddComponent<T>();
 			go.AddComponent<SpriteRenderer>();
-			(colliderOnRoot ? go : Build.Child(go.transform, "Collider")).AddComponent<BoxCollider>();
+			BoxCollider box = (colliderOnRoot ? go : Build.Child(go.transform, "Collider")).AddComponent<BoxCollider>();
+			// A list icon is a hundred UI pixels wide.
+			if (layer == Build.UILayer) box.size = new Vector3(100f, 100f, 0f);
 			if (links != null) links(go, script);
 			Build.Fill(script);
 		});

@@ -295,6 +295,9 @@ public partial class MainMenuControl : MonoBehaviour
 	void SetVesselBuyScreenState(bool open)
 	{
 		vesselBuyScreen.SetActive(open);
+		// The buy screen takes the map's place; its back button brings the map back.
+		mapGO.SetActive(!open);
+		mapGoUI.SetActive(!open);
 		mapAndCloud.SetActive(open);
 	}
 

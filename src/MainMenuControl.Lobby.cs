@@ -137,22 +137,8 @@ public partial class MainMenuControl : MonoBehaviour
 		SceneManager.LoadScene("loadingScene");
 	}
 
-	// The tick mark stands on the chosen area: Port Roland left, Fishing Village in the middle, Base Charlie right.
-	void showTickMarkMultiPlayer()
-	{
-		if (playerDataMultiplayer.chosenGameArea == GameArea.PortRoland)
-		{
-			tickMarkHolder.localPosition = new Vector3(-235f, 0f, 0f);
-		}
-		else if (playerDataMultiplayer.chosenGameArea == GameArea.BaseCharlie)
-		{
-			tickMarkHolder.localPosition = new Vector3(235f, 0f, 0f);
-		}
-		else
-		{
-			tickMarkHolder.localPosition = Vector3.zero;
-		}
-	}
+	// Its one caller, OpenPopUpAccordingly, fills the buy popup and then shows it with this.
+	void showTickMarkMultiPlayer() { DisplayConfirmationOfVesselPopup(); }
 
 	// The player emptied one of the two lobby holders: that kind of vessel is to be chosen again.
 	public void VesselHolderRemovedVessel(MPVesselHolderScript holder)
