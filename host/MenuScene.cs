@@ -35,6 +35,9 @@ public static class MenuScene
 		new[] { "inviteFriendsPopup", "InviteFriendsPopupClosed" },
 		new[] { "giftFromKingRichardPopup", "GiftFromKinRichardClosed" },
 		new[] { "fleetSelectionWarningPopup", "FleetSelectionOkButtonTap" },
+		new[] { "informPlayerAboutMPPopup", "MultiplayerInformPopupClosed" },
+		new[] { "askPlayerForMPNotifPopup", "MPNotificationDuringSPYes", "CloseMultiplayerNotifPopupAndPlay" },
+		new[] { "warnPlayersAboutCampaignPopup", "PlayerTutorialWarningClosed" },
 		new[] { "videoAdButton", "WatchAdForOil" },
 		new[] { "videoAdButtonForRepair", "RepairVesselWithRewardedVideoClick" },
 	};
@@ -118,8 +121,11 @@ public static class MenuScene
 			VesselHolderScript holder = Build.Child<VesselHolderScript>(mmc.VesselHolderContainer.transform, "VesselHolder" + i);
 			holder.vesselHolder = holder.gameObject;
 			holder.index = i;
+			holder.buttonType = ButtonType.VesselHolder;
 			Build.Fill(holder);
-			holder.gameObject.AddComponent<BoxCollider>();
+			// A tap on a filled holder's close button empties it; the repair button sits below.
+			holder.CloseButton.AddComponent<BoxCollider>().size = new Vector3(100f, 100f, 0f);
+			holder.RepairButton.transform.localPosition = new Vector3(0f, -80f, 0f);
 			Build.Button(holder.RepairButton.transform, holder, "RepairVessel");
 			mmc.VesselHolder.Add(holder);
 		}
@@ -133,10 +139,10 @@ public static class MenuScene
 		// The vessel lists: each scroll holder's first grandchild is the strip that holds its icons.
 		GameObject divider = EngineHost.CreateAsset("IconDivider", go => { IconDivider d = go.AddComponent<IconDivider>(); d.iconDivider = go; d.iconDividerTransform = go.transform; });
 		foreach (ScrollHolder sh in new[] { mmc.VesselsCanbuyScrollHolder, mmc.VesselsHasBoughtScrollHolder, mmc.VesselsScrollHolder, mmc.VesselHolderScrollHolder }) sh.DividerPrefab = divider;
-		Scroll(mmc.VesselsCanbuyScrollHolder, mmc.vesselBuyScreen, mmc.vesselIconPlayerCanBuyContainer.transform, uiCamera);
-		Scroll(mmc.VesselsHasBoughtScrollHolder, mmc.vesselBuyScreen, mmc.vesselIconPlayerHasBoughtContainer.transform, uiCamera);
-		Scroll(mmc.VesselsScrollHolder, mmc.vesselSectionScreen, mmc.VesselUIGrid.transform, uiCamera);
-		Scroll(mmc.VesselHolderScrollHolder, mmc.vesselSectionScreen, mmc.VesselHolderContainer.transform, uiCamera);
+		Scroll(mmc.VesselsCanbuyScrollHolder, mmc.vesselBuyScreen, mmc.vesselIconPlayerCanBuyContainer.transform, 150f, uiCamera);
+		Scroll(mmc.VesselsHasBoughtScrollHolder, mmc.vesselBuyScreen, mmc.vesselIconPlayerHasBoughtContainer.transform, -150f, uiCamera);
+		Scroll(mmc.VesselHolderScrollHolder, mmc.vesselSectionScreen, mmc.VesselHolderContainer.transform, 150f, uiCamera);
+		Scroll(mmc.VesselsScrollHolder, mmc.vesselSectionScreen, mmc.VesselUIGrid.transform, -150f, uiCamera);
 		// Panels and buttons that show only with their screen or popup.
 		string[][] under =
 		{
@@ -159,13 +165,16 @@ public static class MenuScene
 			object parent = typeof(MainMenuControl).GetField(row[0]).GetValue(mmc);
 			for (int i = 1; i < row.Length; i++) Build.Button(parent is GameObject ? ((GameObject)parent).transform : (Transform)parent, mmc, row[i]);
 		}
+		// The countdown popup of a map icon whose tribute is not yet due.
+		Build.Fill(Build.Child<IndicatorBar>(map.transform, "IndicatorBar"));
 		Build.Wake();
 	}
 
-	// A list that scrolls sideways on its screen, as wide as the screen, its icons under the strip.
-	static void Scroll(ScrollHolder holder, GameObject screen, Transform strip, Camera uiCamera)
+	// A list that scrolls sideways on its screen at height y, as wide as the screen, its icons under the strip.
+	static void Scroll(ScrollHolder holder, GameObject screen, Transform strip, float y, Camera uiCamera)
 	{
 		holder.transform.SetParent(screen.transform, false);
+		holder.transform.localPosition = new Vector3(0f, y, 0f);
 		Transform panel = Build.Child(holder.transform, "Panel").transform;
 		panel.SetAsFirstSibling();
 		strip.SetParent(panel, false);

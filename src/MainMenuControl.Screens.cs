@@ -21,6 +21,9 @@ public partial class MainMenuControl : MonoBehaviour
 		data.currentLevelsData = new List<GameLevelData>();
 		data.historicLevelsData = new List<GameLevelData>();
 		data.playerFleetForLevel = new List<VesselData>();
+		// The tutorial's location and oil field pay from story mission 8 on; their first period starts with the player.
+		data.tuteStratLoc = new StratLocData { stratLocId = TuteStratLocParameter.stratLocId, lastTribunetime = System.DateTime.Now };
+		data.tuteOilField = new OilFieldData { oilFieldId = TuteOilFieldsParameters.oilFieldId, lastTribunetime = System.DateTime.Now };
 		return data;
 	}
 
@@ -86,8 +89,9 @@ public partial class MainMenuControl : MonoBehaviour
 	#endregion
 
 	#region screens and popups
-	// The screen the IAP screen returns to (written as currentScreen, iapBackScreen, iapPreviousScreen, KBGMMPLBLKE, currentUiScreen).
-	MenuScreen currentScreen;
+	// The screen the IAP screen returns to (written as currentScreen, iapBackScreen, iapPreviousScreen, KBGMMPLBLKE, currentUiScreen):
+	// the one the oil counter opened it from (IapoilLabel writes LastOpenedScreen), so the same field as the exchange's.
+	MenuScreen currentScreen { get => LastOpenedScreen; set => LastOpenedScreen = value; }
 	MenuScreen iapBackScreen { get => currentScreen; set => currentScreen = value; }
 	MenuScreen iapPreviousScreen { get => currentScreen; set => currentScreen = value; }
 	MenuScreen KBGMMPLBLKE { get => currentScreen; set => currentScreen = value; }
