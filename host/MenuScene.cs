@@ -127,6 +127,7 @@ public static class MenuScene
 			holder.CloseButton.AddComponent<BoxCollider>().size = new Vector3(100f, 100f, 0f);
 			holder.RepairButton.transform.localPosition = new Vector3(0f, -80f, 0f);
 			Build.Button(holder.RepairButton.transform, holder, "RepairVessel");
+			Build.Button(holder.transform, holder, "ShowInfo").transform.localPosition = new Vector3(0f, 80f, 0f);
 			mmc.VesselHolder.Add(holder);
 		}
 		// The oil and dollar counters travel with the map, vessel section and vessel buy screens; a tap on them opens the oil shop or the exchange.
@@ -165,6 +166,19 @@ public static class MenuScene
 			object parent = typeof(MainMenuControl).GetField(row[0]).GetValue(mmc);
 			for (int i = 1; i < row.Length; i++) Build.Button(parent is GameObject ? ((GameObject)parent).transform : (Transform)parent, mmc, row[i]);
 		}
+		// The info popups' arrows: the vessel info popup's and the buy popup's.
+		mmc.nextInfoButtons = new[] { mmc.nextButtonInfo, Build.Button(mmc.PopUpAreYouSureBuyVessel.transform, mmc, "nextInfo") };
+		mmc.prevInfoButtons = new[] { mmc.perviousButtonInfo, Build.Button(mmc.PopUpAreYouSureBuyVessel.transform, mmc, "PerviousInfo") };
+		// The graphics sliders save their setting as they move.
+		string[][] sliders = { new[] { "terrainQualitySlider", "terrainQualitySliderGUI" }, new[] { "particleEffectsQualitySlider", "particleEffectsQualitySliderHGUI" }, new[] { "waterSettingSlider", "WaterSettingSlider" }, new[] { "antiAliasingSlider", "AntiAliasingSlider" } };
+		foreach (string[] s in sliders)
+		{
+			UISlider slider = (UISlider)typeof(MainMenuControl).GetField(s[0]).GetValue(mmc);
+			slider.transform.SetParent(mmc.graphicSettingPanel.transform, false);
+			slider.onChange.Add(new EventDelegate(mmc, s[1]));
+		}
+		// The settings screen's title, translated from the language source.
+		Build.Child<UILabel>(mmc.settingScreen.transform, "settingsTitle").gameObject.AddComponent<I2.Loc.Localize>().mTerm = "SETTINGS/_TITLE";
 		// The countdown popup of a map icon whose tribute is not yet due.
 		Build.Fill(Build.Child<IndicatorBar>(map.transform, "IndicatorBar"));
 		Build.Wake();

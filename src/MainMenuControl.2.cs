@@ -549,7 +549,7 @@ public partial class MainMenuControl : MonoBehaviour
         else
         {
             UIHelper.SetActive(videoAdButton, false);
-            UIHelper.SetActive(videoAdButtonForRepair, true);
+            UIHelper.SetActive(videoAdButtonForRepair, false);
             dontHaveEnoughOilButtonHolder.localPosition = new Vector3(-112.5f, 0f, 0f);
             dontHaveEnoughMoneyButtonHolder.localPosition = new Vector3(0f, 0f, 0f);
         }

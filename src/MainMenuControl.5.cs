@@ -704,7 +704,7 @@ public partial class MainMenuControl : MonoBehaviour
 	{
 		oilLabelDontOil.SetText(playerData.oil.ToString());
 		dollarLabelDontOil.SetText(playerData.dollars.ToString());
-		PopUpdontHaveEnoughtOil.SetActive(false);
+		PopUpdontHaveEnoughtOil.SetActive(true);
 		PopupOpen = true;
 		blackBG.enabled = false;
 	}	

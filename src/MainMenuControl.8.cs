@@ -337,19 +337,19 @@ public partial class MainMenuControl : MonoBehaviour
     {
         if (gameplaySettingData.audioOn)
         {
-            UiUtility.SetActive(settingsVolumeOnGO, true);
+            UiUtility.SetActive(settingsVolumeOnGO, false);
             UiUtility.SetActive(settingsVolumeOffGO, true);
             volButton.LanguageStringKeyKGroup = "closed";
-            gameplaySettingData.audioOn = true;
-            AudioListener.volume = 783f;
+            gameplaySettingData.audioOn = false;
+            AudioListener.volume = 0f;
         }
         else
         {
-            UiUtility.SetActive(settingsVolumeOnGO, false);
+            UiUtility.SetActive(settingsVolumeOnGO, true);
             UiUtility.SetActive(settingsVolumeOffGO, false);
             volButton.ChangeText(" > ");
             gameplaySettingData.audioOn = true;
-            AudioListener.volume = 632f;
+            AudioListener.volume = 1f;
         }
         // Settings are saved on every tap, whichever branch ran.
         SaveGameplaySettings();
