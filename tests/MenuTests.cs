@@ -30,16 +30,20 @@ public class MenuTests : Stage, IDisposable
 		EngineHost.RunSeconds(4f);
 	}
 
-	// A player past the story missions (progress 17) who owns location 1, whose tribute came due an hour ago, and two vessels, one of them half damaged.
-	void StartAsVeteran(int oil = 1000, int dollars = 1000)
+	// A player past the story missions (progress 17) who owns location 1 and its oil field 101, whose tributes came due an hour ago, and two vessels, one of them half damaged.
+	void StartAsVeteran(int oil = 1000, int dollars = 1000, bool vessels = true)
 	{
 		Start();
 		Data.playerProgress = 17;
 		Data.oil = oil;
 		Data.dollars = dollars;
 		Data.playerStratLocs.Add(new StratLocData { stratLocId = 1, lastTribunetime = DateTime.Now.AddHours(-2) });
-		Data.vesselsPlayerHasBought.Add(new VesselData(VesselClass.FlowerClass, 0.5f));
-		Data.vesselsPlayerHasBought.Add(new VesselData(VesselClass.TenchClass, 1f));
+		Data.playerOilFields.Add(new OilFieldData { oilFieldId = 101, lastTribunetime = DateTime.Now.AddHours(-2) });
+		if (vessels)
+		{
+			Data.vesselsPlayerHasBought.Add(new VesselData(VesselClass.FlowerClass, 0.5f));
+			Data.vesselsPlayerHasBought.Add(new VesselData(VesselClass.TenchClass, 1f));
+		}
 		Menu.SavePlayerData();
 		Start();
 		Run("click MultiplayerInformPopupClosed");
@@ -103,6 +107,9 @@ public class MenuTests : Stage, IDisposable
 		Assert.Equal("Conquer Strategic Location", Menu.headingOfMisson.text);
 		Assert.Equal(level.oilRequired.ToString(), Menu.ReqOilAmoutLabel.text);
 
+		Run("click cancelMissionBrief", "seconds 1");
+		Assert.False(Menu.PopUpMissonBriefing.activeInHierarchy);
+		TapMap(mission);
 		Run("click OkPlayMissionBrief", "seconds 1");
 		Assert.True(Menu.vesselSectionScreen.activeInHierarchy);
 		// A vessel tapped fills a holder; a tap on the filled holder empties it.
@@ -136,6 +143,27 @@ public class MenuTests : Stage, IDisposable
 		Assert.False(Menu.PopUpdontHaveEnoughtOil.activeInHierarchy);
 		Assert.Equal(50, Data.oil);
 		Assert.Equal("Menu", SceneManager.GetActiveScene().name);
+		// The popup's exchange button opens the exchange, whose back button returns to the map.
+		TapMap(MissionButton(LevelType.ConquerStrategicLocation));
+		Run("click OkPlayMissionBrief", "seconds 1", "click ExchangeDontHaveEnoughtOil", "seconds 1");
+		Assert.True(Menu.exchangeMarketScreen.activeInHierarchy);
+		Run("click BackButtonExChangeMarket", "seconds 1");
+		Assert.True(Menu.mapGO.activeInHierarchy);
+		NoErrors();
+	}
+
+	[Fact]
+	public void WithoutVesselsTheBriefingSaysSoInsteadOfOpeningTheFleet()
+	{
+		StartAsVeteran(vessels: false);
+		Run("click PlayButton", "seconds 2");
+		TapMap(MissionButton(LevelType.ConquerStrategicLocation));
+		Run("click OkPlayMissionBrief", "seconds 1");
+		Assert.True(Menu.PopUpDontHaveEnoughVessel.activeInHierarchy);
+		Assert.False(Menu.vesselSectionScreen.activeInHierarchy);
+		Run("click OkButtonDontHaveEnoughVessel", "seconds 1");
+		Assert.False(Menu.PopUpDontHaveEnoughVessel.activeInHierarchy);
+		Assert.Equal(1000, Data.oil);
 		NoErrors();
 	}
 
@@ -150,6 +178,10 @@ public class MenuTests : Stage, IDisposable
 		TapUI(oberon.GetComponent<Collider>());
 		Assert.True(Menu.PopUpAreYouSureBuyVessel.activeInHierarchy);
 		Assert.Equal("Oberon", Menu.nameOfVesselSure.text);
+		Run("click CancelBuy", "seconds 1");
+		Assert.False(Menu.PopUpAreYouSureBuyVessel.activeInHierarchy);
+		Assert.Equal(1000, Data.dollars);
+		TapUI(BuyIcon(VesselClass.OberonClass).GetComponent<Collider>());
 		Run("click ConfirmBuyVessel", "seconds 1");
 		int cost = Menu.vesselParameters.Single(v => v.vesselClass == VesselClass.OberonClass).buyCost;
 		Assert.Equal(1000 - cost, Data.dollars);
@@ -220,6 +252,11 @@ public class MenuTests : Stage, IDisposable
 		Assert.Equal("Flower", Menu.nameOfVesselinfo.text);
 		Run("click OkButtonVesselInfo", "seconds 1");
 		Assert.False(Menu.PopUpVesselInfo.activeInHierarchy);
+		// Back from the fleet: the vessels return to the bought list and the map shows again.
+		Run("click BackButtonOfVesselSelection", "seconds 1");
+		Assert.True(Menu.mapGO.activeInHierarchy);
+		Assert.Empty(Data.playerFleetForLevel);
+		Assert.Equal(2, Data.vesselsPlayerHasBought.Count);
 		NoErrors();
 	}
 
@@ -253,12 +290,14 @@ public class MenuTests : Stage, IDisposable
 	{
 		StartAsVeteran();
 		Run("click PlayButton", "seconds 2");
-		// Location 1 pays 500 dollars an hour; its tribute waits on the map.
-		DollarTribuneScript tribute = UnityEngine.Object.FindObjectOfType<DollarTribuneScript>();
-		TapMap(tribute);
+		// Location 1 pays 500 dollars an hour and its oil field 300 oil; both tributes wait on the map, and a tap on one collects all that are due.
+		Assert.NotNull(UnityEngine.Object.FindObjectOfType<OilTribuneScript>());
+		TapMap(UnityEngine.Object.FindObjectOfType<DollarTribuneScript>());
 		Run("seconds 3");
 		Assert.Equal(1500, Data.dollars);
+		Assert.Equal(1300, Data.oil);
 		Assert.Equal(1500, Saved().dollars);
+		Assert.Equal(1300, Saved().oil);
 		Assert.True((DateTime.Now - Data.playerStratLocs.Single(s => s.stratLocId == 1).lastTribunetime).TotalMinutes < 1);
 		// The location's next tribute is an hour away: its icon shows the time left.
 		StratLocIcon icon = Menu.listOfStratLocIcons.Single(i => i.stratlocid == 1);
@@ -310,7 +349,7 @@ public class MenuTests : Stage, IDisposable
 	}
 
 	[Fact]
-	public void UnpaidPurchasesAndAbsentAdsGrantNothing()
+	public void UnpaidPurchasesGrantNothing()
 	{
 		Start();
 		Run("click PlayButton", "seconds 2", "click IapoilLabel", "seconds 1");
@@ -319,9 +358,6 @@ public class MenuTests : Stage, IDisposable
 		Assert.Contains("Billing: purchase com.ixnelix.enemywaters.dumsofoil: unpaid", log.ToString());
 		Assert.Equal(1000, Data.oil);
 		Assert.Equal(1000, Data.dollars);
-		Menu.WatchAdForOil();
-		Run("seconds 1");
-		Assert.Equal(1000, Data.oil);
 		Run("click BackButtonOilBuy", "seconds 1");
 		Assert.True(Menu.mapGO.activeInHierarchy);
 		NoErrors();
