@@ -110,6 +110,8 @@ public static class MenuScene
 		mmc.VesseIconPlayerHasBoughtPrefab = Prefab<VesselHasBoughtScript>("VesselHasBought", Build.UILayer, true, (go, v) => v.vesselHasBoughtGameObject = go);
 		mmc.VesselIcon = Prefab<VesselIconButtonScript>("VesselIcon", Build.UILayer, true, (go, v) => v.vesselIconGameObject = go);
 		mmc.mpRoomPrefab = Prefab<MPRoomIconScript>("MPRoom", Build.UILayer, true, null);
+		// The tributes fly to the counters along the designer's ease, over animationDuration.
+		mmc.animationCurve = AnimationCurve.EaseInOut(0f, 0f, 1f, 1f);
 		Build.lengths["topBottomScaleDownButtons"] = 10;
 		Build.Fill(mmc);
 		Build.Fill(mmc.lobbyScroll);
