@@ -292,8 +292,12 @@ public class MenuTests : Stage, IDisposable
 		Run("click PlayButton", "seconds 2");
 		// Location 1 pays 500 dollars an hour and its oil field 300 oil; both tributes wait on the map, and a tap on one collects all that are due.
 		Assert.NotNull(UnityEngine.Object.FindObjectOfType<OilTribuneScript>());
-		TapMap(UnityEngine.Object.FindObjectOfType<DollarTribuneScript>());
+		DollarTribuneScript tribute = UnityEngine.Object.FindObjectOfType<DollarTribuneScript>();
+		TapMap(tribute);
 		Run("seconds 3");
+		// The icons have flown to the counters and are gone.
+		Assert.False(tribute.gameObject.activeInHierarchy);
+		Assert.Null(UnityEngine.Object.FindObjectOfType<OilTribuneScript>());
 		Assert.Equal(1500, Data.dollars);
 		Assert.Equal(1300, Data.oil);
 		Assert.Equal(1500, Saved().dollars);
