@@ -130,6 +130,9 @@ public static class Data
 		return o;
 	}
 
+	// A table as the TextAsset a scene would hold.
+	public static TextAsset Table(string file) { return new TextAsset(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", file))); }
+
 	// A table's rows without its header row.
 	static string[][] Rows(string file)
 	{

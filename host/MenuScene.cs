@@ -183,6 +183,10 @@ public static class MenuScene
 		Build.Child<UILabel>(mmc.settingScreen.transform, "settingsTitle").gameObject.AddComponent<I2.Loc.Localize>().mTerm = "SETTINGS/_TITLE";
 		// The countdown popup of a map icon whose tribute is not yet due.
 		Build.Fill(Build.Child<IndicatorBar>(map.transform, "IndicatorBar"));
+		// The editor's table import (it runs when its updateValues is ticked in the editor).
+		CSVReader reader = Build.Child<CSVReader>(mmc.transform, "CSVReader");
+		reader.csvFile = Data.Table("Levels.csv");
+		reader.mainMenuControl = mmc;
 		Build.Wake();
 	}
 

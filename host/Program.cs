@@ -62,6 +62,8 @@ public static class Player
 				EngineHost.Frame();
 				break;
 			case "show": Show(); break;
+			// A developer's way in: open a scene as the editor plays it (the dev tools' scenes).
+			case "load": UnityEngine.SceneManagement.SceneManager.LoadScene(w[1]); EngineHost.RunFrames(2); break;
 			default: throw new ArgumentException("unknown command: " + line);
 		}
 	}

@@ -11,6 +11,7 @@ public static class Scenes
 		EngineHost.RegisterScene("Menu", Menu);
 		EngineHost.RegisterScene("loadingScene", Loading);
 		foreach (string mission in Missions) EngineHost.RegisterScene(mission, Mission);
+		EngineHost.RegisterScene("DummyLevel", DummyLevel);
 	}
 
 	// The first scene: the splash's own code starts the plugins and loads Menu; PluginManager and MultiplayerManager keep themselves alive.
@@ -24,6 +25,20 @@ public static class Scenes
 		Build.Wake();
 	}
 	static void Menu() { MenuScene.Create(); }
+	// A developer's stand-in level (opened with `load DummyLevel`): its uGUI buttons complete the level being played or go home; its debug buttons show.
+	static void DummyLevel()
+	{
+		DummyLevel level = Build.Root<DummyLevel>("DummyLevel");
+		level.GuiSystem = true;
+		level.PlayerDataHolderPrefab = EngineHost.CreateAsset("PlayerDataHolder", go => go.AddComponent<PlayerDataHolder>());
+		foreach (string handler in new[] { "MissionCompleted", "HomeButtonClicked" })
+		{
+			UnityEngine.UI.Button button = Build.Child<UnityEngine.UI.Button>(level.transform, handler);
+			button.onClick.AddListener((UnityEngine.Events.UnityAction)System.Delegate.CreateDelegate(typeof(UnityEngine.Events.UnityAction), level, handler));
+		}
+		Build.Wake();
+	}
+
 	static void Loading() { MissionScenes.Loading(); }
 	static void Mission() { MissionScenes.Mission(); }
 }
