@@ -36,6 +36,8 @@ public static class Player
 	public static void Boot(string dataPath)
 	{
 		EngineHost.Boot(dataPath, RuntimePlatform.WindowsPlayer);
+		// The device is online: every service it reaches is a stand-in on this machine (the Photon loopback among them).
+		Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		Scenes.Register();
 		Assets.Register();
 		EngineHost.LoadSceneNow(0);
@@ -62,6 +64,7 @@ public static class Player
 				EngineHost.Frame();
 				break;
 			case "show": Show(); break;
+			case "network": Application.internetReachability = w[1] == "off" ? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork; break;
 			// A developer's way in: open a scene as the editor plays it (the dev tools' scenes).
 			case "load": UnityEngine.SceneManagement.SceneManager.LoadScene(w[1]); EngineHost.RunFrames(2); break;
 			default: throw new ArgumentException("unknown command: " + line);

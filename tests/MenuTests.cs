@@ -17,7 +17,6 @@ public class MenuTests : Stage, IDisposable
 	public void Dispose()
 	{
 		Console.SetOut(console);
-		Application.internetReachability = NetworkReachability.NotReachable;
 	}
 
 	static MainMenuControl Menu => UnityEngine.Object.FindObjectOfType<MainMenuControl>();
@@ -372,14 +371,13 @@ public class MenuTests : Stage, IDisposable
 	{
 		Start();
 		// Without a network each asks for one.
-		Run("click ShowLeaderBoards", "seconds 1");
+		Run("network off", "click ShowLeaderBoards", "seconds 1");
 		Assert.True(Menu.messagePopUp.activeInHierarchy);
 		Assert.Equal("Device not connected to Internet", Menu.messagePopUpLabel.text);
 		Run("click CloseMessage", "seconds 1");
 		Assert.False(Menu.messagePopUp.activeInHierarchy);
 
-		Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-		Run("click RestoreGameData", "seconds 1");
+		Run("network on", "click RestoreGameData", "seconds 1");
 		Assert.Contains("AndroidToast: Login to Google Play Game Services to use Google Cloud Save Games", log.ToString());
 		Run("click ShowLeaderBoards", "seconds 1", "click ShowAchievements", "seconds 1");
 		// Restore, leaderboards and achievements each ask to sign in, which is cancelled.
@@ -404,7 +402,6 @@ public class MenuTests : Stage, IDisposable
 		Run("click RateUsOnclick", "click RateNeverButtonClick", "seconds 1");
 		Assert.False(Menu.rateUsPopup.activeInHierarchy);
 		int never = Saved().playCount;
-		Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		Run("click RateUsOnclick", "click RateNowButtonClick", "seconds 1");
 		Assert.False(Menu.rateUsPopup.activeInHierarchy);
 		Assert.Contains("Application.OpenURL: market://", log.ToString());
