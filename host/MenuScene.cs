@@ -40,6 +40,10 @@ public static class MenuScene
 		new[] { "warnPlayersAboutCampaignPopup", "PlayerTutorialWarningClosed" },
 		new[] { "videoAdButton", "WatchAdForOil" },
 		new[] { "videoAdButtonForRepair", "RepairVesselWithRewardedVideoClick" },
+		new[] { "askPlayerForNickNamePopup", "AskPlayerForNickNameDone", "AskPlayerForNickNameClosed" },
+		new[] { "multiplayerSelectionScreen", "MultiplayerScreenNextButtonTap", "BackButtonOnMultiplayerGameSelectionScreen", "Tier1ButtonTapped", "Tier2ButtonTapped" },
+		new[] { "areaSelectionHolder", "IslandOneChosen", "IslandTwoChosen", "IslandThreeChosen" },
+		new[] { "lobbyPopup", "QuickGameTapped", "GameTypeRightArrowClick", "CloseLobbyPopup" },
 	};
 
 	// The map's own layers and containers, which move and show with it.
@@ -109,12 +113,23 @@ public static class MenuScene
 		});
 		mmc.VesseIconPlayerHasBoughtPrefab = Prefab<VesselHasBoughtScript>("VesselHasBought", Build.UILayer, true, (go, v) => v.vesselHasBoughtGameObject = go);
 		mmc.VesselIcon = Prefab<VesselIconButtonScript>("VesselIcon", Build.UILayer, true, (go, v) => v.vesselIconGameObject = go);
-		mmc.mpRoomPrefab = Prefab<MPRoomIconScript>("MPRoom", Build.UILayer, true, null);
+		// A room icon: its join button, or (for the lobby's last icon) its create button, each a button named after the icon's handler.
+		mmc.mpRoomPrefab = EngineHost.CreateAsset("MPRoom", go =>
+		{
+			go.layer = Build.UILayer;
+			MPRoomIconScript room = go.AddComponent<MPRoomIconScript>();
+			room.thisTransform = go.transform;
+			room.joinRoomButtonCollider = (BoxCollider)Build.Button(go.transform, room, "JoinRoomTapped").GetComponent<Collider>();
+			room.createRoomButton = Build.Button(go.transform, room, "CreateRoomTapped");
+			room.createRoomButtonCollider = (BoxCollider)room.createRoomButton.GetComponent<Collider>();
+			Build.Fill(room);
+		});
 		// The tributes fly to the counters along the designer's ease, over animationDuration.
 		mmc.animationCurve = AnimationCurve.EaseInOut(0f, 0f, 1f, 1f);
 		Build.lengths["topBottomScaleDownButtons"] = 10;
 		Build.Fill(mmc);
 		Build.Fill(mmc.lobbyScroll);
+		Multiplayer(mmc, uiCamera);
 		// No map target is set in the scene: the map camera goes to the player's last location or next story mission.
 		mmc.mapTargetTrans = null;
 		// The fleet's holders in the vessel section (a tier-3 mission asks for four vessels), each with its repair button.
@@ -142,6 +157,7 @@ public static class MenuScene
 		// The vessel lists: each scroll holder's first grandchild is the strip that holds its icons.
 		GameObject divider = EngineHost.CreateAsset("IconDivider", go => { IconDivider d = go.AddComponent<IconDivider>(); d.iconDivider = go; d.iconDividerTransform = go.transform; });
 		foreach (ScrollHolder sh in new[] { mmc.VesselsCanbuyScrollHolder, mmc.VesselsHasBoughtScrollHolder, mmc.VesselsScrollHolder, mmc.VesselHolderScrollHolder }) sh.DividerPrefab = divider;
+		mmc.mpScrollHolder.DividerPrefab = divider;
 		Scroll(mmc.VesselsCanbuyScrollHolder, mmc.vesselBuyScreen, mmc.vesselIconPlayerCanBuyContainer.transform, 150f, uiCamera);
 		Scroll(mmc.VesselsHasBoughtScrollHolder, mmc.vesselBuyScreen, mmc.vesselIconPlayerHasBoughtContainer.transform, -150f, uiCamera);
 		Scroll(mmc.VesselHolderScrollHolder, mmc.vesselSectionScreen, mmc.VesselHolderContainer.transform, 150f, uiCamera);
@@ -188,6 +204,74 @@ public static class MenuScene
 		reader.csvFile = Data.Table("Levels.csv");
 		reader.mainMenuControl = mmc;
 		Build.Wake();
+	}
+
+	// The multiplayer screens: the nickname popup's input, the ship and submarine lists by tier, the two chosen vessels, the lobby's room list.
+	static void Multiplayer(MainMenuControl mmc, Camera uiCamera)
+	{
+		Transform screen = mmc.multiplayerSelectionScreen.transform;
+		// Typing a nickname shows it on the input's label, which the popup's Done reads.
+		mmc.nickNameAskFromUserInput.transform.SetParent(mmc.askPlayerForNickNamePopup.transform, false);
+		mmc.nickNameAskFromUserInput.label = mmc.nickNameAskFromUserLabel;
+		mmc.nickNameAskFromUserLabel.transform.SetParent(mmc.nickNameAskFromUserInput.transform, false);
+		mmc.nickNameAskFromUserInput.onChange.Add(new EventDelegate(mmc, "PlayerNickNameOnSubmit"));
+		mmc.areaSelectionHolder.SetParent(screen, false);
+		mmc.tickMarkHolder.SetParent(mmc.areaSelectionHolder, false);
+		// The chosen ship and submarine above the list.
+		mmc.mpSelectedShipHolder.transform.SetParent(screen, false);
+		mmc.mpSelectedShipHolder.transform.localPosition = new Vector3(-150f, 150f, 0f);
+		mmc.mpSelectedSubmarineHolder.transform.SetParent(screen, false);
+		mmc.mpSelectedSubmarineHolder.transform.localPosition = new Vector3(150f, 150f, 0f);
+		// The vessel list: one panel a tier and kind (all, ships, submarines) under the scroll's strip; the menu shows one and lays out its icons.
+		MPScrollHolder scroll = mmc.mpScrollHolder;
+		scroll.transform.SetParent(screen, false);
+		scroll.transform.localPosition = new Vector3(0f, -150f, 0f);
+		Transform scrollPanel = Build.Child(scroll.transform, "Panel").transform;
+		scrollPanel.SetAsFirstSibling();
+		Transform strip = Build.Child(scrollPanel, "Strip").transform;
+		scroll.scroll = strip.gameObject;
+		scroll.UICam = uiCamera;
+		scroll.uiLayer = 1 << Build.UILayer;
+		scroll.defaultAnchorTan.localPosition = new Vector3(-Screen.width / 2f, 0f, 0f);
+		scroll.widthIcon = 150;
+		System.Reflection.MethodInfo isSubmarine = typeof(MainMenuControl).GetMethod("IsSubmarine", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+		foreach (int tier in new[] { 1, 2, 3 })
+			foreach (string kind in new[] { "Vessel", "Ship", "Submarine" })
+			{
+				string list = "tier" + tier + kind + "Buttons";
+				Transform panel = Build.Child(strip, list).transform;
+				System.Collections.Generic.List<GameObject> icons = new System.Collections.Generic.List<GameObject>();
+				foreach (VesselParameters v in mmc.vesselParameters)
+				{
+					bool submarine = (bool)isSubmarine.Invoke(mmc, new object[] { v.vesselClass });
+					if (v.tierNo != tier || (kind == "Ship" && submarine) || (kind == "Submarine" && !submarine)) continue;
+					GameObject go = Build.Child(panel, "MPVessel_" + v.vesselClass);
+					go.AddComponent<BoxCollider>().size = new Vector3(100f, 100f, 0f);
+					MPVesselIconButtonScript icon = go.AddComponent<MPVesselIconButtonScript>();
+					icon.vesselClass = v.vesselClass;
+					icon.vesselIconGameObject = go;
+					icon.vesselIcon = go.AddComponent<UISprite>();
+					Build.Fill(icon);
+					icons.Add(go);
+				}
+				typeof(MainMenuControl).GetField(list).SetValue(mmc, icons);
+			}
+		// The lobby: its room list (the scroll's strip holds the room icons and the share button), the chosen vessels and the oil they cost.
+		Transform lobby = mmc.lobbyPopup.transform;
+		mmc.roomsHolder.transform.SetParent(lobby, false);
+		mmc.NotEnoughOilInfo.transform.SetParent(lobby, false);
+		mmc.lobbyScroll.transform.SetParent(mmc.roomsHolder.transform, false);
+		mmc.lobbyScroll.UICam = uiCamera;
+		mmc.lobbyScroll.uiLayer = 1 << Build.UILayer;
+		mmc.lobbyScroll.defaultAnchorTan.localPosition = new Vector3(-Screen.width / 2f, 0f, 0f);
+		mmc.lobbyScroll.widthIcon = 150;
+		mmc.roomParent = mmc.lobbyScroll.transform.GetChild(0).GetChild(0);
+		mmc.socialShareGO.transform.SetParent(mmc.roomParent, false);
+		// Each label shows with its screen or popup.
+		foreach (Component c in new Component[] { mmc.loadingRoomsInfo, mmc.lobbyOilIndicator, mmc.lobbyShipIcon, mmc.lobbyShipOilCost, mmc.lobbySubmarineIcon, mmc.lobbySubmarineOilCost, mmc.totalOilcost, mmc.gameTypeLabel })
+			c.transform.SetParent(lobby, false);
+		mmc.mpSelectionScreenOilIndicator.transform.SetParent(screen, false);
+		mmc.messagePopUpLabel.transform.SetParent(mmc.messagePopUp.transform, false);
 	}
 
 	// A list that scrolls sideways on its screen at height y, as wide as the screen, its icons under the strip.
