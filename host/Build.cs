@@ -76,20 +76,24 @@ public static class Build
 
 	// Gives every serialized field of c that holds nothing what a scene file would: a child object (with the field's component) named after the
 	// field, a blank asset, an empty string, list or array, a default instance of a serializable class; the components made are filled in turn.
-	public static void Fill(Component c, int depth = 2)
+	// A [HideInInspector] field and the fields named in skip (links the code makes at run time) stay as they are.
+	public static void Fill(Component c, int depth = 2, params string[] skip)
 	{
 		List<Component> made = new List<Component>();
-		FillObject(c, c.transform, made);
+		FillObject(c, c.transform, made, skip);
 		if (depth > 0) foreach (Component m in made) Fill(m, depth - 1);
 	}
 
-	static void FillObject(object target, Transform owner, List<Component> made)
+	static void FillObject(object target, Transform owner, List<Component> made, string[] skip = null)
 	{
 		for (Type t = target.GetType(); t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
 			foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 			{
 				if (f.IsInitOnly || f.IsNotSerialized || (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null)) continue;
+				if (f.GetCustomAttribute<HideInInspector>() != null || (skip != null && Array.IndexOf(skip, f.Name) >= 0)) continue;
 				object value = f.GetValue(target);
+				// A serializable class the field already holds (its initializer made it) gets its own fields filled.
+				if (value != null && !(value is UnityEngine.Object) && IsPlainSerializable(f.FieldType)) { FillObject(value, owner, made); continue; }
 				if (value is UnityEngine.Object ? (UnityEngine.Object)value != null : value != null) continue;
 				object made1 = Make(f.FieldType, f.Name, owner, made);
 				if (made1 != null) f.SetValue(target, made1);
@@ -121,13 +125,19 @@ public static class Build
 		}
 		if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(type);
 		if (type == typeof(AnimationCurve)) return new AnimationCurve();
-		if (type.IsClass && !type.IsAbstract && type.IsSerializable && type.GetConstructor(Type.EmptyTypes) != null)
+		if (IsPlainSerializable(type))
 		{
 			object o = Activator.CreateInstance(type);
 			FillObject(o, owner, made);
 			return o;
 		}
 		return null;
+	}
+
+	static bool IsPlainSerializable(Type type)
+	{
+		return type.IsClass && !type.IsAbstract && type.IsSerializable && type != typeof(string) && !typeof(UnityEngine.Object).IsAssignableFrom(type)
+			&& !typeof(System.Collections.IEnumerable).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null;
 	}
 
 	// Art is blank: a sprite, texture, material or clip is an empty placeholder named after its field.
