@@ -80,8 +80,8 @@ public static class Assets
 			n.maxVerticalSpeed = 2f;
 			float mass = n.displacementSurfaced * GameData.kgPerTon;
 			n.maxEngineThrust = mass * 0.6f;
-			n.maxYawTorque = mass * 40f;
-			n.maxPitchTorque = mass * 40f;
+			n.maxYawTorque = mass * 800f;
+			n.maxPitchTorque = mass * 400f;
 			n.maxYawAngularVelocity = 0.15f;
 			n.maxRollAngularVelocity = 0.1f;
 			n.maxPitchAngle = 15f;

@@ -1,0 +1,143 @@
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// A mission as the player plays it: the host's loading and mission scenes, entered the way the menu's start leaves the player data.
+public class MissionTests : Stage
+{
+	PlayerData player;
+
+	// Boots the program (splash and its plugins), then starts the level as MainMenuControl.LoadMission does: the player data with the level
+	// and the chosen fleet, then loadingScene, which shows its tip for two seconds and loads the level's scene.
+	void StartMission(LevelType type, int stratLocId, int variant, params VesselClass[] fleet)
+	{
+		Player.Boot(dataPath);
+		player = new PlayerData
+		{
+			vesselsPlayerCanBuy = new List<VesselClass>(), vesselsPlayerHasBought = new List<VesselData>(), playerStratLocs = new List<StratLocData>(),
+			playerOilFields = new List<OilFieldData>(), currentLevelsData = new List<GameLevelData>(), historicLevelsData = new List<GameLevelData>(),
+			playerFleetForLevel = new List<VesselData>()
+		};
+		foreach (VesselClass c in fleet) player.playerFleetForLevel.Add(new VesselData(c, 100f));
+		player.currentlyPlayingLevel = new GameLevelData { stratLocId = stratLocId, levelType = type, variant = variant };
+		player.currentLevelsData.Add(player.currentlyPlayingLevel);
+		GameData.playerData = player;
+		SceneManager.LoadScene("loadingScene");
+		Player.Run("frames 2");
+	}
+
+	static GamePlayManager Level { get { return GamePlayManager.manager; } }
+	static NavalVesselControl Current { get { return NavalVesselControl.currentNavalVessel; } }
+
+	static float Flat(Vector3 a, Vector3 b) { return Vector3.Distance(new Vector3(a.x, 0f, a.z), new Vector3(b.x, 0f, b.z)); }
+
+	[Fact]
+	public void LoadingSceneShowsATipThenLoadsTheLevelsSceneWithBothFleets()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass, VesselClass.TenchClass);
+		LoadingSceneScript loading = Object.FindObjectOfType<LoadingSceneScript>();
+		Assert.Equal("Tap the map button to open the map.", loading.tipsLabel.text);
+		Assert.Equal(1, player.lastTipNo);
+		Player.Run("seconds 3");
+
+		Assert.Equal("1_RunwaySingle", SceneManager.GetActiveScene().name);
+		Assert.Null(Object.FindObjectOfType<LoadingSceneScript>());
+		Assert.True(File.Exists(Path.Combine(dataPath, "PlayerDataInfo.dat")));
+		// The chosen fleet at the level's player locations; the enemy fleet the location's data lists (2 ships and a submarine at tier 1).
+		Assert.Equal(new[] { VesselClass.FlowerClass, VesselClass.TenchClass }, Level.playerVessels.ConvertAll(v => v.vesselClass).ToArray());
+		Assert.Equal(new[] { VesselClass.FlowerClass, VesselClass.FlowerClass, VesselClass.TenchClass }, Level.enemyVessels.ConvertAll(v => v.vesselClass).ToArray());
+		Assert.Equal(LevelType.ConquerStrategicLocation, Level.currentLevelData.levelType);
+		Assert.True(Level.currentLevelData.gameObject.activeSelf);
+		Assert.Same(Level.playerVessels[0], Current);
+		Assert.All(Level.enemyVessels, v => Assert.Equal(VesselAllegiance.EnemyAllegiance, v.allegiance));
+		// The HUD made a reticle and a map blip for every vessel, a list button for each of the player's.
+		Assert.All(Level.playerVessels, v => Assert.NotNull(v.navalVesselButton));
+		Assert.All(Level.enemyVessels, v => { Assert.NotNull(v.navalVesselReticle); Assert.NotNull(v.navalVesselBlip); });
+		Assert.Equal(5, GameManager.manager.allNavalVessels.Count);
+	}
+
+	// The rule the scene choice rests on: a story mission up to variant 14 plays at the tutorial seaport with its fixed fleet, whatever was chosen.
+	[Fact]
+	public void StoryMissionPlaysAtTheTutorialSeaportWithItsOwnFleet()
+	{
+		StartMission(LevelType.StoryMission, 0, 5, VesselClass.GearingClass);
+		Player.Run("seconds 3");
+		Assert.Equal("0_SeaportTutorial", SceneManager.GetActiveScene().name);
+		Assert.Equal(new[] { VesselClass.TenchClass, VesselClass.FlowerClass }, Level.playerVessels.ConvertAll(v => v.vesselClass).ToArray());
+		Assert.Equal(5, Level.levelIndex);
+	}
+
+	[Fact]
+	public void PlayersVesselMovesAndTurnsUnderHeldKeys()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		Vector3 start = Current.transform.position;
+		// Space raises the throttle while held; the throttle stays where it was let go.
+		Player.Run("hold Space");
+		Player.Run("seconds 2");
+		Player.Run("release Space");
+		Player.Run("seconds 4");
+		Assert.True(Current.speedInKnots > 5f, "speed " + Current.speedInKnots);
+		Assert.True(Current.transform.position.z - start.z > 5f, "moved " + (Current.transform.position - start));
+		// D (the Horizontal axis) turns her to starboard.
+		Player.Run("hold D");
+		Player.Run("seconds 4");
+		float heading = Current.transform.eulerAngles.y;
+		Assert.True(heading > 5f && heading < 90f, "heading " + heading);
+	}
+
+	[Fact]
+	public void EnemyClosesOnThePlayerAlongItsPatrolPath()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		NavalVesselControl enemy = Level.enemyVessels[0];
+		Assert.Same(Level.currentLevelData.enemyVesselPatrolPaths[0], enemy.patrolPath);
+		float before = Flat(enemy.transform.position, Current.transform.position);
+		Player.Run("seconds 10");
+		float after = Flat(enemy.transform.position, Current.transform.position);
+		Assert.True(before - after > 30f, "closed from " + before + " to " + after);
+		// Heading south towards the patrol path's points.
+		Assert.True(Vector3.Dot(enemy.transform.forward, Vector3.back) > 0.9f);
+	}
+
+	[Fact]
+	public void LevelCompletesWhenItsLastCheckpointIsMetAndReturnsToTheMenu()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		GameLevelData level = player.currentlyPlayingLevel;
+		// The enemy fleet sunk through the game's own damage call: the last checkpoint counts them.
+		foreach (NavalVesselControl enemy in Level.enemyVessels) enemy.NavalVesselMajorCrash(enemy.health * 4f, null, enemy.transform.position, Vector3.up);
+		Player.Run("seconds 4");
+		Assert.True(GameManager.manager.levelCompletedScreenGO.activeSelf);
+		Assert.False(GameManager.manager.levelFailedScreenGO.activeSelf);
+		Assert.Same(level, player.lastCompletedLevel);
+		Assert.Equal(1, player.playCount);
+		Assert.Equal(3, player.totalEnemyShipDestoryed);
+		Assert.DoesNotContain(level, player.currentLevelsData);
+		Player.Run("click ContinueButtonClicked");
+		Player.Run("frames 2");
+		Assert.Equal("Menu", SceneManager.GetActiveScene().name);
+	}
+
+	[Fact]
+	public void LevelFailsWhenThePlayersFleetIsSunk()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass, VesselClass.TenchClass);
+		Player.Run("seconds 3");
+		foreach (NavalVesselControl vessel in Level.playerVessels) vessel.NavalVesselMajorCrash(vessel.health * 4f, null, vessel.transform.position, Vector3.up);
+		// Each sinking hull breaks apart a few seconds after its last hit; the level fails once all have.
+		Player.Run("seconds 8");
+		Assert.All(Level.playerVessels, v => Assert.True(v.brokenApart, "destroyed " + v.destroyed + " health " + v.currentHealth + " t=" + Time.time + " scene " + SceneManager.GetActiveScene().name));
+		Assert.True(GameManager.manager.levelFailedScreenGO.activeSelf);
+		Assert.False(GameManager.manager.levelCompletedScreenGO.activeSelf);
+		Assert.Null(player.lastCompletedLevel);
+		Player.Run("click RestartButtonClicked");
+		Player.Run("frames 2");
+		Assert.Equal("loadingScene", SceneManager.GetActiveScene().name);
+	}
+}
