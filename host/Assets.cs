@@ -200,10 +200,20 @@ public static class Assets
 	{
 		return EngineHost.CreateAsset(name, go =>
 		{
+			// On the explosions' layer: a hull takes damage from a blast on it (NavalVesselControl.NavalVesselMajorCrash).
+			go.layer = 10;
 			T w = go.AddComponent<T>();
 			Build.Set(w, "thisTransform", go.transform);
 			foreach (string effect in new[] { "surfaceExplosionPrefab", "waterExplosionPrefab", "depthChargeExplosionPrefab", "splashEffectPrefab", "DeckGunFirePrefab", "waterSplashPrefab" })
 				if (w.GetType().GetField(effect) != null && w.GetType().GetField(effect).FieldType == typeof(GameObject)) Build.Set(w, effect, Effect(name + "_" + effect));
+			// Their timings and reach: a torpedo runs out and a charge sinks for 20 s, effects stay 3 s; a charge arms 5 m down.
+			foreach (string life in new[] { "depthChargeLifeTime" }) if (w.GetType().GetField(life) != null) Build.Set(w, life, 20f);
+			foreach (string gone in new[] { "torpedoDestoryTime", "depthChargeDestoryTime", "destroyTime" }) if (w.GetType().GetField(gone) != null) Build.Set(w, gone, 3f);
+			foreach (string field in new[] { "maxDamage" }) if (w.GetType().GetField(field) != null) Build.Set(w, field, 60f);
+			foreach (string field in new[] { "explosionRadius" }) if (w.GetType().GetField(field) != null) Build.Set(w, field, 20f);
+			foreach (string field in new[] { "objectRadius" }) if (w.GetType().GetField(field) != null) Build.Set(w, field, 0f);
+			foreach (string field in new[] { "lodDist" }) if (w.GetType().GetField(field) != null) Build.Set(w, field, 200f);
+			if (w.GetType().GetField("minExplosionDepth") != null) Build.Set(w, "minExplosionDepth", -5f);
 			Build.Fill(w, 1, "motherShip", "motherVessel", "targetVessel");
 		});
 	}

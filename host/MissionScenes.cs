@@ -193,8 +193,8 @@ public static class MissionScenes
 		terrain.underWaterPlantsResourceLocation = Assets.UnderWaterPlants;
 		terrain.gameTerrain = Build.Child<Terrain>(terrain.transform, "Terrain");
 		// The sea bed: the terrain layer's floor under the whole sea.
+		terrain.transform.position = new Vector3(0f, SeaBedDepth, 0f);
 		terrain.seaBedTransform = Build.Child(terrain.transform, "SeaBed").transform;
-		terrain.seaBedTransform.position = new Vector3(0f, SeaBedDepth, 0f);
 		terrain.seaBedTransform.gameObject.AddComponent<BoxCollider>().size = new Vector3(terrain.terrainSize, 2f, terrain.terrainSize);
 		Build.Fill(terrain, 1);
 	}
@@ -308,6 +308,8 @@ public static class MissionScenes
 		PatrolPath escort = Build.Child<PatrolPath>(t, "EscortPath");
 		escort.patrolType = PatrolType.Destination;
 		escort.patrolPoints = new[] { Spot(escort.transform, "EscortPoint0", new Vector3(0f, 0f, 0f), 0f), Spot(escort.transform, "EscortPoint1", new Vector3(0f, 0f, 900f), 0f) };
+		// The minefield off the fleets' lanes, moored below the surface.
+		foreach (Vector3 at in Mines) Mine(t, at);
 		// The checkpoints: the briefing after two seconds, then the objective.
 		List<CheckPoint> checkPoints = new List<CheckPoint>();
 		CheckPoint briefing = Build.Child<CheckPoint>(t, "Briefing");
@@ -349,6 +351,30 @@ public static class MissionScenes
 		foreach (CheckPoint cp in go.GetComponentsInChildren<CheckPoint>(true)) cp.checkPointArea = cp.checkPointArea ?? t;
 		go.SetActive(false);
 		return level;
+	}
+
+	public static readonly Vector3[] Mines = { new Vector3(250f, -15f, 0f), new Vector3(-250f, -15f, 100f), new Vector3(300f, -15f, -200f) };
+
+	// A naval mine: it goes off when a hull touches it and damages every vessel within its blast.
+	static NavalMine Mine(Transform parent, Vector3 position)
+	{
+		NavalMine mine = Build.Child<NavalMine>(parent, "NavalMine");
+		// On the explosions' layer: a hull takes damage from a blast on it (NavalVesselControl.NavalVesselMajorCrash).
+		mine.gameObject.layer = 10;
+		mine.transform.position = position;
+		mine.thisTransform = mine.transform;
+		mine.maxDamage = 80f;
+		mine.explosionRadius = 40f;
+		mine.objectRadius = 6f;
+		mine.explosionEffectsTime = 3f;
+		mine.bouyantMaxMovement = 0.3f;
+		mine.bouyantMovementSpeed = 1f;
+		mine.lodDist = 300f;
+		mine.explosionSound = mine.gameObject.AddComponent<AudioSource>();
+		mine.surfaceExplosionPrefab = Assets.Effect("MineSurfaceExplosion");
+		mine.waterExplosionPrefab = Assets.Effect("MineWaterExplosion");
+		Build.Fill(mine, 0);
+		return mine;
 	}
 
 	static void Message(CheckPoint cp, CheckPointMessageType type, string message)

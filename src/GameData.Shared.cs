@@ -130,7 +130,7 @@ public static partial class GameData
 	public static float POFGDHDMFCN => aboveWaterTorpedoDepth;
 
 	// ---- depth charges (DepthCharge.cs scales these by its own factors; the code shows no value)
-	public static readonly float AAPAFHFKDKC = 1f; // explosion radius unit
+	public static readonly float AAPAFHFKDKC = 20f; // a charge's blast radius in metres (it fires once a hull is within it, and harms inside it only)
 	public static readonly float GJJHPGJNIFG = 100f; // damage at the centre
 	public static readonly float DBKFEKHJADF = 100f; // most damage one charge deals
 	public static readonly float JBPMCDPAIEJ = 10f; // damage dealt per tick

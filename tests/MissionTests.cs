@@ -140,4 +140,56 @@ public class MissionTests : Stage
 		Player.Run("frames 2");
 		Assert.Equal("loadingScene", SceneManager.GetActiveScene().name);
 	}
+
+	// An enemy submarine held still at a point (its own control off), as a target.
+	static NavalVesselControl HoldSubmarineAt(Vector3 position)
+	{
+		NavalVesselControl sub = Level.enemyVessels.Find(v => v.vesselType == VesselType.Submarine);
+		sub.enabled = false;
+		sub.thisRigidbody.velocity = Vector3.zero;
+		sub.thisRigidbody.position = position;
+		sub.transform.position = position;
+		return sub;
+	}
+
+	[Fact]
+	public void DepthChargeGoesOffNearASubmarineAndDamagesIt()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		// The charge rolls off the stern (45 m aft) and sinks; the submarine lies 20 m down under it.
+		NavalVesselControl sub = HoldSubmarineAt(Current.depthChargeLaunchPoints[0].position + new Vector3(0f, -20f, -2f));
+		Player.Run("click LaunchDepthChargeButtonClicked");
+		DepthCharge charge = Object.FindObjectOfType<DepthCharge>();
+		Assert.NotNull(charge);
+		Assert.Same(Current, charge.motherShip);
+		// It arms 5 m down, where the hull is inside its blast: it goes off, and is back in its pool once its effects are done.
+		Player.Run("seconds 10");
+		Assert.True(sub.currentHealth < sub.health && sub.currentHealth > 0f, "health " + sub.currentHealth);
+		Assert.False(charge.gameObject.activeSelf);
+		Assert.False(PathologicalGames.PoolManager.Pools["DepthChargePool"].IsSpawned(charge.transform));
+	}
+
+	[Fact]
+	public void MineGoesOffWhenASubmarineTouchesIt()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		NavalMine mine = Level.currentLevelData.GetComponentsInChildren<NavalMine>()[0];
+		Assert.Equal(MissionScenes.Mines[0], mine.transform.position, new Vector3Comparer());
+		NavalVesselControl sub = HoldSubmarineAt(mine.transform.position + new Vector3(0f, -6f, 5f));
+		Player.Run("frames 3");
+		Assert.True(sub.currentHealth < sub.health && sub.currentHealth >= sub.health - mine.maxDamage, "health " + sub.currentHealth);
+		// The blast under water plays the underwater effect; the mine is spent.
+		Assert.Equal(1, PathologicalGames.PoolManager.Pools["UnderWaterExplosionEffect"].Count);
+		float health = sub.currentHealth;
+		Player.Run("seconds 2");
+		Assert.Equal(health, sub.currentHealth);
+	}
+
+	class Vector3Comparer : IEqualityComparer<Vector3>
+	{
+		public bool Equals(Vector3 a, Vector3 b) { return (a - b).magnitude < 0.5f; }
+		public int GetHashCode(Vector3 v) { return 0; }
+	}
 }
