@@ -14,6 +14,8 @@ public static class Assets
 	{
 		// I2 Localization's language source, which ships with the game's code (src/Resources/I2Languages.csv).
 		EngineHost.RegisterResource("I2Languages", new TextAsset(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", "I2Languages.csv"))));
+		// A boot starts from no objects: the weapons' prefabs are built anew for this one.
+		torpedo = depthCharge = deckGunShell = null;
 		foreach (VesselParameters v in Data.Vessels()) RegisterVessel(v);
 		RegisterVessel(britannic);
 		EngineHost.RegisterResource(UnderWaterPlants, EngineHost.CreateAsset("UnderWaterPlants", null));
