@@ -7,13 +7,13 @@ using System.Runtime.Serialization.Formatters.Binary;
 public partial class MainMenuControl : MonoBehaviour
 {
 	#region setup
-	// A new player's data: starting oil and dollars, one tier-1 ship and one tier-1 submarine, empty map progress.
+	// A new player's data: starting oil and dollars, the first story mission (story ids start at 1), no vessels yet (story mission 14 gives the first two), empty map progress.
 	public PlayerData GetPlayerDefaultData()
 	{
 		PlayerData data = new PlayerData();
 		data.oil = 1000;
 		data.dollars = 1000;
-		data.playerProgress = 0;
+		data.playerProgress = 1;
 		data.vesselsPlayerCanBuy = new List<VesselClass>();
 		data.vesselsPlayerHasBought = new List<VesselData>();
 		data.playerStratLocs = new List<StratLocData>();
@@ -21,22 +21,9 @@ public partial class MainMenuControl : MonoBehaviour
 		data.currentLevelsData = new List<GameLevelData>();
 		data.historicLevelsData = new List<GameLevelData>();
 		data.playerFleetForLevel = new List<VesselData>();
-		bool hasShip = false;
-		bool hasSubmarine = false;
-		for (int i = 0; i < vesselParameters.Length; i++)
-		{
-			if (vesselParameters[i].tierNo != 1)
-			{
-				continue;
-			}
-			bool submarine = IsSubmarine(vesselParameters[i].vesselClass);
-			if ((submarine && !hasSubmarine) || (!submarine && !hasShip))
-			{
-				data.vesselsPlayerHasBought.Add(new VesselData(vesselParameters[i].vesselClass, vesselParameters[i].health));
-				hasSubmarine |= submarine;
-				hasShip |= !submarine;
-			}
-		}
+		// The tutorial's location and oil field pay from story mission 8 on; their first period starts with the player.
+		data.tuteStratLoc = new StratLocData { stratLocId = TuteStratLocParameter.stratLocId, lastTribunetime = System.DateTime.Now };
+		data.tuteOilField = new OilFieldData { oilFieldId = TuteOilFieldsParameters.oilFieldId, lastTribunetime = System.DateTime.Now };
 		return data;
 	}
 
@@ -102,8 +89,9 @@ public partial class MainMenuControl : MonoBehaviour
 	#endregion
 
 	#region screens and popups
-	// The screen the IAP screen returns to (written as currentScreen, iapBackScreen, iapPreviousScreen, KBGMMPLBLKE, currentUiScreen).
-	MenuScreen currentScreen;
+	// The screen the IAP screen returns to (written as currentScreen, iapBackScreen, iapPreviousScreen, KBGMMPLBLKE, currentUiScreen):
+	// the one the oil counter opened it from (IapoilLabel writes LastOpenedScreen), so the same field as the exchange's.
+	MenuScreen currentScreen { get => LastOpenedScreen; set => LastOpenedScreen = value; }
 	MenuScreen iapBackScreen { get => currentScreen; set => currentScreen = value; }
 	MenuScreen iapPreviousScreen { get => currentScreen; set => currentScreen = value; }
 	MenuScreen KBGMMPLBLKE { get => currentScreen; set => currentScreen = value; }

@@ -1,0 +1,230 @@
+// The Menu scene: MainMenuControl with its screens, labels, map, cameras, prefabs and data tables, and the menu's other scripts.
+using UnityEngine;
+
+public static class MenuScene
+{
+	// The UI lies apart from the map, so that the map camera's rays meet only map icons.
+	static readonly Vector3 uiOrigin = new Vector3(10000f, 0f, 0f);
+
+	// Each menu button, named after the MainMenuControl handler it calls, under the screen, popup or button object that shows it.
+	static readonly string[][] buttons =
+	{
+		new[] { "mainMenuScreen", "PlayButton", "SettingButton", "MultiplayerButton", "RestoreGameData", "ShowLeaderBoards", "ShowAchievements", "StoreButtonClick", "FacebookButtonClick", "TwitterButtonClick", "GooglePlusButtonClick", "NewsButtonClick", "RateUsOnclick" },
+		new[] { "mapGoUI", "BackButtonMap", "BuyVesselsMap", "HomeButton" },
+		new[] { "PopUpMissonBriefing", "OkPlayMissionBrief", "cancelMissionBrief" },
+		new[] { "missionBriefPlayButton", "MissionBriefPlayButtonClick" },
+		new[] { "vesselSectionScreen", "BuyVesselsVesseLSelection", "BackButtonOfVesselSelection", "StartMission" },
+		new[] { "vesselBuyScreen", "backToVesselSection" },
+		new[] { "yesSureButton", "ConfirmBuyVessel" },
+		new[] { "PopUpAreYouSureBuyVessel", "CancelBuy" },
+		new[] { "PopUpDontHaveEnoghtMoney", "OkButtondontHaveEnoughtMoney", "ExchangeMarketdontHaveEnoughtMoney" },
+		new[] { "PopUpdontHaveEnoughtOil", "OkButtonDontHaveEnoughtOil", "ExchangeDontHaveEnoughtOil", "BuyOilDontHaveEnoughtOil" },
+		new[] { "PopUpDontHaveEnoughVessel", "OkButtonDontHaveEnoughVessel" },
+		new[] { "PopUpVesselInfo", "OkButtonVesselInfo" },
+		new[] { "nextButtonInfo", "nextInfo" },
+		new[] { "perviousButtonInfo", "PerviousInfo" },
+		new[] { "exchangeMarketScreen", "ExchangeOilToDollar", "ExchangeDollarToOil", "BackButtonExChangeMarket", "BuyOilUIEXChangeMArket" },
+		new[] { "iapScreen", "BuyDrumsOfOil", "BuyTankerOfOil", "BuySuitcaseOfMoney", "BackButtonOilBuy" },
+		new[] { "settingScreen", "BackButtonSettingScreen", "playerSettingButton", "graphicSettingButton", "SoundBtnTapped", "LanguageChangeLeftButtonClick", "LanguageChangeRightButtonClick" },
+		new[] { "playerSettingPanel", "deckGunFiringRecoilButton", "deckGunTargetSnappingButton", "friendlyFireButton", "InformPlayerAboutMPGameButton" },
+		new[] { "graphicSettingPanel", "imageEffectsButton", "fishOnButton", "underWaterPlantsOnButton", "shadowsOnButton", "RefreshChimneySmokeSwitch" },
+		new[] { "rateUsPopup", "RateNowButtonClick", "RateLaterButtonClick", "RateNeverButtonClick" },
+		new[] { "PopUpQuit", "QuitApplication", "CancelQuitPopUp" },
+		new[] { "messagePopUp", "CloseMessage" },
+		new[] { "thankYouPopup", "ThankYouPopupClose" },
+		new[] { "inviteFriendsPopup", "InviteFriendsPopupClosed" },
+		new[] { "giftFromKingRichardPopup", "GiftFromKinRichardClosed" },
+		new[] { "fleetSelectionWarningPopup", "FleetSelectionOkButtonTap" },
+		new[] { "informPlayerAboutMPPopup", "MultiplayerInformPopupClosed" },
+		new[] { "askPlayerForMPNotifPopup", "MPNotificationDuringSPYes", "CloseMultiplayerNotifPopupAndPlay" },
+		new[] { "warnPlayersAboutCampaignPopup", "PlayerTutorialWarningClosed" },
+		new[] { "videoAdButton", "WatchAdForOil" },
+		new[] { "videoAdButtonForRepair", "RepairVesselWithRewardedVideoClick" },
+	};
+
+	// The map's own layers and containers, which move and show with it.
+	static readonly string[] mapParts = { "iconLayerGameObj", "levelButtonContainerGameobject", "levelButtonContainer", "storyMissionContainer", "stratLocContainer", "oilFieldContainer", "oilTribuneIconContainer", "dollerTribuneIconContainer", "buttonContainer" };
+
+	public static void Create()
+	{
+		Camera uiCamera = Build.UICamera("UI Camera");
+		uiCamera.transform.position += uiOrigin;
+		GameObject uiRoot = Build.Root("UI Root", Build.UILayer);
+		uiRoot.transform.position = uiOrigin;
+		uiRoot.AddComponent<UIRoot>();
+		uiRoot.AddComponent<UIPanel>();
+
+		GameObject mapHolder = Build.Root("MapCameraPanningHolder");
+		Camera mapCamera = Build.Child<Camera>(mapHolder.transform, "Map Camera");
+		mapCamera.transform.localPosition = new Vector3(0f, 0f, -10f);
+		mapCamera.orthographic = true;
+		mapCamera.orthographicSize = 12f;
+		mapCamera.depth = -1f;
+		mapCamera.tag = "MainCamera";
+		GameObject map = Build.Root("MapScreen");
+
+		MainMenuControl mmc = Build.Child<MainMenuControl>(uiRoot.transform, "MainMenuControl");
+		Build.shared[typeof(MainMenuControl)] = mmc;
+		Build.shared[typeof(UICamera)] = uiCamera.GetComponent<UICamera>();
+		mmc.uiCamera = uiCamera;
+		mmc.mapCamera = mapCamera;
+		mmc.mapCameraPanningHolder = mapHolder.transform;
+		mmc.mapGO = map;
+		mmc.buttonLayerNumber = 1 << Build.UILayer;
+		foreach (string part in mapParts)
+		{
+			System.Reflection.FieldInfo f = typeof(MainMenuControl).GetField(part);
+			GameObject go = Build.Child(map.transform, part);
+			f.SetValue(mmc, f.FieldType == typeof(Transform) ? (object)go.transform : go);
+		}
+		mmc.stratLocParameters = Data.StratLocs();
+		mmc.TuteStratLocParameter = Data.TuteStratLoc();
+		mmc.oilFieldsParameters = Data.OilFields();
+		mmc.TuteOilFieldsParameters = Data.TuteOilField();
+		mmc.vesselParameters = Data.Vessels();
+		mmc.storyMissionParameters = Data.StoryMissions();
+		mmc.tut10LevelParameter = Data.TuteLevel(10);
+		mmc.tut11LevelParameter = Data.TuteLevel(11);
+		mmc.tut12LevelParameter = Data.TuteLevel(12);
+		mmc.tut13LevelParameter = Data.TuteLevel(13);
+		mmc.tut14LevelParameter = Data.TuteLevel(14);
+		mmc.progressionXps = Data.RankXps();
+		mmc.progressionRanks = Data.RankNames();
+		// The lobby's room list drags the first child of its first child.
+		mmc.lobbyScroll = Build.Child<MPLobbyRoomScrollHolder>(mmc.transform, "lobbyScroll");
+		Build.Child(Build.Child(mmc.lobbyScroll.transform, "Scroll").transform, "Strip");
+		mmc.levelbuttonPrefab = Prefab<ButtonScript>("LevelButton", 0, true, (go, b) => b.thisTransform = go.transform);
+		mmc.stratLocPerfab = Prefab<StratLocIcon>("StratLoc", 0, false, null);
+		mmc.oilFieldPrefab = Prefab<OilFieldIcon>("OilField", 0, false, null);
+		mmc.oilTribunePrefab = Prefab<OilTribuneScript>("OilTribute", 0, true, (go, t) => { t.oilTribuneGameObject = go; t.oilTribuneTransform = go.transform; });
+		mmc.dollerTribunePrefab = Prefab<DollarTribuneScript>("DollarTribute", 0, true, (go, t) => { t.dollarTribuneGameObject = go; t.dollarTribuneTransform = go.transform; });
+		// The buy icon's root is its vessel sprite (the menu takes it with GetComponent); the other sprites are its children.
+		mmc.vesselIconPlayerCanBuyPrefab = Prefab<VesselCanBuyButtonScript>("VesselCanBuy", Build.UILayer, true, (go, v) =>
+		{
+			v.vesselCanBuyGameObject = go;
+			v.tierSprite = Build.Child<UISprite>(go.transform, "tierSprite");
+			v.lockSprite = Build.Child<UISprite>(go.transform, "lockSprite");
+			v.UnlockSprite = Build.Child<UISprite>(go.transform, "UnlockSprite");
+			v.vesselIcon = go.AddComponent<UISprite>();
+		});
+		mmc.VesseIconPlayerHasBoughtPrefab = Prefab<VesselHasBoughtScript>("VesselHasBought", Build.UILayer, true, (go, v) => v.vesselHasBoughtGameObject = go);
+		mmc.VesselIcon = Prefab<VesselIconButtonScript>("VesselIcon", Build.UILayer, true, (go, v) => v.vesselIconGameObject = go);
+		mmc.mpRoomPrefab = Prefab<MPRoomIconScript>("MPRoom", Build.UILayer, true, null);
+		// The tributes fly to the counters along the designer's ease, over animationDuration.
+		mmc.animationCurve = AnimationCurve.EaseInOut(0f, 0f, 1f, 1f);
+		Build.lengths["topBottomScaleDownButtons"] = 10;
+		Build.Fill(mmc);
+		Build.Fill(mmc.lobbyScroll);
+		// No map target is set in the scene: the map camera goes to the player's last location or next story mission.
+		mmc.mapTargetTrans = null;
+		// The fleet's holders in the vessel section (a tier-3 mission asks for four vessels), each with its repair button.
+		for (int i = 0; i < 4; i++)
+		{
+			VesselHolderScript holder = Build.Child<VesselHolderScript>(mmc.VesselHolderContainer.transform, "VesselHolder" + i);
+			holder.vesselHolder = holder.gameObject;
+			holder.index = i;
+			holder.buttonType = ButtonType.VesselHolder;
+			Build.Fill(holder);
+			// A tap on a filled holder's close button empties it; the repair button sits below.
+			holder.CloseButton.AddComponent<BoxCollider>().size = new Vector3(100f, 100f, 0f);
+			holder.RepairButton.transform.localPosition = new Vector3(0f, -80f, 0f);
+			Build.Button(holder.RepairButton.transform, holder, "RepairVessel");
+			Build.Button(holder.transform, holder, "ShowInfo").transform.localPosition = new Vector3(0f, 80f, 0f);
+			mmc.VesselHolder.Add(holder);
+		}
+		// The oil and dollar counters travel with the map, vessel section and vessel buy screens; a tap on them opens the oil shop or the exchange.
+		mmc.playerDataLabesContainerMap.SetParent(mmc.mapGoUI.transform, false);
+		mmc.playerDataLabesContainerVesselSection.SetParent(mmc.vesselSectionScreen.transform, false);
+		mmc.playerDataLabesContainerVesselBuy.SetParent(mmc.vesselBuyScreen.transform, false);
+		mmc.playerDataLabesTrans.SetParent(mmc.playerDataLabesContainerMap, false);
+		mmc.oilLabelCollider = LabelButton(mmc, mmc.oilLabel, "IapoilLabel");
+		mmc.dollarLabelCollider = LabelButton(mmc, mmc.dollarLabel, "ExchangeMarketDollarLabel");
+		// The vessel lists: each scroll holder's first grandchild is the strip that holds its icons.
+		GameObject divider = EngineHost.CreateAsset("IconDivider", go => { IconDivider d = go.AddComponent<IconDivider>(); d.iconDivider = go; d.iconDividerTransform = go.transform; });
+		foreach (ScrollHolder sh in new[] { mmc.VesselsCanbuyScrollHolder, mmc.VesselsHasBoughtScrollHolder, mmc.VesselsScrollHolder, mmc.VesselHolderScrollHolder }) sh.DividerPrefab = divider;
+		Scroll(mmc.VesselsCanbuyScrollHolder, mmc.vesselBuyScreen, mmc.vesselIconPlayerCanBuyContainer.transform, 150f, uiCamera);
+		Scroll(mmc.VesselsHasBoughtScrollHolder, mmc.vesselBuyScreen, mmc.vesselIconPlayerHasBoughtContainer.transform, -150f, uiCamera);
+		Scroll(mmc.VesselHolderScrollHolder, mmc.vesselSectionScreen, mmc.VesselHolderContainer.transform, 150f, uiCamera);
+		Scroll(mmc.VesselsScrollHolder, mmc.vesselSectionScreen, mmc.VesselUIGrid.transform, -150f, uiCamera);
+		// Panels and buttons that show only with their screen or popup.
+		string[][] under =
+		{
+			new[] { "settingScreen", "playerSettingPanel", "graphicSettingPanel" },
+			new[] { "PopUpMissonBriefing", "missionBriefPlayButton" },
+			new[] { "PopUpAreYouSureBuyVessel", "yesSureButton" },
+			new[] { "PopUpVesselInfo", "nextButtonInfo", "perviousButtonInfo" },
+			new[] { "PopUpdontHaveEnoughtOil", "videoAdButton" },
+			new[] { "PopUpDontHaveEnoghtMoney", "videoAdButtonForRepair" },
+		};
+		foreach (string[] row in under)
+			for (int i = 1; i < row.Length; i++)
+				((GameObject)typeof(MainMenuControl).GetField(row[i]).GetValue(mmc)).transform.SetParent(((GameObject)typeof(MainMenuControl).GetField(row[0]).GetValue(mmc)).transform, false);
+		// The screens are saved hidden, but the main one; the map's own UI shows with the map.
+		foreach (System.Reflection.FieldInfo f in typeof(MainMenuControl).GetFields())
+			if (f.FieldType == typeof(GameObject) && f.Name.EndsWith("Screen") && f.Name != "mainMenuScreen") ((GameObject)f.GetValue(mmc)).SetActive(false);
+		mmc.mapGoUI.SetActive(false);
+		foreach (string[] row in buttons)
+		{
+			object parent = typeof(MainMenuControl).GetField(row[0]).GetValue(mmc);
+			for (int i = 1; i < row.Length; i++) Build.Button(parent is GameObject ? ((GameObject)parent).transform : (Transform)parent, mmc, row[i]);
+		}
+		// The info popups' arrows: the vessel info popup's and the buy popup's.
+		mmc.nextInfoButtons = new[] { mmc.nextButtonInfo, Build.Button(mmc.PopUpAreYouSureBuyVessel.transform, mmc, "nextInfo") };
+		mmc.prevInfoButtons = new[] { mmc.perviousButtonInfo, Build.Button(mmc.PopUpAreYouSureBuyVessel.transform, mmc, "PerviousInfo") };
+		// The graphics sliders save their setting as they move.
+		string[][] sliders = { new[] { "terrainQualitySlider", "terrainQualitySliderGUI" }, new[] { "particleEffectsQualitySlider", "particleEffectsQualitySliderHGUI" }, new[] { "waterSettingSlider", "WaterSettingSlider" }, new[] { "antiAliasingSlider", "AntiAliasingSlider" } };
+		foreach (string[] s in sliders)
+		{
+			UISlider slider = (UISlider)typeof(MainMenuControl).GetField(s[0]).GetValue(mmc);
+			slider.transform.SetParent(mmc.graphicSettingPanel.transform, false);
+			slider.onChange.Add(new EventDelegate(mmc, s[1]));
+		}
+		// The settings screen's title, translated from the language source.
+		Build.Child<UILabel>(mmc.settingScreen.transform, "settingsTitle").gameObject.AddComponent<I2.Loc.Localize>().mTerm = "SETTINGS/_TITLE";
+		// The countdown popup of a map icon whose tribute is not yet due.
+		Build.Fill(Build.Child<IndicatorBar>(map.transform, "IndicatorBar"));
+		// The editor's table import (it runs when its updateValues is ticked in the editor).
+		CSVReader reader = Build.Child<CSVReader>(mmc.transform, "CSVReader");
+		reader.csvFile = Data.Table("Levels.csv");
+		reader.mainMenuControl = mmc;
+		Build.Wake();
+	}
+
+	// A list that scrolls sideways on its screen at height y, as wide as the screen, its icons under the strip.
+	static void Scroll(ScrollHolder holder, GameObject screen, Transform strip, float y, Camera uiCamera)
+	{
+		holder.transform.SetParent(screen.transform, false);
+		holder.transform.localPosition = new Vector3(0f, y, 0f);
+		Transform panel = Build.Child(holder.transform, "Panel").transform;
+		panel.SetAsFirstSibling();
+		strip.SetParent(panel, false);
+		holder.scroll = strip.gameObject;
+		holder.UICam = uiCamera;
+		holder.uiLayer = 1 << Build.UILayer;
+		holder.defaultAnchorTan.localPosition = new Vector3(-Screen.width / 2f, 0f, 0f);
+		holder.widthIcon = 150;
+	}
+
+	// A counter and its collider under the player data labels, the collider's object a button named after its handler.
+	static Collider LabelButton(MainMenuControl mmc, UILabel label, string method)
+	{
+		label.transform.SetParent(mmc.playerDataLabesTrans, false);
+		return Build.Button(label.transform, mmc, method).GetComponent<Collider>();
+	}
+
+	// A prefab with its script, filled as the scene's objects are; the map's icons (layer 0) are tapped through the map camera, the lists' (UI layer) through the UI camera, on the root's collider or a child's.
+	static GameObject Prefab<T>(string name, int layer, bool colliderOnRoot, System.Action<GameObject, T> links) where T : MonoBehaviour
+	{
+		return EngineHost.CreateAsset(name, go =>
+		{
+			go.layer = layer;
+			T script = go.AddComponent<T>();
+			go.AddComponent<SpriteRenderer>();
+			BoxCollider box = (colliderOnRoot ? go : Build.Child(go.transform, "Collider")).AddComponent<BoxCollider>();
+			// A list icon is a hundred UI pixels wide.
+			if (layer == Build.UILayer) box.size = new Vector3(100f, 100f, 0f);
+			if (links != null) links(go, script);
+			Build.Fill(script);
+		});
+	}
+}
