@@ -1,5 +1,8 @@
+using System;
+using Object = UnityEngine.Object;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -26,6 +29,15 @@ public class MissionTests : Stage
 		GameData.playerData = player;
 		SceneManager.LoadScene("loadingScene");
 		Player.Run("frames 2");
+	}
+
+	static MainMenuControl Menu { get { return Object.FindObjectOfType<MainMenuControl>(); } }
+
+	static void Tap(Camera cam, Vector3 world)
+	{
+		Vector3 p = cam.WorldToScreenPoint(world);
+		Player.Run(string.Format(System.Globalization.CultureInfo.InvariantCulture, "tap {0} {1}", p.x, p.y));
+		Player.Run("seconds 0.5");
 	}
 
 	static GamePlayManager Level { get { return GamePlayManager.manager; } }
@@ -56,6 +68,61 @@ public class MissionTests : Stage
 		Assert.All(Level.playerVessels, v => Assert.NotNull(v.navalVesselButton));
 		Assert.All(Level.enemyVessels, v => { Assert.NotNull(v.navalVesselReticle); Assert.NotNull(v.navalVesselBlip); });
 		Assert.Equal(5, GameManager.manager.allNavalVessels.Count);
+	}
+
+	// From the menu as a player past the story missions: the map's mission, its briefing, the fleet, Start; the level's location picks the scene.
+	// Once its enemy fleet is sunk, Continue goes back to the menu, which gives the player the location the mission conquered.
+	[Fact]
+	public void AMissionStartedFromTheMenuPlaysWithTheChosenFleetAndItsConquestComesBack()
+	{
+		Player.Boot(dataPath);
+		Player.Run("seconds 4");
+		Menu.playerData.playerProgress = 17;
+		Menu.playerData.vesselsPlayerHasBought.Add(new VesselData(VesselClass.FlowerClass, 1f));
+		Menu.playerData.vesselsPlayerHasBought.Add(new VesselData(VesselClass.TenchClass, 1f));
+		// Location 1 is the player's: the map offers the locations beside it.
+		Menu.playerData.playerStratLocs.Add(new StratLocData { stratLocId = 1, lastTribunetime = DateTime.Now });
+		Menu.SavePlayerData();
+		Player.Boot(dataPath);
+		Player.Run("seconds 4");
+		Player.Run("click MultiplayerInformPopupClosed");
+		Player.Run("click PlayButton");
+		Player.Run("seconds 2");
+		ButtonScript mission = Menu.mapGO.GetComponentsInChildren<ButtonScript>().First(b => b.buttonType == ButtonType.Mission && b.thisButtonLevelData.levelType == LevelType.ConquerStrategicLocation);
+		int stratLocId = mission.thisButtonLevelData.stratLocId;
+		Tap(Camera.main, mission.transform.position);
+		Assert.True(Menu.PopUpMissonBriefing.activeInHierarchy);
+		Player.Run("click OkPlayMissionBrief");
+		Player.Run("seconds 1");
+		Assert.True(Menu.vesselSectionScreen.activeInHierarchy);
+		VesselIconButtonScript tench = Object.FindObjectsOfType<VesselIconButtonScript>().First(i => i.playerVesselsOfcertainClass.vesselClass == VesselClass.TenchClass);
+		Tap(Menu.uiCamera, tench.GetComponent<Collider>().bounds.center);
+		Assert.Equal(VesselClass.TenchClass, Assert.Single(Menu.playerData.playerFleetForLevel).vesselClass);
+		// The whole way from Start to the mission prints no error.
+		StringWriter log = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(log);
+		try
+		{
+			Player.Run("click StartMission");
+			Player.Run("seconds 1");
+			Assert.Equal("loadingScene", SceneManager.GetActiveScene().name);
+			Player.Run("seconds 3");
+		}
+		finally { Console.SetOut(console); }
+		Assert.DoesNotContain("Exception", log.ToString());
+		Assert.DoesNotContain("Error:", log.ToString());
+		Assert.Equal(Scenes.Missions[stratLocId], SceneManager.GetActiveScene().name);
+		Assert.Equal(VesselClass.TenchClass, Assert.Single(Level.playerVessels).vesselClass);
+		Assert.Same(Level.playerVessels[0], Current);
+		Assert.NotEmpty(Level.enemyVessels);
+		foreach (NavalVesselControl enemy in Level.enemyVessels) enemy.NavalVesselMajorCrash(enemy.health * 4f, null, enemy.transform.position, Vector3.up);
+		Player.Run("seconds 4");
+		Player.Run("click ContinueButtonClicked");
+		Player.Run("seconds 2");
+		Assert.Equal("Menu", SceneManager.GetActiveScene().name);
+		Assert.Contains(Menu.playerData.playerStratLocs, s => s.stratLocId == stratLocId);
+		Assert.Equal(1, Menu.playerData.playCount);
 	}
 
 	// The rule the scene choice rests on: a story mission up to variant 14 plays at the tutorial seaport with its fixed fleet, whatever was chosen.
