@@ -87,6 +87,9 @@ public static class MissionScenes
 		hud.hudTargetIndicator = Build.Child<GameManager.HudTargetIndicator>(t, "HudTargetIndicator");
 		hud.hudTargetIndicator.thisTransform = hud.hudTargetIndicator.transform;
 		Build.Fill(hud, 2, "allNavalVessels");
+		// The map's vessel selection circle has three triangles, its direction indicator four arrows.
+		Build.lengths["vesselSelectCircleTriangles"] = 3;
+		Build.lengths["vesselDirectionArrows"] = 4;
 		Build.Fill(hud.mapManager, 1, "currentNavalVesselBlip");
 		foreach (Component c in new Component[] { hud.enginePowerSlider, hud.ballastTanksSlider, hud.yawAndPitchJoystick, hud.conversationHolder, hud.hudTargetIndicator })
 			Build.Fill(c, 1);
