@@ -167,6 +167,11 @@ public static class MissionScenes
 		lens.oceanAboveWaterSoundHolder.AddComponent<AudioSource>();
 		lens.oceanBelowWaterSoundHolder.AddComponent<AudioSource>();
 		lens.waterPlanes.Add(control.aquasHighQualityWaterGO);
+		// The wet lens's spray animation (its frames and their cutouts), played when the camera surfaces.
+		AQUAS_Parameters.WetLens wet = control.aquasLensEffectsScript.wetLens;
+		wet.sprayFrames = new Texture2D[4];
+		wet.sprayFramesCutout = new Texture2D[4];
+		for (int i = 0; i < 4; i++) { wet.sprayFrames[i] = new Texture2D(1, 1); wet.sprayFramesCutout[i] = new Texture2D(1, 1); }
 		// The lens's four clips: below water, surfacing, submerging, above water.
 		control.aquasLensEffectsScript.soundEffects.sounds = new AudioClip[4];
 		for (int i = 0; i < 4; i++) control.aquasLensEffectsScript.soundEffects.sounds[i] = (AudioClip)Build.Placeholder(typeof(AudioClip), "oceanSound" + i);
@@ -231,8 +236,13 @@ public static class MissionScenes
 		{
 			if (s.connectedStratLocId != location) continue;
 			ids.Add(s.storyMissionId);
-			VesselClass[] enemies = s.storyMissionId >= 10 ? new[] { VesselClass.FlowerClass, VesselClass.TenchClass } : new[] { VesselClass.FlowerClass };
-			stories.Add(Level(levels, "Story_" + s.storyMissionId, LevelType.StoryMission, "", enemies));
+			int id = s.storyMissionId;
+			VesselClass[] enemies = new VesselClass[StoryEnemies(id)];
+			for (int i = 0; i < enemies.Length; i++) enemies[i] = id == 3 ? VesselClass.TenchClass : VesselClass.FlowerClass;
+			LevelData story = Level(levels, "Story_" + id, LevelType.StoryMission, "", enemies);
+			// The enemies a story's later stages bring in start out of play.
+			for (int i = 0; i < enemies.Length; i++) story.enemyVesselStartingStates[i] = !(id == 1 || (id == 3 && i > 0) || (id == 10 && i > 0));
+			stories.Add(story);
 		}
 		gpm.storyMissionIds = ids.ToArray();
 		gpm.storyMissions = stories.ToArray();
@@ -248,8 +258,26 @@ public static class MissionScenes
 		gpm.oilWellRingTransform = Build.Child(gpm.multiplayerOilWellTransform, "OilWellRing").transform;
 		gpm.oilWellRing = gpm.oilWellRingTransform.gameObject;
 		gpm.oilWellRing.AddComponent<MeshRenderer>();
+		// The offshore drilling well's pillars by the oil well (the oil-field story moves them to another layer).
+		GameObject pillars = Build.Child(gpm.multiplayerOilWellTransform, "DrillingWell_Pillars");
+		pillars.layer = Assets.TerrainLayer;
+		pillars.AddComponent<BoxCollider>().size = new Vector3(20f, 40f, 20f);
 		Build.Fill(gpm, 1, "levelType", "vesselDataForLevel", "currentLevelData", "playerVessels", "enemyVessels");
 		foreach (CheckPoint cp in gpm.GetComponentsInChildren<CheckPoint>(true)) Message(cp, CheckPointMessageType.SlidingMessage, "");
+	}
+
+	// How many enemies each story mission's stages use (GamePlayManager.HandleTutorialsRelatedToStoryMissions): the first brings in four, one
+	// on each stage, the last five; the depth-charge story hunts three submarines.
+	static int StoryEnemies(int id)
+	{
+		switch (id)
+		{
+			case 1: return 4;
+			case 3: return 3;
+			case 14: return 5;
+			case 4: case 6: case 10: case 12: case 13: return 2;
+			default: return 1;
+		}
 	}
 
 	static LevelData[] OfType(Dictionary<LevelType, LevelData> byType, LevelType type)
