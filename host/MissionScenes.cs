@@ -239,10 +239,7 @@ public static class MissionScenes
 			int id = s.storyMissionId;
 			VesselClass[] enemies = new VesselClass[StoryEnemies(id)];
 			for (int i = 0; i < enemies.Length; i++) enemies[i] = id == 3 ? VesselClass.TenchClass : VesselClass.FlowerClass;
-			LevelData story = Level(levels, "Story_" + id, LevelType.StoryMission, "", enemies);
-			// The enemies a story's later stages bring in start out of play.
-			for (int i = 0; i < enemies.Length; i++) story.enemyVesselStartingStates[i] = !(id == 1 || (id == 3 && i > 0) || (id == 10 && i > 0));
-			stories.Add(story);
+			stories.Add(Level(levels, "Story_" + id, LevelType.StoryMission, "", enemies));
 		}
 		gpm.storyMissionIds = ids.ToArray();
 		gpm.storyMissions = stories.ToArray();
