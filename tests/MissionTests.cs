@@ -136,6 +136,39 @@ public class MissionTests : Stage
 		Assert.Equal(5, Level.levelIndex);
 	}
 
+	// The briefing checkpoint shows the level's heading; the map button opens the map with a blip for each vessel, its back button closes it.
+	[Fact]
+	public void BriefingShowsTheHeadingAndTheMapOpensWithTheVesselsBlips()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 5");
+		Assert.True(GameManager.manager.notificationGO.activeSelf);
+		Assert.Equal("Conquer Strategic Location", GameManager.manager.notificationText.text);
+		Player.Run("click MapButtonClicked");
+		Assert.True(GameManager.manager.mapScreenGO.activeSelf);
+		Assert.Equal(4, GameManager.manager.mapManager.mapHolder.GetComponentsInChildren<NavalVesselBlip>().Length);
+		Player.Run("click MapBackButtonClicked");
+		Assert.False(GameManager.manager.mapScreenGO.activeSelf);
+	}
+
+	// A convoy escort adds the Britannic, which has no data row, at the level's ConvoyEscortLocation as the player's last vessel; it is the
+	// protected one and sails the level's EscortPath while the fleet escorts it.
+	[Fact]
+	public void ConvoyEscortSailsTheBritannicAlongTheEscortPath()
+	{
+		StartMission(LevelType.ConvoyEscort, 2, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		NavalVesselControl convoy = Level.playerVessels[Level.playerVessels.Count - 1];
+		Assert.Equal(2, Level.playerVessels.Count);
+		Assert.Equal(VesselClass.BritannicClass, convoy.vesselClass);
+		Assert.Same(Level.currentLevelData.transform.Find("ConvoyEscortLocation"), convoy.creationPoint);
+		Assert.Equal(VesselAllegiance.PlayerProtectionAllegiance, convoy.allegiance);
+		Assert.Same(Level.currentLevelData.transform.Find("EscortPath").GetComponent<PatrolPath>(), convoy.patrolPath);
+		float z = convoy.transform.position.z;
+		Player.Run("seconds 6");
+		Assert.True(convoy.transform.position.z - z > 5f, "sailed " + (convoy.transform.position.z - z));
+	}
+
 	[Fact]
 	public void PlayersVesselMovesAndTurnsUnderHeldKeys()
 	{
