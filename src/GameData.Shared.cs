@@ -137,11 +137,11 @@ public static partial class GameData
 	public static readonly float NFBOHNICMGO = 1f; // sinking speed
 
 	// ---- the follow camera around a vessel, per unit of hull length: NavalVesselControl.8's inspector defaults (10, 2, 3, 30) for a 10-unit hull
-	public static readonly float shipOrbitCameraZFactor = 1f;
+	public static readonly float shipOrbitCameraZFactor = -1f; // astern: CameraControl places the camera along her heading by this and turns it to her heading
 	public static readonly float shipOrbitCameraYFactor = 0.2f;
 	public static readonly float shipOrbitBaseFactor = 0.3f;
 	public static readonly float shipMaxHeightFactor = 3f;
-	public static readonly float submarineOrbitCameraZFactor = 1f;
+	public static readonly float submarineOrbitCameraZFactor = -1f;
 	public static readonly float submarineOrbitCameraYFactor = 0.2f;
 	public static readonly float submarineOrbitBaseFactor = 0.3f;
 	public static readonly float submarineMaxHeightFactor = 3f;

@@ -151,6 +151,29 @@ public class MissionTests : Stage
 		Assert.False(GameManager.manager.mapScreenGO.activeSelf);
 	}
 
+	// The camera takes the first of the player's vessels and keeps with her as she gets under way.
+	[Fact]
+	public void CameraFollowsThePlayersVessel()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		Transform cam = CameraControl.control.cameraTransform;
+		Assert.Same(Camera.main, CameraControl.control.thisCamera);
+		Vector3 start = Current.transform.position;
+		Vector3 before = cam.position - start;
+		Assert.True(new Vector2(before.x, before.z).magnitude < 2f * Current.vesselLength, "camera at " + before);
+		Player.Run("hold Space");
+		Player.Run("seconds 3");
+		Player.Run("release Space");
+		Player.Run("seconds 3");
+		Assert.True(Current.transform.position.z - start.z > 5f);
+		Vector3 after = cam.position - Current.transform.position;
+		Assert.True((after - before).magnitude < 5f, "camera moved from " + before + " to " + after + " of her");
+		// It looks her way (at a point above her).
+		Vector3 toHer = Current.transform.position - cam.position;
+		Assert.True(Vector2.Dot(new Vector2(cam.forward.x, cam.forward.z).normalized, new Vector2(toHer.x, toHer.z).normalized) > 0.95f, "looks " + cam.forward + " to her " + toHer);
+	}
+
 	// A convoy escort adds the Britannic, which has no data row, at the level's ConvoyEscortLocation as the player's last vessel; it is the
 	// protected one and sails the level's EscortPath while the fleet escorts it.
 	[Fact]
