@@ -42,7 +42,7 @@ public static class MissionScenes
 		int location = Array.IndexOf(Scenes.Missions, scene);
 		Camera uiCamera = Build.UICamera("UICamera");
 		GameManager hud = Hud(uiCamera);
-		CameraControl(scene);
+		CameraControl();
 		Terrain(scene);
 		foreach (string pool in Pools) Build.Root<PathologicalGames.SpawnPool>(pool).poolName = pool;
 		GamePlay(location);
@@ -131,7 +131,7 @@ public static class MissionScenes
 	#endregion
 
 	#region Camera and terrain
-	static void CameraControl(string scene)
+	static void CameraControl()
 	{
 		CameraControl control = Build.Root<CameraControl>("CameraControl");
 		Transform t = control.transform;
@@ -220,7 +220,7 @@ public static class MissionScenes
 		VesselParameters[] vessels = Data.Vessels();
 		Dictionary<LevelType, LevelData> byType = new Dictionary<LevelType, LevelData>();
 		foreach (LevelParameters p in loc.levelParameters)
-			byType[p.levelType] = Level(levels, p.levelType + "_1", p.levelType, p.missionHeading, Enemies(vessels, tier, p.noOfEnemyShips, p.noOfSubmarines, p.levelType));
+			byType[p.levelType] = Level(levels, p.levelType + "_1", p.levelType, p.missionHeading, Enemies(vessels, tier, p.noOfEnemyShips, p.noOfSubmarines));
 		gpm.mainConquestMissions = OfType(byType, LevelType.ConquerStrategicLocation);
 		gpm.mainDefenceMissions = OfType(byType, LevelType.DefendStrategicLocation);
 		gpm.oilWellConquestMissions = OfType(byType, LevelType.ConquerOilWellLocation);
@@ -229,7 +229,7 @@ public static class MissionScenes
 		gpm.convoyAmbushMissions = OfType(byType, LevelType.ConvoyAmbush);
 		gpm.treasureHuntMissions = OfType(byType, LevelType.TreasureHuntMission);
 		gpm.falseFlagMissions = OfType(byType, LevelType.BreakOutMission);
-		// The story missions this location holds: one or two tier-1 enemies, the escort path on the convoy ones.
+		// The story missions this location holds, with tier-1 enemies as many as their stages use.
 		List<int> ids = new List<int>();
 		List<LevelData> stories = new List<LevelData>();
 		foreach (StoryMissionParameters s in Data.StoryMissions())
@@ -283,8 +283,9 @@ public static class MissionScenes
 		return byType.TryGetValue(type, out level) ? new[] { level } : new LevelData[0];
 	}
 
-	// The location's enemy fleet: its ships and submarines of the location's tier (a convoy's first ship is the Britannic-free cargo of the ambush).
-	static VesselClass[] Enemies(VesselParameters[] vessels, int tier, int ships, int submarines, LevelType type)
+	// The level's enemy fleet: as many ships and submarines as its data row says, of the location's tier (ships first: an ambush's convoy is the
+	// first enemy).
+	static VesselClass[] Enemies(VesselParameters[] vessels, int tier, int ships, int submarines)
 	{
 		List<VesselClass> enemies = new List<VesselClass>();
 		foreach (bool submarine in new[] { false, true })
