@@ -1,0 +1,318 @@
+using System;
+using Object = UnityEngine.Object;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// A mission as the player plays it: the host's loading and mission scenes, entered the way the menu's start leaves the player data.
+public class MissionTests : Stage
+{
+	PlayerData player;
+
+	// Boots the program (splash and its plugins), then starts the level as MainMenuControl.LoadMission does: the player data with the level
+	// and the chosen fleet, then loadingScene, which shows its tip for two seconds and loads the level's scene.
+	void StartMission(LevelType type, int stratLocId, int variant, params VesselClass[] fleet)
+	{
+		Player.Boot(dataPath);
+		player = new PlayerData
+		{
+			vesselsPlayerCanBuy = new List<VesselClass>(), vesselsPlayerHasBought = new List<VesselData>(), playerStratLocs = new List<StratLocData>(),
+			playerOilFields = new List<OilFieldData>(), currentLevelsData = new List<GameLevelData>(), historicLevelsData = new List<GameLevelData>(),
+			playerFleetForLevel = new List<VesselData>()
+		};
+		foreach (VesselClass c in fleet) player.playerFleetForLevel.Add(new VesselData(c, 100f));
+		player.currentlyPlayingLevel = new GameLevelData { stratLocId = stratLocId, levelType = type, variant = variant };
+		player.currentLevelsData.Add(player.currentlyPlayingLevel);
+		GameData.playerData = player;
+		SceneManager.LoadScene("loadingScene");
+		Player.Run("frames 2");
+	}
+
+	static MainMenuControl Menu { get { return Object.FindObjectOfType<MainMenuControl>(); } }
+
+	static void Tap(Camera cam, Vector3 world)
+	{
+		Vector3 p = cam.WorldToScreenPoint(world);
+		Player.Run(string.Format(System.Globalization.CultureInfo.InvariantCulture, "tap {0} {1}", p.x, p.y));
+		Player.Run("seconds 0.5");
+	}
+
+	static GamePlayManager Level { get { return GamePlayManager.manager; } }
+	static NavalVesselControl Current { get { return NavalVesselControl.currentNavalVessel; } }
+
+	static float Flat(Vector3 a, Vector3 b) { return Vector3.Distance(new Vector3(a.x, 0f, a.z), new Vector3(b.x, 0f, b.z)); }
+
+	[Fact]
+	public void LoadingSceneShowsATipThenLoadsTheLevelsSceneWithBothFleets()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass, VesselClass.TenchClass);
+		LoadingSceneScript loading = Object.FindObjectOfType<LoadingSceneScript>();
+		Assert.Equal("Tap the map button to open the map.", loading.tipsLabel.text);
+		Assert.Equal(1, player.lastTipNo);
+		Player.Run("seconds 3");
+
+		Assert.Equal("1_RunwaySingle", SceneManager.GetActiveScene().name);
+		Assert.Null(Object.FindObjectOfType<LoadingSceneScript>());
+		Assert.True(File.Exists(Path.Combine(dataPath, "PlayerDataInfo.dat")));
+		// The chosen fleet at the level's player locations; the enemy fleet the location's data lists (2 ships and a submarine at tier 1).
+		Assert.Equal(new[] { VesselClass.FlowerClass, VesselClass.TenchClass }, Level.playerVessels.ConvertAll(v => v.vesselClass).ToArray());
+		Assert.Equal(new[] { VesselClass.FlowerClass, VesselClass.FlowerClass, VesselClass.TenchClass }, Level.enemyVessels.ConvertAll(v => v.vesselClass).ToArray());
+		Assert.Equal(LevelType.ConquerStrategicLocation, Level.currentLevelData.levelType);
+		Assert.True(Level.currentLevelData.gameObject.activeSelf);
+		Assert.Same(Level.playerVessels[0], Current);
+		Assert.All(Level.enemyVessels, v => Assert.Equal(VesselAllegiance.EnemyAllegiance, v.allegiance));
+		// The HUD made a reticle and a map blip for every vessel, a list button for each of the player's.
+		Assert.All(Level.playerVessels, v => Assert.NotNull(v.navalVesselButton));
+		Assert.All(Level.enemyVessels, v => { Assert.NotNull(v.navalVesselReticle); Assert.NotNull(v.navalVesselBlip); });
+		Assert.Equal(5, GameManager.manager.allNavalVessels.Count);
+	}
+
+	// From the menu as a player past the story missions: the map's mission, its briefing, the fleet, Start; the level's location picks the scene.
+	// Once its enemy fleet is sunk, Continue goes back to the menu, which gives the player the location the mission conquered.
+	[Fact]
+	public void AMissionStartedFromTheMenuPlaysWithTheChosenFleetAndItsConquestComesBack()
+	{
+		Player.Boot(dataPath);
+		Player.Run("seconds 4");
+		Menu.playerData.playerProgress = 17;
+		Menu.playerData.vesselsPlayerHasBought.Add(new VesselData(VesselClass.FlowerClass, 1f));
+		Menu.playerData.vesselsPlayerHasBought.Add(new VesselData(VesselClass.TenchClass, 1f));
+		// Location 1 is the player's: the map offers the locations beside it.
+		Menu.playerData.playerStratLocs.Add(new StratLocData { stratLocId = 1, lastTribunetime = DateTime.Now });
+		Menu.SavePlayerData();
+		Player.Boot(dataPath);
+		Player.Run("seconds 4");
+		Player.Run("click MultiplayerInformPopupClosed");
+		Player.Run("click PlayButton");
+		Player.Run("seconds 2");
+		ButtonScript mission = Menu.mapGO.GetComponentsInChildren<ButtonScript>().First(b => b.buttonType == ButtonType.Mission && b.thisButtonLevelData.levelType == LevelType.ConquerStrategicLocation);
+		int stratLocId = mission.thisButtonLevelData.stratLocId;
+		Tap(Camera.main, mission.transform.position);
+		Assert.True(Menu.PopUpMissonBriefing.activeInHierarchy);
+		Player.Run("click OkPlayMissionBrief");
+		Player.Run("seconds 1");
+		Assert.True(Menu.vesselSectionScreen.activeInHierarchy);
+		VesselIconButtonScript tench = Object.FindObjectsOfType<VesselIconButtonScript>().First(i => i.playerVesselsOfcertainClass.vesselClass == VesselClass.TenchClass);
+		Tap(Menu.uiCamera, tench.GetComponent<Collider>().bounds.center);
+		Assert.Equal(VesselClass.TenchClass, Assert.Single(Menu.playerData.playerFleetForLevel).vesselClass);
+		// The whole way from Start to the mission prints no error.
+		StringWriter log = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(log);
+		try
+		{
+			Player.Run("click StartMission");
+			Player.Run("seconds 1");
+			Assert.Equal("loadingScene", SceneManager.GetActiveScene().name);
+			Player.Run("seconds 3");
+		}
+		finally { Console.SetOut(console); }
+		Assert.DoesNotContain("Exception", log.ToString());
+		Assert.DoesNotContain("Error:", log.ToString());
+		Assert.Equal(Scenes.Missions[stratLocId], SceneManager.GetActiveScene().name);
+		Assert.Equal(VesselClass.TenchClass, Assert.Single(Level.playerVessels).vesselClass);
+		Assert.Same(Level.playerVessels[0], Current);
+		Assert.NotEmpty(Level.enemyVessels);
+		foreach (NavalVesselControl enemy in Level.enemyVessels) enemy.NavalVesselMajorCrash(enemy.health * 4f, null, enemy.transform.position, Vector3.up);
+		Player.Run("seconds 4");
+		Player.Run("click ContinueButtonClicked");
+		Player.Run("seconds 2");
+		Assert.Equal("Menu", SceneManager.GetActiveScene().name);
+		Assert.Contains(Menu.playerData.playerStratLocs, s => s.stratLocId == stratLocId);
+		Assert.Equal(1, Menu.playerData.playCount);
+	}
+
+	// The rule the scene choice rests on: a story mission up to variant 14 plays at the tutorial seaport with its fixed fleet, whatever was chosen.
+	[Fact]
+	public void StoryMissionPlaysAtTheTutorialSeaportWithItsOwnFleet()
+	{
+		StartMission(LevelType.StoryMission, 0, 5, VesselClass.GearingClass);
+		Player.Run("seconds 3");
+		Assert.Equal("0_SeaportTutorial", SceneManager.GetActiveScene().name);
+		Assert.Equal(new[] { VesselClass.TenchClass, VesselClass.FlowerClass }, Level.playerVessels.ConvertAll(v => v.vesselClass).ToArray());
+		Assert.Equal(5, Level.levelIndex);
+	}
+
+	// The briefing checkpoint shows the level's heading; the map button opens the map with a blip for each vessel, its back button closes it.
+	[Fact]
+	public void BriefingShowsTheHeadingAndTheMapOpensWithTheVesselsBlips()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 5");
+		Assert.True(GameManager.manager.notificationGO.activeSelf);
+		Assert.Equal("Conquer Strategic Location", GameManager.manager.notificationText.text);
+		Player.Run("click MapButtonClicked");
+		Assert.True(GameManager.manager.mapScreenGO.activeSelf);
+		Assert.Equal(4, GameManager.manager.mapManager.mapHolder.GetComponentsInChildren<NavalVesselBlip>().Length);
+		Player.Run("click MapBackButtonClicked");
+		Assert.False(GameManager.manager.mapScreenGO.activeSelf);
+	}
+
+	// The camera takes the first of the player's vessels and keeps with her as she gets under way.
+	[Fact]
+	public void CameraFollowsThePlayersVessel()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		Transform cam = CameraControl.control.cameraTransform;
+		Assert.Same(Camera.main, CameraControl.control.thisCamera);
+		Vector3 start = Current.transform.position;
+		Vector3 before = cam.position - start;
+		Assert.True(new Vector2(before.x, before.z).magnitude < 2f * Current.vesselLength, "camera at " + before);
+		Player.Run("hold Space");
+		Player.Run("seconds 3");
+		Player.Run("release Space");
+		Player.Run("seconds 3");
+		Assert.True(Current.transform.position.z - start.z > 5f);
+		Vector3 after = cam.position - Current.transform.position;
+		Assert.True((after - before).magnitude < 5f, "camera moved from " + before + " to " + after + " of her");
+		// It looks her way (at a point above her).
+		Vector3 toHer = Current.transform.position - cam.position;
+		Assert.True(Vector2.Dot(new Vector2(cam.forward.x, cam.forward.z).normalized, new Vector2(toHer.x, toHer.z).normalized) > 0.95f, "looks " + cam.forward + " to her " + toHer);
+	}
+
+	// A convoy escort adds the Britannic, which has no data row, at the level's ConvoyEscortLocation as the player's last vessel; it is the
+	// protected one and sails the level's EscortPath while the fleet escorts it.
+	[Fact]
+	public void ConvoyEscortSailsTheBritannicAlongTheEscortPath()
+	{
+		StartMission(LevelType.ConvoyEscort, 2, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		NavalVesselControl convoy = Level.playerVessels[Level.playerVessels.Count - 1];
+		Assert.Equal(2, Level.playerVessels.Count);
+		Assert.Equal(VesselClass.BritannicClass, convoy.vesselClass);
+		Assert.Same(Level.currentLevelData.transform.Find("ConvoyEscortLocation"), convoy.creationPoint);
+		Assert.Equal(VesselAllegiance.PlayerProtectionAllegiance, convoy.allegiance);
+		Assert.Same(Level.currentLevelData.transform.Find("EscortPath").GetComponent<PatrolPath>(), convoy.patrolPath);
+		float z = convoy.transform.position.z;
+		Player.Run("seconds 6");
+		Assert.True(convoy.transform.position.z - z > 5f, "sailed " + (convoy.transform.position.z - z));
+	}
+
+	[Fact]
+	public void PlayersVesselMovesAndTurnsUnderHeldKeys()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		Vector3 start = Current.transform.position;
+		// Space raises the throttle while held; the throttle stays where it was let go.
+		Player.Run("hold Space");
+		Player.Run("seconds 2");
+		Player.Run("release Space");
+		Player.Run("seconds 4");
+		Assert.True(Current.speedInKnots > 5f, "speed " + Current.speedInKnots);
+		Assert.True(Current.transform.position.z - start.z > 5f, "moved " + (Current.transform.position - start));
+		// D (the Horizontal axis) turns her to starboard.
+		Player.Run("hold D");
+		Player.Run("seconds 4");
+		float heading = Current.transform.eulerAngles.y;
+		Assert.True(heading > 5f && heading < 90f, "heading " + heading);
+	}
+
+	[Fact]
+	public void EnemyClosesOnThePlayerAlongItsPatrolPath()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		NavalVesselControl enemy = Level.enemyVessels[0];
+		Assert.Same(Level.currentLevelData.enemyVesselPatrolPaths[0], enemy.patrolPath);
+		float before = Flat(enemy.transform.position, Current.transform.position);
+		Player.Run("seconds 10");
+		float after = Flat(enemy.transform.position, Current.transform.position);
+		Assert.True(before - after > 30f, "closed from " + before + " to " + after);
+		// Heading south towards the patrol path's points.
+		Assert.True(Vector3.Dot(enemy.transform.forward, Vector3.back) > 0.9f);
+	}
+
+	[Fact]
+	public void LevelCompletesWhenItsLastCheckpointIsMetAndReturnsToTheMenu()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		GameLevelData level = player.currentlyPlayingLevel;
+		// The enemy fleet sunk through the game's own damage call: the last checkpoint counts them.
+		foreach (NavalVesselControl enemy in Level.enemyVessels) enemy.NavalVesselMajorCrash(enemy.health * 4f, null, enemy.transform.position, Vector3.up);
+		Player.Run("seconds 4");
+		Assert.True(GameManager.manager.levelCompletedScreenGO.activeSelf);
+		Assert.False(GameManager.manager.levelFailedScreenGO.activeSelf);
+		Assert.Same(level, player.lastCompletedLevel);
+		Assert.Equal(1, player.playCount);
+		Assert.Equal(3, player.totalEnemyShipDestoryed);
+		Assert.DoesNotContain(level, player.currentLevelsData);
+		Player.Run("click ContinueButtonClicked");
+		Player.Run("frames 2");
+		Assert.Equal("Menu", SceneManager.GetActiveScene().name);
+	}
+
+	[Fact]
+	public void LevelFailsWhenThePlayersFleetIsSunk()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass, VesselClass.TenchClass);
+		Player.Run("seconds 3");
+		foreach (NavalVesselControl vessel in Level.playerVessels) vessel.NavalVesselMajorCrash(vessel.health * 4f, null, vessel.transform.position, Vector3.up);
+		// Each sinking hull breaks apart a few seconds after its last hit; the level fails once all have.
+		Player.Run("seconds 8");
+		Assert.All(Level.playerVessels, v => Assert.True(v.brokenApart, "destroyed " + v.destroyed + " health " + v.currentHealth + " t=" + Time.time + " scene " + SceneManager.GetActiveScene().name));
+		Assert.True(GameManager.manager.levelFailedScreenGO.activeSelf);
+		Assert.False(GameManager.manager.levelCompletedScreenGO.activeSelf);
+		Assert.Null(player.lastCompletedLevel);
+		Player.Run("click RestartButtonClicked");
+		Player.Run("frames 2");
+		Assert.Equal("loadingScene", SceneManager.GetActiveScene().name);
+	}
+
+	// An enemy submarine held still at a point (its own control off), as a target.
+	static NavalVesselControl HoldSubmarineAt(Vector3 position)
+	{
+		NavalVesselControl sub = Level.enemyVessels.Find(v => v.vesselType == VesselType.Submarine);
+		sub.enabled = false;
+		sub.thisRigidbody.velocity = Vector3.zero;
+		sub.thisRigidbody.position = position;
+		sub.transform.position = position;
+		return sub;
+	}
+
+	[Fact]
+	public void DepthChargeGoesOffNearASubmarineAndDamagesIt()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		// The charge rolls off the stern (45 m aft) and sinks; the submarine lies 20 m down under it.
+		NavalVesselControl sub = HoldSubmarineAt(Current.depthChargeLaunchPoints[0].position + new Vector3(0f, -20f, -2f));
+		Player.Run("click LaunchDepthChargeButtonClicked");
+		DepthCharge charge = Object.FindObjectOfType<DepthCharge>();
+		Assert.NotNull(charge);
+		Assert.Same(Current, charge.motherShip);
+		// It arms 5 m down, where the hull is inside its blast: it goes off, and is back in its pool once its effects are done.
+		Player.Run("seconds 10");
+		Assert.True(sub.currentHealth < sub.health && sub.currentHealth > 0f, "health " + sub.currentHealth);
+		Assert.False(charge.gameObject.activeSelf);
+		Assert.False(PathologicalGames.PoolManager.Pools["DepthChargePool"].IsSpawned(charge.transform));
+	}
+
+	[Fact]
+	public void MineGoesOffWhenASubmarineTouchesIt()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		NavalMine mine = Level.currentLevelData.GetComponentsInChildren<NavalMine>()[0];
+		Assert.Equal(MissionScenes.Mines[0], mine.transform.position, new Vector3Comparer());
+		NavalVesselControl sub = HoldSubmarineAt(mine.transform.position + new Vector3(0f, -6f, 5f));
+		Player.Run("frames 3");
+		Assert.True(sub.currentHealth < sub.health && sub.currentHealth >= sub.health - mine.maxDamage, "health " + sub.currentHealth);
+		// The blast under water plays the underwater effect; the mine is spent.
+		Assert.Equal(1, PathologicalGames.PoolManager.Pools["UnderWaterExplosionEffect"].Count);
+		float health = sub.currentHealth;
+		Player.Run("seconds 2");
+		Assert.Equal(health, sub.currentHealth);
+	}
+
+	class Vector3Comparer : IEqualityComparer<Vector3>
+	{
+		public bool Equals(Vector3 a, Vector3 b) { return (a - b).magnitude < 0.5f; }
+		public int GetHashCode(Vector3 v) { return 0; }
+	}
+}
