@@ -12,6 +12,7 @@ public static class Scenes
 		EngineHost.RegisterScene("loadingScene", Loading);
 		foreach (string mission in Missions) EngineHost.RegisterScene(mission, Mission);
 		EngineHost.RegisterScene("DummyLevel", DummyLevel);
+		MultiplayerScenes.Register();
 	}
 
 	// The first scene: the splash's own code starts the plugins and loads Menu; PluginManager and MultiplayerManager keep themselves alive.

@@ -53,6 +53,9 @@ public partial class GameManager
 		{
 			ShowNotificationText(GetCheckPointMessage(checkPoint));
 		}
+		// A checkpoint that its message triggers (the multiplayer results) starts its wait as the message shows.
+		if (checkPoint.checkPointType == CheckPointType.MessageTriggered)
+			checkPoint.TriggerCheckPoint();
 	}
 
 	void ShowNotificationText(string text)
@@ -171,6 +174,7 @@ public partial class GameManager
 		if (isMultiplayerGame)
 		{
 			PhotonNetwork.LeaveRoom();
+			StaticMenuData.returnToMultiplayerLobby = true;
 			SceneManager.LoadScene("Menu");
 			return;
 		}

@@ -84,9 +84,11 @@ public partial class MainMenuControl : MonoBehaviour
 	void ReturnToMultiplayerLobby()
 	{
 		GameManager.isMultiplayerGame = true;
+		VesselClass ship = playerDataMultiplayer.chosenShip, submarine = playerDataMultiplayer.chosenSubmarine;
+		// The screen opens with its holders emptied: the vessels chosen before go back in.
 		ShowMultiplayerGameSelectionScreen();
-		isShipChosen = playerDataMultiplayer.chosenShip != VesselClass.None;
-		isSubmarineChosen = playerDataMultiplayer.chosenSubmarine != VesselClass.None;
+		if (ship != VesselClass.None) TappedOnMultiplayerVessel(ship);
+		if (submarine != VesselClass.None) TappedOnMultiplayerVessel(submarine);
 		MultiplayerScreenNextButtonTap();
 	}
 

@@ -251,4 +251,82 @@ public class MultiplayerTests : Stage, IDisposable
 		Assert.False(PhotonNetwork.inRoom);
 		NoErrors();
 	}
+
+	// The room is full: the other player's level is loaded, the master deals teams and spawn points, each deploys a vessel.
+	PhotonRemotePlayer BattleWithBob()
+	{
+		Connect();
+		ChooseFleetAndOpenLobby();
+		Run("click CreateRoomTapped");
+		RunUntil(() => PhotonNetwork.inRoom);
+		PhotonRemotePlayer bob = new PhotonRemotePlayer("Bob");
+		bob.JoinRoom(PhotonNetwork.room.Name);
+		Run("seconds 4");
+		Assert.Equal(GameArea.FishingVillage.ToString(), SceneManager.GetActiveScene().name);
+		// Bob's game has loaded the level too.
+		bob.SetCustomProperties(new Hashtable { { "isLevelLoaded", true } });
+		RunUntil(() => bob.Events.Any(e => e.Code == 0));
+		return bob;
+	}
+
+	static GamePlayManager Battle => UnityEngine.Object.FindObjectOfType<GamePlayManager>();
+
+	// Bob takes the team and spawn point the master dealt him, as his game does, and deploys his ship there.
+	static int BobDeploys(PhotonRemotePlayer bob)
+	{
+		byte[] teamsAndPositions = (byte[])bob.Events.First(e => e.Code == 0).Content;
+		int players = teamsAndPositions.Length / 2;
+		int slot = teamsAndPositions[Array.IndexOf(teamsAndPositions, (byte)bob.ID) + players];
+		bob.SetCustomProperties(new Hashtable { { PunTeams.TeamPlayerProp, (byte)(slot < players / 2 ? PunTeams.Team.blue : PunTeams.Team.red) } });
+		Transform spawn = Battle.twoPlayerSpawnLocations[slot];
+		return bob.Instantiate("MP_Ship_FlowerClass", spawn.position, spawn.rotation);
+	}
+
+	[Fact]
+	public void InTheBattleEachSeesTheOthersVesselMoveAHitOnTheSubmarineReachesTheOtherAndTheFleetSunkEndsIt()
+	{
+		PhotonRemotePlayer bob = BattleWithBob();
+		GameManager hud = UnityEngine.Object.FindObjectOfType<GameManager>();
+		Assert.True(hud.selectShipOrSubPopupGO.activeInHierarchy);
+		Assert.NotEqual(PunTeams.Team.none, PhotonNetwork.player.GetTeam());
+		Run("click DeployMPSub", "seconds 1");
+		NavalVesselControl mine = NavalVesselControl.currentNavalVessel;
+		Assert.Equal(VesselClass.TenchClass, mine.vesselClass);
+		Assert.Equal("MP_Submarine_TenchClass", Assert.Single(bob.Instantiations).Method);
+
+		int view = BobDeploys(bob);
+		Run("frames 3");
+		NavalVesselControl his = UnityEngine.Object.FindObjectsOfType<NavalVesselControl>().Single(n => n != mine);
+		Assert.Equal(VesselAllegiance.EnemyAllegiance, his.allegiance);
+		// Bob's engine at full: his ship sails on this client; this client's state reaches Bob.
+		Vector3 start = his.transform.position;
+		for (int i = 0; i < 30; i++) { bob.SendSerialized(view, 0, 1f, 0f, 0f, 0f, true, 0f, 0f, 1f, 0f, 10f, 0f); Run("frames 3"); }
+		Assert.True(Vector3.Distance(start, his.transform.position) > 1f);
+		Assert.NotEmpty(bob.Serialized.Where(m => m.ViewID == mine.mpNavalVesselControl.photonView.viewID));
+
+		// Bob's depth charge goes off over the submarine, held 20 m down: its damage reaches Bob.
+		Vector3 below = new Vector3(mine.transform.position.x, -20f, mine.transform.position.z);
+		mine.enabled = false;
+		mine.thisRigidbody.velocity = Vector3.zero;
+		mine.thisRigidbody.position = below;
+		mine.transform.position = below;
+		bob.RPC(view, "Rpc_LaunchDepthChargeAtPoint", PhotonTargets.Others, new Vector3(mine.transform.position.x, 0f, mine.transform.position.z + 2f), Quaternion.identity, Vector3.zero, PhotonNetwork.time);
+		Run("seconds 10");
+		Assert.True(mine.currentHealth < mine.health, "health " + mine.currentHealth);
+		PhotonRemotePlayer.Message hit = bob.Rpcs.Last(r => r.Method == "Rpc_UpdatePlayerVesselHealth");
+		Assert.Equal(mine.mpNavalVesselControl.photonView.viewID, hit.ViewID);
+
+		// Bob's ship sinks on his side and his fleet is lost: this player wins, and goes back to the lobby.
+		bob.RPC(view, "Rpc_UpdatePlayerVesselHealth", PhotonTargets.Others, -1f);
+		Run("frames 3");
+		Assert.True(his.destroyed);
+		bob.RaiseEvent(1, -1);
+		Run("seconds 6");
+		Assert.True(hud.levelCompletedScreenGO.activeInHierarchy);
+		Run("click ContinueButtonClicked", "seconds 6");
+		Assert.Equal("Menu", SceneManager.GetActiveScene().name);
+		Assert.True(Menu.lobbyPopup.activeInHierarchy);
+		Assert.Equal(VesselClass.TenchClass, Menu.playerDataMultiplayer.chosenSubmarine);
+		NoErrors();
+	}
 }
