@@ -85,6 +85,12 @@ public class MultiplayerTests : Stage, IDisposable
 		return remote;
 	}
 
+	class Vec3Near : System.Collections.Generic.IEqualityComparer<Vector3>
+	{
+		public bool Equals(Vector3 a, Vector3 b) => Vector2.Distance(a, b) < 1f;
+		public int GetHashCode(Vector3 v) => 0;
+	}
+
 	static MPRoomIconScript[] JoinIcons => UnityEngine.Object.FindObjectsOfType<MPRoomIconScript>().Where(r => r.joinRoomButtonCollider.enabled).ToArray();
 
 	void NoErrors()
@@ -190,7 +196,9 @@ public class MultiplayerTests : Stage, IDisposable
 		Assert.Equal("1/2", room.roomOccupancy.text);
 		Assert.Equal("1 vs 1", room.roomType.text);
 
-		UICamera.Click(room.joinRoomButtonCollider.gameObject);
+		// The first icon of the list: a tap there through the UI camera.
+		Assert.Equal(new Vector3(234f, 360f, 0f), Menu.uiCamera.WorldToScreenPoint(room.joinRoomButtonCollider.bounds.center), new Vec3Near());
+		Run("tap 234 360");
 		RunUntil(() => PhotonNetwork.inRoom);
 		Assert.Equal("bobs", PhotonNetwork.room.Name);
 		RunUntil(() => bob.ActorsInRoom.Length == 2);
@@ -225,7 +233,7 @@ public class MultiplayerTests : Stage, IDisposable
 	}
 
 	[Fact]
-	public void QuickGameJoinsTheOpenRoomOfThePlayersTierElseCreatesOne()
+	public void QuickGameJoinsTheOpenRoomOfThePlayersTier()
 	{
 		Connect();
 		ChooseFleetAndOpenLobby();
@@ -236,6 +244,20 @@ public class MultiplayerTests : Stage, IDisposable
 		Assert.Equal("tier1", PhotonNetwork.room.Name);
 		RunUntil(() => bob.ActorsInRoom.Length == 2);
 		Assert.Equal("FishingVillage", LoadingSceneScript.multiplayerLoadingSceneName);
+		NoErrors();
+	}
+
+	[Fact]
+	public void QuickGameWithNoRoomOpenCreatesATierOneRoom()
+	{
+		Connect();
+		ChooseFleetAndOpenLobby();
+		Run("click QuickGameTapped");
+		RunUntil(() => PhotonNetwork.inRoom);
+		Assert.True(PhotonNetwork.isMasterClient);
+		Assert.Equal(1, PhotonNetwork.room.CustomProperties[MultiplayerManager.tierNoProperty]);
+		Assert.Equal(2, PhotonNetwork.room.MaxPlayers);
+		Assert.Equal("loadingScene", SceneManager.GetActiveScene().name);
 		NoErrors();
 	}
 
@@ -327,6 +349,37 @@ public class MultiplayerTests : Stage, IDisposable
 		Assert.Equal("Menu", SceneManager.GetActiveScene().name);
 		Assert.True(Menu.lobbyPopup.activeInHierarchy);
 		Assert.Equal(VesselClass.TenchClass, Menu.playerDataMultiplayer.chosenSubmarine);
+		NoErrors();
+	}
+
+	[Fact]
+	public void WhenTheOtherTeamSinksThisPlayersFleetTheBattleIsLost()
+	{
+		PhotonRemotePlayer bob = BattleWithBob();
+		Run("click DeployMPShip", "seconds 1");
+		BobDeploys(bob);
+		Run("frames 3");
+		// Bob's game announces his victory by fleet sunk.
+		bob.RaiseEvent(1, 1);
+		Run("seconds 6");
+		GameManager hud = UnityEngine.Object.FindObjectOfType<GameManager>();
+		Assert.True(hud.levelFailedScreenGO.activeInHierarchy);
+		Assert.False(hud.levelCompletedScreenGO.activeInHierarchy);
+		NoErrors();
+	}
+
+	[Fact]
+	public void WhenTheOtherPlayerLeavesHisVesselsSinkAndThePlayerLeftAloneWins()
+	{
+		PhotonRemotePlayer bob = BattleWithBob();
+		Run("click DeployMPShip", "seconds 1");
+		BobDeploys(bob);
+		Run("frames 3");
+		NavalVesselControl his = UnityEngine.Object.FindObjectsOfType<NavalVesselControl>().Single(n => n != NavalVesselControl.currentNavalVessel);
+		bob.LeaveRoom();
+		Run("seconds 6");
+		Assert.True(his.destroyed);
+		Assert.True(UnityEngine.Object.FindObjectOfType<GameManager>().levelCompletedScreenGO.activeInHierarchy);
 		NoErrors();
 	}
 }
