@@ -119,6 +119,10 @@ public static class Assets
 					new Vector3(-width * 0.5f, -draught, z), new Vector3(width * 0.5f, -draught, z), new Vector3(width * 0.5f, height - draught, z), new Vector3(-width * 0.5f, height - draught, z) } });
 			}
 			n.exposureResolution = 1f;
+			// The editor's tool that measures the hull's exposure and inertia, kept on the prefab as in the project.
+			NavalVesselExposure exposure = go.AddComponent<NavalVesselExposure>();
+			exposure.navalVessel = n;
+			exposure.navalVesselLayer = 1 << VesselLayer;
 			// Moving parts turn about their axes; torpedo doors swing open.
 			n.propRotAxis = Vector3.forward; n.propAcceleration = 1f; n.maxPropRotSpeed = 600f;
 			n.rudderRotAxis = Vector3.up; n.rudderRotSpeed = 30f; n.maxRudderAngle = 30f;

@@ -90,7 +90,10 @@ public static class MissionScenes
 		// The map's vessel selection circle has three triangles, its direction indicator four arrows.
 		Build.lengths["vesselSelectCircleTriangles"] = 3;
 		Build.lengths["vesselDirectionArrows"] = 4;
+		hud.mapManager.vesselPathIndicatorPrefab = EngineHost.CreateAsset("VesselPathIndicator", go => go.AddComponent<UISprite>());
 		Build.Fill(hud.mapManager, 1, "currentNavalVesselBlip");
+		// The editor's helper that lays out the map's path markers.
+		Build.Child<GenericHelperScript>(t, "GenericHelperScript").mapManager = hud.mapManager;
 		foreach (Component c in new Component[] { hud.enginePowerSlider, hud.ballastTanksSlider, hud.yawAndPitchJoystick, hud.conversationHolder, hud.hudTargetIndicator })
 			Build.Fill(c, 1);
 		Link(hud.gameObject, "uiCamera", uiCamera);

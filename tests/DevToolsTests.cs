@@ -47,4 +47,48 @@ public class DevToolsTests : Stage
 		Assert.All(levels.Where(l => l.levelType == LevelType.ConquerStrategicLocation), l => Assert.Equal(FleetType.Any, l.fleetType));
 		Assert.All(levels.Where(l => l.levelType == LevelType.ConvoyEscort), l => Assert.Equal(TribuneType.Oil, l.tribuneType));
 	}
+
+	// A new player's first story mission, from the menu's map.
+	void StartFirstMission()
+	{
+		Player.Boot(dataPath);
+		foreach (string line in new[] { "seconds 4", "click PlayButton", "seconds 2", "tap LevelButton(Clone)", "seconds 4" }) Player.Run(line);
+		Assert.Equal("0_SeaportTutorial", SceneManager.GetActiveScene().name);
+	}
+
+	[Fact]
+	public void TheMapsHelperLaysOutAsManyPathMarkersAsAskedUnderThePathHolder()
+	{
+		StartFirstMission();
+		GenericHelperScript helper = Object.FindObjectOfType<GenericHelperScript>();
+		MapManager map = helper.mapManager;
+		helper.instantiateCount = 6;
+		helper.instantiateBlips = true;
+		EngineHost.Frame();
+		Assert.False(helper.instantiateBlips);
+		Assert.Equal(6, map.pathIndicatorGOs.Count);
+		Assert.All(map.pathIndicatorHolders, t => Assert.Same(map.pathHolder, t.parent));
+		Assert.All(map.pathIndicators, sprite => Assert.False(sprite.enabled));
+	}
+
+	[Fact]
+	public void TheExposureToolMeasuresTheHullByItsRaysAndReadsItsInertia()
+	{
+		StartFirstMission();
+		NavalVesselControl vessel = NavalVesselControl.currentNavalVessel;
+		NavalVesselExposure tool = vessel.GetComponent<NavalVesselExposure>();
+		tool.updateExposureData = true;
+		EngineHost.Frame();
+		// One slice per height step that meets the hull, two mirrored vertices per step along it, on the hull's sides.
+		int along = Mathf.RoundToInt(vessel.vesselLength / vessel.exposureResolution + 0.5f);
+		Assert.NotEmpty(vessel.exposureData.exposureSlices);
+		Assert.All(vessel.exposureData.exposureSlices, slice => Assert.Equal(2 * along, slice.exposureSliceVertices.Count));
+		Assert.All(vessel.exposureData.exposureSlices[0].exposureSliceVertices, v => Assert.Equal(vessel.vesselWidth / 2f, Mathf.Abs(v.x), 2));
+		tool.calculateInertialTensor = true;
+		EngineHost.Frame();
+		Assert.Equal(vessel.thisRigidbody.inertiaTensor, vessel.calculatedInertialTensor);
+		tool.clearExposureData = true;
+		EngineHost.Frame();
+		Assert.Null(vessel.exposureData);
+	}
 }
