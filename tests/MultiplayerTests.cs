@@ -382,4 +382,31 @@ public class MultiplayerTests : Stage, IDisposable
 		Assert.True(UnityEngine.Object.FindObjectOfType<GameManager>().levelCompletedScreenGO.activeInHierarchy);
 		NoErrors();
 	}
+
+	[Fact]
+	public void InAnotherPlayersRoomTheHostDealsTheSpawnItsOilWellControlReachesThisPlayerAndItsOilWellVictoryIsThisPlayersDefeat()
+	{
+		Connect();
+		ChooseFleetAndOpenLobby();
+		PhotonRemotePlayer bob = RemoteRoom("bobs", GameArea.FishingVillage);
+		Run("seconds 3", "tap 234 360", "seconds 4");
+		Assert.Equal("FishingVillage", SceneManager.GetActiveScene().name);
+		Assert.False(PhotonNetwork.isMasterClient);
+		RunUntil(() => bob.PlayerProperties.ContainsKey(PhotonNetwork.player.ID) && Equals(true, bob.PlayerProperties[PhotonNetwork.player.ID]["isLevelLoaded"]));
+		// Bob hosts: he deals the teams and spawn points (himself slot 0, blue; this player slot 1, red).
+		bob.SetCustomProperties(new Hashtable { { PunTeams.TeamPlayerProp, (byte)PunTeams.Team.blue } });
+		bob.RaiseEvent(0, new byte[] { (byte)bob.ID, (byte)PhotonNetwork.player.ID, 0, 1 });
+		Run("frames 3");
+		Assert.Equal(PunTeams.Team.red, PhotonNetwork.player.GetTeam());
+		Run("click DeployMPShip", "seconds 1");
+		Assert.Equal(Battle.twoPlayerSpawnLocations[1].position.z, NavalVesselControl.currentNavalVessel.transform.position.z, 1);
+		// The host's control of the oil well is the other side's: negative here.
+		bob.RaiseEvent(2, 0.5f);
+		Run("frames 3");
+		Assert.Equal(-0.5f, Battle.GetOilWellControlValue());
+		bob.RaiseEvent(1, 2);
+		Run("seconds 6");
+		Assert.True(UnityEngine.Object.FindObjectOfType<GameManager>().levelFailedScreenGO.activeInHierarchy);
+		NoErrors();
+	}
 }
