@@ -353,12 +353,19 @@ public class MultiplayerTests : Stage, IDisposable
 	}
 
 	[Fact]
-	public void WhenTheOtherTeamSinksThisPlayersFleetTheBattleIsLost()
+	public void TheShipsDepthChargesReachTheOtherPlayerAndWhenTheOtherTeamSinksThisPlayersFleetTheBattleIsLost()
 	{
 		PhotonRemotePlayer bob = BattleWithBob();
 		Run("click DeployMPShip", "seconds 1");
 		BobDeploys(bob);
 		Run("frames 3");
+		// The ship drops its depth charges here and on Bob's game.
+		NavalVesselControl mine = NavalVesselControl.currentNavalVessel;
+		Run("click LaunchDepthChargeButtonClicked", "frames 3");
+		Assert.NotNull(UnityEngine.Object.FindObjectOfType<DepthCharge>());
+		PhotonRemotePlayer.Message drop = bob.Rpcs.First(r => r.Method == "Rpc_LaunchDepthChargeAtPoint");
+		Assert.Equal(mine.mpNavalVesselControl.photonView.viewID, drop.ViewID);
+		Assert.True(Vector3.Distance(mine.depthChargeLaunchPoints[0].position, (Vector3)drop.Args[0]) < 1f);
 		// Bob's game announces his victory by fleet sunk.
 		bob.RaiseEvent(1, 1);
 		Run("seconds 6");
