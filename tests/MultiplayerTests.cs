@@ -136,6 +136,24 @@ public class MultiplayerTests : Stage, IDisposable
 	}
 
 	[Fact]
+	public void ALostServerConnectionIsToldAndMadeAgainByTheButton()
+	{
+		Connect();
+		Run("click BackButtonOnMultiplayerGameSelectionScreen");
+		// The connection drops while the player is on the main screen.
+		PhotonNetwork.Disconnect();
+		Run("frames 3");
+		Assert.False(PhotonNetwork.connected);
+		Run("click MultiplayerButton");
+		Assert.Equal("Device not connected to Multiplayer Server. Check your internet connection or try after some time", Menu.messagePopUpLabel.text);
+		Assert.False(Menu.multiplayerSelectionScreen.activeInHierarchy);
+		RunUntil(() => PhotonNetwork.insideLobby);
+		Run("click CloseMessage", "click MultiplayerButton");
+		Assert.True(Menu.multiplayerSelectionScreen.activeInHierarchy);
+		NoErrors();
+	}
+
+	[Fact]
 	public void TheButtonConnectsAndTheNicknameTypedOnceIsThePlayersPhotonNameAndIsSaved()
 	{
 		Start();
