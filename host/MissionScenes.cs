@@ -221,15 +221,18 @@ public static class MissionScenes
 		gpm.convoyAmbushMissions = OfType(byType, LevelType.ConvoyAmbush);
 		gpm.treasureHuntMissions = OfType(byType, LevelType.TreasureHuntMission);
 		gpm.falseFlagMissions = OfType(byType, LevelType.BreakOutMission);
-		// The story missions this location holds: one or two tier-1 enemies, the escort path on the convoy ones.
+		// The story missions this location holds: as many tier-1 enemies as the mission's tutorial steps name (a ship, then a submarine, in turn), the escort path on the convoy ones.
 		List<int> ids = new List<int>();
 		List<LevelData> stories = new List<LevelData>();
 		foreach (StoryMissionParameters s in Data.StoryMissions())
 		{
 			if (s.connectedStratLocId != location) continue;
 			ids.Add(s.storyMissionId);
-			VesselClass[] enemies = s.storyMissionId >= 10 ? new[] { VesselClass.FlowerClass, VesselClass.TenchClass } : new[] { VesselClass.FlowerClass };
+			VesselClass[] enemies = new VesselClass[s.storyMissionId < StoryEnemies.Length ? StoryEnemies[s.storyMissionId] : 2];
+			for (int i = 0; i < enemies.Length; i++) enemies[i] = i % 2 == 0 ? VesselClass.FlowerClass : VesselClass.TenchClass;
 			stories.Add(Level(levels, "Story_" + s.storyMissionId, LevelType.StoryMission, "", enemies));
+			// Mission 4's second enemy is a prop its tutorial makes (it cannot be sunk): the objective is the first.
+			if (s.storyMissionId == 4) stories[stories.Count - 1].checkPoints[1].nValue = 1;
 		}
 		gpm.storyMissionIds = ids.ToArray();
 		gpm.storyMissions = stories.ToArray();
@@ -248,6 +251,9 @@ public static class MissionScenes
 		Build.Fill(gpm, 1, "levelType", "vesselDataForLevel", "currentLevelData", "playerVessels", "enemyVessels");
 		foreach (CheckPoint cp in gpm.GetComponentsInChildren<CheckPoint>(true)) Message(cp, CheckPointMessageType.SlidingMessage, "");
 	}
+
+	// Enemies per story mission (by id): GamePlayManager.HandleTutorialsRelatedToStoryMissions steers enemyVessels[0..n-1] of each.
+	static readonly int[] StoryEnemies = { 0, 4, 1, 3, 2, 1, 2, 1, 1, 2, 2, 1, 2, 2, 5 };
 
 	static LevelData[] OfType(Dictionary<LevelType, LevelData> byType, LevelType type)
 	{
