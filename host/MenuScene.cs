@@ -11,7 +11,8 @@ public static class MenuScene
 	{
 		new[] { "mainMenuScreen", "PlayButton", "SettingButton", "MultiplayerButton", "RestoreGameData", "ShowLeaderBoards", "ShowAchievements", "StoreButtonClick", "FacebookButtonClick", "TwitterButtonClick", "GooglePlusButtonClick", "NewsButtonClick", "RateUsOnclick" },
 		new[] { "mapGoUI", "BackButtonMap", "BuyVesselsMap", "HomeButton" },
-		new[] { "PopUpMissonBriefing", "OkPlayMissionBrief", "cancelMissionBrief" },
+		new[] { "PopUpMissonBriefing", "cancelMissionBrief" },
+		new[] { "missionBriefSelectFleetButton", "OkPlayMissionBrief" },
 		new[] { "missionBriefPlayButton", "MissionBriefPlayButtonClick" },
 		new[] { "vesselSectionScreen", "BuyVesselsVesseLSelection", "BackButtonOfVesselSelection", "StartMission" },
 		new[] { "vesselBuyScreen", "backToVesselSection" },
@@ -153,7 +154,7 @@ public static class MenuScene
 		string[][] under =
 		{
 			new[] { "settingScreen", "playerSettingPanel", "graphicSettingPanel" },
-			new[] { "PopUpMissonBriefing", "missionBriefPlayButton" },
+			new[] { "PopUpMissonBriefing", "missionBriefPlayButton", "missionBriefSelectFleetButton" },
 			new[] { "PopUpAreYouSureBuyVessel", "yesSureButton" },
 			new[] { "PopUpVesselInfo", "nextButtonInfo", "perviousButtonInfo" },
 			new[] { "PopUpdontHaveEnoughtOil", "videoAdButton" },
@@ -166,6 +167,8 @@ public static class MenuScene
 		foreach (System.Reflection.FieldInfo f in typeof(MainMenuControl).GetFields())
 			if (f.FieldType == typeof(GameObject) && f.Name.EndsWith("Screen") && f.Name != "mainMenuScreen") ((GameObject)f.GetValue(mmc)).SetActive(false);
 		mmc.mapGoUI.SetActive(false);
+		// The briefing offers the fleet selection; its play button (a tutorial mission's, no fleet) shows only when the code shows it.
+		mmc.missionBriefPlayButton.SetActive(false);
 		foreach (string[] row in buttons)
 		{
 			object parent = typeof(MainMenuControl).GetField(row[0]).GetValue(mmc);
