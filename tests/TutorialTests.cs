@@ -60,17 +60,20 @@ public class TutorialTests : Stage, IDisposable
 		if (GameManager.manager != null && GameManager.manager.levelCompletedScreenGO.activeInHierarchy) Run("click ContinueButtonClicked", "seconds 4");
 	}
 
-	// A player whose saved data stands at that story progress, as the story missions before it leave it: Tench and Flower given at 14,
-	// every tutorial mission type seen, location 1 taken at 15.
+	// A player whose saved data stands at that story progress, as the story missions before it leave it: from 14 on Tench and Flower given
+	// and every tutorial mission type seen, from 16 on location 1 taken.
 	void StartAtProgress(int progress)
 	{
 		Player.Boot(dataPath);
 		Run("seconds 4");
 		PlayerData data = Menu.playerData;
 		data.playerProgress = progress;
-		data.vesselsPlayerHasBought.Add(new VesselData(VesselClass.TenchClass, 100f));
-		data.vesselsPlayerHasBought.Add(new VesselData(VesselClass.FlowerClass, 100f));
-		data.tutedefendOilFiled = data.tuteConvoyAmbush = data.tuteConvoyEscort = data.tuteTreasureHuntMission = data.tuteBreakOutMission = true;
+		if (progress >= 14)
+		{
+			data.vesselsPlayerHasBought.Add(new VesselData(VesselClass.TenchClass, 100f));
+			data.vesselsPlayerHasBought.Add(new VesselData(VesselClass.FlowerClass, 100f));
+			data.tutedefendOilFiled = data.tuteConvoyAmbush = data.tuteConvoyEscort = data.tuteTreasureHuntMission = data.tuteBreakOutMission = true;
+		}
 		if (progress > 15) data.playerStratLocs.Add(new StratLocData { stratLocId = 1, lastTribunetime = DateTime.Now });
 		Menu.SavePlayerData();
 		Player.Boot(dataPath);
@@ -171,6 +174,40 @@ public class TutorialTests : Stage, IDisposable
 		NoErrors();
 	}
 
+	static ButtonScript StoryButton(int variant) => Menu.mapGO.GetComponentsInChildren<ButtonScript>().Single(b => b.buttonType == ButtonType.Mission && b.thisButtonLevelData.variant == variant);
+
+	[Fact]
+	public void FromTenTheTutorialMissionsAreBriefedAndPlayedWithTheStorysFleet()
+	{
+		StartAtProgress(10);
+		// Four tutorial missions wait on the map (the break-out one comes once the others are done).
+		Assert.Equal(new[] { 10, 11, 12, 13 }, Menu.mapGO.GetComponentsInChildren<ButtonScript>().Where(b => b.buttonType == ButtonType.Mission).Select(b => b.thisButtonLevelData.variant).OrderBy(v => v).ToArray());
+		TapMap(StoryButton(11));
+		// Their briefing plays the mission at once: the player has no fleet yet.
+		Assert.True(Menu.PopUpMissonBriefing.activeInHierarchy);
+		Assert.True(Menu.missionBriefPlayButton.activeInHierarchy);
+		Assert.False(Menu.missionBriefSelectFleetButton.activeInHierarchy);
+		Run("click MissionBriefPlayButtonClick", "seconds 4");
+		Assert.Equal("0_SeaportTutorial", Scene);
+		Assert.Equal(11, Level.levelIndex);
+		Assert.Equal(new[] { VesselClass.TenchClass, VesselClass.FlowerClass }, Level.playerVessels.Select(v => v.vesselClass).ToArray());
+		WinPart();
+		// Back on the map: the ambush tutorial done, one step on, its mission gone.
+		Assert.Equal("Menu", Scene);
+		Assert.Equal(11, Menu.playerData.playerProgress);
+		Assert.True(Saved().tuteConvoyAmbush);
+		Run("click PlayButton", "seconds 2");
+		Assert.Equal(new[] { 10, 12, 13 }, Menu.mapGO.GetComponentsInChildren<ButtonScript>().Where(b => b.buttonType == ButtonType.Mission).Select(b => b.thisButtonLevelData.variant).OrderBy(v => v).ToArray());
+		// The treasure hunt (13) also counts for the break-out: two steps on.
+		TapMap(StoryButton(13));
+		Run("click MissionBriefPlayButtonClick", "seconds 4");
+		Assert.Equal(13, Level.levelIndex);
+		WinPart();
+		Assert.Equal(13, Menu.playerData.playerProgress);
+		Assert.True(Menu.playerData.tuteTreasureHuntMission && Menu.playerData.tuteBreakOutMission);
+		NoErrors();
+	}
+
 	[Fact]
 	public void AtFifteenTheFirstFleetIsChosenWithTheBuyButtonHidden()
 	{
@@ -182,6 +219,7 @@ public class TutorialTests : Stage, IDisposable
 		TapMap(mission);
 		Assert.True(Menu.PopUpMissonBriefing.activeInHierarchy);
 		Assert.Equal("Conquer Strategic Location", Menu.headingOfMisson.text);
+		Assert.False(Menu.missionBriefPlayButton.activeInHierarchy);
 		Run("click OkPlayMissionBrief", "seconds 1");
 		// The fleet screen, its buy button hidden, the tutorial pointing at the vessels to choose.
 		Assert.True(Menu.vesselSectionScreen.activeInHierarchy);
