@@ -233,6 +233,8 @@ public static class MissionScenes
 			stories.Add(Level(levels, "Story_" + s.storyMissionId, LevelType.StoryMission, "", enemies));
 			// Mission 4's second enemy is a prop its tutorial makes (it cannot be sunk): the objective is the first.
 			if (s.storyMissionId == 4) stories[stories.Count - 1].checkPoints[1].nValue = 1;
+			// Mission 10 defends an offshore oil well: the well's pillars, which its tutorial finds by name and moves to another layer.
+			if (s.storyMissionId == 10) Build.Child(stories[stories.Count - 1].transform, "DrillingWell_Pillars");
 		}
 		gpm.storyMissionIds = ids.ToArray();
 		gpm.storyMissions = stories.ToArray();
