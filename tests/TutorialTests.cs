@@ -208,6 +208,21 @@ public class TutorialTests : Stage, IDisposable
 		NoErrors();
 	}
 
+	// The oil well defence (10) finds its well's pillars by name and moves them to another layer.
+	[Fact]
+	public void TheOilWellDefenceMovesItsWellsPillarsToAnotherLayer()
+	{
+		StartAtProgress(10);
+		TapMap(StoryButton(10));
+		Run("click MissionBriefPlayButtonClick", "seconds 4");
+		Assert.Equal(10, Level.levelIndex);
+		Assert.Equal(11, GameObject.Find("DrillingWell_Pillars").layer);
+		WinPart();
+		Assert.Equal(11, Menu.playerData.playerProgress);
+		Assert.True(Menu.playerData.tutedefendOilFiled);
+		NoErrors();
+	}
+
 	[Fact]
 	public void AtFifteenTheFirstFleetIsChosenWithTheBuyButtonHidden()
 	{
