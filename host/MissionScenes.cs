@@ -42,7 +42,7 @@ public static class MissionScenes
 		int location = Array.IndexOf(Scenes.Missions, scene);
 		Camera uiCamera = Build.UICamera("UICamera");
 		GameManager hud = Hud(uiCamera);
-		CameraControl(scene);
+		CameraControl();
 		Terrain(scene);
 		foreach (string pool in Pools) Build.Root<PathologicalGames.SpawnPool>(pool).poolName = pool;
 		GamePlay(location);
@@ -87,6 +87,9 @@ public static class MissionScenes
 		hud.hudTargetIndicator = Build.Child<GameManager.HudTargetIndicator>(t, "HudTargetIndicator");
 		hud.hudTargetIndicator.thisTransform = hud.hudTargetIndicator.transform;
 		Build.Fill(hud, 2, "allNavalVessels");
+		// The map's vessel selection circle has three triangles, its direction indicator four arrows.
+		Build.lengths["vesselSelectCircleTriangles"] = 3;
+		Build.lengths["vesselDirectionArrows"] = 4;
 		Build.Fill(hud.mapManager, 1, "currentNavalVesselBlip");
 		foreach (Component c in new Component[] { hud.enginePowerSlider, hud.ballastTanksSlider, hud.yawAndPitchJoystick, hud.conversationHolder, hud.hudTargetIndicator })
 			Build.Fill(c, 1);
@@ -128,7 +131,7 @@ public static class MissionScenes
 	#endregion
 
 	#region Camera and terrain
-	static void CameraControl(string scene)
+	static void CameraControl()
 	{
 		CameraControl control = Build.Root<CameraControl>("CameraControl");
 		Transform t = control.transform;
@@ -164,6 +167,11 @@ public static class MissionScenes
 		lens.oceanAboveWaterSoundHolder.AddComponent<AudioSource>();
 		lens.oceanBelowWaterSoundHolder.AddComponent<AudioSource>();
 		lens.waterPlanes.Add(control.aquasHighQualityWaterGO);
+		// The wet lens's spray animation (its frames and their cutouts), played when the camera surfaces.
+		AQUAS_Parameters.WetLens wet = control.aquasLensEffectsScript.wetLens;
+		wet.sprayFrames = new Texture2D[4];
+		wet.sprayFramesCutout = new Texture2D[4];
+		for (int i = 0; i < 4; i++) { wet.sprayFrames[i] = new Texture2D(1, 1); wet.sprayFramesCutout[i] = new Texture2D(1, 1); }
 		// The lens's four clips: below water, surfacing, submerging, above water.
 		control.aquasLensEffectsScript.soundEffects.sounds = new AudioClip[4];
 		for (int i = 0; i < 4; i++) control.aquasLensEffectsScript.soundEffects.sounds[i] = (AudioClip)Build.Placeholder(typeof(AudioClip), "oceanSound" + i);
@@ -212,7 +220,7 @@ public static class MissionScenes
 		VesselParameters[] vessels = Data.Vessels();
 		Dictionary<LevelType, LevelData> byType = new Dictionary<LevelType, LevelData>();
 		foreach (LevelParameters p in loc.levelParameters)
-			byType[p.levelType] = Level(levels, p.levelType + "_1", p.levelType, p.missionHeading, Enemies(vessels, tier, p.noOfEnemyShips, p.noOfSubmarines, p.levelType));
+			byType[p.levelType] = Level(levels, p.levelType + "_1", p.levelType, p.missionHeading, Enemies(vessels, tier, p.noOfEnemyShips, p.noOfSubmarines));
 		gpm.mainConquestMissions = OfType(byType, LevelType.ConquerStrategicLocation);
 		gpm.mainDefenceMissions = OfType(byType, LevelType.DefendStrategicLocation);
 		gpm.oilWellConquestMissions = OfType(byType, LevelType.ConquerOilWellLocation);
@@ -221,20 +229,19 @@ public static class MissionScenes
 		gpm.convoyAmbushMissions = OfType(byType, LevelType.ConvoyAmbush);
 		gpm.treasureHuntMissions = OfType(byType, LevelType.TreasureHuntMission);
 		gpm.falseFlagMissions = OfType(byType, LevelType.BreakOutMission);
-		// The story missions this location holds: as many tier-1 enemies as the mission's tutorial steps name (a ship, then a submarine, in turn), the escort path on the convoy ones.
+		// The story missions this location holds, with tier-1 enemies as many as their stages use.
 		List<int> ids = new List<int>();
 		List<LevelData> stories = new List<LevelData>();
 		foreach (StoryMissionParameters s in Data.StoryMissions())
 		{
 			if (s.connectedStratLocId != location) continue;
 			ids.Add(s.storyMissionId);
-			VesselClass[] enemies = new VesselClass[s.storyMissionId < StoryEnemies.Length ? StoryEnemies[s.storyMissionId] : 2];
-			for (int i = 0; i < enemies.Length; i++) enemies[i] = i % 2 == 0 ? VesselClass.FlowerClass : VesselClass.TenchClass;
-			stories.Add(Level(levels, "Story_" + s.storyMissionId, LevelType.StoryMission, "", enemies));
+			int id = s.storyMissionId;
+			VesselClass[] enemies = new VesselClass[StoryEnemies(id)];
+			for (int i = 0; i < enemies.Length; i++) enemies[i] = id == 3 ? VesselClass.TenchClass : VesselClass.FlowerClass;
+			stories.Add(Level(levels, "Story_" + id, LevelType.StoryMission, "", enemies));
 			// Mission 4's second enemy is a prop its tutorial makes (it cannot be sunk): the objective is the first.
-			if (s.storyMissionId == 4) stories[stories.Count - 1].checkPoints[1].nValue = 1;
-			// Mission 10 defends an offshore oil well: the well's pillars, which its tutorial finds by name and moves to another layer.
-			if (s.storyMissionId == 10) Build.Child(stories[stories.Count - 1].transform, "DrillingWell_Pillars");
+			if (id == 4) stories[stories.Count - 1].checkPoints[1].nValue = 1;
 		}
 		gpm.storyMissionIds = ids.ToArray();
 		gpm.storyMissions = stories.ToArray();
@@ -250,12 +257,27 @@ public static class MissionScenes
 		gpm.oilWellRingTransform = Build.Child(gpm.multiplayerOilWellTransform, "OilWellRing").transform;
 		gpm.oilWellRing = gpm.oilWellRingTransform.gameObject;
 		gpm.oilWellRing.AddComponent<MeshRenderer>();
+		// The offshore drilling well's pillars by the oil well (the oil-field story moves them to another layer).
+		GameObject pillars = Build.Child(gpm.multiplayerOilWellTransform, "DrillingWell_Pillars");
+		pillars.layer = Assets.TerrainLayer;
+		pillars.AddComponent<BoxCollider>().size = new Vector3(20f, 40f, 20f);
 		Build.Fill(gpm, 1, "levelType", "vesselDataForLevel", "currentLevelData", "playerVessels", "enemyVessels");
 		foreach (CheckPoint cp in gpm.GetComponentsInChildren<CheckPoint>(true)) Message(cp, CheckPointMessageType.SlidingMessage, "");
 	}
 
-	// Enemies per story mission (by id): GamePlayManager.HandleTutorialsRelatedToStoryMissions steers enemyVessels[0..n-1] of each.
-	static readonly int[] StoryEnemies = { 0, 4, 1, 3, 2, 1, 2, 1, 1, 2, 2, 1, 2, 2, 5 };
+	// How many enemies each story mission's stages use (GamePlayManager.HandleTutorialsRelatedToStoryMissions): the first brings in four, one
+	// on each stage, the last five; the depth-charge story hunts three submarines.
+	static int StoryEnemies(int id)
+	{
+		switch (id)
+		{
+			case 1: return 4;
+			case 3: return 3;
+			case 14: return 5;
+			case 4: case 6: case 10: case 12: case 13: return 2;
+			default: return 1;
+		}
+	}
 
 	static LevelData[] OfType(Dictionary<LevelType, LevelData> byType, LevelType type)
 	{
@@ -263,8 +285,9 @@ public static class MissionScenes
 		return byType.TryGetValue(type, out level) ? new[] { level } : new LevelData[0];
 	}
 
-	// The location's enemy fleet: its ships and submarines of the location's tier (a convoy's first ship is the Britannic-free cargo of the ambush).
-	static VesselClass[] Enemies(VesselParameters[] vessels, int tier, int ships, int submarines, LevelType type)
+	// The level's enemy fleet: as many ships and submarines as its data row says, of the location's tier (ships first: an ambush's convoy is the
+	// first enemy).
+	static VesselClass[] Enemies(VesselParameters[] vessels, int tier, int ships, int submarines)
 	{
 		List<VesselClass> enemies = new List<VesselClass>();
 		foreach (bool submarine in new[] { false, true })

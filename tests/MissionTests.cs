@@ -1,5 +1,8 @@
+using System;
+using Object = UnityEngine.Object;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -26,6 +29,15 @@ public class MissionTests : Stage
 		GameData.playerData = player;
 		SceneManager.LoadScene("loadingScene");
 		Player.Run("frames 2");
+	}
+
+	static MainMenuControl Menu { get { return Object.FindObjectOfType<MainMenuControl>(); } }
+
+	static void Tap(Camera cam, Vector3 world)
+	{
+		Vector3 p = cam.WorldToScreenPoint(world);
+		Player.Run(string.Format(System.Globalization.CultureInfo.InvariantCulture, "tap {0} {1}", p.x, p.y));
+		Player.Run("seconds 0.5");
 	}
 
 	static GamePlayManager Level { get { return GamePlayManager.manager; } }
@@ -58,6 +70,61 @@ public class MissionTests : Stage
 		Assert.Equal(5, GameManager.manager.allNavalVessels.Count);
 	}
 
+	// From the menu as a player past the story missions: the map's mission, its briefing, the fleet, Start; the level's location picks the scene.
+	// Once its enemy fleet is sunk, Continue goes back to the menu, which gives the player the location the mission conquered.
+	[Fact]
+	public void AMissionStartedFromTheMenuPlaysWithTheChosenFleetAndItsConquestComesBack()
+	{
+		Player.Boot(dataPath);
+		Player.Run("seconds 4");
+		Menu.playerData.playerProgress = 17;
+		Menu.playerData.vesselsPlayerHasBought.Add(new VesselData(VesselClass.FlowerClass, 1f));
+		Menu.playerData.vesselsPlayerHasBought.Add(new VesselData(VesselClass.TenchClass, 1f));
+		// Location 1 is the player's: the map offers the locations beside it.
+		Menu.playerData.playerStratLocs.Add(new StratLocData { stratLocId = 1, lastTribunetime = DateTime.Now });
+		Menu.SavePlayerData();
+		Player.Boot(dataPath);
+		Player.Run("seconds 4");
+		Player.Run("click MultiplayerInformPopupClosed");
+		Player.Run("click PlayButton");
+		Player.Run("seconds 2");
+		ButtonScript mission = Menu.mapGO.GetComponentsInChildren<ButtonScript>().First(b => b.buttonType == ButtonType.Mission && b.thisButtonLevelData.levelType == LevelType.ConquerStrategicLocation);
+		int stratLocId = mission.thisButtonLevelData.stratLocId;
+		Tap(Camera.main, mission.transform.position);
+		Assert.True(Menu.PopUpMissonBriefing.activeInHierarchy);
+		Player.Run("click OkPlayMissionBrief");
+		Player.Run("seconds 1");
+		Assert.True(Menu.vesselSectionScreen.activeInHierarchy);
+		VesselIconButtonScript tench = Object.FindObjectsOfType<VesselIconButtonScript>().First(i => i.playerVesselsOfcertainClass.vesselClass == VesselClass.TenchClass);
+		Tap(Menu.uiCamera, tench.GetComponent<Collider>().bounds.center);
+		Assert.Equal(VesselClass.TenchClass, Assert.Single(Menu.playerData.playerFleetForLevel).vesselClass);
+		// The whole way from Start to the mission prints no error.
+		StringWriter log = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(log);
+		try
+		{
+			Player.Run("click StartMission");
+			Player.Run("seconds 1");
+			Assert.Equal("loadingScene", SceneManager.GetActiveScene().name);
+			Player.Run("seconds 3");
+		}
+		finally { Console.SetOut(console); }
+		Assert.DoesNotContain("Exception", log.ToString());
+		Assert.DoesNotContain("Error:", log.ToString());
+		Assert.Equal(Scenes.Missions[stratLocId], SceneManager.GetActiveScene().name);
+		Assert.Equal(VesselClass.TenchClass, Assert.Single(Level.playerVessels).vesselClass);
+		Assert.Same(Level.playerVessels[0], Current);
+		Assert.NotEmpty(Level.enemyVessels);
+		foreach (NavalVesselControl enemy in Level.enemyVessels) enemy.NavalVesselMajorCrash(enemy.health * 4f, null, enemy.transform.position, Vector3.up);
+		Player.Run("seconds 4");
+		Player.Run("click ContinueButtonClicked");
+		Player.Run("seconds 2");
+		Assert.Equal("Menu", SceneManager.GetActiveScene().name);
+		Assert.Contains(Menu.playerData.playerStratLocs, s => s.stratLocId == stratLocId);
+		Assert.Equal(1, Menu.playerData.playCount);
+	}
+
 	// The rule the scene choice rests on: a story mission up to variant 14 plays at the tutorial seaport with its fixed fleet, whatever was chosen.
 	[Fact]
 	public void StoryMissionPlaysAtTheTutorialSeaportWithItsOwnFleet()
@@ -67,6 +134,62 @@ public class MissionTests : Stage
 		Assert.Equal("0_SeaportTutorial", SceneManager.GetActiveScene().name);
 		Assert.Equal(new[] { VesselClass.TenchClass, VesselClass.FlowerClass }, Level.playerVessels.ConvertAll(v => v.vesselClass).ToArray());
 		Assert.Equal(5, Level.levelIndex);
+	}
+
+	// The briefing checkpoint shows the level's heading; the map button opens the map with a blip for each vessel, its back button closes it.
+	[Fact]
+	public void BriefingShowsTheHeadingAndTheMapOpensWithTheVesselsBlips()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 5");
+		Assert.True(GameManager.manager.notificationGO.activeSelf);
+		Assert.Equal("Conquer Strategic Location", GameManager.manager.notificationText.text);
+		Player.Run("click MapButtonClicked");
+		Assert.True(GameManager.manager.mapScreenGO.activeSelf);
+		Assert.Equal(4, GameManager.manager.mapManager.mapHolder.GetComponentsInChildren<NavalVesselBlip>().Length);
+		Player.Run("click MapBackButtonClicked");
+		Assert.False(GameManager.manager.mapScreenGO.activeSelf);
+	}
+
+	// The camera takes the first of the player's vessels and keeps with her as she gets under way.
+	[Fact]
+	public void CameraFollowsThePlayersVessel()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		Transform cam = CameraControl.control.cameraTransform;
+		Assert.Same(Camera.main, CameraControl.control.thisCamera);
+		Vector3 start = Current.transform.position;
+		Vector3 before = cam.position - start;
+		Assert.True(new Vector2(before.x, before.z).magnitude < 2f * Current.vesselLength, "camera at " + before);
+		Player.Run("hold Space");
+		Player.Run("seconds 3");
+		Player.Run("release Space");
+		Player.Run("seconds 3");
+		Assert.True(Current.transform.position.z - start.z > 5f);
+		Vector3 after = cam.position - Current.transform.position;
+		Assert.True((after - before).magnitude < 5f, "camera moved from " + before + " to " + after + " of her");
+		// It looks her way (at a point above her).
+		Vector3 toHer = Current.transform.position - cam.position;
+		Assert.True(Vector2.Dot(new Vector2(cam.forward.x, cam.forward.z).normalized, new Vector2(toHer.x, toHer.z).normalized) > 0.95f, "looks " + cam.forward + " to her " + toHer);
+	}
+
+	// A convoy escort adds the Britannic, which has no data row, at the level's ConvoyEscortLocation as the player's last vessel; it is the
+	// protected one and sails the level's EscortPath while the fleet escorts it.
+	[Fact]
+	public void ConvoyEscortSailsTheBritannicAlongTheEscortPath()
+	{
+		StartMission(LevelType.ConvoyEscort, 2, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		NavalVesselControl convoy = Level.playerVessels[Level.playerVessels.Count - 1];
+		Assert.Equal(2, Level.playerVessels.Count);
+		Assert.Equal(VesselClass.BritannicClass, convoy.vesselClass);
+		Assert.Same(Level.currentLevelData.transform.Find("ConvoyEscortLocation"), convoy.creationPoint);
+		Assert.Equal(VesselAllegiance.PlayerProtectionAllegiance, convoy.allegiance);
+		Assert.Same(Level.currentLevelData.transform.Find("EscortPath").GetComponent<PatrolPath>(), convoy.patrolPath);
+		float z = convoy.transform.position.z;
+		Player.Run("seconds 6");
+		Assert.True(convoy.transform.position.z - z > 5f, "sailed " + (convoy.transform.position.z - z));
 	}
 
 	[Fact]
