@@ -302,7 +302,7 @@ public partial class GamePlayManager : MonoBehaviour
                 // This assumes the fleet has at least two entries and that any Oberon is in slot
                 // 1. Swapping the first two entries puts it in slot 0, so it spawns at the first
                 // fleet location.
-                if (vesselDataForLevel[0].vesselClass != VesselClass.OberonClass)
+                if (vesselDataForLevel.Count > 1 && vesselDataForLevel[0].vesselClass != VesselClass.OberonClass)
                 {
                     VesselData oberonData = vesselDataForLevel[0];
                     vesselDataForLevel[0] = vesselDataForLevel[1];

@@ -294,4 +294,18 @@ public class TutorialTests : Stage, IDisposable
 		Assert.True(Menu.informPlayerAboutMPPopup.activeInHierarchy);
 		NoErrors();
 	}
+
+	// Mission 16 moves an Oberon in the second slot to the first; a fleet of one vessel sails as it is.
+	[Fact]
+	public void AtSixteenAFleetOfOneSailsAsItIs()
+	{
+		StartAtProgress(16);
+		TapMap(StoryButton());
+		Run("click OkPlayMissionBrief", "seconds 1");
+		TapUI(FleetIcon(VesselClass.TenchClass));
+		Run("click StartMission", "seconds 4");
+		Assert.Equal("1_RunwaySingle", Scene);
+		Assert.Equal(new[] { VesselClass.TenchClass }, Level.playerVessels.Select(v => v.vesselClass).ToArray());
+		NoErrors();
+	}
 }
