@@ -208,6 +208,29 @@ public class TutorialTests : Stage, IDisposable
 		NoErrors();
 	}
 
+	// Mission 8 makes the tutorial location's tribute due: back on the map at 9 the tutorial points at it, and a tap collects it.
+	[Fact]
+	public void AfterMissionEightTheTutorialLocationsTributeIsCollected()
+	{
+		StartAtProgress(8);
+		TapMap(StoryButton());
+		Run("seconds 3");
+		Assert.Equal(8, Level.levelIndex);
+		WinPart();
+		Assert.Equal(9, Menu.playerData.playerProgress);
+		Assert.True((DateTime.Now - Saved().tuteStratLoc.lastTribunetime).TotalMinutes > 59);
+		Run("click PlayButton", "seconds 2");
+		DollarTribuneScript tribute = UnityEngine.Object.FindObjectOfType<DollarTribuneScript>();
+		Assert.NotNull(tribute);
+		Assert.Equal("Your oil field earns money. Tap it to collect.", FocusOnPointTute.fucosOnPointTute.msg.text);
+		int dollars = Menu.playerData.dollars;
+		TapMap(tribute);
+		Run("seconds 3");
+		Assert.Equal(dollars + Menu.TuteStratLocParameter.dollarAmount, Menu.playerData.dollars);
+		Assert.True((DateTime.Now - Menu.playerData.tuteStratLoc.lastTribunetime).TotalMinutes < 1);
+		NoErrors();
+	}
+
 	// The oil well defence (10) finds its well's pillars by name and moves them to another layer.
 	[Fact]
 	public void TheOilWellDefenceMovesItsWellsPillarsToAnotherLayer()
