@@ -11,7 +11,8 @@ public static class MenuScene
 	{
 		new[] { "mainMenuScreen", "PlayButton", "SettingButton", "MultiplayerButton", "RestoreGameData", "ShowLeaderBoards", "ShowAchievements", "StoreButtonClick", "FacebookButtonClick", "TwitterButtonClick", "GooglePlusButtonClick", "NewsButtonClick", "RateUsOnclick" },
 		new[] { "mapGoUI", "BackButtonMap", "BuyVesselsMap", "HomeButton" },
-		new[] { "PopUpMissonBriefing", "OkPlayMissionBrief", "cancelMissionBrief" },
+		new[] { "PopUpMissonBriefing", "cancelMissionBrief" },
+		new[] { "missionBriefSelectFleetButton", "OkPlayMissionBrief" },
 		new[] { "missionBriefPlayButton", "MissionBriefPlayButtonClick" },
 		new[] { "vesselSectionScreen", "BuyVesselsVesseLSelection", "BackButtonOfVesselSelection", "StartMission" },
 		new[] { "vesselBuyScreen", "backToVesselSection" },
@@ -130,6 +131,9 @@ public static class MenuScene
 		Build.Fill(mmc);
 		Build.Fill(mmc.lobbyScroll);
 		Multiplayer(mmc, uiCamera);
+		// The tutorial's point at progress 10 (the camera goes there, the focus says "tap here"): amid the story missions 10-14 on the map.
+		mmc.Tute2Trans.SetParent(mmc.levelButtonContainer, false);
+		mmc.Tute2Trans.localPosition = new Vector3(0f, -8.5f, 0f);
 		// No map target is set in the scene: the map camera goes to the player's last location or next story mission.
 		mmc.mapTargetTrans = null;
 		// The fleet's holders in the vessel section (a tier-3 mission asks for four vessels), each with its repair button.
@@ -166,7 +170,7 @@ public static class MenuScene
 		string[][] under =
 		{
 			new[] { "settingScreen", "playerSettingPanel", "graphicSettingPanel" },
-			new[] { "PopUpMissonBriefing", "missionBriefPlayButton" },
+			new[] { "PopUpMissonBriefing", "missionBriefPlayButton", "missionBriefSelectFleetButton" },
 			new[] { "PopUpAreYouSureBuyVessel", "yesSureButton" },
 			new[] { "PopUpVesselInfo", "nextButtonInfo", "perviousButtonInfo" },
 			new[] { "PopUpdontHaveEnoughtOil", "videoAdButton" },
@@ -179,6 +183,8 @@ public static class MenuScene
 		foreach (System.Reflection.FieldInfo f in typeof(MainMenuControl).GetFields())
 			if (f.FieldType == typeof(GameObject) && f.Name.EndsWith("Screen") && f.Name != "mainMenuScreen") ((GameObject)f.GetValue(mmc)).SetActive(false);
 		mmc.mapGoUI.SetActive(false);
+		// The briefing offers the fleet selection; its play button (a tutorial mission's, no fleet) shows only when the code shows it.
+		mmc.missionBriefPlayButton.SetActive(false);
 		foreach (string[] row in buttons)
 		{
 			object parent = typeof(MainMenuControl).GetField(row[0]).GetValue(mmc);

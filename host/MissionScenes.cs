@@ -243,6 +243,8 @@ public static class MissionScenes
 			VesselClass[] enemies = new VesselClass[StoryEnemies(id)];
 			for (int i = 0; i < enemies.Length; i++) enemies[i] = id == 3 ? VesselClass.TenchClass : VesselClass.FlowerClass;
 			stories.Add(Level(levels, "Story_" + id, LevelType.StoryMission, "", enemies));
+			// Mission 4's second enemy is a prop its tutorial makes (it cannot be sunk): the objective is the first.
+			if (id == 4) stories[stories.Count - 1].checkPoints[1].nValue = 1;
 		}
 		gpm.storyMissionIds = ids.ToArray();
 		gpm.storyMissions = stories.ToArray();
