@@ -53,8 +53,10 @@ public static class Assets
 			NavalVesselControl n = go.AddComponent<NavalVesselControl>();
 			if (multiplayer)
 			{
-				go.AddComponent<PhotonView>();
+				PhotonView view = go.AddComponent<PhotonView>();
 				n.mpNavalVesselControl = go.AddComponent<MPNavalVesselControl>();
+				// The view sends and receives the vessel's multiplayer state.
+				view.ObservedComponents.Add(n.mpNavalVesselControl);
 			}
 			n.thisTransform = t;
 			n.thisRigidbody = body;

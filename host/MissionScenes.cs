@@ -50,7 +50,7 @@ public static class MissionScenes
 	}
 
 	#region HUD
-	static GameManager Hud(Camera uiCamera)
+	public static GameManager Hud(Camera uiCamera)
 	{
 		GameManager hud = Build.Root<GameManager>("HUD", Build.UILayer);
 		Transform t = hud.transform;
@@ -134,7 +134,7 @@ public static class MissionScenes
 	#endregion
 
 	#region Camera and terrain
-	static void CameraControl()
+	public static void CameraControl()
 	{
 		CameraControl control = Build.Root<CameraControl>("CameraControl");
 		Transform t = control.transform;
@@ -191,7 +191,7 @@ public static class MissionScenes
 			if (r.sharedMaterial == null) r.sharedMaterial = (Material)Build.Placeholder(typeof(Material), r.name);
 	}
 
-	static void Terrain(string scene)
+	public static void Terrain(string scene)
 	{
 		TerrainManager terrain = Build.Root<TerrainManager>("TerrainManager", Assets.TerrainLayer);
 		terrain.sceneName = scene;
@@ -214,7 +214,7 @@ public static class MissionScenes
 	#region Levels
 	// The GamePlayManager with a LevelData root for each level type the location's data offers (variant 1 at index 0), the story missions at their
 	// locations, the multiplayer spawn points and checkpoints.
-	static void GamePlay(int location)
+	public static void GamePlay(int location)
 	{
 		GamePlayManager gpm = Build.Root<GamePlayManager>("GamePlayManager");
 		Transform levels = Build.Root("Levels").transform;
