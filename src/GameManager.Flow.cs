@@ -233,10 +233,10 @@ public partial class GameManager
 		joinedPlayerNamesText.text = names;
 	}
 
-	// The host's room of maxPlayers makes a (maxPlayers / 2 - 1) a side game, as the clients' note says (6: 2 vs 2, 4: 1 vs 1).
+	// A room of maxPlayers is a game of half of them a side, as the lobby names it (2: 1 vs 1, 4: 2 vs 2).
 	public void UpdateMPGameType(int maxPlayers, int playerCount)
 	{
-		int perSide = maxPlayers / 2 - 1;
+		int perSide = maxPlayers / 2;
 		mpGameTypeText.text = perSide + " VS " + perSide;
 		joinedPlayerCountText.text = playerCount + "/" + maxPlayers;
 	}
