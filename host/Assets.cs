@@ -212,6 +212,8 @@ public static class Assets
 			foreach (string life in new[] { "depthChargeLifeTime" }) if (w.GetType().GetField(life) != null) Build.Set(w, life, 20f);
 			foreach (string gone in new[] { "torpedoDestoryTime", "depthChargeDestoryTime", "destroyTime" }) if (w.GetType().GetField(gone) != null) Build.Set(w, gone, 3f);
 			foreach (string field in new[] { "maxDamage" }) if (w.GetType().GetField(field) != null) Build.Set(w, field, 60f);
+			// A torpedo hits nothing for its first second, clear of its own hull.
+			if (w.GetType().GetField("parentVelocityTime") != null) Build.Set(w, "parentVelocityTime", 1f);
 			foreach (string field in new[] { "explosionRadius" }) if (w.GetType().GetField(field) != null) Build.Set(w, field, 20f);
 			foreach (string field in new[] { "objectRadius" }) if (w.GetType().GetField(field) != null) Build.Set(w, field, 0f);
 			foreach (string field in new[] { "lodDist" }) if (w.GetType().GetField(field) != null) Build.Set(w, field, 200f);
