@@ -3,6 +3,7 @@ using PathologicalGames;
 
 public partial class DeckGunShell : MonoBehaviour {
 
+#if REPEAT // repeat of Explode in DeckGunShell.2.cs (the plain copy; DeckGunShellExplode points at it); this copy spawns from scrambled pool names
 	/// <summary>
 	/// Does nothing while EKBHPMEBBEB is set, so a shell that has already been handled ignores
 	/// further explode calls.
@@ -154,6 +155,7 @@ public partial class DeckGunShell : MonoBehaviour {
 		}
 
 	}
+#endif
 
 
 #region networking
@@ -186,6 +188,7 @@ public partial class DeckGunShell : MonoBehaviour {
 		}
 	}
 
+#if REPEAT // repeat of VisibilityCulling in DeckGunShell.2.cs; this copy shows the models the wrong way round
 	/// <summary>
 	/// Chooses between lod0 and lod1 by comparing the camera offset with lodDist.
 	/// </summary>
@@ -218,6 +221,7 @@ public partial class DeckGunShell : MonoBehaviour {
 			}
 		}
 	}
+#endif
 
 
 	private void UpdateLodVisibilityBoth() {
@@ -386,6 +390,7 @@ public partial class DeckGunShell : MonoBehaviour {
 		return Vector3.Lerp(pos1, pos2, pos1.y / (pos1.y - pos2.y));
 	}
 	
+#if REPEAT // repeat of DeckGunShellMove in DeckGunShell.5.cs (the plain copy, FCPHKMMEGNE points at it); this copy spawns into scrambled pools with scrambled constants
 	/// <summary>
 	/// Each frame this returns finished effects to their pools, counts the lifetime after impact,
 	/// or advances the flight while airborne.
@@ -540,6 +545,7 @@ public partial class DeckGunShell : MonoBehaviour {
 		}
 		
 	}
+#endif
 
 	/// <summary>
 	/// Uses SqrtHelper when one exists and Vector3.Distance otherwise.
@@ -558,10 +564,12 @@ public partial class DeckGunShell : MonoBehaviour {
 		return Vector3.Lerp(pos1, pos2, pos1.y / (pos1.y - pos2.y));
 	}
 
+#if REPEAT // repeat of SurfaceCrossingPoint in DeckGunShell.2.cs (the same body)
 	private Vector3 SurfaceCrossingPoint( Vector3 pos1, Vector3 pos2 )
 	{
 		return Vector3.Lerp(pos1, pos2, pos1.y / (pos1.y - pos2.y));
 	}
+#endif
 
 	private Vector3 WaterCrossingPoint( Vector3 pos1, Vector3 pos2 )
 	{

@@ -111,39 +111,41 @@ public partial class DeckGunShell : MonoBehaviour
 	static int AKDPFCMJFGB { get { return surfaceExplosionSoundIndex; } set { surfaceExplosionSoundIndex = value; } }
 	static int JDANEFEBEPH { get { return vesselExplosionSoundIndex; } set { vesselExplosionSoundIndex = value; } }
 	static int HCLKLDMEGIP { get { return waterSplashSoundIndex; } set { waterSplashSoundIndex = value; } }
-	// ...and the methods all parts call under other names, to the same-role method of DeckGunShell.3.cs.
-	void FCPHKMMEGNE(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
-	void FLEJLDPDCDJ(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
-	void IPNNCNLHCEN(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
-	void BJNIIFGLEKA(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
-	void BNBPJOIECJH(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
-	void NBBCPAIPKCP(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
-	void NHGFGDEFIBA(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
-	void NOOIEOAAFCM(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
-	void PCMNMIDCHIO(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
-	void UpdateShape(float deltaTime, bool check) { UpdateFlight(deltaTime, check); }
-	void BLIIFNJIDCC(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
-	void DIDDGMBHNFO(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
-	void EGDLHPJINNB(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
-	void HIPAOMKBLPP(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
-	void HJGBGBFLLMO(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
-	void JIMNPPBHEPN(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
-	void KFKNIDHLHKL(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
-	void MFPAOOAGONG(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
-	void ExplodeOnTerrain(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
-	void ExplodeOnVessel(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
-	void ExplodeOnWater(Transform hit, Vector3 normal) { DeckGunShellExplode(hit, normal); }
-	void CMCGEFIKOHE() { UpdateLodVisibility(); }
-	void DOJBFKANMEF() { UpdateLodVisibility(); }
-	void FCPMFKDLPGB() { UpdateLodVisibility(); }
-	void ICANAGMHGOO() { UpdateLodVisibility(); }
-	void JNLCFBJLEJN() { UpdateLodVisibility(); }
-	void OBCBODDPLBD() { UpdateLodVisibility(); }
-	void PMAEIPHAMBL() { UpdateLodVisibility(); }
-	void AdvanceShellTime() { UpdateLodVisibility(); }
+	// ...and the methods all parts call under other names, to the same-role method of the plain copies (DeckGunShell.2.cs, DeckGunShell.5.cs).
+	void FCPHKMMEGNE(float deltaTime, bool check) { DeckGunShellMove(deltaTime, check); }
+	void FLEJLDPDCDJ(float deltaTime, bool check) { DeckGunShellMove(deltaTime, check); }
+	void IPNNCNLHCEN(float deltaTime, bool check) { DeckGunShellMove(deltaTime, check); }
+	void BJNIIFGLEKA(float deltaTime, bool check) { DeckGunShellMove(deltaTime, check); }
+	void BNBPJOIECJH(float deltaTime, bool check) { DeckGunShellMove(deltaTime, check); }
+	void NBBCPAIPKCP(float deltaTime, bool check) { DeckGunShellMove(deltaTime, check); }
+	void NHGFGDEFIBA(float deltaTime, bool check) { DeckGunShellMove(deltaTime, check); }
+	void NOOIEOAAFCM(float deltaTime, bool check) { DeckGunShellMove(deltaTime, check); }
+	void PCMNMIDCHIO(float deltaTime, bool check) { DeckGunShellMove(deltaTime, check); }
+	void UpdateShape(float deltaTime, bool check) { DeckGunShellMove(deltaTime, check); }
+	void BLIIFNJIDCC(Transform hit, Vector3 normal) { Explode(hit, normal); }
+	void DIDDGMBHNFO(Transform hit, Vector3 normal) { Explode(hit, normal); }
+	void EGDLHPJINNB(Transform hit, Vector3 normal) { Explode(hit, normal); }
+	void HIPAOMKBLPP(Transform hit, Vector3 normal) { Explode(hit, normal); }
+	void HJGBGBFLLMO(Transform hit, Vector3 normal) { Explode(hit, normal); }
+	void JIMNPPBHEPN(Transform hit, Vector3 normal) { Explode(hit, normal); }
+	void KFKNIDHLHKL(Transform hit, Vector3 normal) { Explode(hit, normal); }
+	void MFPAOOAGONG(Transform hit, Vector3 normal) { Explode(hit, normal); }
+	void ExplodeOnTerrain(Transform hit, Vector3 normal) { Explode(hit, normal); }
+	void ExplodeOnVessel(Transform hit, Vector3 normal) { Explode(hit, normal); }
+	void ExplodeOnWater(Transform hit, Vector3 normal) { Explode(hit, normal); }
+	void DeckGunShellExplode(Transform hit, Vector3 normal) { Explode(hit, normal); }
+	void CMCGEFIKOHE() { VisibilityCulling(); }
+	void DOJBFKANMEF() { VisibilityCulling(); }
+	void FCPMFKDLPGB() { VisibilityCulling(); }
+	void ICANAGMHGOO() { VisibilityCulling(); }
+	void JNLCFBJLEJN() { VisibilityCulling(); }
+	void OBCBODDPLBD() { VisibilityCulling(); }
+	void PMAEIPHAMBL() { VisibilityCulling(); }
+	void AdvanceShellTime() { VisibilityCulling(); }
 	Vector3 KHIBNIAAHFG(Vector3 a, Vector3 b) { return WaterCrossingPoint(a, b); }
 	Vector3 POHACONPEGN(Vector3 a, Vector3 b) { return WaterCrossingPoint(a, b); }
 	Vector3 FindSurfaceIntersection(Vector3 a, Vector3 b) { return WaterCrossingPoint(a, b); }
+	Vector3 GLAFGKFLLAH(Vector3 a, Vector3 b) { return WaterCrossingPoint(a, b); }
 	static float PCFBJHFJILG(Vector3 a, Vector3 b) { return Vector3Distance(a, b); }
 	static float EKKCGLIKOOB(Vector3 a, Vector3 b) { return Vector3Distance(a, b); }
 	static float DEIDGEIAFJF(Vector3 a, Vector3 b) { return Vector3Distance(a, b); }
@@ -527,6 +529,7 @@ public partial class DeckGunShell : MonoBehaviour
 		UpdateShape (Time.deltaTime, true);
 	}
 
+#if REPEAT // repeat of Explode in DeckGunShell.2.cs, which spawns from the effects' pools; this copy spawns from scrambled pool names
 	public	void Explode (
 		
 		Transform collideeTransform, 
@@ -693,6 +696,7 @@ public partial class DeckGunShell : MonoBehaviour
 			}
 		}
 	}
+#endif
 
 	/// <summary>
 	/// same as distance1, but for single vectors

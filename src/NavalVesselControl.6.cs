@@ -226,6 +226,7 @@ public partial class NavalVesselControl : MonoBehaviour
 		return CalculateSonarDetectionfactor(detectingVessel, targetVessel, num);
 	}
 
+#if REPEAT // scrambled twin of LaunchTorpedo in NavalVesselControl.9.cs (reload after 1093x the fire interval, bow tubes never used, catch-up times of 1359 s); FireTorpedo below points at it
 	public void FireTorpedo(NavalVesselControl targetVessel, float interceptFactor, bool manualFire)
 	{
 		if (this != currentNavalVessel && Time.time < CKDIKGBCOCJ + NBLIJBAIGPI)
@@ -372,6 +373,8 @@ public partial class NavalVesselControl : MonoBehaviour
 			}
 		}
 	}
+#endif
+	public void FireTorpedo(NavalVesselControl targetVessel, float interceptFactor, bool manualFire) { LaunchTorpedo(targetVessel, interceptFactor, manualFire); }
 
 	public void ResetFiredDeckGunFlag()
 	{

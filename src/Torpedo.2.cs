@@ -25,6 +25,7 @@ public partial class Torpedo : MonoBehaviour {
 		return v.magnitude;
 	}
 
+#if REPEAT // a second advance each physics tick: a torpedo advances once a frame, in Update (as Torpedo.3.cs's Update does)
 	/// <summary>
 	/// FixedUpdate and Update both advance the torpedo. Only the Update call passes client as true,
 	/// so hit tests run once per rendered frame while movement runs on both ticks.
@@ -32,6 +33,7 @@ public partial class Torpedo : MonoBehaviour {
 	void FixedUpdate () {
         UpdateTorpedo(Time.deltaTime, false);
 	}
+#endif
 
     void Update () {
         UpdateTorpedo(Time.deltaTime, true);
@@ -141,6 +143,7 @@ public partial class Torpedo : MonoBehaviour {
         }
     }
 
+#if REPEAT // repeat of UpdateUnderwaterGraphics in Torpedo.9.cs (UpdateTorpedo points at it); this copy despawns into scrambled pools with scrambled constants
     void UpdateTorpedo (float deltaTime, bool client) {
         UpdateAudioSourceStatus(deltaTime, client);
 
@@ -317,6 +320,7 @@ public partial class Torpedo : MonoBehaviour {
             AudioSourceLooper();
         }
     }
+#endif
 
     public static void TorpedoImpactZone(Vector3 pos, float inRange) {
         if (activeTorpedos != null) {

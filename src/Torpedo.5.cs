@@ -17,6 +17,7 @@ public partial class Torpedo : MonoBehaviour
         return vector.magnitude;
     }
 
+#if REPEAT // repeat of Launch in Torpedo.2.cs (neither is called: vessels launch through UpdateTorpedoParameters in Torpedo.6.cs)
     /// <summary>
     /// Registers this torpedo as active, stores its launcher, target, depth, heading and damage,
     /// then plays the launch effects and replays elapsedTime so a late-started torpedo catches up.
@@ -99,7 +100,9 @@ public partial class Torpedo : MonoBehaviour
             }
         }
     }
+#endif
 
+#if REPEAT // repeats of Torpedo.2/.6.cs's advance, distance, targeting and launch methods under other names, calling names no file declares
     /// <summary>
     /// Per-frame advance using Unity's frame delta, with collision checks turned off.
     /// </summary>
@@ -324,6 +327,7 @@ public partial class Torpedo : MonoBehaviour
             }
         }
     }
+#endif
 
     public static float Vector3Magnitude(Vector3 vector)
     {
@@ -728,6 +732,7 @@ public partial class Torpedo : MonoBehaviour
         return new Vector3(vector.x, 1326f, vector.z);
     }
 
+#if REPEAT // repeats of Launch (Torpedo.2.cs) and of Update's advance under other names, calling names no file declares
     public void LaunchPulse(NavalVesselControl launcher, NavalVesselControl target, float runDepth, Vector3 direction, float damageMultiplier, double elapsedTime)
     {
         CMEICJHCJOH = launcher != NavalVesselControl.currentNavalVessel;
@@ -790,6 +795,7 @@ public partial class Torpedo : MonoBehaviour
     {
         JOEJOILNDMI(Time.deltaTime, true);
     }
+#endif
 
     public static float Vector3Norm(Vector3 vector)
     {

@@ -4,6 +4,7 @@ using PathologicalGames;
 
 public partial class Torpedo : MonoBehaviour {
 
+#if REPEAT // repeats of Torpedo.2/.5/.6.cs's update, LOD, blast, launch and targeting methods under other names, with scrambled constants and names no file declares
 	void UpdateAboveWaterGraphics (float deltaTime, bool doExplosionColliderChecks) {
 		if (LMOJLHNIIGP != null) {
 			if (torpedoExploded && !INBNOADMOKH.isPlaying) {
@@ -433,6 +434,7 @@ public partial class Torpedo : MonoBehaviour {
 
 		return null;
 	}
+#endif
 
 	void ToggleLODVisibility () {
 		if (torpedoExploded) {

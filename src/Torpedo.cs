@@ -127,22 +127,23 @@ public partial class Torpedo : MonoBehaviour
 	float CFPPGPKELGI { get { return runningDepth; } set { runningDepth = value; } }
 	float floatingHeight { get { return runningDepth; } set { runningDepth = value; } }
 	// ...and the methods they call under other names, to the same-role method of the built parts.
-	void Explode(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
-	void GHNNHMMCMPA(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
-	void OLMPJOLKBAN(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
-	void EGDLHPJINNB(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
-	void NOHKIHBDEOG(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
-	void GLHJHKIKKHJ(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
-	void EFBGPEOHJJL(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
-	void BMEKIDEACGH(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
-	void KLEDOCGAOOE(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
-	void BCAMOCOPLDO(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
-	void VesselHit(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
-	void TerrainHit(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
-	void TerrainExplode(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
-	void MineExplode(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
-	void DirectVesselHit(GameObject hit, Vector3 normal) { ExplodeTorpedo(hit, normal); }
-	void FCPHKMMEGNE(float deltaTime, bool check) { TorpedoUpdate(deltaTime, check); }
+	void ExplodeTorpedo(GameObject hit, Vector3 normal) { Explode(hit, normal); }
+	void GHNNHMMCMPA(GameObject hit, Vector3 normal) { Explode(hit, normal); }
+	void OLMPJOLKBAN(GameObject hit, Vector3 normal) { Explode(hit, normal); }
+	void EGDLHPJINNB(GameObject hit, Vector3 normal) { Explode(hit, normal); }
+	void NOHKIHBDEOG(GameObject hit, Vector3 normal) { Explode(hit, normal); }
+	void GLHJHKIKKHJ(GameObject hit, Vector3 normal) { Explode(hit, normal); }
+	void EFBGPEOHJJL(GameObject hit, Vector3 normal) { Explode(hit, normal); }
+	void BMEKIDEACGH(GameObject hit, Vector3 normal) { Explode(hit, normal); }
+	void KLEDOCGAOOE(GameObject hit, Vector3 normal) { Explode(hit, normal); }
+	void BCAMOCOPLDO(GameObject hit, Vector3 normal) { Explode(hit, normal); }
+	void VesselHit(GameObject hit, Vector3 normal) { Explode(hit, normal); }
+	void TerrainHit(GameObject hit, Vector3 normal) { Explode(hit, normal); }
+	void TerrainExplode(GameObject hit, Vector3 normal) { Explode(hit, normal); }
+	void MineExplode(GameObject hit, Vector3 normal) { Explode(hit, normal); }
+	void DirectVesselHit(GameObject hit, Vector3 normal) { Explode(hit, normal); }
+	void FCPHKMMEGNE(float deltaTime, bool check) { UpdateUnderwaterGraphics(deltaTime, check); }
+	void UpdateTorpedo(float deltaTime, bool check) { UpdateUnderwaterGraphics(deltaTime, check); }
 	void DGPLELLDNJI(float deltaTime, bool check) { StepTorpedo(deltaTime, check); }
 	void BCJJKLKODNL(float deltaTime, bool check) { AdvanceTorpedo(deltaTime, check); }
 	void ICANAGMHGOO() { UpdateLod(); }
@@ -151,6 +152,7 @@ public partial class Torpedo : MonoBehaviour
 	void GLOHDAFBNAL() { UpdateLod(); }
 	void OCBDCMMJMGA() { UpdateLod(); }
 	void AudioSourceLooper() { HandleLODSituations(); }
+	void RefreshLODVisibility() { UpdateLod(); }
 	static Vector3 JNNGGHAIDFI(Vector3 v) { return GetHorizontalVector(v); }
 	static Vector3 BDOFLDILHEC(Vector3 v) { return GetHorizontalVector(v); }
 	static Vector3 LHACKGCCJPG(Vector3 v) { return GetHorizontalVector(v); }
@@ -518,6 +520,7 @@ public partial class Torpedo : MonoBehaviour
 			}
 		}
 	}
+#if REPEAT // repeat of UpdateLod in Torpedo.5.cs, which shows the far model (lod1) at a distance; this copy hides both
 	/// <summary>
 	/// Picks which model is shown. Once the torpedo has exploded, both models are hidden.
 	/// </summary>
@@ -550,6 +553,7 @@ public partial class Torpedo : MonoBehaviour
 			}
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Returns the closest torpedo that is running toward the given vessel, or null when the static
