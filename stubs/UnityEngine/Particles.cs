@@ -123,7 +123,10 @@ namespace UnityEngine
 		// Run state, all in the system's own clock (Time.time scaled by simulation speed, held while paused).
 		[NonSerialized] float clockBase, clockAnchor, playStart, stopAt = float.PositiveInfinity, clearAt = float.NegativeInfinity;
 		[NonSerialized] bool playing, paused, clockSet;
-		[NonSerialized] List<Span> spans, bursts;
+		[NonSerialized] List<Span> spans;
+		// Emitted bursts by the time they die, and how many particles the live ones hold: the clock only runs forward, so each burst is counted in once and out once.
+		[NonSerialized] PriorityQueue<int, float> bursts;
+		[NonSerialized] int burstParticles;
 
 		float Clock { get { return !clockSet ? 0f : paused ? clockBase : clockBase + (Time.time - clockAnchor) * speedValue; } }
 		void Rebase(float clock) { clockBase = clock; clockAnchor = Time.time; clockSet = true; }
@@ -165,7 +168,8 @@ namespace UnityEngine
 				}
 			}
 			int count = Mathf.FloorToInt(n + 0.0001f);
-			if (bursts != null) foreach (Span b in bursts) if (b.from <= now && b.from + b.life > now) count += b.count;
+			PruneBursts(now);
+			count += burstParticles;
 			return Mathf.Min(count, maxParticlesValue);
 		}
 
@@ -227,7 +231,7 @@ namespace UnityEngine
 		void Restart()
 		{
 			float now = Clock;
-			spans?.Clear(); bursts?.Clear();
+			spans?.Clear(); ClearBursts();
 			clearAt = float.NegativeInfinity;
 			playing = true; playStart = now; stopAt = float.PositiveInfinity;
 			OpenSpan(now);
@@ -268,7 +272,7 @@ namespace UnityEngine
 
 		public void Clear() { Clear(true); }
 		public void Clear(bool withChildren) { foreach (ParticleSystem ps in Family(withChildren)) ps.ClearOne(); }
-		void ClearOne() { clearAt = Clock; bursts?.Clear(); }
+		void ClearOne() { clearAt = Clock; ClearBursts(); }
 
 		public bool IsAlive() { return IsAlive(true); }
 		public bool IsAlive(bool withChildren) { foreach (ParticleSystem ps in Family(withChildren)) if (ps.Alive) return true; return false; }
@@ -295,9 +299,16 @@ namespace UnityEngine
 			if (count <= 0 || life <= 0f) return;
 			if (!clockSet) Rebase(0f);
 			float now = Clock;
-			if (bursts == null) bursts = new List<Span>();
-			bursts.RemoveAll(b => b.from + b.life <= now);
-			bursts.Add(new Span { from = now, life = life, count = count });
+			if (bursts == null) bursts = new PriorityQueue<int, float>();
+			PruneBursts(now);
+			bursts.Enqueue(count, now + life);
+			burstParticles += count;
 		}
+		void PruneBursts(float now)
+		{
+			if (bursts == null) return;
+			while (bursts.TryPeek(out int count, out float end) && end <= now) { bursts.Dequeue(); burstParticles -= count; }
+		}
+		void ClearBursts() { bursts?.Clear(); burstParticles = 0; }
 	}
 }
