@@ -89,6 +89,26 @@ public class WeaponTests : Stage
 		Assert.Equal(health, enemy.currentHealth);
 	}
 
+	// The AI's way: an enemy vessel fires its own torpedo at the player's vessel (off her beam, turning onto her), and it hits her.
+	[Fact]
+	public void EnemysTorpedoFiredAtThePlayersVesselHitsAndDamagesHer()
+	{
+		StartMission(VesselClass.FlowerClass);
+		NavalVesselControl enemy = HoldEnemyShipAt(Current.transform.position + Current.transform.forward * 250f + Current.transform.right * 100f);
+		enemy.transform.rotation = Quaternion.LookRotation(-Current.transform.forward);
+		int before = ActiveTorpedoes;
+		RunClean("frames 1");
+		enemy.LaunchTorpedo(Current, 1f, false);
+		Assert.Equal(before + 1, ActiveTorpedoes);
+		Torpedo torpedo = Torpedo.activeTorpedos.FindLast(t => t != null && t.gameObject.activeSelf);
+		Assert.Same(enemy, torpedo.motherVessel);
+		Assert.Same(Current, torpedo.targetVessel);
+		for (int i = 0; i < 40 && Current.currentHealth == Current.health; i++) RunClean("seconds 0.5");
+		Assert.True(torpedo.torpedoExploded);
+		Assert.True(Current.currentHealth < Current.health, "health " + Current.currentHealth);
+		Assert.Equal(enemy.health, enemy.currentHealth);
+	}
+
 	[Fact]
 	public void DeckGunShellFliesLandsOnAnEnemyAndDamagesIt()
 	{
