@@ -121,7 +121,7 @@ public static partial class GameData
 	public static readonly float vesselVerticalSpeed = 2f;
 	public static float maxTorpedoEngagementRange => torpedoSpeed * torpedoHealthDefault; // as far as a torpedo runs
 	public static float EKNLLJEPGIL => torpedoSpeed;
-	public static float torpedoSpeedKnots => torpedoSpeed;
+	public static float torpedoSpeedKnots => torpedoSpeed / knotsToUnits; // torpedoSpeed is in units a second; callers multiply this by knotsToUnits
 	public static float HBOPDBHPBNF => torpedoTurnRate;
 	public static float turnSpeed => torpedoTurnRate;
 	public static float IJKONFBAPHO => depthChangeSpeed;
