@@ -81,6 +81,7 @@ public static class Assets
 			n.maxSubmarineDepth = submarine ? -200f : 0f;
 			n.ballastTanksVolume = submarine ? 300f : 0f;
 			n.ballastTankSpeed = 20f;
+			n.bouyantInput = 1f; // surfaced: the ballast tanks start empty
 			n.maxVerticalSpeed = 2f;
 			float mass = n.displacementSurfaced * GameData.kgPerTon;
 			n.maxEngineThrust = mass * 0.6f;
