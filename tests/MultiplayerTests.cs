@@ -434,4 +434,24 @@ public class MultiplayerTests : Stage, IDisposable
 		Assert.True(UnityEngine.Object.FindObjectOfType<GameManager>().levelFailedScreenGO.activeInHierarchy);
 		NoErrors();
 	}
+
+	[Fact]
+	public void TheHostHoldingTheOilWellAloneTakesItsControlAndWins()
+	{
+		PhotonRemotePlayer bob = BattleWithBob();
+		Run("click DeployMPShip", "seconds 1");
+		BobDeploys(bob);
+		Run("frames 3");
+		// This player's ship at the well, Bob's far from it.
+		NavalVesselControl mine = NavalVesselControl.currentNavalVessel;
+		Vector3 well = Battle.multiplayerOilWellTransform.position;
+		mine.thisRigidbody.position = mine.transform.position = new Vector3(well.x, mine.transform.position.y, well.z + 50f);
+		Run("seconds 1");
+		Assert.True(Battle.GetOilWellControlValue() > 0f);
+		Assert.Contains(bob.Events, e => e.Code == 2 && (float)e.Content > 0f);
+		RunUntil(() => Battle.GetOilWellControlValue() == 1f);
+		Run("seconds 6");
+		Assert.True(UnityEngine.Object.FindObjectOfType<GameManager>().levelCompletedScreenGO.activeInHierarchy);
+		NoErrors();
+	}
 }
