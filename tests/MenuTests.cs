@@ -7,18 +7,8 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 // The main menu's jobs, each from the splash as a player does them: the host's click and tap, the game's own code, the data files and the saved data.
-public class MenuTests : Stage, IDisposable
+public class MenuTests : PlayerStage
 {
-	readonly StringWriter log = new StringWriter();
-	readonly TextWriter console = Console.Out;
-
-	public MenuTests() { Console.SetOut(log); }
-
-	public void Dispose()
-	{
-		Console.SetOut(console);
-	}
-
 	static MainMenuControl Menu => UnityEngine.Object.FindObjectOfType<MainMenuControl>();
 	static PlayerData Data => Menu.playerData;
 
@@ -48,8 +38,6 @@ public class MenuTests : Stage, IDisposable
 		Run("click MultiplayerInformPopupClosed");
 	}
 
-	static void Run(params string[] lines) { foreach (string line in lines) Player.Run(line); }
-
 	// A tap where the UI camera sees the collider (the menu's lists are read through the UI camera's ray).
 	static void TapUI(Collider c)
 	{
@@ -72,12 +60,6 @@ public class MenuTests : Stage, IDisposable
 	PlayerData Saved()
 	{
 		using (FileStream f = File.OpenRead(Path.Combine(dataPath, "PlayerDataInfo.dat"))) return (PlayerData)new BinaryFormatter().Deserialize(f);
-	}
-
-	void NoErrors()
-	{
-		Assert.DoesNotContain("Exception", log.ToString());
-		Assert.DoesNotContain("Error:", log.ToString());
 	}
 
 	[Fact]

@@ -8,24 +8,17 @@ using Xunit;
 using Hashtable = ExitGames.Client.Photon.Hashtable;
 
 // Multiplayer from the menu's multiplayer button, as a player does it, over the Photon loopback; the other player is a second in-process client.
-public class MultiplayerTests : Stage, IDisposable
+public class MultiplayerTests : PlayerStage
 {
-	readonly StringWriter log = new StringWriter();
-	readonly TextWriter console = Console.Out;
-
-	public MultiplayerTests() { Console.SetOut(log); }
-
 	// The game's statics start over, as in a new process.
-	public void Dispose()
+	public override void Dispose()
 	{
-		Console.SetOut(console);
+		base.Dispose();
 		MultiplayerManager.connectionInitiated = false;
 		GameManager.isMultiplayerGame = false;
 	}
 
 	static MainMenuControl Menu => UnityEngine.Object.FindObjectOfType<MainMenuControl>();
-
-	static void Run(params string[] lines) { foreach (string line in lines) Player.Run(line); }
 
 	static void RunUntil(Func<bool> done, int maxFrames = 300)
 	{
@@ -92,12 +85,6 @@ public class MultiplayerTests : Stage, IDisposable
 	}
 
 	static MPRoomIconScript[] JoinIcons => UnityEngine.Object.FindObjectsOfType<MPRoomIconScript>().Where(r => r.joinRoomButtonCollider.enabled).ToArray();
-
-	void NoErrors()
-	{
-		Assert.DoesNotContain("Exception", log.ToString());
-		Assert.DoesNotContain("Error:", log.ToString());
-	}
 
 	[Fact]
 	public void BeforeTheTutorialsAreDoneMultiplayerWarnsAndDoesNotConnect()

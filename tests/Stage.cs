@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -17,4 +18,23 @@ public abstract class Stage
 	}
 
 	protected static T Make<T>(string name) where T : Component { return new GameObject(name).AddComponent<T>(); }
+}
+
+// A test that plays the program as a player does, through the host's commands, keeping what it prints to check that no error was printed.
+public abstract class PlayerStage : Stage, IDisposable
+{
+	protected readonly StringWriter log = new StringWriter();
+	readonly TextWriter console = Console.Out;
+
+	protected PlayerStage() { Console.SetOut(log); }
+
+	public virtual void Dispose() { Console.SetOut(console); }
+
+	protected static void Run(params string[] lines) { foreach (string line in lines) Player.Run(line); }
+
+	protected void NoErrors()
+	{
+		Assert.DoesNotContain("Exception", log.ToString());
+		Assert.DoesNotContain("Error:", log.ToString());
+	}
 }

@@ -8,30 +8,15 @@ using Xunit;
 
 // The story tutorial as a new player plays it: the first story mission from the map, its parts in place, back to the menu with the next
 // story mission, and the menu's tutorial steps at progress 15 (the first fleet) and 16 (a third vessel bought).
-public class TutorialTests : Stage, IDisposable
+public class TutorialTests : PlayerStage
 {
-	readonly StringWriter log = new StringWriter();
-	readonly TextWriter console = Console.Out;
-
-	public TutorialTests() { Console.SetOut(log); }
-
-	public void Dispose() { Console.SetOut(console); }
-
 	static MainMenuControl Menu => UnityEngine.Object.FindObjectOfType<MainMenuControl>();
 	static GamePlayManager Level => GamePlayManager.manager;
 	static string Scene => SceneManager.GetActiveScene().name;
 
-	static void Run(params string[] lines) { foreach (string line in lines) Player.Run(line); }
-
 	PlayerData Saved()
 	{
 		using (FileStream f = File.OpenRead(Path.Combine(dataPath, "PlayerDataInfo.dat"))) return (PlayerData)new BinaryFormatter().Deserialize(f);
-	}
-
-	void NoErrors()
-	{
-		Assert.DoesNotContain("Exception", log.ToString());
-		Assert.DoesNotContain("Error:", log.ToString());
 	}
 
 	static string At(Vector3 p) => p.x.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + p.y.ToString(System.Globalization.CultureInfo.InvariantCulture);
