@@ -264,15 +264,15 @@ public class MissionTests : Stage
 		Assert.Equal("loadingScene", SceneManager.GetActiveScene().name);
 	}
 
-	// An enemy submarine held still at a point (its own control off), as a target.
-	static NavalVesselControl HoldSubmarineAt(Vector3 position)
+	// An enemy of that type held still at a point (its own control off), as a target.
+	internal static NavalVesselControl HoldEnemyAt(VesselType type, Vector3 position)
 	{
-		NavalVesselControl sub = Level.enemyVessels.Find(v => v.vesselType == VesselType.Submarine);
-		sub.enabled = false;
-		sub.thisRigidbody.velocity = Vector3.zero;
-		sub.thisRigidbody.position = position;
-		sub.transform.position = position;
-		return sub;
+		NavalVesselControl enemy = Level.enemyVessels.Find(v => v.vesselType == type);
+		enemy.enabled = false;
+		enemy.thisRigidbody.velocity = Vector3.zero;
+		enemy.thisRigidbody.position = position;
+		enemy.transform.position = position;
+		return enemy;
 	}
 
 	[Fact]
@@ -281,7 +281,7 @@ public class MissionTests : Stage
 		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
 		Player.Run("seconds 3");
 		// The charge rolls off the stern (45 m aft) and sinks; the submarine lies 20 m down under it.
-		NavalVesselControl sub = HoldSubmarineAt(Current.depthChargeLaunchPoints[0].position + new Vector3(0f, -20f, -2f));
+		NavalVesselControl sub = HoldEnemyAt(VesselType.Submarine, Current.depthChargeLaunchPoints[0].position + new Vector3(0f, -20f, -2f));
 		Player.Run("click LaunchDepthChargeButtonClicked");
 		DepthCharge charge = Object.FindObjectOfType<DepthCharge>();
 		Assert.NotNull(charge);
@@ -300,7 +300,7 @@ public class MissionTests : Stage
 		Player.Run("seconds 3");
 		NavalMine mine = Level.currentLevelData.GetComponentsInChildren<NavalMine>()[0];
 		Assert.Equal(MissionScenes.Mines[0], mine.transform.position, new Vector3Comparer());
-		NavalVesselControl sub = HoldSubmarineAt(mine.transform.position + new Vector3(0f, -6f, 5f));
+		NavalVesselControl sub = HoldEnemyAt(VesselType.Submarine, mine.transform.position + new Vector3(0f, -6f, 5f));
 		Player.Run("frames 3");
 		Assert.True(sub.currentHealth < sub.health && sub.currentHealth >= sub.health - mine.maxDamage, "health " + sub.currentHealth);
 		// The blast under water plays the underwater effect; the mine is spent.

@@ -35,17 +35,6 @@ public class WeaponTests : Stage
 	static SpawnPool Pool(string name) { return PoolManager.Pools[name]; }
 	static int ActiveTorpedoes { get { return Torpedo.activeTorpedos == null ? 0 : Torpedo.activeTorpedos.FindAll(t => t != null && t.gameObject.activeSelf).Count; } }
 
-	// An enemy ship held still (its own control off) at a point, as a target.
-	static NavalVesselControl HoldEnemyShipAt(Vector3 position)
-	{
-		NavalVesselControl enemy = Level.enemyVessels.Find(v => v.vesselType == VesselType.Ship);
-		enemy.enabled = false;
-		enemy.thisRigidbody.velocity = Vector3.zero;
-		enemy.thisRigidbody.position = position;
-		enemy.transform.position = position;
-		return enemy;
-	}
-
 	// Runs the commands with the console caught, and fails on any exception or error the run prints.
 	static void RunClean(params string[] commands)
 	{
@@ -62,7 +51,7 @@ public class WeaponTests : Stage
 	public void TorpedoFiredFromTheHudRunsIntoAnEnemyAheadAndDamagesIt()
 	{
 		StartMission(VesselClass.FlowerClass);
-		NavalVesselControl enemy = HoldEnemyShipAt(Current.transform.position + Current.transform.forward * 200f);
+		NavalVesselControl enemy = MissionTests.HoldEnemyAt(VesselType.Ship, Current.transform.position + Current.transform.forward * 200f);
 		RunClean("click FireTorpedoButtonClicked");
 		Torpedo torpedo = Object.FindObjectOfType<Torpedo>();
 		Assert.NotNull(torpedo);
@@ -94,7 +83,7 @@ public class WeaponTests : Stage
 	public void EnemysTorpedoFiredAtThePlayersVesselHitsAndDamagesHer()
 	{
 		StartMission(VesselClass.FlowerClass);
-		NavalVesselControl enemy = HoldEnemyShipAt(Current.transform.position + Current.transform.forward * 250f + Current.transform.right * 100f);
+		NavalVesselControl enemy = MissionTests.HoldEnemyAt(VesselType.Ship, Current.transform.position + Current.transform.forward * 250f + Current.transform.right * 100f);
 		enemy.transform.rotation = Quaternion.LookRotation(-Current.transform.forward);
 		int before = ActiveTorpedoes;
 		RunClean("frames 1");
@@ -113,7 +102,7 @@ public class WeaponTests : Stage
 	public void DeckGunShellFliesLandsOnAnEnemyAndDamagesIt()
 	{
 		StartMission(VesselClass.FlowerClass);
-		NavalVesselControl enemy = HoldEnemyShipAt(Current.transform.position + Current.transform.forward * 300f);
+		NavalVesselControl enemy = MissionTests.HoldEnemyAt(VesselType.Ship, Current.transform.position + Current.transform.forward * 300f);
 		Player.Run("frames 30");
 		// The vessel's own call, as the AI fires at a vessel it attacks.
 		Current.FireDeckGuns(1f, enemy, false);
