@@ -128,6 +128,8 @@ public static class MenuScene
 		// The tributes fly to the counters along the designer's ease, over animationDuration.
 		mmc.animationCurve = AnimationCurve.EaseInOut(0f, 0f, 1f, 1f);
 		Build.lengths["topBottomScaleDownButtons"] = 10;
+		// The Android and iOS players price the three oil packs.
+		Build.lengths["oilCosts"] = 3;
 		Build.Fill(mmc);
 		Build.Fill(mmc.lobbyScroll);
 		Multiplayer(mmc, uiCamera);

@@ -10,12 +10,14 @@ public static class HostProgram
 	public static int Main(string[] args)
 	{
 		string data = "playerdata", file = null;
+		bool touch = false;
 		for (int i = 0; i < args.Length; i++)
 		{
 			if (args[i] == "--data" && i + 1 < args.Length) data = args[++i];
+			else if (args[i] == "--touch") touch = true;
 			else file = args[i];
 		}
-		Player.Boot(data);
+		Player.Boot(data, touch);
 		TextReader input = file == null ? Console.In : new StreamReader(file);
 		string line;
 		while ((line = input.ReadLine()) != null && !Application.quitRequested)
@@ -33,9 +35,10 @@ public static class HostProgram
 // Plays the Unity player's part for the program and for the tests.
 public static class Player
 {
-	public static void Boot(string dataPath)
+	// With touch the player is the phone the game is made for (an Android device): the game's own device check chooses its touch controls.
+	public static void Boot(string dataPath, bool touch = false)
 	{
-		EngineHost.Boot(dataPath, RuntimePlatform.WindowsPlayer);
+		EngineHost.Boot(dataPath, touch ? RuntimePlatform.Android : RuntimePlatform.WindowsPlayer);
 		// The device is online: every service it reaches is a stand-in on this machine (the Photon loopback among them).
 		Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		Scenes.Register();
@@ -54,6 +57,20 @@ public static class Player
 			case "hold": Input.HostPress(Key(w[1])); break;
 			case "release": Input.HostRelease(Key(w[1])); break;
 			case "mouse": Input.HostMouse(new Vector3(Num(w[1]), Num(w[2]), 0f)); break;
+			case "tap" when Application.isMobilePlatform:
+				Input.HostFinger(0, TapPoint(line, w)); EngineHost.Frame();
+				Input.HostLift(0); EngineHost.Frame();
+				break;
+			// Fingers on the touch device: `finger N down X Y`, `finger N move X Y [FRAMES]` (gliding there over that many frames), `finger N up`.
+			case "finger":
+				int id = int.Parse(w[1]);
+				if (w[2] == "up") { Input.HostLift(id); break; }
+				Vector2 to = new Vector2(Num(w[3]), Num(w[4]));
+				if (w[2] == "down" || w.Length < 6) { Input.HostFinger(id, to); break; }
+				if (!Input.touches.Any(t => t.fingerId == id)) throw new ArgumentException("finger " + id + " is not down");
+				Vector2 from = Input.touches.First(t => t.fingerId == id).position;
+				for (int n = int.Parse(w[5]), i = 1; i <= n; i++) { Input.HostFinger(id, Vector2.Lerp(from, to, (float)i / n)); EngineHost.Frame(); }
+				break;
 			case "tap":
 				Input.HostMouse(TapPoint(line, w));
 				Input.HostPress(KeyCode.Mouse0); EngineHost.Frame();

@@ -97,7 +97,37 @@ namespace UnityEngine
 		public static void HostMouse(Vector3 position) { mouse = position; }
 		public static void HostScroll(float delta) { mouseScrollDelta = new Vector2(0f, delta); }
 		public static void HostTouches(params Touch[] current) { touchList.Clear(); touchList.AddRange(current); }
-		internal static void EndFrame() { down.Clear(); up.Clear(); anyDown = false; lastMouse = mouse; mouseScrollDelta = Vector2.zero; }
+		// A finger put down at a point (Began), or moved there (Moved); it is Stationary on the frames it stays still. The first finger is also
+		// the mouse, as the device simulates it.
+		public static void HostFinger(int id, Vector2 position)
+		{
+			int i = touchList.FindIndex(t => t.fingerId == id);
+			Touch touch = i < 0 ? new Touch { fingerId = id, position = position, rawPosition = position, tapCount = 1, phase = TouchPhase.Began } : touchList[i];
+			if (i >= 0 && touch.phase != TouchPhase.Began) touch.phase = TouchPhase.Moved;
+			touch.deltaPosition += position - touch.position;
+			touch.position = position;
+			touch.deltaTime = Time.deltaTime;
+			if (i < 0) touchList.Add(touch); else touchList[i] = touch;
+			if (!simulateMouseWithTouches || touchList[0].fingerId != id) return;
+			HostMouse(position);
+			HostPress(KeyCode.Mouse0);
+		}
+		// The finger lifted: Ended this frame, gone the next.
+		public static void HostLift(int id)
+		{
+			int i = touchList.FindIndex(t => t.fingerId == id);
+			if (i < 0) return;
+			Touch touch = touchList[i];
+			touch.phase = TouchPhase.Ended;
+			touchList[i] = touch;
+			if (simulateMouseWithTouches && i == 0) HostRelease(KeyCode.Mouse0);
+		}
+		internal static void EndFrame()
+		{
+			down.Clear(); up.Clear(); anyDown = false; lastMouse = mouse; mouseScrollDelta = Vector2.zero;
+			touchList.RemoveAll(t => t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled);
+			for (int i = 0; i < touchList.Count; i++) { Touch t = touchList[i]; t.phase = TouchPhase.Stationary; t.deltaPosition = Vector2.zero; touchList[i] = t; }
+		}
 		internal static void Reset() { held.Clear(); EndFrame(); touchList.Clear(); mouse = lastMouse = Vector3.zero; }
 	}
 }
