@@ -54,10 +54,14 @@ public static class MissionScenes
 	{
 		GameManager hud = Build.Root<GameManager>("HUD", Build.UILayer);
 		Transform t = hud.transform;
+		// The UI camera sees one unit per pixel: the HUD is laid out in screen pixels about the screen's centre.
+		uiCamera.orthographicSize = Screen.height / 2f;
 		hud.uiCamera = uiCamera;
 		hud.uiLayer = 1 << Build.UILayer;
 		hud.hudPanel = hud.gameObject.AddComponent<UIPanel>();
 		Build.lengths["tutorialObjects"] = 17;
+		// The story tutorials read the third of each group of vessel icons.
+		Build.lengths["shipGroupedIcons"] = Build.lengths["submarineGroupedIcons"] = 3;
 		// What the HUD spawns for each vessel and torpedo.
 		hud.navalVesselReticlePrefab = Marker<NavalVesselReticle>("NavalVesselReticle", "linkedNavalVessel", "mpPlayerName");
 		hud.navalVesselBlipPrefab = Marker<NavalVesselBlip>("NavalVesselBlip", "linkedNavalVessel");
@@ -66,23 +70,32 @@ public static class MissionScenes
 		hud.torpedoWarningPrefab = Marker<TorpedoWarning>("TorpedoWarning", "linkedTorpedo").transform;
 		// The controls: sliders and the joystick, and the buttons wired to the HUD's handlers.
 		GameObject controls = Build.Child(t, "Controls");
-		hud.enginePowerSlider = Slider(controls.transform, "EnginePowerSlider", uiCamera);
-		hud.ballastTanksSlider = Slider(controls.transform, "BallastTanksSlider", uiCamera);
+		// The throttle and ballast sliders on the left (the silent-running button by the throttle), the joystick at the bottom right, the
+		// buttons in a column at the top right.
+		hud.enginePowerSlider = Slider(controls.transform, "EnginePowerSlider", uiCamera, new Vector3(-560f, -140f, 0f));
+		hud.ballastTanksSlider = Slider(controls.transform, "BallastTanksSlider", uiCamera, new Vector3(-440f, -140f, 0f));
+		hud.ballastTankSliderGO = hud.ballastTanksSlider.gameObject;
+		hud.silentRunButtonOnEngine = Place(Build.Button(controls.transform, hud, "SilentRunningButtonClicked"), -560f, 60f);
 		hud.yawAndPitchJoystick = Build.Child<InputJoystick>(controls.transform, "YawAndPitchJoystick");
 		Build.Set(hud.yawAndPitchJoystick, "uiCamera", uiCamera);
-		foreach (string handler in new[] { "FireTorpedoButtonClicked", "FireDeckGunButtonClicked", "LaunchDepthChargeButtonClicked", "ScopeButtonClicked", "CameraResetButtonClicked", "MapButtonClicked" })
-			Build.Button(controls.transform, hud, handler);
+		InputJoystick stick = hud.yawAndPitchJoystick;
+		stick.transform.localPosition = new Vector3(480f, -200f, 0f);
+		stick.swingX = stick.swingY = 80f;
+		stick.movementSpeed = 1000f;
+		Knob(stick.transform, new Vector2(80f, 80f), out stick.sliderParent, out stick.sliderHolder, out stick.backGroundCollider, out stick.foreGroundCollider);
+		string[] handlers = { "FireTorpedoButtonClicked", "FireDeckGunButtonClicked", "LaunchDepthChargeButtonClicked", "ScopeButtonClicked", "CameraResetButtonClicked", "MapButtonClicked" };
+		for (int i = 0; i < handlers.Length; i++) Place(Build.Button(controls.transform, hud, handlers[i]), 570f, 320f - i * 60f);
 		hud.periscopeButtonGO = controls.transform.Find("ScopeButtonClicked").gameObject;
 		// The map screen with its map, and the level's end screens with their buttons.
 		hud.mapScreenGO = Build.Child(t, "MapScreen");
 		hud.mapManager = Build.Child<MapManager>(hud.mapScreenGO.transform, "MapManager");
 		hud.mapManager.manager = hud;
 		hud.mapManager.uiCamera = uiCamera;
-		Build.Button(hud.mapScreenGO.transform, hud, "MapBackButtonClicked");
+		Place(Build.Button(hud.mapScreenGO.transform, hud, "MapBackButtonClicked"), -570f, 320f);
 		hud.levelCompletedScreenGO = Build.Child(t, "LevelCompletedScreen");
-		Build.Button(hud.levelCompletedScreenGO.transform, hud, "ContinueButtonClicked");
+		Place(Build.Button(hud.levelCompletedScreenGO.transform, hud, "ContinueButtonClicked"), 0f, -250f);
 		hud.levelFailedScreenGO = Build.Child(t, "LevelFailedScreen");
-		Build.Button(hud.levelFailedScreenGO.transform, hud, "RestartButtonClicked");
+		Place(Build.Button(hud.levelFailedScreenGO.transform, hud, "RestartButtonClicked"), 0f, -250f);
 		hud.conversationHolder = Build.Child<ConversationHolder>(t, "ConversationHolder");
 		hud.hudTargetIndicator = Build.Child<GameManager.HudTargetIndicator>(t, "HudTargetIndicator");
 		hud.hudTargetIndicator.thisTransform = hud.hudTargetIndicator.transform;
@@ -90,6 +103,20 @@ public static class MissionScenes
 		// The map's vessel selection circle has three triangles, its direction indicator four arrows.
 		Build.lengths["vesselSelectCircleTriangles"] = 3;
 		Build.lengths["vesselDirectionArrows"] = 4;
+		// The map fills the screen: its frame takes the touches, and the map (twice the screen's width at full zoom) pans inside it.
+		MapManager map = hud.mapManager;
+		map.mapFrameHolder = Build.Child(map.transform, "MapFrame").transform;
+		BoxCollider frame = map.mapFrameHolder.gameObject.AddComponent<BoxCollider>();
+		frame.size = new Vector3(Screen.width, Screen.height, 0f);
+		frame.center = new Vector3(0f, 0f, 1f);
+		map.mapCollider = frame;
+		map.mapHolder = Build.Child(map.mapFrameHolder, "MapHolder").transform;
+		map.mapSprite = Build.Child<UISprite>(map.mapHolder, "MapSprite");
+		map.mapSprite.width = map.mapSprite.height = Screen.width * 2;
+		map.mapBottomLeftBoundary = Build.Child(map.mapFrameHolder, "MapBottomLeft").transform;
+		map.mapBottomLeftBoundary.localPosition = new Vector3(-Screen.width / 2f, -Screen.height / 2f, 0f);
+		map.mapTopRightBoundary = Build.Child(map.mapFrameHolder, "MapTopRight").transform;
+		map.mapTopRightBoundary.localPosition = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
 		hud.mapManager.vesselPathIndicatorPrefab = EngineHost.CreateAsset("VesselPathIndicator", go => go.AddComponent<UISprite>());
 		Build.Fill(hud.mapManager, 1, "currentNavalVesselBlip");
 		// The editor's helper that lays out the map's path markers.
@@ -107,13 +134,40 @@ public static class MissionScenes
 		return hud;
 	}
 
-	static InputSlider Slider(Transform parent, string name, Camera uiCamera)
+	// A vertical slider with 100 pixels of travel each way from its centre; it stays where the finger leaves it.
+	static InputSlider Slider(Transform parent, string name, Camera uiCamera, Vector3 at)
 	{
 		InputSlider slider = Build.Child<InputSlider>(parent, name);
+		slider.transform.localPosition = at;
 		slider.uiCamera = uiCamera;
 		slider.sliderDirection = InputSlider.Direction.Vertical;
+		slider.sliderType = InputSlider.SliderType.Fixed;
 		slider.segments = new float[] { 0f, 1f };
+		slider.swing = 100f;
+		slider.movementSpeed = 1000f;
+		Knob(slider.transform, new Vector2(0f, 100f), out slider.sliderParent, out slider.sliderHolder, out slider.backGroundCollider, out slider.foreGroundCollider);
 		return slider;
+	}
+
+	// A control's track, its collider as large as the knob's travel and just behind the knob, and the knob (80 pixels square) on it.
+	static void Knob(Transform control, Vector2 travel, out Transform track, out Transform knob, out Collider background, out Collider foreground)
+	{
+		track = Build.Child(control, "Track").transform;
+		BoxCollider back = track.gameObject.AddComponent<BoxCollider>();
+		back.size = new Vector3(travel.x * 2f + 80f, travel.y * 2f + 80f, 0f);
+		back.center = new Vector3(0f, 0f, 1f);
+		knob = Build.Child(track, "Knob").transform;
+		BoxCollider front = knob.gameObject.AddComponent<BoxCollider>();
+		front.size = new Vector3(80f, 80f, 0f);
+		background = back;
+		foreground = front;
+	}
+
+	// A button at its place on the screen (in pixels from the centre), its collider the button's size.
+	static GameObject Place(GameObject button, float x, float y)
+	{
+		button.transform.localPosition = new Vector3(x, y, 0f);
+		return button;
 	}
 
 	// A HUD prefab: its component, filled, with the run-time links left empty.

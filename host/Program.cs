@@ -129,6 +129,11 @@ public static class Player
 					tappable.Add(c.name + " (" + Mathf.RoundToInt(p.x) + " " + Mathf.RoundToInt(p.y) + ")");
 			}
 		if (tappable.Count > 0) Console.WriteLine("tappable: " + string.Join(", ", tappable));
+		// The vessel under control and the view, as the screen shows them.
+		NavalVesselControl vessel = NavalVesselControl.currentNavalVessel;
+		if (vessel != null && cam != null)
+			Console.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "vessel: {0} at ({1:0} {2:0.0} {3:0}) heading {4:0}, {5:0.0} knots; camera heading {6:0}",
+				vessel.name, vessel.transform.position.x, vessel.transform.position.y, vessel.transform.position.z, vessel.transform.eulerAngles.y, vessel.speedInKnots, cam.transform.eulerAngles.y));
 		if (GUI.HostLastCaptions.Count > 0) Console.WriteLine("gui buttons: " + string.Join(" | ", GUI.HostLastCaptions.Select(Flat)));
 		if (GUI.HostLastLabels.Count > 0) Console.WriteLine("gui labels: " + string.Join(" | ", GUI.HostLastLabels.Select(Flat)));
 		foreach (UnityEngine.UI.Text t in UnityEngine.Object.FindObjectsOfType<UnityEngine.UI.Text>())

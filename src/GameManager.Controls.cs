@@ -31,6 +31,12 @@ public partial class GameManager
 		return uiCollider != null && System.Array.IndexOf(cameraIgnoreColliders, uiCollider) >= 0;
 	}
 
+	// The silent-running button by the throttle turns the current vessel's silent running on and off.
+	public void SilentRunningButtonClicked()
+	{
+		NavalVesselControl.currentNavalVessel.EngageSilentRunning(!NavalVesselControl.currentNavalVessel.silentRunOn);
+	}
+
 	public void FireDeckGunButtonClicked()
 	{
 		NavalVesselControl.currentNavalVessel.FireDeckGuns(1f, null, true);
