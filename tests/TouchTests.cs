@@ -3,6 +3,7 @@ using System.Globalization;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
+using Object = UnityEngine.Object;
 
 // The touch device (the host's --touch): a mission steered and fought through the HUD's touch controls, the camera swipe, the double tap and
 // the tactical map, each through the host's finger commands.
@@ -53,6 +54,44 @@ public class TouchTests : PlayerStage
 		Assert.True(Vector3.Distance(start, Current.transform.position) > 20f);
 		float heading = Current.transform.eulerAngles.y;
 		Assert.InRange(heading, 5f, 180f);
+		NoErrors();
+	}
+
+	[Fact]
+	public void TheBallastSliderFloodsTheTanksAndTheSubmarineDives()
+	{
+		StartMission(VesselClass.TenchClass);
+		// With direct submarine control (a gameplay setting) the ballast slider is the buoyancy: at the top surfaced, at the bottom flooded.
+		Hud.gamePlaySettings.directSubmarineControl = true;
+		Transform knob = Hud.ballastTanksSlider.sliderHolder;
+		Run("finger 0 down " + At(knob), "frames 1", "finger 0 move 200 100 10", "finger 0 up", "seconds 15");
+		Assert.Equal(0f, Hud.ballastTanksSlider.GetValue(), 2);
+		Assert.True(Current.transform.position.y < -5f);
+		NoErrors();
+	}
+
+	[Fact]
+	public void ASwipeOverTheSeaTurnsTheCamera()
+	{
+		StartMission(VesselClass.FlowerClass);
+		float before = Camera.main.transform.eulerAngles.y;
+		Assert.False(CameraControl.control.CheckIfCamMovedHorizontally());
+		// A quarter of the screen's width to the right is a quarter turn.
+		Run("finger 0 down 640 500", "frames 1", "finger 0 move 960 500 10", "seconds 2", "finger 0 up", "seconds 1");
+		Assert.True(Mathf.Abs(Mathf.DeltaAngle(before, Camera.main.transform.eulerAngles.y)) > 30f);
+		Assert.True(CameraControl.control.CheckIfCamMovedHorizontally());
+		NoErrors();
+	}
+
+	[Fact]
+	public void ADoubleTapOverTheSeaFiresTheSubmarinesTorpedo()
+	{
+		StartMission(VesselClass.TenchClass);
+		// One tap is no shot; two within a second are.
+		Run("tap 640 500", "seconds 1.5");
+		Assert.Null(Object.FindObjectOfType<Torpedo>());
+		Run("tap 640 500", "tap 640 500", "frames 2");
+		Assert.NotNull(Object.FindObjectOfType<Torpedo>());
 		NoErrors();
 	}
 }
