@@ -62,6 +62,8 @@ public static class MissionScenes
 		Build.lengths["tutorialObjects"] = 17;
 		// The story tutorials read the third of each group of vessel icons.
 		Build.lengths["shipGroupedIcons"] = Build.lengths["submarineGroupedIcons"] = 3;
+		// No collider that the camera ignores or the joystick disables: a placeholder one would stand in the controls' way.
+		Build.lengths["cameraIgnoreColliders"] = Build.lengths["disableColliders"] = 0;
 		// What the HUD spawns for each vessel and torpedo.
 		hud.navalVesselReticlePrefab = Marker<NavalVesselReticle>("NavalVesselReticle", "linkedNavalVessel", "mpPlayerName");
 		hud.navalVesselBlipPrefab = Marker<NavalVesselBlip>("NavalVesselBlip", "linkedNavalVessel");

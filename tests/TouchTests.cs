@@ -94,4 +94,31 @@ public class TouchTests : PlayerStage
 		Assert.NotNull(Object.FindObjectOfType<Torpedo>());
 		NoErrors();
 	}
+
+	[Fact]
+	public void OnTheTacticalMapATapOnTheVesselsBlipSelectsItAndThePathDrawnFromItIsSailed()
+	{
+		StartMission(VesselClass.FlowerClass);
+		MapManager map = Hud.mapManager;
+		Run("tap " + At(Hud.transform.Find("Controls/MapButtonClicked")), "frames 10");
+		Assert.True(Hud.mapScreenGO.activeInHierarchy);
+		Run("tap " + At(Current.navalVesselBlip.transform), "frames 10");
+		Assert.Equal(MapScreenState.VesselSelected, map.screenState);
+		Assert.Same(Current.navalVesselBlip, map.currentNavalVesselBlip);
+		// A path drawn from the vessel to the north-east (a drag that begins on the selected vessel), then back to the game.
+		Vector3 from = Hud.uiCamera.WorldToScreenPoint(Current.navalVesselBlip.transform.position);
+		Run(string.Format(CultureInfo.InvariantCulture, "finger 0 down {0} {1}", from.x, from.y), "frames 1");
+		Run(string.Format(CultureInfo.InvariantCulture, "finger 0 move {0} {1} 40", from.x + 150f, from.y + 150f), "frames 20", "finger 0 up", "frames 2");
+		Assert.Equal(MapScreenState.ShowingVesselPath, map.screenState);
+		Assert.True(Current.userProvidedPathFlag);
+		Vector3 end = Current.userProvidedPath[Current.userProvidedPath.Count - 1];
+		float before = Vector3.Distance(end, Current.transform.position);
+		Run("tap " + At(Hud.mapScreenGO.transform.Find("MapBackButtonClicked")), "seconds 30");
+		Assert.False(Hud.mapScreenGO.activeInHierarchy);
+		// Under way along it: turned from north to starboard, nearer its end.
+		Assert.True(Current.userProvidedPathFlag);
+		Assert.InRange(Current.transform.eulerAngles.y, 20f, 160f);
+		Assert.True(Vector3.Distance(end, Current.transform.position) < before - 100f);
+		NoErrors();
+	}
 }
