@@ -223,6 +223,7 @@ public static class MenuScene
 		mmc.nickNameAskFromUserInput.label = mmc.nickNameAskFromUserLabel;
 		mmc.nickNameAskFromUserLabel.transform.SetParent(mmc.nickNameAskFromUserInput.transform, false);
 		mmc.nickNameAskFromUserInput.onChange.Add(new EventDelegate(mmc, "PlayerNickNameOnSubmit"));
+		mmc.nickNameAskFromUserInput.gameObject.AddComponent<BoxCollider>().size = new Vector3(400f, 60f, 0f);
 		mmc.areaSelectionHolder.SetParent(screen, false);
 		mmc.tickMarkHolder.SetParent(mmc.areaSelectionHolder, false);
 		// The chosen ship and submarine above the list.

@@ -80,6 +80,8 @@ public static class Player
 				if (!Click.Object(line.Substring(6).Trim())) Console.WriteLine("host: nothing to click named " + line.Substring(6).Trim());
 				EngineHost.Frame();
 				break;
+			// Text typed on the device's keyboard (\b a backspace), delivered to the selected input in the next frame.
+			case "type": Input.HostType(line.Substring(4).Trim().Replace("\\b", "\b")); EngineHost.Frame(); break;
 			case "show": Show(); break;
 			case "network": Application.internetReachability = w[1] == "off" ? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork; break;
 			// A developer's way in: open a scene as the editor plays it (the dev tools' scenes).

@@ -121,4 +121,33 @@ public class TouchTests : PlayerStage
 		Assert.True(Vector3.Distance(end, Current.transform.position) < before - 100f);
 		NoErrors();
 	}
+
+	// The game's statics start over, as in a new process (as MultiplayerTests does).
+	public override void Dispose()
+	{
+		base.Dispose();
+		MultiplayerManager.connectionInitiated = false;
+	}
+
+	[Fact]
+	public void ANicknameTypedOnTheKeyboardNamesThePhotonPlayer()
+	{
+		// A player past the tutorials, whom the multiplayer button asks for a nickname.
+		Player.Boot(dataPath, true);
+		Run("seconds 4");
+		MainMenuControl menu = Object.FindObjectOfType<MainMenuControl>();
+		menu.playerData.playerProgress = 17;
+		menu.SavePlayerData();
+		MultiplayerManager.connectionInitiated = false;
+		Player.Boot(dataPath, true);
+		Run("seconds 4", "click MultiplayerInformPopupClosed", "click MultiplayerButton", "seconds 1");
+		menu = Object.FindObjectOfType<MainMenuControl>();
+		Assert.True(menu.askPlayerForNickNamePopup.activeInHierarchy);
+		// The input pressed selects its text, which the typing replaces; a backspace takes the last letter back.
+		Run("click nickNameAskFromUserInput", "type Ahax", @"type \b", "type b");
+		Assert.Equal("Ahab", PhotonNetwork.playerName);
+		Run("click AskPlayerForNickNameDone", "seconds 0.5");
+		Assert.Equal("Ahab", menu.playerDataMultiplayer.playerNickName);
+		NoErrors();
+	}
 }

@@ -39,7 +39,8 @@ namespace UnityEngine
 		public static bool anyKeyDown { get { return anyDown; } }
 		public static Vector3 acceleration { get { return Vector3.zero; } }
 		public static DeviceOrientation deviceOrientation { get { return DeviceOrientation.LandscapeLeft; } }
-		public static string inputString { get { return ""; } }
+		// The text typed this frame, as the keyboard delivers it ('\b' a backspace).
+		public static string inputString { get; private set; } = "";
 
 		public static bool GetKey(KeyCode key) { return held.Contains(key); }
 		public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
@@ -96,6 +97,7 @@ namespace UnityEngine
 		public static void HostRelease(KeyCode key) { if (held.Remove(key)) up.Add(key); }
 		public static void HostMouse(Vector3 position) { mouse = position; }
 		public static void HostScroll(float delta) { mouseScrollDelta = new Vector2(0f, delta); }
+		public static void HostType(string text) { inputString = text; }
 		public static void HostTouches(params Touch[] current) { touchList.Clear(); touchList.AddRange(current); }
 		// A finger put down at a point (Began), or moved there (Moved); it is Stationary on the frames it stays still. The first finger is also
 		// the mouse, as the device simulates it.
@@ -124,7 +126,7 @@ namespace UnityEngine
 		}
 		internal static void EndFrame()
 		{
-			down.Clear(); up.Clear(); anyDown = false; lastMouse = mouse; mouseScrollDelta = Vector2.zero;
+			down.Clear(); up.Clear(); anyDown = false; lastMouse = mouse; mouseScrollDelta = Vector2.zero; inputString = "";
 			touchList.RemoveAll(t => t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled);
 			for (int i = 0; i < touchList.Count; i++) { Touch t = touchList[i]; t.phase = TouchPhase.Stationary; t.deltaPosition = Vector2.zero; touchList[i] = t; }
 		}
