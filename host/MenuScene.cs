@@ -195,12 +195,19 @@ public static class MenuScene
 		// The info popups' arrows: the vessel info popup's and the buy popup's.
 		mmc.nextInfoButtons = new[] { mmc.nextButtonInfo, Build.Button(mmc.PopUpAreYouSureBuyVessel.transform, mmc, "nextInfo") };
 		mmc.prevInfoButtons = new[] { mmc.perviousButtonInfo, Build.Button(mmc.PopUpAreYouSureBuyVessel.transform, mmc, "PerviousInfo") };
-		// The graphics sliders save their setting as they move.
+		// The graphics sliders save their setting as they move: four bars 400 pixels wide in rows above and below the panel's buttons, each with
+		// its collider, so a finger or the mouse moves it.
 		string[][] sliders = { new[] { "terrainQualitySlider", "terrainQualitySliderGUI" }, new[] { "particleEffectsQualitySlider", "particleEffectsQualitySliderHGUI" }, new[] { "waterSettingSlider", "WaterSettingSlider" }, new[] { "antiAliasingSlider", "AntiAliasingSlider" } };
-		foreach (string[] s in sliders)
+		for (int i = 0; i < sliders.Length; i++)
 		{
+			string[] s = sliders[i];
 			UISlider slider = (UISlider)typeof(MainMenuControl).GetField(s[0]).GetValue(mmc);
 			slider.transform.SetParent(mmc.graphicSettingPanel.transform, false);
+			slider.transform.localPosition = new Vector3(0f, i < 2 ? 280f - i * 80f : -120f - (i - 2) * 80f, 0f);
+			slider.gameObject.AddComponent<BoxCollider>().size = new Vector3(400f, 40f, 0f);
+			slider.foregroundWidget = Build.Child<UISprite>(slider.transform, "Foreground");
+			slider.foregroundWidget.width = 400;
+			slider.foregroundWidget.height = 40;
 			slider.onChange.Add(new EventDelegate(mmc, s[1]));
 		}
 		// The settings screen's title, translated from the language source.

@@ -122,6 +122,21 @@ public class TouchTests : PlayerStage
 		NoErrors();
 	}
 
+	[Fact]
+	public void AFingerMovesTheMenusGraphicsSlider()
+	{
+		Player.Boot(dataPath, true);
+		Run("seconds 4", "click SettingButton", "click graphicSettingButton");
+		MainMenuControl menu = Object.FindObjectOfType<MainMenuControl>();
+		Vector3 p = menu.uiCamera.WorldToScreenPoint(menu.waterSettingSlider.transform.position);
+		// A tap at the bar's left end, then a drag to its right end.
+		Run(string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", p.x - 190f, p.y));
+		Assert.Equal(WaterSetting.LowQualityWater, menu.graphicSettingData.waterSetting);
+		Run(string.Format(CultureInfo.InvariantCulture, "finger 0 down {0} {1}", p.x - 190f, p.y), "frames 1", string.Format(CultureInfo.InvariantCulture, "finger 0 move {0} {1} 10", p.x + 190f, p.y), "finger 0 up", "frames 1");
+		Assert.True(menu.waterSettingSlider.value > 0.9f);
+		NoErrors();
+	}
+
 	// The game's statics start over, as in a new process (as MultiplayerTests does).
 	public override void Dispose()
 	{
