@@ -136,6 +136,19 @@ public static class Player
 		if (vessel != null && cam != null)
 			Console.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "vessel: {0} at ({1:0} {2:0.0} {3:0}) heading {4:0}, {5:0.0} knots; camera heading {6:0}",
 				vessel.name, vessel.transform.position.x, vessel.transform.position.y, vessel.transform.position.z, vessel.transform.eulerAngles.y, vessel.speedInKnots, cam.transform.eulerAngles.y));
+		// The open tactical map: its state, and each vessel's blip at the screen point a finger takes.
+		GameManager hud = GameManager.manager;
+		if (hud != null && hud.mapScreenGO != null && hud.mapScreenGO.activeInHierarchy)
+		{
+			MapManager map = hud.mapManager;
+			List<string> blips = new List<string>();
+			foreach (NavalVesselBlip blip in map.mapHolder.GetComponentsInChildren<NavalVesselBlip>())
+			{
+				Vector3 p = hud.uiCamera.WorldToScreenPoint(blip.transform.position);
+				blips.Add(blip.linkedNavalVessel.name + " (" + Mathf.RoundToInt(p.x) + " " + Mathf.RoundToInt(p.y) + ")");
+			}
+			Console.WriteLine("map: " + map.screenState + (map.currentNavalVesselBlip != null ? ", selected " + map.currentNavalVesselBlip.linkedNavalVessel.name + " with a path of " + map.currentNavalVesselBlip.linkedNavalVessel.userProvidedPath.Count + " points" : "") + "; blips: " + string.Join(", ", blips));
+		}
 		if (GUI.HostLastCaptions.Count > 0) Console.WriteLine("gui buttons: " + string.Join(" | ", GUI.HostLastCaptions.Select(Flat)));
 		if (GUI.HostLastLabels.Count > 0) Console.WriteLine("gui labels: " + string.Join(" | ", GUI.HostLastLabels.Select(Flat)));
 		foreach (UnityEngine.UI.Text t in UnityEngine.Object.FindObjectsOfType<UnityEngine.UI.Text>())
