@@ -140,6 +140,9 @@ public partial class GameManager
 		{
 			levelCompletedShown = true;
 			GamePlayManager.manager.CommitLevelCompletion();
+			// A won multiplayer match pays the winner back half as much again as its oil cost.
+			if (isMultiplayerGame)
+				PluginManager.manager.MPGameCompleteOilReward();
 			NGUITools.SetActive(levelCompletedScreenGO, true);
 		}
 		return true;

@@ -45,6 +45,7 @@ public partial class GamePlayManager : MonoBehaviour
         bool alliedVesselsAroundOilWell = LJBAKIAOBDP.MPVesselsOfAllegiancePresentAroundPoint(PCPLKABOGCJ.PlayerAllegiance, multiplayerOilWellTransform.position, NavalVesselMPDistIndicator.oilWellClosestDit);
         bool enemyVesselsAroundOilWell = LJBAKIAOBDP.MPVesselsOfAllegiancePresentAroundPoint(PCPLKABOGCJ.EnemyAllegiance, multiplayerOilWellTransform.position, NavalVesselMPDistIndicator.oilWellClosestDit);
 
+        HLJEGHJEIBO = KGPOOKMNKEG;
         //-1 means enemy team controls the oil well and +1 means players team controls it
         JHOIODNIKGD = 0;
 
@@ -150,8 +151,8 @@ public partial class GamePlayManager : MonoBehaviour
             return;
         }
 
-        // Defeat fires when the bar is pinned at exactly -1. Both tests read HLJEGHJEIBO, which
-        // this method never writes.
+        // Defeat fires when the bar reaches exactly -1 from the value it had before this frame's
+        // change (HLJEGHJEIBO).
         if (HLJEGHJEIBO > -1.0f && KGPOOKMNKEG == -1.0f)
         {
             DeclareDefeatByOilWellControl();
@@ -868,7 +869,7 @@ public partial class GamePlayManager : MonoBehaviour
         nestedHistoryData.Add(completedGameLevelData);
     }
 
-    public void PlayerLeftBattleField(int commanderName, bool isUnitWhichCanSwitch)
+    public void PlayerLeftBattleField(string commanderName, bool isUnitWhichCanSwitch)
     {
         if (isUnitWhichCanSwitch)
         {

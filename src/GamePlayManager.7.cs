@@ -23,11 +23,12 @@ public partial class GamePlayManager : MonoBehaviour {
 	private PlayerData playerData;
 	private VesselData nowVesselData { get { return vdata; } set { vdata = value; } } // the same field as vdata (GamePlayManager.cs)
 	private NavalVesselControl nowVessel { get { return convoyVessel; } set { convoyVessel = value; } } // the same field as convoyVessel
-	private PCHMHNOAFJK multiplayerPhase;
-	private Transform navalVesselSpawningPoint;
+	private PCHMHNOAFJK multiplayerPhase { get { return (PCHMHNOAFJK)battleState; } set { battleState = (MultiplayerBattleState)value; } } // the same state as battleState (GamePlayManager.cs): GameState keeps MultiplayerBattleState's order
+	private Transform navalVesselSpawningPoint { get { return levelSpawnPointsTransform; } set { levelSpawnPointsTransform = value; } } // the same field as levelSpawnPointsTransform
 	private bool isMultiplayerRoomReady;
-	private bool mpSubDeployed { get { return shipDeployed; } set { shipDeployed = value; } } // the same field as shipDeployed
-	private bool oilReservesRestored { get { return subDeployed; } set { subDeployed = value; } } // the same field as subDeployed
+	private bool mpSubDeployed { get { return subDeployed; } set { subDeployed = value; } } // the same field as subDeployed
+	// Where DeployMPShip (.4) sets shipDeployed and tests subDeployed, DeployMPSub sets this for its submarine and tests it for the ship.
+	private bool oilReservesRestored { get { return shipDeployed; } set { subDeployed = value; } }
 	private float oilAmountWorth;
 
 	private void SetupSpeedCrossCheckPoint (CheckPoint checkPoint) {

@@ -69,24 +69,11 @@ public partial class GamePlayManager : MonoBehaviour {
 	#endregion
 
 	#region Multiplayer master
-	// The room is full and loaded: teams and spawn slots are dealt and sent to every player.
-	void BeginVesselSelection()
-	{
-		battleState = MultiplayerBattleState.FirstVesselSelection;
-		AssignTeamsAndPositions();
-	}
+	// The room is full and loaded: teams and spawn slots are dealt and sent to every player; each player's
+	// own code then moves its match state (the deal to the vessel selection, its deployment to the game).
+	void BeginVesselSelection() { AssignTeamsAndPositions(); }
 
-	/// <summary>
-	/// The master judges the match for the room: the oil well control and the fleets. Its own
-	/// deployment moves it on from the vessel selection to the running game.
-	/// </summary>
-	void MasterClientUpdate()
-	{
-		if (battleState == MultiplayerBattleState.FirstVesselSelection && multiplayerPhase == GameState.GameBegan)
-		{
-			battleState = MultiplayerBattleState.GameBegan;
-		}
-		UpdateMultiplayerGameplay();
-	}
+	// The master judges the match for the room: the oil well control and the fleets.
+	void MasterClientUpdate() { UpdateMultiplayerGameplay(); }
 	#endregion
 }

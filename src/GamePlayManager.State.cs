@@ -39,7 +39,7 @@ public partial class GamePlayManager : MonoBehaviour {
 	List<VesselClass> vesselClasses;
 
 	//oil well control: last broadcast time, last frame's presence of allied and enemy vessels,
-	//and the control value the result checks start from
+	//and the control value before this frame's change, which the result checks start from
 	float CFLOGGIFLAP;
 	bool KFJNAJPCEII;
 	bool DDKHCDCICMC;

@@ -332,6 +332,7 @@ public partial class MainMenuControl : MonoBehaviour {
 		}
 		//set the name to its old value,then allow user to modify it if the user want to.
 		nickNameAskFromUserInput.Set(playerDataMultiplayer.playerNickName, false);
+		MultiplayerManager.manager.UpdatePlayerName(playerDataMultiplayer.playerNickName);
 
 
 
@@ -377,6 +378,7 @@ public partial class MainMenuControl : MonoBehaviour {
 		blackBG.enabled=false;
 
 		playerDataMultiplayer.playerNickName = nickNameAskFromUserLabel.text;
+		MultiplayerManager.manager.UpdatePlayerName(playerDataMultiplayer.playerNickName);
 		playerDataMultiplayer.playerNickNameAsked=true;
 		PluginManager.manager.SavePlayerMultiplayerData();
 		ShowMultiplayerGameSelectionScreen();

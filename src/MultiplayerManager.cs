@@ -336,7 +336,7 @@ public partial class MultiplayerManager : MonoBehaviour, IPunCallbacks
             PunTeams.Team localPlayerTeam = GamePlayManager.manager.GetLocalPlayerTeam();
             if (GameManager.manager)
                 GameManager.manager.SinkAllVesselsOfThisPlayer(otherPlayer);
-            GamePlayManager.manager.PlayerLeftBattleField(otherPlayer.ID, otherPlayerTeam == localPlayerTeam);
+            GamePlayManager.manager.PlayerLeftBattleField(otherPlayer.NickName, otherPlayerTeam == localPlayerTeam);
             GamePlayManager.manager.RefreshWaitingPage();
         }
     }

@@ -41,12 +41,12 @@ public class MultiplayerTests : PlayerStage
 		Run("click MultiplayerInformPopupClosed");
 	}
 
-	// The multiplayer button connects, then asks for a nickname once; the player types one and goes on to the vessel choice.
+	// The multiplayer button connects, then asks for a nickname once; the player types one (or takes the one offered) and goes on to the vessel choice.
 	void Connect(string nickName = "Ahab")
 	{
 		Start();
 		Run("click MultiplayerButton", "seconds 1");
-		Menu.nickNameAskFromUserInput.value = nickName;
+		if (nickName != null) Menu.nickNameAskFromUserInput.value = nickName;
 		Run("click AskPlayerForNickNameDone", "seconds 0.5");
 	}
 
@@ -160,6 +160,7 @@ public class MultiplayerTests : PlayerStage
 		Start();
 		Run("click MultiplayerButton", "seconds 1");
 		Assert.Equal("Ahab", Menu.playerDataMultiplayer.playerNickName);
+		Assert.Equal("Ahab", PhotonNetwork.playerName);
 		Assert.False(Menu.askPlayerForNickNamePopup.activeInHierarchy);
 		Assert.True(Menu.multiplayerSelectionScreen.activeInHierarchy);
 		NoErrors();
@@ -191,7 +192,9 @@ public class MultiplayerTests : PlayerStage
 	[Fact]
 	public void TheLobbyListsAnotherPlayersRoomAndJoiningItPutsBothInOneRoomAndLoadsItsArea()
 	{
-		Connect();
+		Connect(nickName: null);
+		string offered = Menu.playerDataMultiplayer.playerNickName;
+		Assert.StartsWith("Player_", offered);
 		ChooseFleetAndOpenLobby();
 		// Only the create-room icon while no room is open.
 		Assert.Empty(JoinIcons);
@@ -208,7 +211,8 @@ public class MultiplayerTests : PlayerStage
 		Assert.Equal("bobs", PhotonNetwork.room.Name);
 		RunUntil(() => bob.ActorsInRoom.Length == 2);
 		Assert.Equal(2, PhotonNetwork.room.PlayerCount);
-		Assert.Equal("Ahab", bob.PlayerProperties[PhotonNetwork.player.ID][ActorProperties.PlayerName]);
+		// The name offered and taken is the one the other player sees.
+		Assert.Equal(offered, bob.PlayerProperties[PhotonNetwork.player.ID][ActorProperties.PlayerName]);
 		Run("frames 2");
 		Assert.Equal("loadingScene", SceneManager.GetActiveScene().name);
 		Assert.Equal("BaseCharlie", LoadingSceneScript.multiplayerLoadingSceneName);
@@ -298,15 +302,38 @@ public class MultiplayerTests : PlayerStage
 
 	static GamePlayManager Battle => UnityEngine.Object.FindObjectOfType<GamePlayManager>();
 
-	// Bob takes the team and spawn point the master dealt him, as his game does, and deploys his ship there.
-	static int BobDeploys(PhotonRemotePlayer bob)
+	// Bob takes the team and spawn point dealt to him (by the master, or by himself as host), as his game does, and deploys his ship there.
+	static int BobDeploys(PhotonRemotePlayer bob, byte[] teamsAndPositions = null)
 	{
-		byte[] teamsAndPositions = (byte[])bob.Events.First(e => e.Code == 0).Content;
+		teamsAndPositions = teamsAndPositions ?? (byte[])bob.Events.First(e => e.Code == 0).Content;
 		int players = teamsAndPositions.Length / 2;
 		int slot = teamsAndPositions[Array.IndexOf(teamsAndPositions, (byte)bob.ID) + players];
 		bob.SetCustomProperties(new Hashtable { { PunTeams.TeamPlayerProp, (byte)(slot < players / 2 ? PunTeams.Team.blue : PunTeams.Team.red) } });
 		Transform spawn = Battle.twoPlayerSpawnLocations[slot];
 		return bob.Instantiate("MP_Ship_FlowerClass", spawn.position, spawn.rotation);
+	}
+
+	// Bob's depth charges go off over this player's submarine, held 20 m down, until it sinks or their number is spent.
+	static void BobDepthCharges(PhotonRemotePlayer bob, int view, NavalVesselControl sub, int charges)
+	{
+		Vector3 below = new Vector3(sub.transform.position.x, -20f, sub.transform.position.z);
+		sub.enabled = false;
+		sub.thisRigidbody.velocity = Vector3.zero;
+		sub.thisRigidbody.position = sub.transform.position = below;
+		for (int i = 0; i < charges && !sub.destroyed; i++) { bob.RPC(view, "Rpc_LaunchDepthChargeAtPoint", PhotonTargets.Others, new Vector3(below.x, 0f, below.z + 2f), Quaternion.identity, Vector3.zero, PhotonNetwork.time); Run("seconds 3"); }
+	}
+
+	// The player's own submarine is sunk: the ship is deployed at the same spawn point once it is clear.
+	static void ShipFollowsTheSunkSubmarine(PhotonRemotePlayer bob, int view, NavalVesselControl sub)
+	{
+		Vector3 spawn = sub.transform.position;
+		BobDepthCharges(bob, view, sub, 20);
+		Assert.True(sub.destroyed);
+		RunUntil(() => NavalVesselControl.currentNavalVessel != sub, 900);
+		Assert.Equal(VesselClass.FlowerClass, NavalVesselControl.currentNavalVessel.vesselClass);
+		Assert.Equal("MP_Ship_FlowerClass", bob.Instantiations.Last().Method);
+		Vector3 ship = NavalVesselControl.currentNavalVessel.transform.position;
+		Assert.True(Vector2.Distance(new Vector2(spawn.x, spawn.z), new Vector2(ship.x, ship.z)) < 1f);
 	}
 
 	[Fact]
@@ -332,18 +359,19 @@ public class MultiplayerTests : PlayerStage
 		Assert.NotEmpty(bob.Serialized.Where(m => m.ViewID == mine.mpNavalVesselControl.photonView.viewID));
 
 		// Bob's depth charge goes off over the submarine, held 20 m down: its damage reaches Bob.
-		Vector3 below = new Vector3(mine.transform.position.x, -20f, mine.transform.position.z);
-		mine.enabled = false;
-		mine.thisRigidbody.velocity = Vector3.zero;
-		mine.thisRigidbody.position = below;
-		mine.transform.position = below;
-		bob.RPC(view, "Rpc_LaunchDepthChargeAtPoint", PhotonTargets.Others, new Vector3(mine.transform.position.x, 0f, mine.transform.position.z + 2f), Quaternion.identity, Vector3.zero, PhotonNetwork.time);
-		Run("seconds 10");
+		BobDepthCharges(bob, view, mine, 1);
+		Run("seconds 7");
 		Assert.True(mine.currentHealth < mine.health, "health " + mine.currentHealth);
 		PhotonRemotePlayer.Message hit = bob.Rpcs.Last(r => r.Method == "Rpc_UpdatePlayerVesselHealth");
 		Assert.Equal(mine.mpNavalVesselControl.photonView.viewID, hit.ViewID);
+		// Deployed first, the submarine paid the match's oil: the ship's and the submarine's cost, 50 each.
+		Assert.Equal(900, PluginManager.manager.playerdata.oil);
 
-		// Bob's ship sinks on his side and his fleet is lost: this player wins, and goes back to the lobby.
+		// More of Bob's depth charges sink it: once the spawn point is clear the ship follows there, at no further cost.
+		ShipFollowsTheSunkSubmarine(bob, view, mine);
+		Assert.Equal(900, PluginManager.manager.playerdata.oil);
+
+		// Bob's ship sinks on his side and his fleet is lost: this player wins, is paid half as much again as the match's oil, and goes back to the lobby.
 		bob.RPC(view, "Rpc_UpdatePlayerVesselHealth", PhotonTargets.Others, -1f);
 		Run("frames 3");
 		Assert.True(his.destroyed);
@@ -354,6 +382,7 @@ public class MultiplayerTests : PlayerStage
 		Assert.Equal("Menu", SceneManager.GetActiveScene().name);
 		Assert.True(Menu.lobbyPopup.activeInHierarchy);
 		Assert.Equal(VesselClass.TenchClass, Menu.playerDataMultiplayer.chosenSubmarine);
+		Assert.Equal(1050, Menu.playerData.oil);
 		NoErrors();
 	}
 
@@ -380,23 +409,8 @@ public class MultiplayerTests : PlayerStage
 		NoErrors();
 	}
 
-	[Fact]
-	public void WhenTheOtherPlayerLeavesHisVesselsSinkAndThePlayerLeftAloneWins()
-	{
-		PhotonRemotePlayer bob = BattleWithBob();
-		Run("click DeployMPShip", "seconds 1");
-		BobDeploys(bob);
-		Run("frames 3");
-		NavalVesselControl his = UnityEngine.Object.FindObjectsOfType<NavalVesselControl>().Single(n => n != NavalVesselControl.currentNavalVessel);
-		bob.LeaveRoom();
-		Run("seconds 6");
-		Assert.True(his.destroyed);
-		Assert.True(UnityEngine.Object.FindObjectOfType<GameManager>().levelCompletedScreenGO.activeInHierarchy);
-		NoErrors();
-	}
-
-	[Fact]
-	public void InAnotherPlayersRoomTheHostDealsTheSpawnItsOilWellControlReachesThisPlayerAndItsOilWellVictoryIsThisPlayersDefeat()
+	// In Bob's room: Bob hosts, deals the teams and spawn points (himself slot 0, blue; this player slot 1, red) and deploys his ship.
+	PhotonRemotePlayer JoinBobsBattle(out int view)
 	{
 		Connect();
 		ChooseFleetAndOpenLobby();
@@ -405,11 +419,40 @@ public class MultiplayerTests : PlayerStage
 		Assert.Equal("FishingVillage", SceneManager.GetActiveScene().name);
 		Assert.False(PhotonNetwork.isMasterClient);
 		RunUntil(() => bob.PlayerProperties.ContainsKey(PhotonNetwork.player.ID) && Equals(true, bob.PlayerProperties[PhotonNetwork.player.ID]["isLevelLoaded"]));
-		// Bob hosts: he deals the teams and spawn points (himself slot 0, blue; this player slot 1, red).
-		bob.SetCustomProperties(new Hashtable { { PunTeams.TeamPlayerProp, (byte)PunTeams.Team.blue } });
-		bob.RaiseEvent(0, new byte[] { (byte)bob.ID, (byte)PhotonNetwork.player.ID, 0, 1 });
+		byte[] teamsAndPositions = { (byte)bob.ID, (byte)PhotonNetwork.player.ID, 0, 1 };
+		bob.RaiseEvent(0, teamsAndPositions);
+		view = BobDeploys(bob, teamsAndPositions);
 		Run("frames 3");
 		Assert.Equal(PunTeams.Team.red, PhotonNetwork.player.GetTeam());
+		return bob;
+	}
+
+	[Fact]
+	public void InAnotherPlayersRoomTheSunkSubmarinesShipFollowsAndWhenTheHostLeavesHisVesselsSinkAndThePlayerLeftAloneWins()
+	{
+		PhotonRemotePlayer bob = JoinBobsBattle(out int view);
+		Run("click DeployMPSub", "seconds 1");
+		NavalVesselControl mine = NavalVesselControl.currentNavalVessel;
+		NavalVesselControl his = UnityEngine.Object.FindObjectsOfType<NavalVesselControl>().Single(n => n != mine);
+		ShipFollowsTheSunkSubmarine(bob, view, mine);
+		bob.LeaveRoom();
+		Run("frames 3");
+		// The fled commander is named; this player is the master now and judges the match alone.
+		Assert.Equal("ONE OF THE ENEMY COMMANDER Bob HAS FLED THE BATTLEFIELD", Battle.playerFledBattleFieldCP.checkPointStartMessage);
+		Assert.True(PhotonNetwork.isMasterClient);
+		Run("seconds 6");
+		Assert.True(his.destroyed);
+		Assert.True(UnityEngine.Object.FindObjectOfType<GameManager>().levelCompletedScreenGO.activeInHierarchy);
+		Run("click ContinueButtonClicked", "seconds 6");
+		Assert.True(Menu.lobbyPopup.activeInHierarchy);
+		Assert.Equal(1050, Menu.playerData.oil);
+		NoErrors();
+	}
+
+	[Fact]
+	public void InAnotherPlayersRoomTheHostDealsTheSpawnItsOilWellControlReachesThisPlayerAndItsOilWellVictoryIsThisPlayersDefeat()
+	{
+		PhotonRemotePlayer bob = JoinBobsBattle(out int view);
 		Run("click DeployMPShip", "seconds 1");
 		Assert.Equal(Battle.twoPlayerSpawnLocations[1].position.z, NavalVesselControl.currentNavalVessel.transform.position.z, 1);
 		// The host's control of the oil well is the other side's: negative here.
@@ -439,6 +482,8 @@ public class MultiplayerTests : PlayerStage
 		RunUntil(() => Battle.GetOilWellControlValue() == 1f);
 		Run("seconds 6");
 		Assert.True(UnityEngine.Object.FindObjectOfType<GameManager>().levelCompletedScreenGO.activeInHierarchy);
+		// The victory reaches Bob once.
+		Assert.Equal(2, Assert.Single(bob.Events, e => e.Code == 1).Content);
 		NoErrors();
 	}
 }
