@@ -72,6 +72,8 @@ public static class Assets
 			n.maxSpeedSubmerged = submarine ? v.speed * 0.8f : v.speed;
 			n.vesselLength = length; n.vesselWidth = width; n.vesselHeight = height; n.vesselDraught = draught;
 			// Afloat at the surface: the buoyancy at surfacedDepth carries the mass, more of the hull under water carries more.
+			// A submarine's flooded tanks make her as heavy as the water her hull displaces submerged: she settles at submergedDepth and
+			// below it her planes hold the depth; blown, she rises to the surface.
 			n.displacementSurfaced = 1000f;
 			n.displacementSubmerged = submarine ? 1100f : 2000f;
 			n.displacementFlooded = submarine ? 1100f : 0f;
@@ -79,7 +81,7 @@ public static class Assets
 			n.submergedDepth = submarine ? -15f : -height;
 			n.floodedDepth = -3f * height;
 			n.maxSubmarineDepth = submarine ? -200f : 0f;
-			n.ballastTanksVolume = submarine ? 300f : 0f;
+			n.ballastTanksVolume = submarine ? 100f : 0f;
 			n.ballastTankSpeed = 20f;
 			n.bouyantInput = 1f; // surfaced: the ballast tanks start empty
 			n.maxVerticalSpeed = 2f;
@@ -90,7 +92,8 @@ public static class Assets
 			n.maxYawAngularVelocity = 0.15f;
 			n.maxRollAngularVelocity = 0.1f;
 			n.maxPitchAngle = 15f;
-			n.dragCoefficient = 200f;
+			// The water's drag across the hull (and up and down it) is far stronger than along it: the course follows the heading.
+			n.dragCoefficient = 20000f;
 			n.dragCurve = AnimationCurve.Linear(0f, 1f, 1f, 10f);
 			n.visibilityDepthCurve = AnimationCurve.Linear(0f, 1f, 1f, 0f);
 			n.silentRunningEngineLimit = 0.5f;
@@ -134,10 +137,12 @@ public static class Assets
 			n.bowTorpedoDoorSwings = new float[] { 90f }; n.bowTorpedoDoorSwingAxii = new Vector3[] { Vector3.up }; n.bowTorpedoDoorSpeed = 90f;
 			n.aftTorpedoDoorSwings = new float[] { 90f }; n.aftTorpedoDoorSwingAxii = new Vector3[] { Vector3.up }; n.aftTorpedoDoorSpeed = 90f;
 			n.smokePointRadii = new float[] { 2f };
-			n.scopeZoomLevels = new Vector3[] { new Vector3(0f, 2f, 0f), new Vector3(0f, 2f, 0f) };
+			// The scope's zoom levels: field of view, near and far clip.
+			n.scopeZoomLevels = new Vector3[] { new Vector3(30f, 1f, 5000f), new Vector3(10f, 1f, 5000f) };
 			n.sonarZoomLevel = 1f;
-			n.lodGroupDistances = new float[] { 400f, 100000f };
-			n.lodGroups = new[] { Build.Child(t, "LOD0"), Build.Child(t, "LOD1") };
+			// Three levels of detail, as the scope's choice by the hull's size on screen (CameraControl.GetVesselLODValueIfScoping) gives.
+			n.lodGroupDistances = new float[] { 150f, 600f, 100000f };
+			n.lodGroups = new[] { Build.Child(t, "LOD0"), Build.Child(t, "LOD1"), Build.Child(t, "LOD2") };
 			n.pitchPID = Build.Child<PID>(t, "pitchPID");
 			n.pitchPID.outPutLimit = 1f;
 			n.pitchInputPID = Build.Child<PID>(t, "pitchInputPID");
@@ -150,6 +155,9 @@ public static class Assets
 			n.depthChargeLaunchPoints = new[] { Point(t, "depthChargeLaunchPoint", 0f, 1f, -length * 0.5f + 2f) };
 			n.bowDeckGun = Point(t, "bowDeckGun", 0f, height * 0.5f, length * 0.3f);
 			n.aftDeckGun = Point(t, "aftDeckGun", 0f, height * 0.5f, -length * 0.3f, 180f);
+			// The guns' muzzles, where shells leave and the fire effect plays: above the deck, ahead of each gun.
+			n.bowDeckGunParticles = Point(n.bowDeckGun, "bowDeckGunParticles", 0f, 1f, 4f);
+			n.aftDeckGunParticles = Point(n.aftDeckGun, "aftDeckGunParticles", 0f, 1f, 4f);
 			n.scopePoint = Point(t, "scopePoint", 0f, height * 0.5f + 2f, 5f);
 			n.navalVesselExplosionPoints = new[] { Point(t, "explosionPointBow", 0f, 0f, length * 0.3f), Point(t, "explosionPointStern", 0f, 0f, -length * 0.3f) };
 			n.elevatorCheckPoints = new[] { Point(t, "elevatorCheckPoint", 0f, height * 0.5f, length * 0.4f) };

@@ -47,15 +47,24 @@ public partial class GameManager
 		NavalVesselControl.currentNavalVessel.FireTorpedo(null, 1f, true);
 	}
 
-	// Where the camera's line of sight meets the sea; looking above the horizon, the sea point under the far end of it.
+	// What the camera aims at, within the reach of the controlled vessel's guns: the first other hull on its line of sight, else where
+	// that line meets the sea; looking above the horizon or past the guns' reach, the sea at their reach on the camera's bearing.
 	public Vector3 GetDeckGunPathTarget()
 	{
+		NavalVesselControl vessel = NavalVesselControl.currentNavalVessel;
 		Ray sight = new Ray(CameraControl.control.cameraTransform.position, CameraControl.control.cameraTransform.forward);
 		float distance;
 		if (!new Plane(Vector3.up, Vector3.zero).Raycast(sight, out distance))
 			distance = CameraControl.control.thisCamera.farClipPlane;
-		Vector3 target = sight.GetPoint(distance);
-		return new Vector3(target.x, 0f, target.z);
+		foreach (RaycastHit hit in Physics.RaycastAll(sight, distance, GameData.vesselLayerMask))
+		{
+			if (hit.distance < distance && hit.collider.GetComponentInParent<NavalVesselControl>() != vessel)
+				distance = hit.distance;
+		}
+		float minRange, maxRange;
+		vessel.CalculateDeckGunMinMaxRanges(Mathf.Abs(vessel.bowDeckGunParticles.position.y), GameData.deckGunShellSpeed, GameData.deckGunShellGravity, out minRange, out maxRange);
+		Vector3 reach = Vector3.ClampMagnitude(NavalVesselControl.GetHorizontalVector(sight.GetPoint(distance) - vessel.thisTransform.position), maxRange);
+		return NavalVesselControl.GetHorizontalVector(vessel.thisTransform.position) + reach;
 	}
 
 	public void ScopeButtonClicked()

@@ -91,7 +91,7 @@ public partial class NavalVesselControl : MonoBehaviour
             vesselIndexCounter = 0;
         }
 
-        vesselIndex = vesselIndexCounter;
+        tickForTakingSpotterDamage = vesselIndexCounter;
         vesselIndexCounter += 1;
 
         if (underWaterSubmarineIndicator)

@@ -7,10 +7,11 @@ public partial class NavalVesselControl
 	void FindTheCurrentTargetForSubmarine(out NavalVesselControl sonarTarget, out NavalVesselControl surfaceTarget) => DetermineMostDangerousVessel(out sonarTarget, out surfaceTarget);
 	void FindTheCurrentTargetForSurfaceVessel(out NavalVesselControl sonarTarget, out NavalVesselControl surfaceTarget) => DetermineMostDangerousVessel(out sonarTarget, out surfaceTarget);
 
-	// aggressive, defensive and ignoring vessels make their tick's decision through their type's combat AI
+	// an aggressive vessel fights through its type's combat AI; a defensive one turns from its attackers and returns their fire
+	// (standing its ground if so told); one that ignores all drops any evasion and keeps to its escort, drawn path or patrol path
 	void CallStanceWhenAggressive() => ResumeDefaultBehaviour();
-	void CallStanceWhenDefensive() => ResumeDefaultBehaviour();
-	void OnIgnoreAllStateSubmarineCurrentTargetIsNull() => ResumeDefaultBehaviour();
+	void CallStanceWhenDefensive() { steeringDirection = Vector3.zero; RespondToAttackers(); }
+	void OnIgnoreAllStateSubmarineCurrentTargetIsNull() => ResetAIEvasion();
 
 	// a ship hunts with depth charges and deck guns
 	void MHPMEIADOIG() => UpdateCombatAI();

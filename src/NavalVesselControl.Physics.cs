@@ -19,12 +19,13 @@ public partial class NavalVesselControl
 	float PKCNODMFAKO(Vector3 origin, Vector3 target, float shellSpeed, float gravity) => CalculateDeckGunFlightTime(origin, target, shellSpeed, gravity);
 	float CalculateTimeToTargetTravel(Vector3 origin, Vector3 target, float shellSpeed, float gravity) => CalculateDeckGunFlightTime(origin, target, shellSpeed, gravity);
 
-	// the damage a hit at a point does
-	float HBIBCEKHCLN(float damage, Vector3 hitPoint) => DetermineTimeToMovingTarget(damage, hitPoint);
+	// the damage a hit at a point does: all that the weapon dealt there (each weapon scales its blast by its distance from the hull)
+	float HBIBCEKHCLN(float damage, Vector3 hitPoint) => damage;
 
 	float aiRudderInput { get => yawInput; set => yawInput = value; }
 	float turnInput { get => yawInput; set => yawInput = value; }
-	float submergeChoiceCurrentTargetDepth { get => yawInput; set => yawInput = value; }
+	// the depth an AI submarine's evasion chose
+	float submergeChoiceCurrentTargetDepth;
 	float aiDetectionFactor { get => engineThrottle; set => engineThrottle = value; }
 	float HFILNCEPKFB { get => pitchInput; set => pitchInput = value; }
 	// the keyboard's throttle change: +1 Space, -1 LeftControl, 0 neither

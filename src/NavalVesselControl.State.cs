@@ -15,11 +15,11 @@ public partial class NavalVesselControl
 
 	// each vessel takes the next tick when it wakes, so the AI target searches are spread over the frames
 	static int vesselIndexCounter;
-	int vesselIndex;
 	int maxVesselIndex = 10;
 	static int availableNavalVesselTrackingTick { get => vesselIndexCounter; set => vesselIndexCounter = value; }
-	int tickForTakingSpotterDamage { get => vesselIndex; set => vesselIndex = value; }
+	int tickForTakingSpotterDamage;
 	// the index the scans over all vessels run through
+	int vesselIndex;
 	int vesselLoopIndex;
 	int availableNavalVesselTrackingTickInterval { get => maxVesselIndex; set => maxVesselIndex = value; }
 
