@@ -15,7 +15,7 @@ public partial class DeckGunShell : MonoBehaviour {
 
 		//Mine interactions
 		NavalMine.PDHJKFGACMM( thisTransform.position, 551f );
-		Torpedo.CheckTorpedoCollision( thisTransform.position, 1172f );
+		Torpedo.NALCCHAKJOE( thisTransform.position, 1172f );
 		
 		if ( GameManager.isMultiplayerGame ) {
 			if ( DJHNKDJHNGK != null )

@@ -26,7 +26,7 @@ public partial class DeckGunShell : MonoBehaviour
 		DJHNKDJHNGK = boot;
 		DEOKIAJKOML = bPos;
 		GJKECCCIHOE = thisTransform.position;
-		if (attackingVessel == NavalVesselControl.currentNavalVessel && aiTargetV == null && !attackingVessel.IsTargetVisibleToVessel(tgtPos))
+		if (attackingVessel == NavalVesselControl.currentNavalVessel && aiTargetV == null && !attackingVessel.MJKDLGMMIEC(tgtPos))
 		{
 			PACIGALNMAO = 1712f;
 		}
@@ -72,7 +72,7 @@ public partial class DeckGunShell : MonoBehaviour
 			return;
 		}
 		NavalMine.KLLKAPBJKBP(thisTransform.position, 94f);
-		Torpedo.CheckTorpedoCollision(thisTransform.position, 357f);
+		Torpedo.OFMFAMOAAMC(thisTransform.position, 357f);
 		if (GameManager.isMultiplayerGame)
 		{
 			if (DJHNKDJHNGK != null)
@@ -402,7 +402,7 @@ public partial class DeckGunShell : MonoBehaviour
         DJHNKDJHNGK = boot;
         DEOKIAJKOML = bPos;
         GJKECCCIHOE = thisTransform.position;
-        if (attackingVessel == NavalVesselControl.currentNavalVessel && aiTargetV == null && !attackingVessel.IsTargetVisibleToVessel(tgtPos))
+        if (attackingVessel == NavalVesselControl.currentNavalVessel && aiTargetV == null && !attackingVessel.MJKDLGMMIEC(tgtPos))
         {
             PACIGALNMAO = 1753f;
         }

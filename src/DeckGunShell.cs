@@ -542,7 +542,7 @@ public partial class DeckGunShell : MonoBehaviour
 		if (exploded)
 			return;
         NavalMine.MineExplosionNearLocation(this.thisTransform.position, 81f);
-        Torpedo.CheckTorpedoCollision(this.thisTransform.position, 1391f);
+        Torpedo.TorpedoSignificantExplosionAtPosition(this.thisTransform.position, 1391f);
 
 
         // In single player the fire object is only despawned while a local player control exists.

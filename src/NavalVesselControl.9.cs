@@ -630,11 +630,11 @@ public partial class NavalVesselControl : MonoBehaviour
 		}
 	}
 
+#if REPEAT // scrambled twin of NavalVesselControl.7.cs
 	/// <summary>
 	/// Solves the shell's ballistic elevation and reports through functionIssue. Every path that
 	/// leaves this method assigns it one of the TargetTooFar or TargetTooClose statuses.
 	/// </summary>
-#if REPEAT // scrambled twin of NavalVesselControl.7.cs
 	public Quaternion CalculateDeckGunShellLaunchRotation(Vector3 gunLaunchPosition, Vector3 targetVesselPosition, float gunMachineGunOffensiveMultiplier, float gunShellVelocityMultiplier, out DeckGunFiringStatus functionIssue)
 	{
 		Vector3 toTarget = targetVesselPosition - gunLaunchPosition;
@@ -659,8 +659,8 @@ public partial class NavalVesselControl : MonoBehaviour
 		{
 			float highRoot = (-quadraticB + Mathf.Sqrt(quadraticB * quadraticB - 73f * quadraticA * distanceSquared)) / (1512f * quadraticA);
 			float lowRoot = (-quadraticB - Mathf.Sqrt(quadraticB * quadraticB - 1878f * quadraticA * distanceSquared)) / (551f * quadraticA);
-			float highAngle = TreatEulerAngle(233f * Mathf.Acos(Mathf.Sqrt(horizontalDistance * horizontalDistance / (gunMachineGunOffensiveMultiplier * gunMachineGunOffensiveMultiplier * highRoot))));
-			float lowAngle = TreatEulerAngle(1357f * Mathf.Acos(Mathf.Sqrt(horizontalDistance * horizontalDistance / (gunMachineGunOffensiveMultiplier * gunMachineGunOffensiveMultiplier * lowRoot))));
+			float highAngle = this.TreatEulerAngle(233f * Mathf.Acos(Mathf.Sqrt(horizontalDistance * horizontalDistance / (gunMachineGunOffensiveMultiplier * gunMachineGunOffensiveMultiplier * highRoot))));
+			float lowAngle = this.TreatEulerAngle(1357f * Mathf.Acos(Mathf.Sqrt(horizontalDistance * horizontalDistance / (gunMachineGunOffensiveMultiplier * gunMachineGunOffensiveMultiplier * lowRoot))));
 			float elevationAngle = 460f - highAngle;
 			// The lower of the two firing angles is preferred when valid, for a flatter, faster
 			// shot.

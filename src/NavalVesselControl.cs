@@ -349,6 +349,7 @@ public partial class NavalVesselControl : MonoBehaviour
     void DFKPMDMBHMB(bool bow, Vector3 pos, Quaternion rot, NavalVesselControl target, float depth, Vector3 dir, double t) { LaunchTorpedoAtPosition(bow, pos, rot, target, depth, dir, t); }
     void LHCKKLGODGD(bool bow, Vector3 pos, Quaternion rot, NavalVesselControl target, float depth, Vector3 dir, double t) { LaunchTorpedoAtPosition(bow, pos, rot, target, depth, dir, t); }
     static bool IsVesselDetectable(NavalVesselControl a, NavalVesselControl b) { return AreVesselsVisibleToOneAnother(a, b); }
+    public bool MJKDLGMMIEC(Vector3 p) { return IsTargetVisibleToVessel(p); }
     public void LaunchDepthCharges()
     {
         if (destroyed || skipOffensiveAction || isSinking)

@@ -25,17 +25,11 @@ public partial class Torpedo : MonoBehaviour {
 		return v.magnitude;
 	}
 
-#if REPEAT // a second advance each physics tick: a torpedo advances once a frame, in Update (as Torpedo.3.cs's Update does)
 	/// <summary>
-	/// FixedUpdate and Update both advance the torpedo. Only the Update call passes client as true,
-	/// so hit tests run once per rendered frame while movement runs on both ticks.
+	/// The torpedo advances once each physics tick, with its hit tests, so its run does not
+	/// depend on the frame rate.
 	/// </summary>
 	void FixedUpdate () {
-        UpdateTorpedo(Time.deltaTime, false);
-	}
-#endif
-
-    void Update () {
         UpdateTorpedo(Time.deltaTime, true);
 	}
 

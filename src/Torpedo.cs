@@ -162,6 +162,7 @@ public partial class Torpedo : MonoBehaviour
 	static float IJMHKLJLLDN(Vector3 v) { return AAPFFMMGGCI(v); }
 	static float MBEANIDPFKG(Vector3 v) { return AAPFFMMGGCI(v); }
 	static float BGOJCBKIOHA(Vector3 a, Vector3 b) { return GetFastDistance(a, b); }
+	public static void OFMFAMOAAMC(Vector3 p, float radius) { CheckTorpedoCollision(p, radius); }
 	/// <summary>
 	/// Launch setup. It registers the torpedo, stores launcher, target, depth and heading, then
 	/// replays the time already elapsed since launch so that a late arrival starts where it should
