@@ -128,8 +128,6 @@ public partial class DeckGunShell : MonoBehaviour
 	void HIPAOMKBLPP(Transform hit, Vector3 normal) { Explode(hit, normal); }
 	void HJGBGBFLLMO(Transform hit, Vector3 normal) { Explode(hit, normal); }
 	void JIMNPPBHEPN(Transform hit, Vector3 normal) { Explode(hit, normal); }
-	void KFKNIDHLHKL(Transform hit, Vector3 normal) { Explode(hit, normal); }
-	void MFPAOOAGONG(Transform hit, Vector3 normal) { Explode(hit, normal); }
 	void ExplodeOnTerrain(Transform hit, Vector3 normal) { Explode(hit, normal); }
 	void ExplodeOnVessel(Transform hit, Vector3 normal) { Explode(hit, normal); }
 	void ExplodeOnWater(Transform hit, Vector3 normal) { Explode(hit, normal); }
@@ -138,11 +136,9 @@ public partial class DeckGunShell : MonoBehaviour
 	void DOJBFKANMEF() { VisibilityCulling(); }
 	void FCPMFKDLPGB() { VisibilityCulling(); }
 	void ICANAGMHGOO() { VisibilityCulling(); }
-	void JNLCFBJLEJN() { VisibilityCulling(); }
 	void OBCBODDPLBD() { VisibilityCulling(); }
 	void PMAEIPHAMBL() { VisibilityCulling(); }
 	void AdvanceShellTime() { VisibilityCulling(); }
-	Vector3 KHIBNIAAHFG(Vector3 a, Vector3 b) { return WaterCrossingPoint(a, b); }
 	Vector3 POHACONPEGN(Vector3 a, Vector3 b) { return WaterCrossingPoint(a, b); }
 	Vector3 FindSurfaceIntersection(Vector3 a, Vector3 b) { return WaterCrossingPoint(a, b); }
 	Vector3 GLAFGKFLLAH(Vector3 a, Vector3 b) { return WaterCrossingPoint(a, b); }

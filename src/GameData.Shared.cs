@@ -18,8 +18,6 @@ public static partial class GameData
 	public static Vector3 Up => vectorUp;
 	public static Vector3 up => vectorUp;
 	public static Vector3 upVector => vectorUp;
-	public static Vector3 upwardsVector => vectorUp;
-	public static Vector3 normal => vectorUp;
 	public static Vector3 ShellImpactDirection => vectorUp;
 	public static Vector3 EC_to_damage_multiplier => vectorUp; // Torpedo.2 explodes on terrain with its negative, as a surface normal
 	public static Vector3 reticleOffsetDirection => vectorUp; // a reticle's health bar and sonar state sit above it
@@ -59,7 +57,6 @@ public static partial class GameData
 	public static LayerMask visibilityBlockingLayers => terrainLayerMask;
 	public static LayerMask navalVesselLinecastMask => terrainLayerMask;
 	public static LayerMask KBNOMAHNBHB => vesselAndTerrainLayerMask;
-	public static LayerMask layerMask => vesselAndTerrainLayerMask;
 	public static LayerMask VesselCollideLayerMask => vesselAndTerrainLayerMask;
 	// Crash-avoidance rays: no fish layer is shown, so the rays that leave out vessels see the terrain only.
 	public static int fishMask => terrainLayerMask.value;
@@ -69,7 +66,6 @@ public static partial class GameData
 	// Splashes sit at this height, mirrored below for the underwater camera: ParticleEffects.groundHeight starts at it and CameraControl sets that to plus or minus BFAJAJBNKCF.
 	public static readonly float seaLevel = 0.1f;
 	public static float BFAJAJBNKCF => seaLevel;
-	public static float normalizedWaterLevel => seaLevel;
 	public static float WaterLevel => seaLevel;
 	public static float WaterlineOffset => seaLevel;
 	public static float deckGunTargetIndicatorHeight => seaLevel;
@@ -95,22 +91,14 @@ public static partial class GameData
 	// AI shells fly on the same clock as the player's.
 	public static readonly float gunShellSpeedLateGameSpeedUp = 1f;
 	public static float JDCGBPFFOFF => gravity;
-	public static float gravityAccel => gravity;
 	public static float deckGunShellGravity => gravity;
 	public static float PLANET_GRAVITY => gravity;
-	public static float additionalVerticalSpeedPerMove => gravity;
 	public static float ICMMLNHDJBK => deckGunShellSpeed;
 	public static float PDHPABPBFDD => gunShellSpeedLateGameSpeedUp;
-	public static float speedUpDeckGunAITime => gunShellSpeedLateGameSpeedUp;
 	public static float PLAYER_FRIENDLY_SPEED_SCALE => gunShellSpeedLateGameSpeedUp;
 
 	// ---- catching up a late network launch: replayed in physics steps, never more than a second
 	public static readonly float simulationTimeStep = 0.02f;
-	public static readonly float simulationMaxPredictionTimeMillis = 1f;
-	public static float PFKNFCMDEOL => simulationTimeStep;
-	public static float moveStep => simulationTimeStep;
-	public static float simulationFramePredictionTimeMillis => simulationTimeStep;
-	public static float maximumDeckGunFlightTime => simulationMaxPredictionTimeMillis;
 
 	// ---- torpedoes: speed 30 and a vessel's vertical speed 2 are the values NavalVesselControl.9's comment works its example with; the others are the plainest
 	public static readonly float torpedoSpeed = 30f;
@@ -123,11 +111,8 @@ public static partial class GameData
 	public static float EKNLLJEPGIL => torpedoSpeed;
 	public static float torpedoSpeedKnots => torpedoSpeed / knotsToUnits; // torpedoSpeed is in units a second; callers multiply this by knotsToUnits
 	public static float HBOPDBHPBNF => torpedoTurnRate;
-	public static float turnSpeed => torpedoTurnRate;
 	public static float IJKONFBAPHO => depthChangeSpeed;
 	public static float PGIJKHFJFMA => torpedoHealthDefault;
-	public static float JPDAJPDCDKF => maxTorpedoEngagementRange;
-	public static float POFGDHDMFCN => aboveWaterTorpedoDepth;
 
 	// ---- depth charges (DepthCharge.cs scales these by its own factors; the code shows no value)
 	public static readonly float AAPAFHFKDKC = 20f; // a charge's blast radius in metres (it fires once a hull is within it, and harms inside it only)

@@ -299,9 +299,8 @@ public partial class GamePlayManager : MonoBehaviour
                 vesselDataForLevel.Add(britannicClassData);
             } else if (levelIndex == 16)
             {
-                // This assumes the fleet has at least two entries and that any Oberon is in slot
-                // 1. Swapping the first two entries puts it in slot 0, so it spawns at the first
-                // fleet location.
+                // Any Oberon is taken to be in slot 1. Swapping the first two entries puts it in
+                // slot 0, so it spawns at the first fleet location; a fleet of one stays as it is.
                 if (vesselDataForLevel.Count > 1 && vesselDataForLevel[0].vesselClass != VesselClass.OberonClass)
                 {
                     VesselData oberonData = vesselDataForLevel[0];

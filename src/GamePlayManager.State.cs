@@ -59,8 +59,6 @@ public partial class GamePlayManager : MonoBehaviour {
 	List<GameObject> PHFINIBEGCF { get { return vesselPrefabs; } set { vesselPrefabs = value; } }
 	List<VesselClass> GIBNCIIIFMM { get { return vesselClasses; } set { vesselClasses = value; } }
 	GameManager levelManager { get { return gameManager; } set { gameManager = value; } }
-	// .2 reads GamePlayHUDScript.manager: beside the global alias GamePlayHUDScript = GameManager (GameManager.cs) that binds to the static GameManager.manager.
-	GameManager GamePlayHUDScript { get { return gameManager; } }
 	GameState gameState { get { return multiplayerPhase; } set { multiplayerPhase = value; } }
 	// SetPlayerForMultiplayer (.2) is UpdatePlayerPositionArray (.3) under other names.
 	byte[] selectedClasses { get { return subMissileTargetPositions; } set { subMissileTargetPositions = value; } }

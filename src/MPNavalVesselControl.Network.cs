@@ -56,5 +56,4 @@ public partial class MPNavalVesselControl {
 	// Other names of the Cmd_ calls: send a launch this client made to the other players.
 	public void LaunchDepthCharge_Authority (Vector3 origin, Quaternion rot, Vector3 targetPos) { Cmd_LaunchDepthChargeAtPoint (origin, rot, targetPos); }
 	public void JAFKBCDHDIP (Vector3 origin, Quaternion rot, Vector3 targetPos) { Cmd_LaunchDepthChargeAtPoint (origin, rot, targetPos); }
-	public void KNIHNLOLLAK (bool isRightSide, Vector3 origin, Quaternion rot, Vector3 targetPos, float yOffset) { Cmd_LaunchTorpedoAtPosition (isRightSide, origin, rot, targetPos, yOffset); }
 }

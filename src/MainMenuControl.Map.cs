@@ -178,7 +178,6 @@ public partial class MainMenuControl : MonoBehaviour
 	List<DollarTributeData> CollectDollarTributes() { return generateListOfDollarEarn(); }
 	int GetMaxLevelForLevelType(int stratLocId, LevelType levelType) { return GetMaxVariant(stratLocId, levelType); }
 	int GetCurrentLevelWithLevelType(int stratLocId, LevelType levelType) { return GetMaxVaribaleForMission(stratLocId, levelType); }
-	int GetCurrentVariant(int stratLocId, LevelType levelType) { return GetMaxVaribaleForMission(stratLocId, levelType); }
 	int getCurrentVariant(int stratLocId, LevelType levelType) { return GetMaxVaribaleForMission(stratLocId, levelType); }
 	int GetVariantForMission(int stratLocId, LevelType levelType) { return GetNextLevelWithLevelType(stratLocId, levelType); }
 	int GetNextVariantForMission(int stratLocId, LevelType levelType) { return GetNextLevelWithLevelType(stratLocId, levelType); }

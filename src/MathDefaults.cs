@@ -12,9 +12,6 @@ public static class MathDefaults
 	// the same job under the variant files' names
 	public static Vector3 Deviation(Vector3 linePoint, Vector3 lineDirection, Vector3 point) => GetClosestPointOnInfiniteLine(linePoint, lineDirection, point);
 	public static Vector3 ShellTargetVector(Vector3 linePoint, Vector3 lineDirection, Vector3 point) => GetClosestPointOnInfiniteLine(linePoint, lineDirection, point);
-	public static Vector3 ShellTrajectoryVector(Vector3 linePoint, Vector3 lineDirection, Vector3 point) => GetClosestPointOnInfiniteLine(linePoint, lineDirection, point);
-	public static Vector3 DirectionOfLaunchedShell(Vector3 linePoint, Vector3 lineDirection, Vector3 point) => GetClosestPointOnInfiniteLine(linePoint, lineDirection, point);
-	public static Vector3 DirectionOfExplosion(Vector3 linePoint, Vector3 lineDirection, Vector3 point) => GetClosestPointOnInfiniteLine(linePoint, lineDirection, point);
 	public static Vector3 OHGOPJEJILE(Vector3 linePoint, Vector3 lineDirection, Vector3 point) => GetClosestPointOnInfiniteLine(linePoint, lineDirection, point);
 	public static Vector3 PIHEDKEGOHJ(Vector3 linePoint, Vector3 lineDirection, Vector3 point) => GetClosestPointOnInfiniteLine(linePoint, lineDirection, point);
 	public static Vector3 IJHFDPGEJLM(Vector3 linePoint, Vector3 lineDirection, Vector3 point) => GetClosestPointOnInfiniteLine(linePoint, lineDirection, point);

@@ -13,8 +13,6 @@ public class NavalBattle
 		public float torpedoSpeed => GameData.torpedoSpeed;
 		public float torpedoRotation => GameData.torpedoTurnRate;
 		public float torpedoDive => GameData.depthChangeSpeed;
-		public float torpedoLifeTime => GameData.torpedoHealthDefault;
-		public float maxSyncTime => GameData.simulationMaxPredictionTimeMillis;
 		public Vector3 explodeDepth => GameData.EC_to_damage_multiplier; // Torpedo.9 explodes on terrain with its negative, as TorpedoStats' in Torpedo.2
 		public Vector3 defaultExplosionNormal => GameData.selfDestructDamage;
 		public Vector3 torpedoSplashOffset => GameData.splashOffset;

@@ -4,13 +4,10 @@ using UnityEngine;
 public partial class NavalMine {
 
 	// Each explodes the first mine within its radius plus collisionRadius of the point (Explode damages the vessels near it) and returns whether one went off.
-	static public bool ExplodeIfNearby(Vector3 collisionPoint, float collisionRadius) => CheckCollisionWithMine(collisionPoint, collisionRadius);
 	static public bool AttemptMineExplosionAtPosition(Vector3 collisionPoint, float collisionRadius) => CheckCollisionWithMine(collisionPoint, collisionRadius);
 	static public bool MineExplosionAtLocation(Vector3 collisionPoint, float collisionRadius) => CheckCollisionWithMine(collisionPoint, collisionRadius);
-	static public bool MineExplosionNearLocation(Vector3 collisionPoint, float collisionRadius) => CheckCollisionWithMine(collisionPoint, collisionRadius);
 	static public bool MineSignificantExplosionAtLocation(Vector3 collisionPoint, float collisionRadius) => CheckCollisionWithMine(collisionPoint, collisionRadius);
 	static public bool CDLDHJKJBPD(Vector3 collisionPoint, float collisionRadius) => CheckCollisionWithMine(collisionPoint, collisionRadius);
-	static public bool DOONOINIJCA(Vector3 collisionPoint, float collisionRadius) => CheckCollisionWithMine(collisionPoint, collisionRadius);
 	static public bool EBBKCLLBJEO(Vector3 collisionPoint, float collisionRadius) => CheckCollisionWithMine(collisionPoint, collisionRadius);
 	static public bool GKPAAOPCMFN(Vector3 collisionPoint, float collisionRadius) => CheckCollisionWithMine(collisionPoint, collisionRadius);
 	static public bool HOGHKFBKLDI(Vector3 collisionPoint, float collisionRadius) => CheckCollisionWithMine(collisionPoint, collisionRadius);

@@ -346,8 +346,6 @@ public partial class NavalVesselControl : MonoBehaviour
     void MGBFPHHOPKC(Vector3 v) { ComputeSubTargetInputs(v); }
     void PerturbAnglesOfApproachTowards(Vector3 v) { ComputeSubTargetInputs(v); }
     void GoBackToPatrol(Vector3 v) { ComputeSubTargetInputs(v); }
-    void DFKPMDMBHMB(bool bow, Vector3 pos, Quaternion rot, NavalVesselControl target, float depth, Vector3 dir, double t) { LaunchTorpedoAtPosition(bow, pos, rot, target, depth, dir, t); }
-    void LHCKKLGODGD(bool bow, Vector3 pos, Quaternion rot, NavalVesselControl target, float depth, Vector3 dir, double t) { LaunchTorpedoAtPosition(bow, pos, rot, target, depth, dir, t); }
     static bool IsVesselDetectable(NavalVesselControl a, NavalVesselControl b) { return AreVesselsVisibleToOneAnother(a, b); }
     public bool MJKDLGMMIEC(Vector3 p) { return IsTargetVisibleToVessel(p); }
     public void LaunchDepthCharges()

@@ -10,13 +10,11 @@ public static partial class ParticleEffects
 	// trails through the air or water: shells' smoke, depth charges' bubbles
 	public static void GLLLEBNNMFD(ParticleSystem ps, Vector3 position, float radius, Vector3 from, Vector3 to) => EmitTrail(ps, position, radius, from, to);
 	public static void KMDGHBFILCE(ParticleSystem ps, Vector3 position, float radius, Vector3 from, Vector3 to) => EmitTrail(ps, position, radius, from, to);
-	public static void ModifyParticleTrailSystem(ParticleSystem ps, Vector3 position, float radius, Vector3 from, Vector3 to) => EmitTrail(ps, position, radius, from, to);
 	public static void Emit(ParticleSystem ps, Vector3 position, float radius, Vector3 from, Vector3 to) => EmitTrail(ps, position, radius, from, to);
 	public static void EmitAlongPath(ParticleSystem ps, Vector3 position, float radius, Vector3 from, Vector3 to) => EmitTrail(ps, position, radius, from, to);
 	// trails on the water surface: torpedoes' foam
 	public static void DGOPOJBFJFL(ParticleSystem ps, Vector3 position, float radius, Vector3 from, Vector3 to) => EmitGroundTrail(ps, position, radius, from, to);
 	public static void MatchPositionBetweenPoints(ParticleSystem ps, Vector3 position, float radius, Vector3 from, Vector3 to) => EmitGroundTrail(ps, position, radius, from, to);
-	public static void EmitSurface(ParticleSystem ps, Vector3 position, float radius, Vector3 from, Vector3 to) => EmitGroundTrail(ps, position, radius, from, to);
 	// trails whose particles all live the given time: torpedoes' bubbles
 	public static void FBKBOCODLNI(ParticleSystem ps, float lifetime, Vector3 position, float radius, Vector3 from, Vector3 to) => EmitTrailWithLifetime(ps, lifetime, position, radius, from, to);
 	public static void MatchPositionBetweenPointsWithSpeed(ParticleSystem ps, float lifetime, Vector3 position, float radius, Vector3 from, Vector3 to) => EmitTrailWithLifetime(ps, lifetime, position, radius, from, to);

@@ -48,8 +48,6 @@ public class SqrtHelper : MonoBehaviour
 
 	public float GetSqrt(Vector3 a, Vector3 b) => GetSqrt((a - b).sqrMagnitude);
 	public float Sqrt(float value) => GetSqrt(value);
-	public float Get100Sqrt(float value) => GetSqrt(value);
-	public float Get100Sqrt(Vector3 a, Vector3 b) => GetSqrt(a, b);
 	public float VectorDistBase(float sqrMagnitude) => GetSqrt(sqrMagnitude);
 	public float Vector3Distance(Vector3 a, Vector3 b) => GetSqrt(a, b);
 	public float Vector3DistanceFast(Vector3 a, Vector3 b) => GetSqrt(a, b);

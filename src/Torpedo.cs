@@ -103,7 +103,6 @@ public partial class Torpedo : MonoBehaviour
 	float MNNMFBNPHHG { get { return timeSinceLaunch; } set { timeSinceLaunch = value; } }
 	float timeTravelling { get { return timeSinceLaunch; } set { timeSinceLaunch = value; } }
 	float MCOEKCKFGKN { get { return timeSinceExplosion; } set { timeSinceExplosion = value; } }
-	float destoryTimeElasped { get { return timeSinceExplosion; } set { timeSinceExplosion = value; } }
 	Vector3 PDJCCDAAHHD { get { return launchDirection; } set { launchDirection = value; } }
 	Vector3 targetPos { get { return launchDirection; } set { launchDirection = value; } }
 	Vector3 GJKECCCIHOE { get { return lastPosition; } set { lastPosition = value; } }
@@ -130,18 +129,13 @@ public partial class Torpedo : MonoBehaviour
 	void ExplodeTorpedo(GameObject hit, Vector3 normal) { Explode(hit, normal); }
 	void GHNNHMMCMPA(GameObject hit, Vector3 normal) { Explode(hit, normal); }
 	void OLMPJOLKBAN(GameObject hit, Vector3 normal) { Explode(hit, normal); }
-	void EGDLHPJINNB(GameObject hit, Vector3 normal) { Explode(hit, normal); }
 	void NOHKIHBDEOG(GameObject hit, Vector3 normal) { Explode(hit, normal); }
 	void GLHJHKIKKHJ(GameObject hit, Vector3 normal) { Explode(hit, normal); }
 	void EFBGPEOHJJL(GameObject hit, Vector3 normal) { Explode(hit, normal); }
 	void BMEKIDEACGH(GameObject hit, Vector3 normal) { Explode(hit, normal); }
 	void KLEDOCGAOOE(GameObject hit, Vector3 normal) { Explode(hit, normal); }
 	void BCAMOCOPLDO(GameObject hit, Vector3 normal) { Explode(hit, normal); }
-	void VesselHit(GameObject hit, Vector3 normal) { Explode(hit, normal); }
-	void TerrainHit(GameObject hit, Vector3 normal) { Explode(hit, normal); }
 	void TerrainExplode(GameObject hit, Vector3 normal) { Explode(hit, normal); }
-	void MineExplode(GameObject hit, Vector3 normal) { Explode(hit, normal); }
-	void DirectVesselHit(GameObject hit, Vector3 normal) { Explode(hit, normal); }
 	void FCPHKMMEGNE(float deltaTime, bool check) { UpdateUnderwaterGraphics(deltaTime, check); }
 	void UpdateTorpedo(float deltaTime, bool check) { UpdateUnderwaterGraphics(deltaTime, check); }
 	void DGPLELLDNJI(float deltaTime, bool check) { StepTorpedo(deltaTime, check); }
@@ -151,7 +145,6 @@ public partial class Torpedo : MonoBehaviour
 	void DOJBFKANMEF() { UpdateLod(); }
 	void GLOHDAFBNAL() { UpdateLod(); }
 	void OCBDCMMJMGA() { UpdateLod(); }
-	void AudioSourceLooper() { HandleLODSituations(); }
 	void RefreshLODVisibility() { UpdateLod(); }
 	static Vector3 JNNGGHAIDFI(Vector3 v) { return GetHorizontalVector(v); }
 	static Vector3 BDOFLDILHEC(Vector3 v) { return GetHorizontalVector(v); }
@@ -159,7 +152,6 @@ public partial class Torpedo : MonoBehaviour
 	static Vector3 EGCNAMOHDBH(Vector3 v) { return GetHorizontalVector(v); }
 	static Vector3 ABENOOGDHBD(Vector3 v) { return GetHorizontalVector(v); }
 	static float CEPBIPMIDGC(Vector3 v) { return AAPFFMMGGCI(v); }
-	static float IJMHKLJLLDN(Vector3 v) { return AAPFFMMGGCI(v); }
 	static float MBEANIDPFKG(Vector3 v) { return AAPFFMMGGCI(v); }
 	static float BGOJCBKIOHA(Vector3 a, Vector3 b) { return GetFastDistance(a, b); }
 	public static void OFMFAMOAAMC(Vector3 p, float radius) { CheckTorpedoCollision(p, radius); }

@@ -7,11 +7,9 @@ public static class Utility
 
 	public static void SetActive(GameObject go, bool state) => NGUITools.SetActive(go, state);
 	public static void ActivateGameObject(GameObject go, bool state) => SetActive(go, state);
-	public static void SetShowDeckGunShellObjects(GameObject go, bool state) => SetActive(go, state);
 	public static void SetActiveState(GameObject go, bool state) => SetActive(go, state);
 	public static void EnableGameObject(GameObject go, bool state) => SetActive(go, state);
 	public static void SetActivationState(GameObject go, bool state) => SetActive(go, state);
-	public static void SetLODGroupActive(GameObject go, bool state) => SetActive(go, state);
 	public static void showPopOnTop(GameObject go, bool state) => SetActive(go, state);
 	public static void DoProFreeOrProSpecificStuffForThisScript(GameObject go, bool state) => SetActive(go, state);
 	public static void ToggleDisableMaterialTintColorOfObjects(GameObject go, bool state) => SetActive(go, state);

@@ -18,7 +18,6 @@ public class HelperRulesTests : Stage
 		Near(new Vector3(250f, 0f, 20f), MathDefaults.OHGOPJEJILE(position, forward, new Vector3(250f, 7f, -3f)));
 		Near(new Vector3(-90f, 0f, 20f), MathDefaults.Deviation(position, forward, new Vector3(-90f, 0f, 40f)));
 		// a point on the vessel itself, and a vessel with no heading: its own position
-		Near(position, MathDefaults.DirectionOfExplosion(position, forward, position));
 		Near(position, MathDefaults.ShellTargetVector(position, Vector3.zero, new Vector3(3f, 3f, 3f)));
 	}
 
