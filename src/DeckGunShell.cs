@@ -128,8 +128,6 @@ public partial class DeckGunShell : MonoBehaviour
 	void HIPAOMKBLPP(Transform hit, Vector3 normal) { Explode(hit, normal); }
 	void HJGBGBFLLMO(Transform hit, Vector3 normal) { Explode(hit, normal); }
 	void JIMNPPBHEPN(Transform hit, Vector3 normal) { Explode(hit, normal); }
-	void KFKNIDHLHKL(Transform hit, Vector3 normal) { Explode(hit, normal); }
-	void MFPAOOAGONG(Transform hit, Vector3 normal) { Explode(hit, normal); }
 	void ExplodeOnTerrain(Transform hit, Vector3 normal) { Explode(hit, normal); }
 	void ExplodeOnVessel(Transform hit, Vector3 normal) { Explode(hit, normal); }
 	void ExplodeOnWater(Transform hit, Vector3 normal) { Explode(hit, normal); }
@@ -138,11 +136,9 @@ public partial class DeckGunShell : MonoBehaviour
 	void DOJBFKANMEF() { VisibilityCulling(); }
 	void FCPMFKDLPGB() { VisibilityCulling(); }
 	void ICANAGMHGOO() { VisibilityCulling(); }
-	void JNLCFBJLEJN() { VisibilityCulling(); }
 	void OBCBODDPLBD() { VisibilityCulling(); }
 	void PMAEIPHAMBL() { VisibilityCulling(); }
 	void AdvanceShellTime() { VisibilityCulling(); }
-	Vector3 KHIBNIAAHFG(Vector3 a, Vector3 b) { return WaterCrossingPoint(a, b); }
 	Vector3 POHACONPEGN(Vector3 a, Vector3 b) { return WaterCrossingPoint(a, b); }
 	Vector3 FindSurfaceIntersection(Vector3 a, Vector3 b) { return WaterCrossingPoint(a, b); }
 	Vector3 GLAFGKFLLAH(Vector3 a, Vector3 b) { return WaterCrossingPoint(a, b); }
@@ -542,7 +538,7 @@ public partial class DeckGunShell : MonoBehaviour
 		if (exploded)
 			return;
         NavalMine.MineExplosionNearLocation(this.thisTransform.position, 81f);
-        Torpedo.CheckTorpedoCollision(this.thisTransform.position, 1391f);
+        Torpedo.TorpedoSignificantExplosionAtPosition(this.thisTransform.position, 1391f);
 
 
         // In single player the fire object is only despawned while a local player control exists.
