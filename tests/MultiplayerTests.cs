@@ -452,7 +452,7 @@ public class MultiplayerTests : PlayerStage
 	[Fact]
 	public void InAnotherPlayersRoomTheHostDealsTheSpawnItsOilWellControlReachesThisPlayerAndItsOilWellVictoryIsThisPlayersDefeat()
 	{
-		PhotonRemotePlayer bob = JoinBobsBattle(out int view);
+		PhotonRemotePlayer bob = JoinBobsBattle(out _);
 		Run("click DeployMPShip", "seconds 1");
 		Assert.Equal(Battle.twoPlayerSpawnLocations[1].position.z, NavalVesselControl.currentNavalVessel.transform.position.z, 1);
 		// The host's control of the oil well is the other side's: negative here.
