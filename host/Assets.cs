@@ -141,8 +141,10 @@ public static class Assets
 			n.scopeZoomLevels = new Vector3[] { new Vector3(30f, 1f, 5000f), new Vector3(10f, 1f, 5000f) };
 			n.sonarZoomLevel = 1f;
 			// Three levels of detail, as the scope's choice by the hull's size on screen (CameraControl.GetVesselLODValueIfScoping) gives.
-			n.lodGroupDistances = new float[] { 150f, 600f, 100000f };
+			n.lodGroupDistances = new float[] { 150f, 1000f, 100000f };
 			n.lodGroups = new[] { Build.Child(t, "LOD0"), Build.Child(t, "LOD1"), Build.Child(t, "LOD2") };
+			n.lodGroups[1].SetActive(false);
+			n.lodGroups[2].SetActive(false);
 			n.pitchPID = Build.Child<PID>(t, "pitchPID");
 			n.pitchPID.outPutLimit = 1f;
 			n.pitchInputPID = Build.Child<PID>(t, "pitchInputPID");

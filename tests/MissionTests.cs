@@ -210,6 +210,11 @@ public class MissionTests : Stage
 		Player.Run("seconds 4");
 		float heading = Current.transform.eulerAngles.y;
 		Assert.True(heading > 5f && heading < 90f, "heading " + heading);
+		// Her course follows her heading: the water's drag across the hull takes the sideways way off her.
+		Player.Run("release D");
+		Player.Run("seconds 3");
+		float course = Vector3.Angle(Current.transform.forward, Vector3.ProjectOnPlane(Current.thisRigidbody.velocity, Vector3.up));
+		Assert.True(course < 10f, "course " + course + " off her heading");
 	}
 
 	[Fact]
@@ -264,10 +269,100 @@ public class MissionTests : Stage
 		Assert.Equal("loadingScene", SceneManager.GetActiveScene().name);
 	}
 
-	// An enemy of that type held still at a point (its own control off), as a target.
-	internal static NavalVesselControl HoldEnemyAt(VesselType type, Vector3 position)
+	// A mission won as a player wins it: each enemy sunk by one of the HUD's weapons, a ship by torpedoes run along the camera's heading,
+	// the next far ahead by the deck gun firing where the camera looks, the submarine by depth charges; the level completes and Continue
+	// takes the conquered location back to the menu.
+	[Fact]
+	public void MissionIsWonBySinkingTheEnemyWithTheHudsWeapons()
 	{
-		NavalVesselControl enemy = Level.enemyVessels.Find(v => v.vesselType == type);
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		string[] weapons = { "click FireTorpedoButtonClicked", "click FireDeckGunButtonClicked", "click LaunchDepthChargeButtonClicked" };
+		Vector3[] targets = { Current.transform.position + Current.transform.forward * 200f, GameManager.manager.GetDeckGunPathTarget(),
+			Current.depthChargeLaunchPoints[0].position + new Vector3(0f, -20f, -2f) };
+		foreach (NavalVesselControl enemy in Level.enemyVessels.ToArray())
+		{
+			int weapon = enemy.vesselType == VesselType.Submarine ? 2 : Level.enemyVessels.IndexOf(enemy);
+			HoldEnemyAt(enemy, targets[weapon]);
+			// Shells fly some 15 s to the guns' reach: a salvo is in the air at once.
+			for (int i = 0; i < 4 && !enemy.destroyed; i++)
+				Run(weapons[weapon], weapon == 1 ? "seconds 1.5" : "seconds 4.5");
+			Run("seconds 15");
+			Assert.True(enemy.destroyed, weapons[weapon] + " left " + enemy.vesselClass + " at health " + enemy.currentHealth);
+			enemy.enabled = true;
+			Player.Run("seconds 8");
+		}
+		Assert.True(GameManager.manager.levelCompletedScreenGO.activeSelf);
+		Assert.Equal(Level.enemyVessels.Count, player.totalEnemyShipDestoryed);
+		Player.Run("click ContinueButtonClicked");
+		Player.Run("seconds 2");
+		Assert.Equal("Menu", SceneManager.GetActiveScene().name);
+		Assert.Contains(Menu.playerData.playerStratLocs, s => s.stratLocId == 1);
+	}
+
+	// A hit does all the damage its weapon dealt, scaled by the vessel's defence: two hits of 30 take 60 from a hull of 100.
+	[Fact]
+	public void AHitDoesAllItsDamage()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		NavalVesselControl enemy = HoldEnemyAt(VesselType.Ship, Current.transform.position + Current.transform.forward * 300f);
+		float health = enemy.currentHealth;
+		Assert.True(enemy.NavalVesselMajorCrash(30f, null, enemy.transform.position, Vector3.up));
+		Assert.True(enemy.NavalVesselMajorCrash(30f, null, enemy.transform.position, Vector3.up));
+		Assert.Equal(health - 60f * enemy.defensiveMultiplier, enemy.currentHealth, 3);
+	}
+
+	// The submarine floods her tanks and settles below the surface, holds her depth with her planes, and blows them to surface again.
+	[Fact]
+	public void SubmarineDivesHoldsHerDepthAndSurfaces()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.TenchClass);
+		Player.Run("seconds 3");
+		foreach (NavalVesselControl enemy in Level.enemyVessels) HoldEnemyAt(enemy, new Vector3(enemy.transform.position.x, 0f, 2000f));
+		Run("hold Space", "seconds 1", "release Space", "hold DownArrow", "seconds 1", "release DownArrow", "seconds 20");
+		float depth = Current.transform.position.y;
+		Assert.True(depth < Current.submergedDepth + 1f, "depth " + depth);
+		// The planes take her deeper; level again, she stays there, far above the sea bed.
+		Run("hold W", "seconds 4", "release W", "seconds 6");
+		float deeper = Current.transform.position.y;
+		Assert.True(deeper < depth - 1f, "from " + depth + " to " + deeper);
+		Run("seconds 10");
+		Assert.True(Mathf.Abs(Current.transform.position.y - deeper) < 3f, "held " + deeper + " then " + Current.transform.position.y);
+		Run("hold UpArrow", "seconds 1", "release UpArrow", "seconds 25");
+		Assert.True(Current.transform.position.y > Current.surfacedDepth - 3f, "surfaced at " + Current.transform.position.y);
+		Assert.False(Current.destroyed, "hit by " + Current.lastDamageTakenFrom + " at " + Current.transform.position);
+	}
+
+	// The scope takes the camera to the periscope; a far enemy under it shows its farthest level of detail (the third group).
+	[Fact]
+	public void ScopeLooksFromThePeriscopeAndShowsFarVesselsAtTheirLeastDetail()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		NavalVesselControl enemy = HoldEnemyAt(VesselType.Ship, Current.transform.position + Current.transform.forward * 900f);
+		enemy.enabled = true;
+		StringWriter log = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(log);
+		try { Run("click ScopeButtonClicked", "seconds 1"); }
+		finally { Console.SetOut(console); }
+		Assert.DoesNotContain("Exception", log.ToString());
+		Assert.True(CameraControl.control.scopeOn);
+		Assert.True(Vector3.Distance(CameraControl.control.cameraTransform.position, Current.scopePoint.position) < 1f);
+		Assert.True(enemy.lodGroups[2].activeSelf && !enemy.lodGroups[1].activeSelf, "lod " + enemy.lodGroups[0].activeSelf + enemy.lodGroups[1].activeSelf + enemy.lodGroups[2].activeSelf + " " + enemy.navalVesselReticle.currentIndicatorType + " " + enemy.surfaceVisibility);
+		Run("click ScopeButtonClicked", "frames 2");
+		Assert.False(CameraControl.control.scopeOn);
+		Assert.True(enemy.lodGroups[1].activeSelf && !enemy.lodGroups[2].activeSelf);
+	}
+
+	static void Run(params string[] lines) { foreach (string line in lines) Player.Run(line); }
+
+	// An enemy of that type held still at a point (its own control off), as a target.
+	internal static NavalVesselControl HoldEnemyAt(VesselType type, Vector3 position) { return HoldEnemyAt(Level.enemyVessels.Find(v => v.vesselType == type), position); }
+
+	static NavalVesselControl HoldEnemyAt(NavalVesselControl enemy, Vector3 position)
+	{
 		enemy.enabled = false;
 		enemy.thisRigidbody.velocity = Vector3.zero;
 		enemy.thisRigidbody.position = position;

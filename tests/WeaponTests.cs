@@ -127,6 +127,26 @@ public class WeaponTests : Stage
 		Assert.Equal(0, Pool("AboveWaterExplosionEffect").Count);
 	}
 
+	// The HUD's deck gun fires where the camera looks: at rest it looks above the horizon, so the shells go out on its bearing to the
+	// guns' reach, from the bow gun's muzzle, and land on an enemy there.
+	[Fact]
+	public void PlayersDeckGunFiresWhereTheCameraLooksAndHitsAnEnemyThere()
+	{
+		StartMission(VesselClass.FlowerClass);
+		Vector3 target = GameManager.manager.GetDeckGunPathTarget();
+		Vector3 bearing = Vector3.ProjectOnPlane(CameraControl.control.cameraTransform.forward, Vector3.up).normalized;
+		Vector3 offset = target - new Vector3(Current.transform.position.x, 0f, Current.transform.position.z);
+		Assert.True(Vector3.Angle(bearing, offset) < 1f && offset.magnitude > 900f && offset.magnitude < 1030f, "target " + offset + " on " + bearing);
+		NavalVesselControl enemy = MissionTests.HoldEnemyAt(VesselType.Ship, target);
+		RunClean("click FireDeckGunButtonClicked");
+		DeckGunShell shell = Object.FindObjectOfType<DeckGunShell>();
+		Assert.Same(Current, shell.motherShip);
+		// It leaves the bow gun's muzzle, above the deck (one frame out by now).
+		Assert.True(Vector3.Distance(shell.transform.position, Current.bowDeckGunParticles.position) < 5f && shell.transform.position.y > Current.bowDeckGun.position.y, "shell at " + shell.transform.position + " muzzle " + Current.bowDeckGunParticles.position + " gun " + Current.bowDeckGun.position);
+		RunClean("seconds 16");
+		Assert.Equal(enemy.health - shell.maxDamage, enemy.currentHealth, 1);
+	}
+
 	// The rule a miss rests on: a shell that meets only the sea bursts on the water with its splash and hurts no vessel.
 	[Fact]
 	public void DeckGunShellThatMissesSplashesOnTheWaterAndDamagesNoVessel()
