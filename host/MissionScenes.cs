@@ -57,11 +57,22 @@ public static class MissionScenes
 		hud.uiCamera = uiCamera;
 		hud.uiLayer = 1 << Build.UILayer;
 		hud.hudPanel = hud.gameObject.AddComponent<UIPanel>();
+		// The HUD in pixels on the UI camera, as NGUI's root scales it.
+		hud.gameObject.AddComponent<UIRoot>();
 		Build.lengths["tutorialObjects"] = 17;
 		// What the HUD spawns for each vessel and torpedo.
 		hud.navalVesselReticlePrefab = Marker<NavalVesselReticle>("NavalVesselReticle", "linkedNavalVessel", "mpPlayerName");
 		hud.navalVesselBlipPrefab = Marker<NavalVesselBlip>("NavalVesselBlip", "linkedNavalVessel");
-		hud.navalVesselButtonPrefab = Marker<NavalVesselButton>("NavalVesselButton", "linkedNavalVessel");
+		// A list entry is an NGUI button: its collider, and a tap selecting its vessel.
+		hud.navalVesselButtonPrefab = EngineHost.CreateAsset("NavalVesselButton", go =>
+		{
+			NavalVesselButton entry = go.AddComponent<NavalVesselButton>();
+			BoxCollider box = go.AddComponent<BoxCollider>();
+			box.size = new Vector3(80f, 80f, 0f);
+			entry.thisCollider = box;
+			go.AddComponent<UIButton>().onClick.Add(new EventDelegate(entry, "SelectNavalVessel"));
+			Build.Fill(entry, 1, "linkedNavalVessel");
+		});
 		hud.navalVesselMPDistIndicatorPrefab = Marker<NavalVesselMPDistIndicator>("NavalVesselMPDistIndicator", "linkedNavalVessel");
 		hud.torpedoWarningPrefab = Marker<TorpedoWarning>("TorpedoWarning", "linkedTorpedo").transform;
 		// The controls: sliders and the joystick, and the buttons wired to the HUD's handlers.
@@ -145,6 +156,8 @@ public static class MissionScenes
 		cam.farClipPlane = 5000f;
 		control.thisCamera = cam;
 		control.cameraTransform = t;
+		// The point the camera orbits: its own object, which follows the target and keeps the heading a reset gives it.
+		control.dummyTargetTransform = Build.Root("CameraDummyTarget").transform;
 		control.aboveWaterLayerMask = ~(1 << Build.UILayer);
 		control.underWaterLayerMask = ~(1 << Build.UILayer);
 		control.cameraCollisionLayers = 1 << Assets.TerrainLayer;
@@ -245,6 +258,14 @@ public static class MissionScenes
 			stories.Add(Level(levels, "Story_" + id, LevelType.StoryMission, "", enemies));
 			// Mission 4's second enemy is a prop its tutorial makes (it cannot be sunk): the objective is the first.
 			if (id == 4) stories[stories.Count - 1].checkPoints[1].nValue = 1;
+			// Mission 10 defends an offshore drilling well beside the player's start: its pillars, which the mission moves to another layer.
+			if (id == 10)
+			{
+				GameObject pillars = Build.Child(stories[stories.Count - 1].transform, "DrillingWell_Pillars");
+				pillars.layer = Assets.TerrainLayer;
+				pillars.transform.position = PlayerStart + new Vector3(200f, 0f, 100f);
+				pillars.AddComponent<BoxCollider>().size = new Vector3(20f, 40f, 20f);
+			}
 		}
 		gpm.storyMissionIds = ids.ToArray();
 		gpm.storyMissions = stories.ToArray();
@@ -260,12 +281,12 @@ public static class MissionScenes
 		gpm.oilWellRingTransform = Build.Child(gpm.multiplayerOilWellTransform, "OilWellRing").transform;
 		gpm.oilWellRing = gpm.oilWellRingTransform.gameObject;
 		gpm.oilWellRing.AddComponent<MeshRenderer>();
-		// The offshore drilling well's pillars by the oil well (the oil-field story moves them to another layer).
-		GameObject pillars = Build.Child(gpm.multiplayerOilWellTransform, "DrillingWell_Pillars");
-		pillars.layer = Assets.TerrainLayer;
-		pillars.AddComponent<BoxCollider>().size = new Vector3(20f, 40f, 20f);
 		Build.Fill(gpm, 1, "levelType", "vesselDataForLevel", "currentLevelData", "playerVessels", "enemyVessels");
 		foreach (CheckPoint cp in gpm.GetComponentsInChildren<CheckPoint>(true)) Message(cp, CheckPointMessageType.SlidingMessage, "");
+		// The info shown a second after an enemy first goes after the player's fleet.
+		gpm.infoEnemyClosingIn.checkPointType = CheckPointType.TimeTrigger;
+		gpm.infoEnemyClosingIn.triggerTime = 1f;
+		Message(gpm.infoEnemyClosingIn, CheckPointMessageType.SlidingMessage, "Enemy closing in!");
 	}
 
 	// How many enemies each story mission's stages use (GamePlayManager.HandleTutorialsRelatedToStoryMissions): the first brings in four, one
@@ -342,7 +363,7 @@ public static class MissionScenes
 		PatrolPath escort = Build.Child<PatrolPath>(t, "EscortPath");
 		escort.patrolType = PatrolType.Destination;
 		escort.patrolPoints = new[] { Spot(escort.transform, "EscortPoint0", new Vector3(0f, 0f, 0f), 0f), Spot(escort.transform, "EscortPoint1", new Vector3(0f, 0f, 900f), 0f) };
-		// The minefield off the fleets' lanes, moored below the surface.
+		// The minefield off the enemies' lanes, moored at a hull's depth: a vessel that leaves the lanes meets it.
 		foreach (Vector3 at in Mines) Mine(t, at);
 		// The checkpoints: the briefing after two seconds, then the objective.
 		List<CheckPoint> checkPoints = new List<CheckPoint>();
@@ -387,7 +408,7 @@ public static class MissionScenes
 		return level;
 	}
 
-	public static readonly Vector3[] Mines = { new Vector3(250f, -15f, 0f), new Vector3(-250f, -15f, 100f), new Vector3(300f, -15f, -200f) };
+	public static readonly Vector3[] Mines = { new Vector3(250f, -4f, 0f), new Vector3(-250f, -4f, 100f), new Vector3(400f, -4f, -200f) };
 
 	// A naval mine: it goes off when a hull touches it and damages every vessel within its blast.
 	static NavalMine Mine(Transform parent, Vector3 position)

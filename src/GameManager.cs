@@ -104,6 +104,7 @@ public partial class GameManager : MonoBehaviour
 			Torpedo.activeTorpedos.Clear();
 		if (SonarExplosionBlip.activeExplosionBlips != null)
 			SonarExplosionBlip.activeExplosionBlips.Clear();
+		NavalMine.ClearAllNavalMines();
 	}
 
 	void LateUpdate()

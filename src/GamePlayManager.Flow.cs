@@ -38,11 +38,13 @@ public partial class GamePlayManager : MonoBehaviour {
 
 	/// <summary>
 	/// The first time an enemy goes after the player's fleet, the enemy-closing-in info is armed;
-	/// its start time marks it as used for the rest of the level.
+	/// its start time marks it as used for the rest of the level. IsPlayerBeingTargeted reads the
+	/// player's first vessel: with none chosen there is nothing to target (as
+	/// AiActivationBeforeGameStart checks).
 	/// </summary>
 	void CheckEnemyClosingIn()
 	{
-		if (infoEnemyClosingInStartTime > 0f || levelCompleted)
+		if (infoEnemyClosingInStartTime > 0f || levelCompleted || playerVessels.Count == 0)
 		{
 			return;
 		}
@@ -50,7 +52,6 @@ public partial class GamePlayManager : MonoBehaviour {
 		{
 			infoEnemyClosingInStartTime = Time.time;
 			infoEnemyClosingIn.EnableCheckPoint(this);
-			infoEnemyClosingIn.TriggerCheckPoint();
 		}
 	}
 

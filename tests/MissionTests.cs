@@ -8,7 +8,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 // A mission as the player plays it: the host's loading and mission scenes, entered the way the menu's start leaves the player data.
-public class MissionTests : Stage
+public class MissionTests : PlayerStage
 {
 	PlayerData player;
 
@@ -293,21 +293,88 @@ public class MissionTests : Stage
 		Assert.False(PathologicalGames.PoolManager.Pools["DepthChargePool"].IsSpawned(charge.transform));
 	}
 
+	// A mine moored at a hull's depth goes off under a ship that comes over it: the surface blast, the damage, the mine spent.
 	[Fact]
-	public void MineGoesOffWhenASubmarineTouchesIt()
+	public void MineGoesOffUnderAShipThatComesOverIt()
 	{
 		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
 		Player.Run("seconds 3");
 		NavalMine mine = Level.currentLevelData.GetComponentsInChildren<NavalMine>()[0];
 		Assert.Equal(MissionScenes.Mines[0], mine.transform.position, new Vector3Comparer());
-		NavalVesselControl sub = HoldEnemyAt(VesselType.Submarine, mine.transform.position + new Vector3(0f, -6f, 5f));
+		NavalVesselControl ship = Current;
+		ship.thisRigidbody.position = new Vector3(mine.transform.position.x, ship.transform.position.y, mine.transform.position.z);
 		Player.Run("frames 3");
-		Assert.True(sub.currentHealth < sub.health && sub.currentHealth >= sub.health - mine.maxDamage, "health " + sub.currentHealth);
-		// The blast under water plays the underwater effect; the mine is spent.
-		Assert.Equal(1, PathologicalGames.PoolManager.Pools["UnderWaterExplosionEffect"].Count);
-		float health = sub.currentHealth;
+		Assert.True(ship.currentHealth < ship.health && ship.currentHealth >= ship.health - mine.maxDamage, "health " + ship.currentHealth);
+		Assert.Equal(1, PathologicalGames.PoolManager.Pools["AboveWaterExplosionEffect"].Count);
+		float health = ship.currentHealth;
 		Player.Run("seconds 2");
-		Assert.Equal(health, sub.currentHealth);
+		Assert.Equal(health, ship.currentHealth);
+		NoErrors();
+	}
+
+	// The rule the mines rest on: each level starts with its own mines only (GameManager.CleraGameStaticContent clears the last level's), so a
+	// weapon's blast near a mine of the second level sets off that mine.
+	[Fact]
+	public void ASecondLevelsMinesAreTheOnesAWeaponSetsOff()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		foreach (NavalVesselControl vessel in Level.playerVessels) vessel.NavalVesselMajorCrash(vessel.health * 4f, null, vessel.transform.position, Vector3.up);
+		Run("seconds 8", "click RestartButtonClicked", "seconds 4");
+		NavalMine mine = Level.currentLevelData.GetComponentsInChildren<NavalMine>()[0];
+		Assert.True(mine.lod0.activeSelf);
+		Assert.True(NavalMine.CheckCollisionWithMine(mine.transform.position, 1f));
+		Assert.False(mine.lod0.activeSelf);
+		NoErrors();
+	}
+
+	// Once she has turned, a tap on the HUD's camera reset swings the follow camera behind the heading she had, where it stays.
+	[Fact]
+	public void CameraResetPutsTheCameraBehindHerAndItStays()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Run("seconds 3", "hold Space", "seconds 2", "release Space", "hold D", "seconds 5", "release D", "seconds 2");
+		float heading = Current.transform.eulerAngles.y;
+		Assert.True(heading > 10f && heading < 90f, "heading " + heading);
+		Run("click CameraResetButtonClicked", "seconds 6");
+		Transform cam = CameraControl.control.cameraTransform;
+		float yaw = cam.eulerAngles.y;
+		Run("seconds 2");
+		Assert.True(Mathf.Abs(Mathf.DeltaAngle(yaw, cam.eulerAngles.y)) < 1f, "yaw " + yaw + " to " + cam.eulerAngles.y);
+		Assert.True(Mathf.Abs(Mathf.DeltaAngle(heading, yaw)) < 5f, "yaw " + yaw + " heading " + heading);
+		NoErrors();
+	}
+
+	// The HUD lists the player's vessels; a tap on another's entry gives her the control and the camera.
+	[Fact]
+	public void VesselListEntryTappedTakesControlOfItsVessel()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass, VesselClass.TenchClass);
+		Player.Run("seconds 3");
+		NavalVesselControl tench = Level.playerVessels[1];
+		Tap(GameManager.manager.uiCamera, tench.navalVesselButton.transform.position);
+		Assert.Same(tench, Current);
+		Player.Run("seconds 2");
+		Assert.True(Flat(CameraControl.control.cameraTransform.position, tench.transform.position) < 2f * tench.vesselLength);
+		NoErrors();
+	}
+
+	// The rule the info rests on: the first time an enemy goes after the player's fleet, "enemy closing in" shows a second later; with no
+	// vessel chosen there is no fleet to go after, and the level goes on without an error.
+	[Fact]
+	public void EnemyClosingInShowsOnceAnEnemyGoesAfterTheFleet()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		NavalVesselControl enemy = Level.enemyVessels[0];
+		enemy.thisRigidbody.position = Current.transform.position + Current.transform.forward * 400f;
+		Player.Run("seconds 3");
+		Assert.True(GameManager.manager.notificationGO.activeSelf);
+		Assert.Equal("Enemy closing in!", GameManager.manager.notificationText.text);
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1);
+		Player.Run("seconds 8");
+		Assert.Empty(Level.playerVessels);
+		NoErrors();
 	}
 
 	class Vector3Comparer : IEqualityComparer<Vector3>
