@@ -101,6 +101,8 @@ public static class MenuScene
 		mmc.levelbuttonPrefab = Prefab<ButtonScript>("LevelButton", 0, true, (go, b) => b.thisTransform = go.transform);
 		mmc.stratLocPerfab = Prefab<StratLocIcon>("StratLoc", 0, false, null);
 		mmc.oilFieldPrefab = Prefab<OilFieldIcon>("OilField", 0, false, null);
+		// An oil field's fuel bar is saved hidden: the menu shows it on the fields the player owns.
+		mmc.oilFieldPrefab.GetComponent<OilFieldIcon>().fuelbar.thisGameObj.SetActive(false);
 		mmc.oilTribunePrefab = Prefab<OilTribuneScript>("OilTribute", 0, true, (go, t) => { t.oilTribuneGameObject = go; t.oilTribuneTransform = go.transform; });
 		mmc.dollerTribunePrefab = Prefab<DollarTribuneScript>("DollarTribute", 0, true, (go, t) => { t.dollarTribuneGameObject = go; t.dollarTribuneTransform = go.transform; });
 		// The buy icon's root is its vessel sprite (the menu takes it with GetComponent); the other sprites are its children.
@@ -112,8 +114,9 @@ public static class MenuScene
 			v.UnlockSprite = Build.Child<UISprite>(go.transform, "UnlockSprite");
 			v.vesselIcon = go.AddComponent<UISprite>();
 		});
-		mmc.VesseIconPlayerHasBoughtPrefab = Prefab<VesselHasBoughtScript>("VesselHasBought", Build.UILayer, true, (go, v) => v.vesselHasBoughtGameObject = go);
-		mmc.VesselIcon = Prefab<VesselIconButtonScript>("VesselIcon", Build.UILayer, true, (go, v) => v.vesselIconGameObject = go);
+		// The bought list's and the fleet list's icons each have an info button above the icon.
+		mmc.VesseIconPlayerHasBoughtPrefab = Prefab<VesselHasBoughtScript>("VesselHasBought", Build.UILayer, true, (go, v) => { v.vesselHasBoughtGameObject = go; Build.Button(go.transform, v, "ShowInfo").transform.localPosition = new Vector3(0f, 80f, 0f); });
+		mmc.VesselIcon = Prefab<VesselIconButtonScript>("VesselIcon", Build.UILayer, true, (go, v) => { v.vesselIconGameObject = go; Build.Button(go.transform, v, "ShowInfo").transform.localPosition = new Vector3(0f, 80f, 0f); });
 		// A room icon: its join button, or (for the lobby's last icon) its create button, each a button named after the icon's handler.
 		mmc.mpRoomPrefab = EngineHost.CreateAsset("MPRoom", go =>
 		{
@@ -144,11 +147,11 @@ public static class MenuScene
 			holder.index = i;
 			holder.buttonType = ButtonType.VesselHolder;
 			Build.Fill(holder);
-			// A tap on a filled holder's close button empties it; the repair button sits below.
+			// A tap on a filled holder's close button empties it; the repair button sits below, the info button above (it shows with the close button).
 			holder.CloseButton.AddComponent<BoxCollider>().size = new Vector3(100f, 100f, 0f);
 			holder.RepairButton.transform.localPosition = new Vector3(0f, -80f, 0f);
 			Build.Button(holder.RepairButton.transform, holder, "RepairVessel");
-			Build.Button(holder.transform, holder, "ShowInfo").transform.localPosition = new Vector3(0f, 80f, 0f);
+			Build.Button(holder.CloseButton.transform, holder, "ShowInfo").transform.localPosition = new Vector3(0f, 80f, 0f);
 			mmc.VesselHolder.Add(holder);
 		}
 		// The oil and dollar counters travel with the map, vessel section and vessel buy screens; a tap on them opens the oil shop or the exchange.

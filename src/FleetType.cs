@@ -1,2 +1,2 @@
 // Which vessels a mission lets the player bring.
-public enum FleetType { None, Any, Ship, Submarine, All }
+public enum FleetType { None, Any, Ship, Submarine }

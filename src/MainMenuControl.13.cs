@@ -356,16 +356,16 @@ public partial class MainMenuControl : MonoBehaviour
 		ADIAGCHJBEM curShip = PKGDOPAGNCK();
 		List<PlayerVesselsOfCertainClass> temp = FFMFIHAJPOF();
 
-		if (curShip == ADIAGCHJBEM.All)
+		if (curShip == ADIAGCHJBEM.Any)
 		{
 			noOfVessels = temp.Count;
 		}
-		else if (curShip == ADIAGCHJBEM.Any)
+		else if (curShip == ADIAGCHJBEM.Submarine)
 		{
 			List<PlayerVesselsOfCertainClass> subMarines = JPDMCDBHACF(temp);
 			noOfVessels = subMarines.Count;
 		}
-		else if (curShip == ADIAGCHJBEM.None)
+		else if (curShip == ADIAGCHJBEM.Ship)
 		{
 			List<PlayerVesselsOfCertainClass> ships = IOIBOJIPBJP(temp);
 			noOfVessels = ships.Count;

@@ -211,11 +211,11 @@ public partial class MainMenuControl : MonoBehaviour
 	#region Setup, called from Start
 	void SetupStrategicLocations()
 	{
-		for (int i = 0; i < stratLocParameters.Length; i++)
+		for (int i = 1; i < stratLocParameters.Length; i++)
 		{
 			listOfStratLocIcons.Add(CreateStratLocIcon(stratLocParameters[i], IsStratLocOwned(stratLocParameters[i].stratLocId)));
 		}
-		// The tutorial location is the player's from story mission 8 on.
+		// The tutorial location (the first) is the player's from story mission 8 on.
 		tutorialStratLoc = CreateStratLocIcon(TuteStratLocParameter, playerData.playerProgress > 8);
 	}
 

@@ -90,16 +90,16 @@ public partial class MainMenuControl : MonoBehaviour
 
 	#region screens and popups
 	// The screen the IAP screen returns to (written as currentScreen, iapBackScreen, iapPreviousScreen, KBGMMPLBLKE, currentUiScreen):
-	// the one the oil counter opened it from (IapoilLabel writes LastOpenedScreen), so the same field as the exchange's.
-	MenuScreen currentScreen { get => LastOpenedScreen; set => LastOpenedScreen = value; }
+	// the one the oil counter opened it from (IapoilLabel writes LastOpenedScreen), or the exchange, the screen shown when its buy button opens it.
+	MenuScreen currentScreen { get => exchangeMarketScreen.activeInHierarchy ? MenuScreen.ExchangeMarketScreen : LastOpenedScreen; set => LastOpenedScreen = value; }
 	MenuScreen iapBackScreen { get => currentScreen; set => currentScreen = value; }
 	MenuScreen iapPreviousScreen { get => currentScreen; set => currentScreen = value; }
-	MenuScreen KBGMMPLBLKE { get => currentScreen; set => currentScreen = value; }
+	MenuScreen KBGMMPLBLKE { get => LastOpenedScreen; set => LastOpenedScreen = value; }
 	MenuScreen currentUiScreen { get => currentScreen; set => currentScreen = value; }
 	// The screen the exchange market returns to.
-	MenuScreen lastScreen { get => LastOpenedScreen; set => LastOpenedScreen = value; }
-	MenuScreen goForThisScreen { get => LastOpenedScreen; set => LastOpenedScreen = value; }
-	MenuScreen FCJFBMNBHNB { get => LastOpenedScreen; set => LastOpenedScreen = value; }
+	MenuScreen lastScreen { get => lastOpenedScreen; set => lastOpenedScreen = value; }
+	MenuScreen goForThisScreen { get => lastOpenedScreen; set => lastOpenedScreen = value; }
+	MenuScreen FCJFBMNBHNB { get => lastOpenedScreen; set => lastOpenedScreen = value; }
 
 	bool isMainMenuReady;
 	float menuStartTime;
@@ -156,7 +156,7 @@ public partial class MainMenuControl : MonoBehaviour
 	void SetNickNameOkButton(bool show) { SetAccountInfo(show); }
 
 	// The blurred background stands behind the IAP screen's return to the exchange and the vessel screens, not the map.
-	void SetOilBuyBackButtonActive(bool active) { SetBlurBackground(!active); }
+	void SetOilBuyBackButtonActive(bool active) { SetBlurBackground(active); }
 
 	// The settings gear turns slowly while the main menu shows.
 	void AnimateSettingButton()

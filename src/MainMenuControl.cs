@@ -584,9 +584,9 @@ public partial class MainMenuControl : MonoBehaviour
     float mpWaitTimer;
     // The other parts use obfuscated or reworded names for private members of this class; each
     // line points such a name at its declared twin.
-    // The screen the exchange market was opened from: written as LastOpenedScreen, read as lastOpenedScreen.
+    // The screen the oil shop was opened from (the oil counter writes LastOpenedScreen), and the one the exchange market was (read as lastOpenedScreen).
     MenuScreen LastOpenedScreen;
-    MenuScreen lastOpenedScreen { get { return LastOpenedScreen; } set { LastOpenedScreen = value; } }
+    MenuScreen lastOpenedScreen;
     Color MHMJJDGGPLO { get { return activeTabColor; } set { activeTabColor = value; } }
     Color JOIKBMLBAGM { get { return inactiveTabColor; } set { inactiveTabColor = value; } }
     List<MPRoomIconScript> ILIEFLBDFGM { get { return mpRoomIcons; } set { mpRoomIcons = value; } }

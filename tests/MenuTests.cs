@@ -19,8 +19,8 @@ public class MenuTests : PlayerStage
 		EngineHost.RunSeconds(4f);
 	}
 
-	// A player past the story missions (progress 17) who owns location 1 and its oil field 101, whose tributes came due an hour ago, and two vessels, one of them half damaged.
-	void StartAsVeteran(int oil = 1000, int dollars = 1000, bool vessels = true)
+	// A player past the story missions (progress 17) who owns location 1 and its oil field 101, whose tributes came due an hour ago, and two vessels, one of them half damaged (or the ship alone); a treasure hunt at location 1 if asked.
+	void StartAsVeteran(int oil = 1000, int dollars = 1000, bool submarine = true, bool treasureHunt = false)
 	{
 		Start();
 		Data.playerProgress = 17;
@@ -28,11 +28,9 @@ public class MenuTests : PlayerStage
 		Data.dollars = dollars;
 		Data.playerStratLocs.Add(new StratLocData { stratLocId = 1, lastTribunetime = DateTime.Now.AddHours(-2) });
 		Data.playerOilFields.Add(new OilFieldData { oilFieldId = 101, lastTribunetime = DateTime.Now.AddHours(-2) });
-		if (vessels)
-		{
-			Data.vesselsPlayerHasBought.Add(new VesselData(VesselClass.FlowerClass, 0.5f));
-			Data.vesselsPlayerHasBought.Add(new VesselData(VesselClass.TenchClass, 1f));
-		}
+		Data.vesselsPlayerHasBought.Add(new VesselData(VesselClass.FlowerClass, 0.5f));
+		if (submarine) Data.vesselsPlayerHasBought.Add(new VesselData(VesselClass.TenchClass, 1f));
+		if (treasureHunt) Data.currentLevelsData.Add(new GameLevelData { stratLocId = 1, levelType = LevelType.TreasureHuntMission, variant = 1 });
 		Menu.SavePlayerData();
 		Start();
 		Run("click MultiplayerInformPopupClosed");
@@ -79,13 +77,13 @@ public class MenuTests : PlayerStage
 	[Fact]
 	public void AMissionsBriefingThenItsFleetThenStartPaysTheOilAndLoadsIt()
 	{
-		StartAsVeteran();
+		StartAsVeteran(treasureHunt: true);
 		Run("click PlayButton", "seconds 2");
-		ButtonScript mission = MissionButton(LevelType.ConquerStrategicLocation);
-		LevelParameters level = Menu.stratLocParameters.Single(s => s.stratLocId == mission.thisButtonLevelData.stratLocId).levelParameters.Single(l => l.levelType == LevelType.ConquerStrategicLocation);
+		ButtonScript mission = MissionButton(LevelType.TreasureHuntMission);
+		LevelParameters level = Menu.stratLocParameters.Single(s => s.stratLocId == mission.thisButtonLevelData.stratLocId).levelParameters.Single(l => l.levelType == LevelType.TreasureHuntMission);
 		TapMap(mission);
 		Assert.True(Menu.PopUpMissonBriefing.activeInHierarchy);
-		Assert.Equal("Conquer Strategic Location", Menu.headingOfMisson.text);
+		Assert.Equal("Treasure Hunt", Menu.headingOfMisson.text);
 		Assert.Equal(level.oilRequired.ToString(), Menu.ReqOilAmoutLabel.text);
 
 		Run("click cancelMissionBrief", "seconds 1");
@@ -93,6 +91,8 @@ public class MenuTests : PlayerStage
 		TapMap(mission);
 		Run("click OkPlayMissionBrief", "seconds 1");
 		Assert.True(Menu.vesselSectionScreen.activeInHierarchy);
+		// A treasure hunt takes submarines only: its fleet lists the Tench, not the Flower.
+		Assert.Equal(VesselClass.TenchClass, Assert.Single(UnityEngine.Object.FindObjectsOfType<VesselIconButtonScript>()).playerVesselsOfcertainClass.vesselClass);
 		// A vessel tapped fills a holder; a tap on the filled holder empties it.
 		TapUI(FleetIcon(VesselClass.TenchClass).GetComponent<Collider>());
 		Assert.Equal(VesselClass.TenchClass, Assert.Single(Data.playerFleetForLevel).vesselClass);
@@ -106,7 +106,7 @@ public class MenuTests : PlayerStage
 		Assert.Equal("loadingScene", SceneManager.GetActiveScene().name);
 		Assert.Equal(1000 - level.oilRequired, SharedData.sharedPlayerData.oil);
 		Assert.Equal(1000 - level.oilRequired, Saved().oil);
-		Assert.Equal(LevelType.ConquerStrategicLocation, Saved().currentlyPlayingLevel.levelType);
+		Assert.Equal(LevelType.TreasureHuntMission, Saved().currentlyPlayingLevel.levelType);
 		NoErrors();
 	}
 
@@ -134,17 +134,22 @@ public class MenuTests : PlayerStage
 	}
 
 	[Fact]
-	public void WithoutVesselsTheBriefingSaysSoInsteadOfOpeningTheFleet()
+	public void WithoutTheVesselsAMissionTakesTheBriefingSaysSoInsteadOfOpeningTheFleet()
 	{
-		StartAsVeteran(vessels: false);
+		StartAsVeteran(submarine: false, treasureHunt: true);
 		Run("click PlayButton", "seconds 2");
-		TapMap(MissionButton(LevelType.ConquerStrategicLocation));
+		TapMap(MissionButton(LevelType.TreasureHuntMission));
 		Run("click OkPlayMissionBrief", "seconds 1");
 		Assert.True(Menu.PopUpDontHaveEnoughVessel.activeInHierarchy);
+		Assert.Equal("DONT'T HAVE SUBMARINE", Menu.headingDontVessel.text);
 		Assert.False(Menu.vesselSectionScreen.activeInHierarchy);
 		Run("click OkButtonDontHaveEnoughVessel", "seconds 1");
 		Assert.False(Menu.PopUpDontHaveEnoughVessel.activeInHierarchy);
 		Assert.Equal(1000, Data.oil);
+		// A mission that takes any vessel opens the fleet for the ship.
+		TapMap(MissionButton(LevelType.ConquerStrategicLocation));
+		Run("click OkPlayMissionBrief", "seconds 1");
+		Assert.True(Menu.vesselSectionScreen.activeInHierarchy);
 		NoErrors();
 	}
 
@@ -215,6 +220,11 @@ public class MenuTests : PlayerStage
 		Run("click PlayButton", "seconds 2");
 		TapMap(MissionButton(LevelType.ConquerStrategicLocation));
 		Run("click OkPlayMissionBrief", "seconds 1");
+		// The fleet list's icon has its own info button.
+		TapUI(FleetIcon(VesselClass.TenchClass).transform.Find("ShowInfo").GetComponent<Collider>());
+		Assert.True(Menu.PopUpVesselInfo.activeInHierarchy);
+		Assert.Equal("Tench", Menu.nameOfVesselinfo.text);
+		Run("click OkButtonVesselInfo", "seconds 1");
 		TapUI(FleetIcon(VesselClass.FlowerClass).GetComponent<Collider>());
 		TapUI(FleetIcon(VesselClass.TenchClass).GetComponent<Collider>());
 		Run("click RepairVessel", "seconds 1");
@@ -261,6 +271,9 @@ public class MenuTests : PlayerStage
 		Run("click ExchangeDollarToOil");
 		Assert.Equal(1000 + 95 + 94 - 100 + 15, Data.oil);
 		Assert.Equal("15", Menu.dollarToOilExchangeRate.text);
+		// The oil shop opened from the exchange goes back to it.
+		Run("click BuyOilUIEXChangeMArket", "seconds 1", "click BackButtonOilBuy", "seconds 1");
+		Assert.True(Menu.exchangeMarketScreen.activeInHierarchy);
 		Run("click BackButtonExChangeMarket", "seconds 1");
 		Assert.True(Menu.mapGO.activeInHierarchy);
 		NoErrors();
@@ -284,6 +297,11 @@ public class MenuTests : PlayerStage
 		Assert.Equal(1500, Saved().dollars);
 		Assert.Equal(1300, Saved().oil);
 		Assert.True((DateTime.Now - Data.playerStratLocs.Single(s => s.stratLocId == 1).lastTribunetime).TotalMinutes < 1);
+		// An oil field not owned has no tribute to show; the tutorial location's (one icon) counts down to its own.
+		TapMap(UnityEngine.Object.FindObjectsOfType<OilFieldIcon>().Single(o => o.oilfieldId == 102));
+		Assert.False(IndicatorBar.indicatorBar.thisGameObj.activeInHierarchy);
+		TapMap(UnityEngine.Object.FindObjectsOfType<StratLocIcon>().Single(i => i.stratlocid == 0 && i.transform.parent == Menu.stratLocContainer));
+		Assert.True(IndicatorBar.indicatorBar.thisGameObj.activeInHierarchy);
 		// The location's next tribute is an hour away: its icon shows the time left.
 		StratLocIcon icon = Menu.listOfStratLocIcons.Single(i => i.stratlocid == 1);
 		TapMap(icon.GetComponentInChildren<Collider>());
@@ -345,6 +363,7 @@ public class MenuTests : PlayerStage
 		Assert.Equal(1000, Data.dollars);
 		Run("click BackButtonOilBuy", "seconds 1");
 		Assert.True(Menu.mapGO.activeInHierarchy);
+		Assert.False(Menu.BlurrBg.activeInHierarchy);
 		NoErrors();
 	}
 
