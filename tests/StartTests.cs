@@ -19,8 +19,8 @@ public class StartTests : Stage
 		Assert.True(menu.mainMenuScreen.activeInHierarchy);
 		Assert.Equal("1000", menu.oilLabel.text);
 		Assert.Equal("1000", menu.dollarLabel.text);
-		// Every location of the data file stands on the map, none owned yet; the first story mission waits there.
-		Assert.Equal(Data.StratLocs().Select(s => s.stratLocId), menu.listOfStratLocIcons.Select(i => i.stratlocid));
+		// Every location of the data file but the tutorial's (the first, with an icon of its own) stands on the map, none owned yet; the first story mission waits there.
+		Assert.Equal(Data.StratLocs().Skip(1).Select(s => s.stratLocId), menu.listOfStratLocIcons.Select(i => i.stratlocid));
 		Assert.DoesNotContain(menu.listOfStratLocIcons, i => i.fuelbar.thisGameObj.activeSelf);
 		ButtonScript mission = menu.mapGO.GetComponentsInChildren<ButtonScript>(true).Single(b => b.buttonType == ButtonType.Mission);
 		Assert.Equal(LevelType.StoryMission, mission.thisButtonLevelData.levelType);
