@@ -59,8 +59,6 @@ public static class MissionScenes
 		hud.uiCamera = uiCamera;
 		hud.uiLayer = 1 << Build.UILayer;
 		hud.hudPanel = hud.gameObject.AddComponent<UIPanel>();
-		// The HUD in pixels on the UI camera, as NGUI's root scales it.
-		hud.gameObject.AddComponent<UIRoot>();
 		Build.lengths["tutorialObjects"] = 17;
 		// The story tutorials read the third of each group of vessel icons.
 		Build.lengths["shipGroupedIcons"] = Build.lengths["submarineGroupedIcons"] = 3;
@@ -79,6 +77,9 @@ public static class MissionScenes
 			go.AddComponent<UIButton>().onClick.Add(new EventDelegate(entry, "SelectNavalVessel"));
 			Build.Fill(entry, 1, "linkedNavalVessel");
 		});
+		// The vessel list down the screen's top left, its entries below the holder.
+		hud.buttonHolder = Build.Child(t, "buttonHolder").transform;
+		hud.buttonHolder.localPosition = new Vector3(-440f, 340f, 0f);
 		hud.navalVesselMPDistIndicatorPrefab = Marker<NavalVesselMPDistIndicator>("NavalVesselMPDistIndicator", "linkedNavalVessel");
 		hud.torpedoWarningPrefab = Marker<TorpedoWarning>("TorpedoWarning", "linkedTorpedo").transform;
 		// The controls: sliders and the joystick, and the buttons wired to the HUD's handlers.
