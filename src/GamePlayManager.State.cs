@@ -39,7 +39,7 @@ public partial class GamePlayManager : MonoBehaviour {
 	List<VesselClass> vesselClasses;
 
 	//oil well control: last broadcast time, last frame's presence of allied and enemy vessels,
-	//and the control value the result checks start from
+	//and the control value before this frame's change, which the result checks start from
 	float CFLOGGIFLAP;
 	bool KFJNAJPCEII;
 	bool DDKHCDCICMC;
@@ -59,8 +59,6 @@ public partial class GamePlayManager : MonoBehaviour {
 	List<GameObject> PHFINIBEGCF { get { return vesselPrefabs; } set { vesselPrefabs = value; } }
 	List<VesselClass> GIBNCIIIFMM { get { return vesselClasses; } set { vesselClasses = value; } }
 	GameManager levelManager { get { return gameManager; } set { gameManager = value; } }
-	// .2 reads GamePlayHUDScript.manager: beside the global alias GamePlayHUDScript = GameManager (GameManager.cs) that binds to the static GameManager.manager.
-	GameManager GamePlayHUDScript { get { return gameManager; } }
 	GameState gameState { get { return multiplayerPhase; } set { multiplayerPhase = value; } }
 	// SetPlayerForMultiplayer (.2) is UpdatePlayerPositionArray (.3) under other names.
 	byte[] selectedClasses { get { return subMissileTargetPositions; } set { subMissileTargetPositions = value; } }

@@ -178,7 +178,6 @@ public partial class MainMenuControl : MonoBehaviour
 	List<DollarTributeData> CollectDollarTributes() { return generateListOfDollarEarn(); }
 	int GetMaxLevelForLevelType(int stratLocId, LevelType levelType) { return GetMaxVariant(stratLocId, levelType); }
 	int GetCurrentLevelWithLevelType(int stratLocId, LevelType levelType) { return GetMaxVaribaleForMission(stratLocId, levelType); }
-	int GetCurrentVariant(int stratLocId, LevelType levelType) { return GetMaxVaribaleForMission(stratLocId, levelType); }
 	int getCurrentVariant(int stratLocId, LevelType levelType) { return GetMaxVaribaleForMission(stratLocId, levelType); }
 	int GetVariantForMission(int stratLocId, LevelType levelType) { return GetNextLevelWithLevelType(stratLocId, levelType); }
 	int GetNextVariantForMission(int stratLocId, LevelType levelType) { return GetNextLevelWithLevelType(stratLocId, levelType); }
@@ -211,11 +210,11 @@ public partial class MainMenuControl : MonoBehaviour
 	#region Setup, called from Start
 	void SetupStrategicLocations()
 	{
-		for (int i = 0; i < stratLocParameters.Length; i++)
+		for (int i = 1; i < stratLocParameters.Length; i++)
 		{
 			listOfStratLocIcons.Add(CreateStratLocIcon(stratLocParameters[i], IsStratLocOwned(stratLocParameters[i].stratLocId)));
 		}
-		// The tutorial location is the player's from story mission 8 on.
+		// The tutorial location (the first) is the player's from story mission 8 on.
 		tutorialStratLoc = CreateStratLocIcon(TuteStratLocParameter, playerData.playerProgress > 8);
 	}
 
