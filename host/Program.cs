@@ -134,8 +134,8 @@ public static class Player
 		// The vessel under control and the view, as the screen shows them.
 		NavalVesselControl vessel = NavalVesselControl.currentNavalVessel;
 		if (vessel != null && cam != null)
-			Console.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "vessel: {0} at ({1:0} {2:0.0} {3:0}) heading {4:0}, {5:0.0} knots; camera heading {6:0}",
-				vessel.name, vessel.transform.position.x, vessel.transform.position.y, vessel.transform.position.z, vessel.transform.eulerAngles.y, vessel.speedInKnots, cam.transform.eulerAngles.y));
+			Console.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "vessel: {0} at ({1:0} {2:0.0} {3:0}) heading {4:0}, {5:0.0} knots{7}; camera heading {6:0}",
+				vessel.name, vessel.transform.position.x, vessel.transform.position.y, vessel.transform.position.z, vessel.transform.eulerAngles.y, vessel.speedInKnots, cam.transform.eulerAngles.y, vessel.silentRunOn ? ", silent running" : ""));
 		// The open tactical map: its state, and each vessel's blip at the screen point a finger takes.
 		GameManager hud = GameManager.manager;
 		if (hud != null && hud.mapScreenGO != null && hud.mapScreenGO.activeInHierarchy)

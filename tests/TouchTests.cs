@@ -59,6 +59,20 @@ public class TouchTests : PlayerStage
 	}
 
 	[Fact]
+	public void TheSilentRunningButtonHoldsTheThrottleToHalf()
+	{
+		StartMission(VesselClass.TenchClass);
+		Run("finger 0 down " + At(Hud.enginePowerSlider.sliderHolder), "frames 1", "finger 0 move 80 340 10", "finger 0 up", "frames 1");
+		Run("tap " + At(Hud.silentRunButtonOnEngine.transform), "frames 5");
+		Assert.True(Current.silentRunOn);
+		// The slider goes back to half ahead: (0.5 + 0.25) / 1.25.
+		Assert.Equal(0.6f, Hud.enginePowerSlider.GetValue(), 2);
+		Run("tap " + At(Hud.silentRunButtonOnEngine.transform));
+		Assert.False(Current.silentRunOn);
+		NoErrors();
+	}
+
+	[Fact]
 	public void TheBallastSliderFloodsTheTanksAndTheSubmarineDives()
 	{
 		StartMission(VesselClass.TenchClass);
