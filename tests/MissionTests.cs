@@ -334,6 +334,25 @@ public class MissionTests : Stage
 		Assert.False(Current.destroyed, "hit by " + Current.lastDamageTakenFrom + " at " + Current.transform.position);
 	}
 
+	// The rule an evading submarine rests on: the AI's depth keeping floods her tanks, and flooded she is no heavier than the water she
+	// displaces, so she dives from the player's ship close by and stays far off the sea bed.
+	[Fact]
+	public void EvadingEnemySubmarineDivesAndKeepsOffTheSeaBed()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		NavalVesselControl sub = Level.enemyVessels.Find(v => v.vesselType == VesselType.Submarine);
+		foreach (NavalVesselControl enemy in Level.enemyVessels) if (enemy != sub) HoldEnemyAt(enemy, new Vector3(enemy.transform.position.x, 0f, 2000f));
+		sub.thisRigidbody.position = sub.transform.position = Current.transform.position + Current.transform.forward * 300f;
+		float deepest = 0f;
+		for (int i = 0; i < 30; i++)
+		{
+			Player.Run("seconds 1");
+			deepest = Mathf.Min(deepest, sub.transform.position.y);
+		}
+		Assert.True(deepest < -8f && deepest > -40f, "deepest " + deepest);
+	}
+
 	// The scope takes the camera to the periscope; a far enemy under it shows its farthest level of detail (the third group).
 	[Fact]
 	public void ScopeLooksFromThePeriscopeAndShowsFarVesselsAtTheirLeastDetail()
