@@ -40,7 +40,7 @@ public partial class NavalVesselControl
 	int AEMLFFLAHOM { get => torpedoesFiredCount; set => torpedoesFiredCount = value; }
 	int currentTorpedoIndex { get => torpedoesFiredCount; set => torpedoesFiredCount = value; }
 	int aiTorpedoAttemptCount { get => torpedoesFiredCount; set => torpedoesFiredCount = value; }
-	int tickForRangedUpdate { get => torpedoesFiredCount; set => torpedoesFiredCount = value; }
+	int tickForRangedUpdate;
 	bool hasShotTorpedo { get => hasLaunchedTorpedoes; set => hasLaunchedTorpedoes = value; }
 	bool PALIBJMAJOB { get => hasLaunchedTorpedoes; set => hasLaunchedTorpedoes = value; }
 	bool firingTorpedo { get => hasLaunchedTorpedoes; set => hasLaunchedTorpedoes = value; }
@@ -50,7 +50,7 @@ public partial class NavalVesselControl
 	bool AJBOHIENMOF { get => hasFiredDeckGuns; set => hasFiredDeckGuns = value; }
 	bool launchedDepthCharge { get => hasLaunchedDepthCharges; set => hasLaunchedDepthCharges = value; }
 	bool hasDepthChargeBeenLaunched { get => hasLaunchedDepthCharges; set => hasLaunchedDepthCharges = value; }
-	bool reticleStatusUpdated { get => hasLaunchedDepthCharges; set => hasLaunchedDepthCharges = value; }
+	bool reticleStatusUpdated;
 	float lastTimeDepthChargeFired { get => lastDepthChargeFireTime; set => lastDepthChargeFireTime = value; }
 	float lastDeckGunFiredTime { get => lastDeckGunFireTime; set => lastDeckGunFireTime = value; }
 	float timeOfLastSonarPing { get => lastSonarPingTime; set => lastSonarPingTime = value; }
@@ -147,12 +147,12 @@ public partial class NavalVesselControl
 	int currentPathPointIndex;
 	int DMGNNHCKEKK { get => currentPathPointIndex; set => currentPathPointIndex = value; }
 	int userProvidedPathPointStart { get => currentPathPointIndex; set => currentPathPointIndex = value; }
-	int lastRepairedSection { get => currentPathPointIndex; set => currentPathPointIndex = value; }
+	int lastRepairedSection;
 	List<Vector3> currentPathPoints { get => pathPoints; set => pathPoints = value; }
-	List<Vector3> bowDeckGunTransformsList { get => pathPoints; set => pathPoints = value; }
+	List<Vector3> bowDeckGunTransformsList;
 	List<Vector3> patrolPathPoints { get => patrolPoints; set => patrolPoints = value; }
-	List<Vector3> aftDeckGunTransformsList { get => patrolPoints; set => patrolPoints = value; }
-	List<Vector3> bowTorpedoTransformsList { get => smoothedPathPoints; set => smoothedPathPoints = value; }
+	List<Vector3> aftDeckGunTransformsList;
+	List<Vector3> bowTorpedoTransformsList;
 	// a patrol waits (UpdatePatrollingWaitTime) before the vessel sets off along it
 	float patrolWaitStartTime { get => lastPathCheckTime; set => lastPathCheckTime = value; }
 	float patrolWaitDuration { get => updateInterval; set => updateInterval = value; }
