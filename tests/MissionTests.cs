@@ -353,6 +353,26 @@ public class MissionTests : Stage
 		Assert.True(deepest < -8f && deepest > -40f, "deepest " + deepest);
 	}
 
+	// The stances the AI rests on: off the player's starboard bow, an aggressive enemy turns towards her, a defensive one turns away
+	// from her (and returns her fire).
+	[Fact]
+	public void AggressiveEnemyTurnsOnThePlayerADefensiveOneTurnsAway()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		NavalVesselControl[] ships = Level.enemyVessels.FindAll(v => v.vesselType == VesselType.Ship).ToArray();
+		HoldEnemyAt(VesselType.Submarine, new Vector3(0f, 0f, 3000f));
+		for (int i = 0; i < 2; i++)
+		{
+			ships[i].vesselStance = i == 0 ? VesselStance.Defensive : VesselStance.Aggressive;
+			ships[i].thisRigidbody.position = ships[i].transform.position = Current.transform.position + Current.transform.forward * (300f + 100f * i) + Current.transform.right * (250f + 170f * i);
+			ships[i].transform.rotation = Quaternion.LookRotation(-Current.transform.forward);
+		}
+		Player.Run("seconds 4");
+		Assert.True(ships[1].transform.eulerAngles.y > 182f, "aggressive heading " + ships[1].transform.eulerAngles.y);
+		Assert.True(ships[0].transform.eulerAngles.y < 177f, "defensive heading " + ships[0].transform.eulerAngles.y);
+	}
+
 	// The scope takes the camera to the periscope; a far enemy under it shows its farthest level of detail (the third group).
 	[Fact]
 	public void ScopeLooksFromThePeriscopeAndShowsFarVesselsAtTheirLeastDetail()
