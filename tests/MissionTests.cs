@@ -373,6 +373,26 @@ public class MissionTests : Stage
 		Assert.True(ships[0].transform.eulerAngles.y < 177f, "defensive heading " + ships[0].transform.eulerAngles.y);
 	}
 
+	// The rule the AI's cost rests on: each AI vessel looks for its targets once in eleven frames (its own tick), not each time its scan
+	// over the vessels is done.
+	[Fact]
+	public void AnAiVesselLooksForItsTargetsOnceInElevenFrames()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		NavalVesselControl enemy = Level.enemyVessels[0];
+		enemy.thisRigidbody.position = enemy.transform.position = Current.transform.position + Current.transform.forward * 300f;
+		int searches = 0;
+		for (int frame = 0; frame < 66; frame++)
+		{
+			Player.Run("frames 1");
+			if (enemy.surfaceAttackingVessel != null)
+				searches++;
+			enemy.surfaceAttackingVessel = null;
+		}
+		Assert.Equal(6, searches);
+	}
+
 	// The scope takes the camera to the periscope; a far enemy under it shows its farthest level of detail (the third group).
 	[Fact]
 	public void ScopeLooksFromThePeriscopeAndShowsFarVesselsAtTheirLeastDetail()
