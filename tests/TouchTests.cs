@@ -3,6 +3,7 @@ using System.Globalization;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
+using Object = UnityEngine.Object;
 
 // The touch device (the host's --touch): a mission steered and fought through the HUD's touch controls, the camera swipe, the double tap and
 // the tactical map, each through the host's finger commands.
@@ -54,6 +55,71 @@ public class TouchTests : PlayerStage
 		Assert.True(Vector3.Distance(start, Current.transform.position) > 20f);
 		float heading = Current.transform.eulerAngles.y;
 		Assert.InRange(heading, 5f, 180f);
+		NoErrors();
+	}
+
+	[Fact]
+	public void TheBallastSliderFloodsTheTanksAndTheSubmarineDives()
+	{
+		StartMission(VesselClass.TenchClass);
+		// With direct submarine control (a gameplay setting) the ballast slider is the buoyancy: at the top surfaced, at the bottom flooded.
+		Hud.gamePlaySettings.directSubmarineControl = true;
+		Transform knob = Hud.ballastTanksSlider.sliderHolder;
+		Run("finger 0 down " + At(knob), "frames 1", "finger 0 move 200 100 10", "finger 0 up", "seconds 15");
+		Assert.Equal(0f, Hud.ballastTanksSlider.GetValue(), 2);
+		Assert.True(Current.transform.position.y < -5f);
+		NoErrors();
+	}
+
+	[Fact]
+	public void ASwipeOverTheSeaTurnsTheCamera()
+	{
+		StartMission(VesselClass.FlowerClass);
+		float before = Camera.main.transform.eulerAngles.y;
+		Assert.False(CameraControl.control.CheckIfCamMovedHorizontally());
+		// A quarter of the screen's width to the right is a quarter turn.
+		Run("finger 0 down 640 500", "frames 1", "finger 0 move 960 500 10", "seconds 2", "finger 0 up", "seconds 1");
+		Assert.True(Mathf.Abs(Mathf.DeltaAngle(before, Camera.main.transform.eulerAngles.y)) > 30f);
+		Assert.True(CameraControl.control.CheckIfCamMovedHorizontally());
+		NoErrors();
+	}
+
+	[Fact]
+	public void ADoubleTapOverTheSeaFiresTheSubmarinesTorpedo()
+	{
+		StartMission(VesselClass.TenchClass);
+		// One tap is no shot; two within a second are.
+		Run("tap 640 500", "seconds 1.5");
+		Assert.Null(Object.FindObjectOfType<Torpedo>());
+		Run("tap 640 500", "tap 640 500", "frames 2");
+		Assert.NotNull(Object.FindObjectOfType<Torpedo>());
+		NoErrors();
+	}
+
+	[Fact]
+	public void OnTheTacticalMapATapOnTheVesselsBlipSelectsItAndThePathDrawnFromItIsSailed()
+	{
+		StartMission(VesselClass.FlowerClass);
+		MapManager map = Hud.mapManager;
+		Run("tap " + At(Hud.transform.Find("Controls/MapButtonClicked")), "frames 10");
+		Assert.True(Hud.mapScreenGO.activeInHierarchy);
+		Run("tap " + At(Current.navalVesselBlip.transform), "frames 10");
+		Assert.Equal(MapScreenState.VesselSelected, map.screenState);
+		Assert.Same(Current.navalVesselBlip, map.currentNavalVesselBlip);
+		// A path drawn from the vessel to the north-east (a drag that begins on the selected vessel), then back to the game.
+		Vector3 from = Hud.uiCamera.WorldToScreenPoint(Current.navalVesselBlip.transform.position);
+		Run(string.Format(CultureInfo.InvariantCulture, "finger 0 down {0} {1}", from.x, from.y), "frames 1");
+		Run(string.Format(CultureInfo.InvariantCulture, "finger 0 move {0} {1} 40", from.x + 150f, from.y + 150f), "frames 20", "finger 0 up", "frames 2");
+		Assert.Equal(MapScreenState.ShowingVesselPath, map.screenState);
+		Assert.True(Current.userProvidedPathFlag);
+		Vector3 end = Current.userProvidedPath[Current.userProvidedPath.Count - 1];
+		float before = Vector3.Distance(end, Current.transform.position);
+		Run("tap " + At(Hud.mapScreenGO.transform.Find("MapBackButtonClicked")), "seconds 30");
+		Assert.False(Hud.mapScreenGO.activeInHierarchy);
+		// Under way along it: turned from north to starboard, nearer its end.
+		Assert.True(Current.userProvidedPathFlag);
+		Assert.InRange(Current.transform.eulerAngles.y, 20f, 160f);
+		Assert.True(Vector3.Distance(end, Current.transform.position) < before - 100f);
 		NoErrors();
 	}
 }
