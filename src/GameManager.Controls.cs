@@ -54,7 +54,8 @@ public partial class GameManager
 	}
 
 	// What the camera aims at, within the reach of the controlled vessel's guns: the first other hull on its line of sight, else where
-	// that line meets the sea; looking above the horizon or past the guns' reach, the sea at their reach on the camera's bearing.
+	// that line meets the sea; looking above the horizon or past the guns' reach, the sea at their reach on the camera's bearing. With
+	// target snapping on (a gameplay setting), an enemy seen within its length of that bearing and within reach is the target.
 	public Vector3 GetDeckGunPathTarget()
 	{
 		NavalVesselControl vessel = NavalVesselControl.currentNavalVessel;
@@ -69,8 +70,25 @@ public partial class GameManager
 		}
 		float minRange, maxRange;
 		vessel.CalculateDeckGunMinMaxRanges(Mathf.Abs(vessel.bowDeckGunParticles.position.y), GameData.deckGunShellSpeed, GameData.deckGunShellGravity, out minRange, out maxRange);
-		Vector3 reach = Vector3.ClampMagnitude(NavalVesselControl.GetHorizontalVector(sight.GetPoint(distance) - vessel.thisTransform.position), maxRange);
-		return NavalVesselControl.GetHorizontalVector(vessel.thisTransform.position) + reach;
+		Vector3 origin = NavalVesselControl.GetHorizontalVector(vessel.thisTransform.position);
+		Vector3 target = origin + Vector3.ClampMagnitude(NavalVesselControl.GetHorizontalVector(sight.GetPoint(distance)) - origin, maxRange);
+		if (gamePlaySettings.deckGunTargetSnapping)
+		{
+			Vector3 bearing = (target - origin).normalized;
+			float nearest = float.PositiveInfinity;
+			foreach (NavalVesselControl other in allNavalVessels)
+			{
+				Vector3 toOther = NavalVesselControl.GetHorizontalVector(other.thisTransform.position) - origin;
+				float along = Vector3.Dot(toOther, bearing);
+				float across = (toOther - bearing * along).magnitude;
+				if (!other.destroyed && other.surfaceVisibility > 0f && NavalVesselControl.AllegianceCheckAttack(vessel, other) && along > 0f && along <= maxRange && across < other.vesselLength && across < nearest)
+				{
+					nearest = across;
+					target = origin + toOther;
+				}
+			}
+		}
+		return target;
 	}
 
 	public void ScopeButtonClicked()

@@ -147,6 +147,26 @@ public class WeaponTests : Stage
 		Assert.Equal(enemy.health - shell.maxDamage, enemy.currentHealth, 1);
 	}
 
+	// The rule target snapping rests on: with the setting on, an enemy seen within its length of the camera's bearing and within the
+	// guns' reach is the deck gun's target; with it off, the sea where the camera looks.
+	[Fact]
+	public void DeckGunSnapsToAnEnemyNearTheCamerasBearingWhenTheSettingIsOn()
+	{
+		StartMission(VesselClass.FlowerClass);
+		NavalVesselControl enemy = MissionTests.HoldEnemyAt(VesselType.Ship, Current.transform.position + Current.transform.forward * 500f + Current.transform.right * 40f);
+		RunClean("frames 1");
+		GameplaySettings settings = GameManager.manager.gamePlaySettings;
+		bool snapping = settings.deckGunTargetSnapping;
+		try
+		{
+			settings.deckGunTargetSnapping = true;
+			Assert.True(Vector3.Distance(GameManager.manager.GetDeckGunPathTarget(), new Vector3(enemy.transform.position.x, 0f, enemy.transform.position.z)) < 0.1f);
+			settings.deckGunTargetSnapping = false;
+			Assert.True(Vector3.Distance(GameManager.manager.GetDeckGunPathTarget(), enemy.transform.position) > 400f);
+		}
+		finally { settings.deckGunTargetSnapping = snapping; }
+	}
+
 	// The rule a miss rests on: a shell that meets only the sea bursts on the water with its splash and hurts no vessel.
 	[Fact]
 	public void DeckGunShellThatMissesSplashesOnTheWaterAndDamagesNoVessel()
