@@ -59,8 +59,6 @@ public static class MissionScenes
 		hud.uiCamera = uiCamera;
 		hud.uiLayer = 1 << Build.UILayer;
 		hud.hudPanel = hud.gameObject.AddComponent<UIPanel>();
-		// The HUD in pixels on the UI camera, as NGUI's root scales it.
-		hud.gameObject.AddComponent<UIRoot>();
 		Build.lengths["tutorialObjects"] = 17;
 		// The story tutorials read the third of each group of vessel icons.
 		Build.lengths["shipGroupedIcons"] = Build.lengths["submarineGroupedIcons"] = 3;
