@@ -106,6 +106,13 @@ public static class MissionScenes
 		hud.levelFailedScreenGO = Build.Child(t, "LevelFailedScreen");
 		Place(Build.Button(hud.levelFailedScreenGO.transform, hud, "RestartButtonClicked"), 0f, -250f);
 		hud.conversationHolder = Build.Child<ConversationHolder>(t, "ConversationHolder");
+		// The bubble's text types out (the typewriter on its label), and its end moves the conversation on.
+		ConversationHolder talk = hud.conversationHolder;
+		talk.conversationText = Build.Child<UILabel>(talk.transform, "conversationText");
+		talk.thisTypeWriter = talk.conversationText.gameObject.AddComponent<TypewriterEffect>();
+		talk.thisTypeWriter.mLabel = talk.conversationText;
+		talk.thisTypeWriter.typeWriterSound = talk.conversationText.gameObject.AddComponent<AudioSource>();
+		talk.thisTypeWriter.onFinished.Add(new EventDelegate(talk, "TypeWriterFinish"));
 		hud.hudTargetIndicator = Build.Child<GameManager.HudTargetIndicator>(t, "HudTargetIndicator");
 		hud.hudTargetIndicator.thisTransform = hud.hudTargetIndicator.transform;
 		Build.Fill(hud, 2, "allNavalVessels");
@@ -288,7 +295,7 @@ public static class MissionScenes
 		VesselParameters[] vessels = Data.Vessels();
 		Dictionary<LevelType, LevelData> byType = new Dictionary<LevelType, LevelData>();
 		foreach (LevelParameters p in loc.levelParameters)
-			byType[p.levelType] = Level(levels, p.levelType + "_1", p.levelType, p.missionHeading, Enemies(vessels, tier, p.noOfEnemyShips, p.noOfSubmarines));
+			byType[p.levelType] = Level(levels, p.levelType + "_1", p.levelType, p.missionHeading, p.missiontext, Enemies(vessels, tier, p.noOfEnemyShips, p.noOfSubmarines));
 		gpm.mainConquestMissions = OfType(byType, LevelType.ConquerStrategicLocation);
 		gpm.mainDefenceMissions = OfType(byType, LevelType.DefendStrategicLocation);
 		gpm.oilWellConquestMissions = OfType(byType, LevelType.ConquerOilWellLocation);
@@ -307,7 +314,7 @@ public static class MissionScenes
 			int id = s.storyMissionId;
 			VesselClass[] enemies = new VesselClass[StoryEnemies(id)];
 			for (int i = 0; i < enemies.Length; i++) enemies[i] = id == 3 ? VesselClass.TenchClass : VesselClass.FlowerClass;
-			stories.Add(Level(levels, "Story_" + id, LevelType.StoryMission, "", enemies));
+			stories.Add(Level(levels, "Story_" + id, LevelType.StoryMission, "", "", enemies));
 			// Mission 4's second enemy is a prop its tutorial makes (it cannot be sunk): the objective is the first.
 			if (id == 4) stories[stories.Count - 1].checkPoints[1].nValue = 1;
 			// Mission 10 defends an offshore drilling well beside the player's start: its pillars, which the mission moves to another layer.
@@ -378,7 +385,7 @@ public static class MissionScenes
 
 	// A level: three player fleet slots, the enemies in a line ahead, each on a patrol path towards the player's start, and the checkpoints
 	// its type needs: the briefing, then the objective (sink the fleet, sink the convoy, reach the treasure or the open sea).
-	static LevelData Level(Transform parent, string name, LevelType type, string heading, VesselClass[] enemies)
+	static LevelData Level(Transform parent, string name, LevelType type, string heading, string text, VesselClass[] enemies)
 	{
 		GameObject go = Build.Child(parent, name);
 		LevelData level = go.AddComponent<LevelData>();
@@ -424,6 +431,16 @@ public static class MissionScenes
 		briefing.triggerTime = 2f;
 		Message(briefing, CheckPointMessageType.FullScreenMessage, heading);
 		checkPoints.Add(briefing);
+		// A mission's level: the admiral tells the mission's text in a conversation, two seconds before the objective.
+		if (text.Length > 0)
+		{
+			CheckPoint conversation = Build.Child<CheckPoint>(t, "Conversation");
+			conversation.checkPointType = CheckPointType.TimeTrigger;
+			conversation.triggerTime = 2f;
+			conversation.messageAuthor = CheckPointMessageAuthor.Admiral;
+			Message(conversation, CheckPointMessageType.ConversationMessage, text);
+			checkPoints.Add(conversation);
+		}
 		CheckPoint objective = Build.Child<CheckPoint>(t, "Objective");
 		objective.hasCheckPointTarget = true;
 		objective.isTargetIndicatorRed = true;

@@ -136,7 +136,7 @@ public class MissionTests : PlayerStage
 		Assert.Equal(5, Level.levelIndex);
 	}
 
-	// The briefing checkpoint shows the level's heading; the map button opens the map with a blip for each vessel, its back button closes it.
+	// The briefing checkpoint shows the level's heading, a conversation its text; the map button opens the map with a blip for each vessel, its back button closes it.
 	[Fact]
 	public void BriefingShowsTheHeadingAndTheMapOpensWithTheVesselsBlips()
 	{
@@ -144,6 +144,10 @@ public class MissionTests : PlayerStage
 		Player.Run("seconds 5");
 		Assert.True(GameManager.manager.notificationGO.activeSelf);
 		Assert.Equal("Conquer Strategic Location", GameManager.manager.notificationText.text);
+		// Then the admiral tells the mission in a conversation, its text typed out, before the objective.
+		Player.Run("seconds 1.5");
+		Assert.Equal(CheckPointMessageAuthor.Admiral, GameManager.manager.conversationHolder.linkedCheckPoint.messageAuthor);
+		Assert.Equal("Take the strategic location from the enemy fleet.", GameManager.manager.conversationHolder.conversationText.text);
 		Player.Run("click MapButtonClicked");
 		Assert.True(GameManager.manager.mapScreenGO.activeSelf);
 		Assert.Equal(4, GameManager.manager.mapManager.mapHolder.GetComponentsInChildren<NavalVesselBlip>().Length);
