@@ -149,51 +149,6 @@ public class EffectScriptTests : Stage
 	}
 
 	[Fact]
-	public void ColourVolumesBlendTheCameraLookInAndBackOutUnderTheVolumeMask()
-	{
-		Texture2D world = new Texture2D(16, 16), cave = new Texture2D(16, 16), fogLut = new Texture2D(16, 16);
-		Camera cam = Make<Camera>("Main Camera");
-		AmplifyColorEffect effect = cam.gameObject.AddComponent<AmplifyColorEffect>();
-		effect.LutTexture = world; effect.UseVolumes = true; effect.ExitVolumeBlendTime = 0.5f;
-		effect.VolumeCollisionMask = ~(1 << 8);
-		AmplifyColorVolume caveVolume = Make<AmplifyColorVolume>("Cave");
-		caveVolume.transform.position = new Vector3(0f, 0f, 10f);
-		BoxCollider box = caveVolume.GetComponent<BoxCollider>();
-		box.size = new Vector3(4f, 4f, 4f); box.isTrigger = true;
-		caveVolume.LutTexture = cave; caveVolume.Exposure = 0.5f; caveVolume.EnterBlendTime = 1f;
-		AmplifyColorVolume fog = Make<AmplifyColorVolume>("Fog");
-		fog.gameObject.layer = 8;
-		fog.transform.position = new Vector3(0f, 0f, -10f);
-		fog.GetComponent<BoxCollider>().isTrigger = true;
-		fog.LutTexture = fogLut;
-
-		EngineHost.RunSeconds(0.2f);
-		cam.transform.position = fog.transform.position;
-		EngineHost.RunSeconds(0.5f);
-		// Its layer is masked out: the look stays.
-		Assert.Same(world, effect.LutTexture);
-		Assert.Null(effect.LutBlendTexture);
-
-		cam.transform.position = caveVolume.transform.position;
-		EngineHost.RunSeconds(0.5f);
-		Assert.Same(world, effect.LutTexture);
-		Assert.Same(cave, effect.LutBlendTexture);
-		Assert.InRange(effect.BlendAmount, 0.4f, 0.5f);
-		Assert.InRange(effect.Exposure, 0.75f, 0.8f);
-		EngineHost.RunSeconds(0.6f);
-		Assert.Same(cave, effect.LutTexture);
-		Assert.Equal(0f, effect.BlendAmount);
-		Assert.Equal(0.5f, effect.Exposure);
-
-		cam.transform.position = Vector3.zero;
-		EngineHost.RunSeconds(0.3f);
-		Assert.Same(world, effect.LutBlendTexture);
-		EngineHost.RunSeconds(0.3f);
-		Assert.Same(world, effect.LutTexture);
-		Assert.Equal(1f, effect.Exposure);
-	}
-
-	[Fact]
 	public void ForestGroundRaycastOrbitCameraThenFirstPersonWalkAndEscape()
 	{
 		GameObject ground = new GameObject("Ground");

@@ -340,11 +340,26 @@ public class MenuTests : PlayerStage
 		Run("click PlayButton", "seconds 2", "click IapoilLabel", "seconds 1");
 		Assert.True(Menu.iapScreen.activeInHierarchy);
 		Run("click BuyDrumsOfOil", "seconds 1", "click BuyTankerOfOil", "seconds 1", "click BuySuitcaseOfMoney", "seconds 1");
-		Assert.Contains("Billing: purchase com.ixnelix.enemywaters.dumsofoil: unpaid", log.ToString());
+		Assert.Contains("Billing: purchase " + PluginManager.drumsOfOil + ": unpaid", log.ToString());
 		Assert.Equal(1000, Data.oil);
 		Assert.Equal(1000, Data.dollars);
 		Run("click BackButtonOilBuy", "seconds 1");
 		Assert.True(Menu.mapGO.activeInHierarchy);
+		NoErrors();
+	}
+
+	// The paid path, which only a test's own call opens: a bought drum of oil is consumed and its oil granted and saved.
+	[Fact]
+	public void APaidDrumOfOilIsGrantedAndSaved()
+	{
+		Start();
+		Run("click PlayButton", "seconds 2", "click IapoilLabel", "seconds 1");
+		AndroidInAppPurchaseManager.TestPayNextPurchase(PluginManager.drumsOfOil);
+		Run("click BuyDrumsOfOil", "seconds 1");
+		Assert.Equal(6000, Data.oil);
+		Assert.Equal(6000, Saved().oil);
+		Run("click BuyDrumsOfOil", "seconds 1");
+		Assert.Equal(6000, Data.oil);
 		NoErrors();
 	}
 
@@ -383,7 +398,8 @@ public class MenuTests : PlayerStage
 		Assert.Equal(0, Saved().playCount);
 		Run("click RateUsOnclick", "click RateNeverButtonClick", "seconds 1");
 		Assert.False(Menu.rateUsPopup.activeInHierarchy);
-		int never = Saved().playCount;
+		// never: the count is pushed as low as it goes, so it never reaches the popup's threshold
+		Assert.Equal(int.MinValue, Saved().playCount);
 		Run("click RateUsOnclick", "click RateNowButtonClick", "seconds 1");
 		Assert.False(Menu.rateUsPopup.activeInHierarchy);
 		Assert.Contains("Application.OpenURL: market://", log.ToString());

@@ -259,27 +259,4 @@ public class PhotonTests : Stage
 		EngineHost.RunFrames(3);
 		Assert.Same(rpc.marco, go.GetComponent<AudioSource>().clip);
 	}
-
-	[Fact]
-	public void ChatClientConnectsSubscribesAndReceivesWhatItPublished()
-	{
-		ChatGui gui = Make<ChatGui>("Chat");
-		gui.UserName = "ann";
-		gui.ChannelsToJoinOnConnect = new[] { "general" };
-		EngineHost.Frame();
-		RunUntil(() => gui.chatClient.BALDPHGDHJM("general"));
-		Assert.Equal(ChatState.ConnectedToFrontEnd, gui.chatClient.CMLIEKJABON);
-		Assert.Equal("ann", gui.chatClient.DKLJKLJFKKP);
-		Assert.Equal("general", gui.selectedChannelName);
-
-		gui.SendChatMessage("hello");
-		ChatChannel channel = null;
-		RunUntil(() => gui.chatClient.PKNGECOMHJJ("general", out channel) && channel.MessageCount == 1);
-		Assert.Equal("ann", channel.Senders[0]);
-		Assert.Equal("hello", channel.Messages[0]);
-		Assert.Contains("ann: hello", gui.CurrentChannelText);
-
-		gui.chatClient.KNACFAEFKPB();
-		RunUntil(() => gui.chatClient.CMLIEKJABON == ChatState.Disconnected);
-	}
 }

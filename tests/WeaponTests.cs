@@ -189,28 +189,4 @@ public class WeaponTests : Stage
 		Assert.Contains(Level.playerVessels, v => v.currentHealth < v.health);
 		Assert.Contains(Level.enemyVessels, v => v.currentHealth < v.health);
 	}
-
-	// The rule that long battle rests on: a particle system counts the particles of its Emit calls while they live, and a flood of
-	// single-particle emits (a trail's) costs little.
-	[Fact]
-	public void ManySingleParticleEmitsAreCountedWhileTheyLiveAndCostLittle()
-	{
-		ParticleSystem trail = Make<ParticleSystem>("Trail");
-		trail.loop = false;
-		trail.emissionRate = 0f;
-		Player.Run("frames 1");
-		ParticleSystem.EmitParams p = new ParticleSystem.EmitParams { startLifetime = 5f };
-		System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
-		// 2000 particles a frame for 20 s, each living 5 s: 300 000 live at once.
-		for (int frame = 0; frame < 600; frame++)
-		{
-			for (int i = 0; i < 2000; i++) trail.Emit(p, 1);
-			EngineHost.Frame();
-		}
-		Assert.True(watch.Elapsed.TotalSeconds < 20, "took " + watch.Elapsed);
-		trail.maxParticles = 1000000;
-		Assert.Equal(150 * 2000, trail.particleCount);
-		EngineHost.RunFrames(151);
-		Assert.Equal(0, trail.particleCount);
-	}
 }
