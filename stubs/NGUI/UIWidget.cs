@@ -41,24 +41,10 @@ public abstract partial class UIWidget : UIRect
 		MarkAsChanged();
 	}
 
-	// A new pivot keeps the rectangle where it is on screen: the transform moves instead.
 	public Pivot pivot
 	{
 		get { return mPivot; }
-		set
-		{
-			if (mPivot == value) return;
-			Vector3 before = worldCorners[0];
-			mPivot = value;
-			Vector3 after = worldCorners[0];
-			Transform t = AMAGNKDMAAI;
-			Vector3 pos = t.position;
-			float z = t.localPosition.z;
-			t.position = new Vector3(pos.x + before.x - after.x, pos.y + before.y - after.y, pos.z);
-			pos = t.localPosition;
-			t.localPosition = new Vector3(Mathf.Round(pos.x), Mathf.Round(pos.y), z);
-			MarkAsChanged();
-		}
+		set { if (mPivot != value) { mPivot = value; MarkAsChanged(); } }
 	}
 	public Vector2 pivotOffset { get { return NGUIMath.GetPivotOffset(mPivot); } }
 	public Vector2 IPGLPNCFBAO { get { return pivotOffset; } }

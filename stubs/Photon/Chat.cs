@@ -30,7 +30,6 @@ namespace ExitGames.Client.Photon.Chat
 		public readonly List<object> Messages = new List<object>();
 		public int MessageLimit;
 		public bool IsPrivate { get; internal set; }
-		public int MessageCount { get { return Messages.Count; } }
 
 		public ChatChannel(string name) { Name = name; }
 
@@ -43,7 +42,6 @@ namespace ExitGames.Client.Photon.Chat
 			Senders.RemoveRange(0, excess);
 			Messages.RemoveRange(0, excess);
 		}
-		public void ClearMessages() { Senders.Clear(); Messages.Clear(); }
 		public string ToStringMessages()
 		{
 			StringBuilder sb = new StringBuilder();
@@ -105,9 +103,6 @@ namespace ExitGames.Client.Photon.Chat
 		readonly Dictionary<string, string> secrets = new Dictionary<string, string>();
 		readonly Dictionary<string, ServerChannel> channels = new Dictionary<string, ServerChannel>();
 		readonly List<User> users = new List<User>();
-
-		public string[] ChannelNames { get { return new List<string>(channels.Keys).ToArray(); } }
-		public string[] SubscribersOf(string channel) { ServerChannel c; return channels.TryGetValue(channel, out c) ? c.subscribers.ConvertAll(u => u.userId).ToArray() : new string[0]; }
 
 		protected internal override void OnConnect(LoopbackConnection connection) { User u = new User { connection = connection }; connection.state = u; users.Add(u); }
 
@@ -236,59 +231,18 @@ namespace ExitGames.Client.Photon.Chat
 	}
 }
 
-// Photon Chat's demo GUI: connects a chat client as UserName, subscribes to its channels and shows the selected channel's messages.
-public class ChatGui : UnityEngine.MonoBehaviour, ExitGames.Client.Photon.Chat.IChatClientListener
+// Photon Chat's demo GUI, as far as the channel buttons (ChannelSelector) use it: ShowChannel selects a channel its chat client holds and shows its messages.
+public class ChatGui : UnityEngine.MonoBehaviour
 {
-	public string[] ChannelsToJoinOnConnect = new string[0];
-	public int HistoryLengthToFetch;
-	public string UserName;
 	public string selectedChannelName;
 	public string CurrentChannelText = string.Empty;
 	public ExitGames.Client.Photon.Chat.DLGJMIHLCHM chatClient;
 
-	public void Start()
-	{
-		if (string.IsNullOrEmpty(UserName)) UserName = "user" + UnityEngine.Random.Range(1, 100);
-		Connect();
-	}
-
-	public void Connect()
-	{
-		chatClient = new ExitGames.Client.Photon.Chat.DLGJMIHLCHM(this);
-		// Sending runs on the frame loop (the client's own service sends by wall-clock time).
-		chatClient.OHKOGGKMNME = true;
-		chatClient.AOMCMOGJIPB(PhotonNetwork.PhotonServerSettings.ChatAppID, "1.0", new AuthenticationValues(UserName));
-	}
-
-	public void Update() { if (chatClient != null) chatClient.HPPMHCBNKKK(); }
-	public void OnDestroy() { if (chatClient != null) chatClient.KNACFAEFKPB(); }
-
-	public void SendChatMessage(string text)
-	{
-		if (chatClient == null || string.IsNullOrEmpty(text) || string.IsNullOrEmpty(selectedChannelName)) return;
-		chatClient.HCAEMPLGNOE(selectedChannelName, text);
-	}
-
 	public void ShowChannel(string channelName)
 	{
 		ExitGames.Client.Photon.Chat.ChatChannel channel;
-		if (string.IsNullOrEmpty(channelName) || chatClient == null || !chatClient.PKNGECOMHJJ(channelName, out channel)) { UnityEngine.Debug.Log("ShowChannel failed to find channel: " + channelName); return; }
+		if (string.IsNullOrEmpty(channelName) || chatClient == null || !chatClient.PKNGECOMHJJ(channelName, out channel)) { UnityEngine.Debug.Log("no chat channel " + channelName); return; }
 		selectedChannelName = channelName;
 		CurrentChannelText = channel.ToStringMessages();
 	}
-
-	public void DebugReturn(DebugLevel level, string message)
-	{
-		if (level == DebugLevel.ERROR) UnityEngine.Debug.LogError(message);
-		else if (level == DebugLevel.WARNING) UnityEngine.Debug.LogWarning(message);
-	}
-
-	public void OnConnected() { if (ChannelsToJoinOnConnect != null && ChannelsToJoinOnConnect.Length > 0) chatClient.DNJJECCGIDF(ChannelsToJoinOnConnect, HistoryLengthToFetch); }
-	public void OnDisconnected() { }
-	public void OnChatStateChange(ExitGames.Client.Photon.Chat.ChatState state) { }
-	public void OnGetMessages(string channelName, string[] senders, object[] messages) { if (channelName == selectedChannelName) ShowChannel(channelName); }
-	public void OnPrivateMessage(string sender, object message, string channelName) { if (channelName == selectedChannelName) ShowChannel(channelName); }
-	public void OnSubscribed(string[] channels, bool[] results) { if (string.IsNullOrEmpty(selectedChannelName) && channels.Length > 0) ShowChannel(channels[0]); }
-	public void OnUnsubscribed(string[] channels) { if (System.Array.IndexOf(channels, selectedChannelName) >= 0) { selectedChannelName = null; CurrentChannelText = string.Empty; } }
-	public void OnStatusUpdate(string user, int status, bool gotMessage, object message) { }
 }

@@ -67,12 +67,9 @@ namespace ExitGames.Client.Photon.LoadBalancing
 		readonly List<Actor> actors = new List<Actor>();
 
 		// What the server holds, for the host and the tests to look at.
-		public string[] RoomNames { get { return rooms.ConvertAll(r => r.name).ToArray(); } }
-		public int[] ActorsIn(string roomName) { ServerRoom r = Room(roomName); return r == null ? new int[0] : r.actors.ConvertAll(a => a.nr).ToArray(); }
 		public Hashtable RoomProperties(string roomName) { ServerRoom r = Room(roomName); return r == null ? null : new Hashtable(r.props); }
 		public Hashtable PlayerProperties(string roomName, int actorNr) { Actor a = Room(roomName)?.Find(actorNr); return a == null ? null : new Hashtable(a.props); }
 		public byte[] InterestGroups(string roomName, int actorNr) { Actor a = Room(roomName)?.Find(actorNr); if (a == null) return new byte[0]; List<byte> g = new List<byte>(a.groups); g.Sort(); return g.ToArray(); }
-		public int CachedEventCount(string roomName) { ServerRoom r = Room(roomName); return r == null ? 0 : r.cache.Count; }
 
 		ServerRoom Room(string name) { return rooms.Find(r => r.name == name); }
 

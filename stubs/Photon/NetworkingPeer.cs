@@ -47,7 +47,7 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 	// ---- connecting ----
 	internal bool ConnectToMaster(string address, string appId, string appVersion)
 	{
-		if (PeerState != PeerStateValue.Disconnected) { Debug.LogWarning("ConnectToMaster() failed. Can only connect while in state 'Disconnected'. Current state: " + PeerState); return false; }
+		if (PeerState != PeerStateValue.Disconnected) { Debug.LogWarning("ConnectToMaster ignored: the peer is " + PeerState); return false; }
 		MasterServerAddress = address;
 		AppId = appId;
 		AppVersion = appVersion;
@@ -151,7 +151,7 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 
 	internal bool OpLeave()
 	{
-		if (State != ClientState.Joined) { Debug.LogWarning("Not sending leave operation. State is not 'Joined': " + State); return false; }
+		if (State != ClientState.Joined) { Debug.LogWarning("Leave not sent: the client is " + State); return false; }
 		State = ClientState.Leaving;
 		return OpCustom(OperationCode.Leave, null, true);
 	}
@@ -210,7 +210,7 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 			case OperationCode.Authenticate:
 				if (response.ReturnCode != 0)
 				{
-					Debug.LogError("Authentication failed: " + response.DebugMessage);
+					Debug.LogError("authentication refused: " + response.DebugMessage);
 					PhotonNetwork.SendMonoMessage("OnCustomAuthenticationFailed", response.DebugMessage);
 					Disconnect();
 					return;
@@ -220,7 +220,7 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 				else PhotonNetwork.SendMonoMessage("OnConnectedToMaster");
 				break;
 			case OperationCode.JoinLobby:
-				if (response.ReturnCode != 0) { Debug.LogError("JoinLobby failed: " + response.DebugMessage); return; }
+				if (response.ReturnCode != 0) { Debug.LogError("lobby not joined: " + response.DebugMessage); return; }
 				insideLobby = true;
 				State = ClientState.JoinedLobby;
 				PhotonNetwork.SendMonoMessage("OnJoinedLobby");
@@ -238,7 +238,7 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 				if (response.ReturnCode != 0)
 				{
 					State = insideLobby ? ClientState.JoinedLobby : ClientState.ConnectedToMaster;
-					if (PhotonNetwork.logLevel >= PhotonLogLevel.Informational) Debug.Log("Join failed: " + response.ToStringFull());
+					if (PhotonNetwork.logLevel >= PhotonLogLevel.Informational) Debug.Log("room not joined: " + response.ToStringFull());
 					string callback = response.OperationCode == OperationCode.CreateGame ? "OnPhotonCreateRoomFailed" : response.OperationCode == OperationCode.JoinGame ? "OnPhotonJoinRoomFailed" : "OnPhotonRandomJoinFailed";
 					PhotonNetwork.SendMonoMessage(callback, response.ReturnCode, response.DebugMessage);
 					return;
@@ -253,7 +253,7 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 				else PhotonNetwork.SendMonoMessage("OnConnectedToMaster");
 				break;
 			default:
-				if (response.ReturnCode != 0 && PhotonNetwork.logLevel >= PhotonLogLevel.Informational) Debug.LogWarning("Operation " + response.OperationCode + " failed: " + response.DebugMessage);
+				if (response.ReturnCode != 0 && PhotonNetwork.logLevel >= PhotonLogLevel.Informational) Debug.LogWarning("operation " + response.OperationCode + " refused: " + response.DebugMessage);
 				break;
 		}
 	}
@@ -403,11 +403,11 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 
 	internal void RegisterPhotonView(PhotonView netView)
 	{
-		if (netView.viewID == 0) { Debug.Log("PhotonView register is ignored, because viewID is 0. No id assigned yet to: " + netView); return; }
+		if (netView.viewID == 0) { Debug.Log("view " + netView + " not registered: its id is 0"); return; }
 		PhotonView listed;
 		if (photonViewList.TryGetValue(netView.viewID, out listed) && listed != null && listed != netView)
 		{
-			Debug.LogError(string.Format("PhotonView ID duplicate found: {0}. New: {1} old: {2}. Maybe one wasn't destroyed on scene load?! Check for 'DontDestroyOnLoad'. Destroying old entry, adding new.", netView.viewID, netView, listed));
+			Debug.LogError(string.Format("view id {0} taken twice ({1} replaces {2})", netView.viewID, netView, listed));
 			RemoveInstantiatedGO(listed.gameObject, true);
 		}
 		photonViewList[netView.viewID] = netView;
@@ -440,7 +440,7 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 		int instantiationId = (int)ev[(byte)7];
 		if (group != 0 && !allowedReceivingGroups.Contains(group) && creator != null && !creator.IsLocal) return null;
 		if (resource == null) resource = Resources.Load(prefabName, typeof(GameObject)) as GameObject;
-		if (resource == null) { Debug.LogError("PhotonNetwork error: Could not Instantiate the prefab [" + prefabName + "]. Please verify you have this gameobject in a Resources folder."); return null; }
+		if (resource == null) { Debug.LogError("Instantiate " + prefabName + ": no such resource"); return null; }
 		PhotonView[] views = resource.GetComponentsInChildren<PhotonView>(true);
 		if (views.Length != viewIDs.Length) throw new Exception("Error in Instantiation! The resource's PhotonView count is not the same as in incoming data.");
 		// The prefab's views carry the new ids into the clone, so the clone's views wake up registered.
@@ -456,12 +456,12 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 	{
 		if (go == null) return;
 		PhotonView[] views = go.GetComponentsInChildren<PhotonView>(true);
-		if (views.Length == 0) { Debug.LogError("Failed to 'network-remove' GameObject because has no PhotonView components: " + go); return; }
+		if (views.Length == 0) { Debug.LogError("network destroy of " + go + ": it has no view"); return; }
 		PhotonView view = views[0];
 		if (!localOnly)
 		{
-			if (!view.isMine) { Debug.LogError("Failed to 'network-remove' GameObject. Client is neither owner nor masterClient taking over for owner who left: " + view); return; }
-			if (view.instantiationId < 1) { Debug.LogError("Failed to 'network-remove' GameObject because it is missing a valid InstantiationId on view: " + view + ". Not Destroying GameObject or PhotonViews!"); return; }
+			if (!view.isMine) { Debug.LogError("network destroy of " + view + " refused: not ours"); return; }
+			if (view.instantiationId < 1) { Debug.LogError("network destroy of " + view + " refused: it was not network-instantiated"); return; }
 			if (State == ClientState.Joined && !PhotonNetwork.offlineMode)
 			{
 				foreach (PhotonView v in views) OpRaiseEvent(EvRpc, new Hashtable { { (byte)0, v.viewID } }, true, new RaiseEventOptions { CachingOption = EventCaching.RemoveFromRoomCache });
@@ -486,7 +486,7 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 	internal void RPC(PhotonView view, string methodName, PhotonTargets target, PhotonPlayer player, object[] parameters)
 	{
 		if (blockSendingGroups.Contains(view.group)) return;
-		if (view.viewID < 1) Debug.LogError("Illegal view ID:" + view.viewID + " method: " + methodName + " GO:" + view.gameObject.name);
+		if (view.viewID < 1) Debug.LogError("RPC " + methodName + " from " + view.gameObject.name + ": bad view id " + view.viewID);
 		Hashtable rpc = new Hashtable { { (byte)0, view.viewID }, { (byte)2, PhotonNetwork.ServerTimestamp }, { (byte)3, methodName } };
 		if (parameters != null && parameters.Length > 0) rpc[(byte)4] = parameters;
 		if (player != null)
@@ -496,7 +496,7 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 			return;
 		}
 		bool offline = PhotonNetwork.offlineMode || CurrentRoom == null;
-		if (offline && !PhotonNetwork.offlineMode) Debug.LogWarning("RPCs can only be sent in rooms. Call of \"" + methodName + "\" gets executed locally only, if at all.");
+		if (offline && !PhotonNetwork.offlineMode) Debug.LogWarning("RPC " + methodName + " outside a room: run here only");
 		byte group = view.group;
 		switch (target)
 		{
@@ -535,7 +535,7 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 		PhotonView view = GetPhotonView(viewID);
 		if (view == null)
 		{
-			Debug.LogWarning("Received RPC \"" + methodName + "\" for viewID " + viewID + " but this PhotonView does not exist! View was/is ours? " + (viewID / PhotonNetwork.MAX_VIEW_IDS == LocalPlayer.ID ? "True" : "False") + " Remote called. By: " + (sender == null ? "?" : sender.ID.ToString()));
+			Debug.LogWarning("RPC " + methodName + " for view " + viewID + ", which is not here");
 			return;
 		}
 		if (view.group != 0 && !allowedReceivingGroups.Contains(view.group) && sender != null && !sender.IsLocal) return;
@@ -557,8 +557,8 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 				}
 		}
 		if (called > 0) return;
-		if (found == 0) Debug.LogError("PhotonView with ID " + viewID + " has no method \"" + methodName + "\" marked with the [PunRPC](C#) or @PunRPC(JS) property! Args: " + ArgTypes(args));
-		else Debug.LogError("PhotonView with ID " + viewID + " has no method \"" + methodName + "\" that takes " + args.Length + " argument(s): " + ArgTypes(args));
+		if (found == 0) Debug.LogError("view " + viewID + " has no [PunRPC] " + methodName + " (" + ArgTypes(args) + ")");
+		else Debug.LogError("view " + viewID + ": no " + methodName + " takes (" + ArgTypes(args) + ")");
 	}
 
 	static object[] Fit(ParameterInfo[] ps, object[] args, PhotonMessageInfo info)

@@ -27,7 +27,6 @@ public static class PhotonNetwork
 	public static bool autoCleanUpPlayerObjects = true;
 	public static bool EnableLobbyStatistics;
 	public static bool isMessageQueueRunning = true;
-	public static int sendRate = 20;
 	public static int sendRateOnSerialize = 10;
 
 	static int session;
@@ -79,7 +78,7 @@ public static class PhotonNetwork
 		set
 		{
 			if (value == offlineMode) return;
-			if (value && connected) { Debug.LogError("Can't start OFFLINE mode while connected!"); return; }
+			if (value && connected) { Debug.LogError("offline mode refused: still connected"); return; }
 			if (networkingPeer.PeerState != PeerStateValue.Disconnected) networkingPeer.Disconnect();
 			isOfflineMode = value;
 			offlineModeRoom = null;
@@ -114,10 +113,10 @@ public static class PhotonNetwork
 	// ---- connecting ----
 	public static bool ConnectUsingSettings(string gameVersion)
 	{
-		if (networkingPeer.PeerState != PeerStateValue.Disconnected) { Debug.LogWarning("ConnectUsingSettings() failed. Can only connect while in state 'Disconnected'. Current state: " + networkingPeer.PeerState); return false; }
+		if (networkingPeer.PeerState != PeerStateValue.Disconnected) { Debug.LogWarning("ConnectUsingSettings ignored: the peer is " + networkingPeer.PeerState); return false; }
 		ServerSettings s = PhotonServerSettings;
 		if (s.HostType == HostingOption.OfflineMode) { offlineMode = true; return true; }
-		if (offlineMode) Debug.LogWarning("ConnectUsingSettings() disabled the offline mode. No longer offline.");
+		if (offlineMode) Debug.LogWarning("ConnectUsingSettings: offline mode off");
 		isOfflineMode = false;
 		offlineModeRoom = null;
 		PhotonNetwork.gameVersion = gameVersion;
@@ -127,8 +126,8 @@ public static class PhotonNetwork
 
 	public static bool Reconnect()
 	{
-		if (string.IsNullOrEmpty(networkingPeer.MasterServerAddress)) { Debug.LogWarning("Reconnect() failed. It seems the client wasn't connected before?! Current state: " + networkingPeer.PeerState); return false; }
-		if (networkingPeer.PeerState != PeerStateValue.Disconnected) { Debug.LogWarning("Reconnect() failed. Can only connect while in state 'Disconnected'. Current state: " + networkingPeer.PeerState); return false; }
+		if (string.IsNullOrEmpty(networkingPeer.MasterServerAddress)) { Debug.LogWarning("Reconnect ignored: no server connected before"); return false; }
+		if (networkingPeer.PeerState != PeerStateValue.Disconnected) { Debug.LogWarning("Reconnect ignored: the peer is " + networkingPeer.PeerState); return false; }
 		return networkingPeer.ConnectToMaster(networkingPeer.MasterServerAddress, networkingPeer.AppId, networkingPeer.AppVersion);
 	}
 
@@ -151,11 +150,11 @@ public static class PhotonNetwork
 	{
 		if (offlineMode)
 		{
-			if (offlineModeRoom != null) { Debug.LogError("CreateRoom failed. In offline mode you still have to leave a room to enter another."); return false; }
+			if (offlineModeRoom != null) { Debug.LogError("CreateRoom refused: already in the offline room"); return false; }
 			EnterOfflineRoom(roomName, roomOptions, true);
 			return true;
 		}
-		if (!networkingPeer.OnMaster) { Debug.LogError("CreateRoom failed. Client is not on Master Server or not yet ready to call operations. Wait for callback: OnJoinedLobby or OnConnectedToMaster."); return false; }
+		if (!networkingPeer.OnMaster) { Debug.LogError("CreateRoom refused: not on the master server"); return false; }
 		return networkingPeer.OpCreateGame(roomName, roomOptions, typedLobby ?? networkingPeer.lobby);
 	}
 
@@ -163,12 +162,12 @@ public static class PhotonNetwork
 	{
 		if (offlineMode)
 		{
-			if (offlineModeRoom != null) { Debug.LogError("JoinRoom failed. In offline mode you still have to leave a room to enter another."); return false; }
+			if (offlineModeRoom != null) { Debug.LogError("JoinRoom refused: already in the offline room"); return false; }
 			EnterOfflineRoom(roomName, null, true);
 			return true;
 		}
-		if (!networkingPeer.OnMaster) { Debug.LogError("JoinRoom failed. Client is on " + connectionStateDetailed + " (must be Master Server for matchmaking)" + (connectedAndReady ? " and ready" : " but not ready for operations (State: " + connectionStateDetailed + ")") + ". Wait for callback: OnJoinedLobby or OnConnectedToMaster."); return false; }
-		if (string.IsNullOrEmpty(roomName)) { Debug.LogError("JoinRoom failed. A roomname is required. If you don't know one, how will you join?"); return false; }
+		if (!networkingPeer.OnMaster) { Debug.LogError("JoinRoom refused: not on the master server (" + connectionStateDetailed + ")"); return false; }
+		if (string.IsNullOrEmpty(roomName)) { Debug.LogError("JoinRoom refused: no room name"); return false; }
 		return networkingPeer.OpJoinRoom(roomName);
 	}
 
@@ -177,11 +176,11 @@ public static class PhotonNetwork
 	{
 		if (offlineMode)
 		{
-			if (offlineModeRoom != null) { Debug.LogError("JoinRandomRoom failed. In offline mode you still have to leave a room to enter another."); return false; }
+			if (offlineModeRoom != null) { Debug.LogError("JoinRandomRoom refused: already in the offline room"); return false; }
 			EnterOfflineRoom("offline room", null, true);
 			return true;
 		}
-		if (!networkingPeer.OnMaster) { Debug.LogError("JoinRandomRoom failed. Client is on " + connectionStateDetailed + " (must be Master Server for matchmaking)" + (connectedAndReady ? " and ready" : " but not ready for operations (State: " + connectionStateDetailed + ")") + ". Wait for callback: OnJoinedLobby or OnConnectedToMaster."); return false; }
+		if (!networkingPeer.OnMaster) { Debug.LogError("JoinRandomRoom refused: not on the master server (" + connectionStateDetailed + ")"); return false; }
 		return networkingPeer.OpJoinRandomRoom(expectedCustomRoomProperties, expectedMaxPlayers);
 	}
 
@@ -213,24 +212,24 @@ public static class PhotonNetwork
 			SendMonoMessage("OnLeftRoom");
 			return true;
 		}
-		if (room == null) Debug.LogWarning("PhotonNetwork.room is null. You don't have to call LeaveRoom() when you're not in one. State: " + connectionStateDetailed);
+		if (room == null) Debug.LogWarning("LeaveRoom: not in a room (" + connectionStateDetailed + ")");
 		return networkingPeer.OpLeave();
 	}
 
 	// ---- objects ----
 	public static GameObject Instantiate(string prefabName, Vector3 position, Quaternion rotation, byte group)
 	{
-		if (!connected || !inRoom) { Debug.LogError("Failed to Instantiate prefab: " + prefabName + ". Client should be in a room. Current connectionStateDetailed: " + connectionStateDetailed); return null; }
+		if (!connected || !inRoom) { Debug.LogError("Instantiate " + prefabName + " refused: not in a room (" + connectionStateDetailed + ")"); return null; }
 		GameObject prefab = Resources.Load(prefabName, typeof(GameObject)) as GameObject;
-		if (prefab == null) { Debug.LogError("Failed to Instantiate prefab: " + prefabName + ". Verify the Prefab is in a Resources folder (and not in a subfolder)"); return null; }
-		if (prefab.GetComponent<PhotonView>() == null) { Debug.LogError("Failed to Instantiate prefab:" + prefabName + ". Prefab must have a PhotonView component."); return null; }
+		if (prefab == null) { Debug.LogError("Instantiate " + prefabName + ": no such resource"); return null; }
+		if (prefab.GetComponent<PhotonView>() == null) { Debug.LogError("Instantiate " + prefabName + ": the prefab has no PhotonView"); return null; }
 		int[] viewIDs = new int[prefab.GetComponentsInChildren<PhotonView>(true).Length];
 		for (int i = 0; i < viewIDs.Length; i++) viewIDs[i] = AllocateViewID(player.ID);
 		Hashtable ev = networkingPeer.SendInstantiate(prefabName, position, rotation, group, viewIDs);
 		return networkingPeer.DoInstantiate(ev, player, prefab);
 	}
 
-	public static void Destroy(PhotonView targetView) { if (targetView != null) networkingPeer.RemoveInstantiatedGO(targetView.gameObject, !inRoom); else Debug.LogError("Destroy(targetPhotonView) failed, cause targetPhotonView is null."); }
+	public static void Destroy(PhotonView targetView) { if (targetView != null) networkingPeer.RemoveInstantiatedGO(targetView.gameObject, !inRoom); else Debug.LogError("Destroy: no view given"); }
 	public static void Destroy(GameObject targetGo) { networkingPeer.RemoveInstantiatedGO(targetGo, !inRoom); }
 
 	public static int AllocateViewID()
@@ -257,7 +256,7 @@ public static class PhotonNetwork
 				return id;
 			}
 		}
-		throw new Exception(string.Format("AllocateViewID() failed. User {0} is out of subIds, as all viewIDs are used.", ownerId));
+		throw new Exception(string.Format("AllocateViewID: player {0} has no view id left", ownerId));
 	}
 
 	// ---- messages ----
@@ -270,14 +269,14 @@ public static class PhotonNetwork
 	internal static void RPC(PhotonView view, string methodName, PhotonPlayer targetPlayer, object[] parameters)
 	{
 		if (!VerifyCanUseNetwork()) return;
-		if (room == null) { Debug.LogWarning("RPCs can only be sent in rooms. Call of \"" + methodName + "\" gets executed locally only, if at all."); return; }
-		if (targetPlayer == null) Debug.LogError("RPC - Error: RPC method " + methodName + " must have a valid player as target.");
+		if (room == null) { Debug.LogWarning("RPC " + methodName + " outside a room: not sent"); return; }
+		if (targetPlayer == null) Debug.LogError("RPC " + methodName + ": no target player");
 		else networkingPeer.RPC(view, methodName, PhotonTargets.Others, targetPlayer, parameters);
 	}
 
 	public static bool RaiseEvent(byte eventCode, object eventContent, bool sendReliable, RaiseEventOptions options)
 	{
-		if (!inRoom || eventCode >= 200) { Debug.LogWarning("RaiseEvent() failed. Your event is not being sent! Check if your are in a Room and the eventCode must be less than 200 (0..199)."); return false; }
+		if (!inRoom || eventCode >= 200) { Debug.LogWarning("RaiseEvent " + eventCode + " not sent: not in a room, or a code of 200 or more"); return false; }
 		if (offlineMode) return false;
 		return networkingPeer.OpRaiseEvent(eventCode, eventContent, sendReliable, options);
 	}
@@ -310,7 +309,7 @@ public static class PhotonNetwork
 	static bool VerifyCanUseNetwork()
 	{
 		if (connected) return true;
-		Debug.LogError("Cannot send messages when not connected. Either connect to Photon OR use offline mode!");
+		Debug.LogError("nothing sent: not connected");
 		return false;
 	}
 

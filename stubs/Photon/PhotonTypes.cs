@@ -56,17 +56,10 @@ public interface IPunCallbacks
 	void OnPhotonPlayerDisconnected(PhotonPlayer otherPlayer);
 	void OnPhotonRandomJoinFailed(object[] codeAndMsg);
 	void OnConnectedToMaster();
-	void OnPhotonMaxCccuReached();
 	void OnPhotonCustomRoomPropertiesChanged(Hashtable propertiesThatChanged);
 	void OnPhotonPlayerPropertiesChanged(object[] playerAndUpdatedProps);
-	void OnUpdatedFriendList();
 	void OnCustomAuthenticationFailed(string debugMessage);
-	void OnCustomAuthenticationResponse(Dictionary<string, object> data);
-	void OnWebRpcResponse(OperationResponse response);
-	void OnOwnershipRequest(object[] viewAndPlayer);
-	void OnLobbyStatisticsUpdate();
 	void OnPhotonPlayerActivityChanged(PhotonPlayer otherPlayer);
-	void OnOwnershipTransfered(object[] viewAndPlayers);
 }
 
 public class TypedLobby
@@ -74,7 +67,6 @@ public class TypedLobby
 	public string Name;
 	public LobbyType Type;
 	public static readonly TypedLobby Default = new TypedLobby();
-	public bool IsDefault { get { return Type == LobbyType.Default && string.IsNullOrEmpty(Name); } }
 	public TypedLobby() { Name = string.Empty; Type = LobbyType.Default; }
 	public TypedLobby(string name, LobbyType type) { Name = name; Type = type; }
 	public override string ToString() { return string.Format("lobby '{0}'[{1}]", Name, Type); }
@@ -88,7 +80,6 @@ public class RoomOptions
 	public bool CleanupCacheOnLeave = true;
 	public Hashtable CustomRoomProperties;
 	public string[] CustomRoomPropertiesForLobby = new string[0];
-	public bool PublishUserId;
 }
 
 public class RaiseEventOptions
@@ -99,7 +90,6 @@ public class RaiseEventOptions
 	public int[] TargetActors;
 	public ReceiverGroup Receivers;
 	public byte SequenceChannel;
-	public bool ForwardToWebhook;
 	public bool Encrypt;
 }
 
@@ -140,7 +130,7 @@ public class PhotonPlayer : IComparable<PhotonPlayer>, IEquatable<PhotonPlayer>
 		get { return nameField; }
 		set
 		{
-			if (!IsLocal) { Debug.LogError("Error: Cannot change the name of a remote player!"); return; }
+			if (!IsLocal) { Debug.LogError("another client's player keeps his name"); return; }
 			if (string.IsNullOrEmpty(value) || value.Equals(nameField)) return;
 			nameField = value;
 			PhotonNetwork.networkingPeer.SendPlayerName();
@@ -219,7 +209,7 @@ public class Room : RoomDescriptor
 		get { return maxPlayers; }
 		set
 		{
-			if (value > 255) { Debug.LogWarning("Can't set Room.MaxPlayers to: " + value + ". Using max value: 255."); value = 255; }
+			if (value > 255) { Debug.LogWarning("MaxPlayers " + value + " cut to 255"); value = 255; }
 			if (value != maxPlayers && !PhotonNetwork.offlineMode) PhotonNetwork.networkingPeer.OpSetPropertiesOfRoom(new Hashtable { { GamePropertyKey.MaxPlayers, (byte)value } }, null);
 			maxPlayers = (byte)value;
 		}
@@ -299,12 +289,12 @@ public class PhotonStream
 
 	public object ReceiveNext()
 	{
-		if (write) { Debug.LogError("Error: you cannot read this stream that you are writing!"); return null; }
+		if (write) { Debug.LogError("stream is writing: nothing to read"); return null; }
 		return readData[currentItem++];
 	}
 	public void SendNext(object obj)
 	{
-		if (!write) { Debug.LogError("Error: you cannot write/send to this stream that you are reading!"); return; }
+		if (!write) { Debug.LogError("stream is reading: nothing written"); return; }
 		writeData.Add(obj);
 	}
 	public object[] ToArray() { return write ? writeData.ToArray() : readData; }

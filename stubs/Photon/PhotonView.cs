@@ -136,7 +136,7 @@ public class PhotonView : Photon.MonoBehaviour
 		}
 		MethodInfo method = component.GetType().GetMethod("OnPhotonSerializeView", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 		if (method != null && method.GetParameters().Length == 2) method.Invoke(component, new object[] { stream, info });
-		else Debug.LogError("The observed monobehaviour (" + component.name + ") of this PhotonView does not implement OnPhotonSerializeView()!");
+		else Debug.LogError(component.name + " is observed but has no OnPhotonSerializeView");
 	}
 
 	public static PhotonView Get(Component component) { return component.GetComponent<PhotonView>(); }

@@ -7,7 +7,6 @@ using Hashtable = ExitGames.Client.Photon.Hashtable;
 
 public static class Extensions
 {
-	public static PhotonView[] GetPhotonViewsInChildren(this GameObject go) { return go.GetComponentsInChildren<PhotonView>(true); }
 	public static PhotonView GetPhotonView(this GameObject go) { return go.GetComponent<PhotonView>(); }
 	public static bool GetActive(this GameObject target) { return target.activeInHierarchy; }
 
@@ -60,7 +59,7 @@ public static class TeamExtensions
 
 	public static void SetTeam(this PhotonPlayer player, PunTeams.Team team)
 	{
-		if (!PhotonNetwork.connectedAndReady) Debug.LogWarning("JoinTeam was called in state: " + PhotonNetwork.connectionStateDetailed + ". Not connectedAndReady.");
+		if (!PhotonNetwork.connectedAndReady) Debug.LogWarning("team set while " + PhotonNetwork.connectionStateDetailed);
 		if (player.GetTeam() != team) player.SetCustomProperties(new Hashtable { { PunTeams.TeamPlayerProp, (byte)team } });
 	}
 

@@ -183,7 +183,6 @@ public class OnClickDestroy : Photon.MonoBehaviour
 public class InputToEvent : MonoBehaviour
 {
 	public static Vector3 inputHitPos;
-	public static GameObject goPointedAt;
 }
 
 // Follows its Target from behind and above, looking at it.

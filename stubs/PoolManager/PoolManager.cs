@@ -36,7 +36,7 @@ namespace PathologicalGames
 			SpawnPool pool;
 			if (!pools.TryGetValue(poolName, out pool))
 			{
-				Debug.LogError("PoolManager: Unable to destroy '" + poolName + "'. Not in PoolManager");
+				Debug.LogError("no pool " + poolName + " to destroy");
 				return false;
 			}
 			pools.Remove(poolName);
@@ -62,7 +62,7 @@ namespace PathologicalGames
 		{
 			if (pools.ContainsKey(pool.poolName))
 			{
-				Debug.LogError("PoolManager: A pool with the name '" + pool.poolName + "' already exists");
+				Debug.LogError("pool " + pool.poolName + " added twice");
 				return;
 			}
 			pools.Add(pool.poolName, pool);

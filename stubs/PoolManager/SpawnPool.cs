@@ -36,7 +36,7 @@ namespace PathologicalGames
 		{
 			if (GetPrefabPool(prefabPool.prefab) != null)
 			{
-				Debug.LogError("SpawnPool " + poolName + ": prefab '" + prefabPool.prefab.name + "' already has a PrefabPool");
+				Debug.LogError("pool " + poolName + ": " + prefabPool.prefab.name + " added twice");
 				return;
 			}
 			prefabPool.spawnPool = this;
@@ -80,7 +80,7 @@ namespace PathologicalGames
 			foreach (PrefabPool p in prefabPools) if (p.spawned.Contains(instance)) pp = p;
 			if (pp == null)
 			{
-				Debug.LogError("SpawnPool " + poolName + ": " + (instance ? instance.name : "null") + " hasn't been spawned from this pool");
+				Debug.LogError("pool " + poolName + ": " + (instance ? instance.name : "null") + " is not one of its spawns");
 				return;
 			}
 			if (instance) instance.BroadcastMessage("OnDespawned", this, SendMessageOptions.DontRequireReceiver);

@@ -31,10 +31,7 @@ namespace UnityEngine
 	public partial class AnimationClip : Object
 	{
 		public float length { get; set; } = 1f;
-		public float frameRate { get; set; } = 60f;
 		public WrapMode wrapMode { get; set; }
-		public bool legacy { get; set; }
-		public void SampleAnimation(GameObject go, float time) { }
 	}
 
 	[Serializable]
@@ -58,7 +55,6 @@ namespace UnityEngine
 		AnimationClip defaultClip;
 		public bool playAutomatically { get; set; } = true;
 		public WrapMode wrapMode { get; set; }
-		public bool animatePhysics { get; set; }
 
 		public AnimationClip clip
 		{
@@ -68,7 +64,6 @@ namespace UnityEngine
 		public AnimationState this[string name] { get { return states.Find(s => s.name == name); } }
 		public bool isPlaying { get { return states.Exists(s => s.enabled); } }
 		public bool IsPlaying(string name) { AnimationState s = this[name]; return s != null && s.enabled; }
-		public int GetClipCount() { return states.Count; }
 		public IEnumerator GetEnumerator() { return states.ToArray().GetEnumerator(); }
 
 		internal override void EngineAwake()
@@ -84,7 +79,6 @@ namespace UnityEngine
 			s.clip = clip;
 			s.wrapMode = clip == null ? WrapMode.Default : clip.wrapMode;
 		}
-		public void RemoveClip(string clipName) { states.RemoveAll(s => s.name == clipName); }
 
 		public bool Play() { return Play(PlayMode.StopSameLayer); }
 		public bool Play(PlayMode mode) { return defaultClip != null && Play(defaultClip.name, mode); }
@@ -111,8 +105,6 @@ namespace UnityEngine
 		public void Stop() { foreach (AnimationState s in states) StopState(s); }
 		public void Stop(string name) { AnimationState s = this[name]; if (s != null) StopState(s); }
 		static void StopState(AnimationState s) { s.enabled = false; s.time = 0f; s.weight = 0f; }
-		public void Rewind() { foreach (AnimationState s in states) s.time = 0f; }
-		public void Rewind(string name) { AnimationState s = this[name]; if (s != null) s.time = 0f; }
 		public void Sample() { }
 
 		void IAnimated.Advance(float dt)
@@ -138,16 +130,9 @@ namespace UnityEngine
 		internal int shortHash, fullHash, tag;
 		internal float stateLength, stateTime, stateSpeed;
 		internal bool looping;
-		public bool IsName(string name) { int h = Animator.StringToHash(name); return h == shortHash || h == fullHash; }
-		public bool IsTag(string tag) { return Animator.StringToHash(tag) == this.tag; }
-		public int shortNameHash { get { return shortHash; } }
-		public int fullPathHash { get { return fullHash; } }
-		public int nameHash { get { return fullHash; } }
-		public int tagHash { get { return tag; } }
 		public float normalizedTime { get { return stateLength > 0f ? stateTime / stateLength : 0f; } }
 		public float length { get { return stateLength; } }
 		public float speed { get { return stateSpeed; } }
-		public float speedMultiplier { get { return 1f; } }
 		public bool loop { get { return looping; } }
 	}
 
@@ -166,11 +151,7 @@ namespace UnityEngine
 		List<Layer> layers { get { return layerList ?? (layerList = new List<Layer>()); } }
 		public float speed { get; set; } = 1f;
 		public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-		public bool applyRootMotion { get; set; }
 		public AnimatorUpdateMode updateMode { get; set; }
-		public bool keepAnimatorControllerStateOnDisable { get; set; }
-		public bool fireEvents { get; set; } = true;
-		public int layerCount { get { return Mathf.Max(1, layers.Count); } }
 
 		internal override void EngineAwake() { AnimationClock.Add(this); }
 
@@ -191,15 +172,11 @@ namespace UnityEngine
 		public bool GetBool(int id) { bool v; return bools.TryGetValue(id, out v) && v; }
 		public void SetTrigger(string name) { bools[StringToHash(name)] = true; }
 		public void SetTrigger(int id) { bools[id] = true; }
-		public void ResetTrigger(string name) { bools[StringToHash(name)] = false; }
-		public void ResetTrigger(int id) { bools[id] = false; }
 		public void SetFloat(string name, float value) { floats[StringToHash(name)] = value; }
 		public void SetFloat(int id, float value) { floats[id] = value; }
 		public void SetFloat(string name, float value, float dampTime, float deltaTime) { SetFloat(name, value); }
 		public float GetFloat(string name) { return GetFloat(StringToHash(name)); }
 		public float GetFloat(int id) { float v; return floats.TryGetValue(id, out v) ? v : 0f; }
-		public void SetInteger(string name, int value) { ints[StringToHash(name)] = value; }
-		public void SetInteger(int id, int value) { ints[id] = value; }
 		public int GetInteger(string name) { return GetInteger(StringToHash(name)); }
 		public int GetInteger(int id) { int v; return ints.TryGetValue(id, out v) ? v : 0; }
 
@@ -209,9 +186,6 @@ namespace UnityEngine
 			while (layers.Count <= index) layers.Add(new Layer { name = layers.Count == 0 ? "Base Layer" : "Layer " + layers.Count, weight = layers.Count == 0 ? 1f : 0f });
 			return layers[index];
 		}
-		public float GetLayerWeight(int layerIndex) { return GetLayer(layerIndex).weight; }
-		public void SetLayerWeight(int layerIndex, float weight) { GetLayer(layerIndex).weight = weight; }
-		public string GetLayerName(int layerIndex) { return GetLayer(layerIndex).name; }
 
 		// A state's length is that of the controller's clip with its name, else one second.
 		AnimationClip FindClip(Predicate<AnimationClip> match)
@@ -259,8 +233,5 @@ namespace UnityEngine
 			Layer l = layers[layerIndex];
 			return new AnimatorStateInfo { shortHash = l.shortHash, fullHash = l.fullHash, stateLength = l.length, stateTime = l.time, stateSpeed = 1f, looping = l.looping };
 		}
-		public AnimatorStateInfo GetNextAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo(); }
-		public bool IsInTransition(int layerIndex) { return false; }
-		public void Rebind() { layers.Clear(); floats.Clear(); ints.Clear(); bools.Clear(); }
 	}
 }

@@ -24,12 +24,7 @@ namespace UnityEngine
 	}
 	public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } public AddComponentMenu(string menuName, int order) { } }
 	public sealed class ExecuteInEditMode : Attribute { }
-	public sealed class DisallowMultipleComponent : Attribute { }
-	public sealed class SelectionBaseAttribute : Attribute { }
 	public sealed class ContextMenu : Attribute { public ContextMenu(string itemName) { } public ContextMenu(string itemName, bool isValidateFunction) { } }
-	public sealed class ImageEffectOpaque : Attribute { }
-	public sealed class ImageEffectAllowedInSceneView : Attribute { }
-	public sealed class ImageEffectTransformsToLDR : Attribute { }
 }
 
 namespace UnityEngine.Serialization

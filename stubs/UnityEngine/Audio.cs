@@ -1,14 +1,11 @@
 // Engine stand-in: audio keeps the state the scripts set; a source plays for its clip's length.
 namespace UnityEngine
 {
-	public enum AudioRolloffMode { Logarithmic = 0, Linear = 1, Custom = 2 }
 
 	public sealed partial class AudioClip : Object
 	{
 		public float length { get; set; } = 1f;
-		public int frequency { get; set; } = 44100;
 		public int channels { get; set; } = 1;
-		public int samples { get { return (int)(length * frequency); } }
 	}
 
 	public static partial class AudioListener
@@ -25,18 +22,8 @@ namespace UnityEngine
 		public float volume { get; set; } = 1f;
 		public float pitch { get; set; } = 1f;
 		public bool loop { get; set; }
-		public bool mute { get; set; }
 		public bool playOnAwake { get; set; } = true;
-		public float spatialBlend { get; set; }
-		public int priority { get; set; } = 128;
-		public float panStereo { get; set; }
-		public float dopplerLevel { get; set; } = 1f;
-		public float minDistance { get; set; } = 1f;
 		public float maxDistance { get; set; } = 500f;
-		public AudioRolloffMode rolloffMode { get; set; }
-		public bool ignoreListenerPause { get; set; }
-		public bool ignoreListenerVolume { get; set; }
-		public bool bypassEffects { get; set; }
 
 		float Length { get { return clip == null ? 0f : clip.length / (pitch == 0f ? 1f : Mathf.Abs(pitch)); } }
 		public bool isPlaying { get { return playing && pausedAt < 0f && (loop || Time.time - startTime < Length); } }
@@ -45,14 +32,7 @@ namespace UnityEngine
 		internal override void EngineAwake() { if (playOnAwake && enabled && clip != null && !playing) Play(); }
 		public void Play() { playing = true; pausedAt = -1f; startTime = Time.time; }
 		public void Play(ulong delay) { playing = true; pausedAt = -1f; startTime = Time.time + delay / 44100f; }
-		public void PlayDelayed(float delay) { playing = true; pausedAt = -1f; startTime = Time.time + delay; }
-		public void PlayScheduled(double time) { Play(); }
-		public void PlayOneShot(AudioClip clip) { }
-		public void PlayOneShot(AudioClip clip, float volumeScale) { }
 		public void Stop() { playing = false; pausedAt = -1f; }
 		public void Pause() { if (playing && pausedAt < 0f) pausedAt = Time.time; }
-		public void UnPause() { if (pausedAt >= 0f) { startTime += Time.time - pausedAt; pausedAt = -1f; } }
-		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
-		public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
 	}
 }

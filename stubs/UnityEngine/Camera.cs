@@ -23,14 +23,6 @@ namespace UnityEngine
 			}
 		}
 		public static Camera[] allCameras { get { return Live().FindAll(c => c.enabled).ToArray(); } }
-		public static int allCamerasCount { get { return allCameras.Length; } }
-		public static int GetAllCameras(Camera[] result)
-		{
-			Camera[] all = allCameras;
-			int n = Math.Min(all.Length, result.Length);
-			Array.Copy(all, result, n);
-			return n;
-		}
 		static List<Camera> Live()
 		{
 			cameras.RemoveAll(c => c.destroyed);
@@ -58,13 +50,8 @@ namespace UnityEngine
 		public RenderTexture targetTexture { get; set; }
 		public DepthTextureMode depthTextureMode { get; set; }
 		public RenderingPath renderingPath { get; set; } = RenderingPath.UsePlayerSettings;
-		public bool useOcclusionCulling { get; set; } = true;
 		public bool allowHDR { get; set; }
 		public bool hdr { get { return allowHDR; } set { allowHDR = value; } }
-		public bool allowMSAA { get; set; } = true;
-		public int targetDisplay { get; set; }
-		public float[] layerCullDistances { get; set; } = new float[32];
-		public bool layerCullSpherical { get; set; }
 
 		public Rect rect
 		{
@@ -78,14 +65,11 @@ namespace UnityEngine
 			get { Vector2 s = TargetSize; return new Rect(viewport.x * s.x, viewport.y * s.y, viewport.width * s.x, viewport.height * s.y); }
 			set { Vector2 s = TargetSize; rect = new Rect(value.x / s.x, value.y / s.y, value.width / s.x, value.height / s.y); }
 		}
-		public int pixelWidth { get { return Mathf.RoundToInt(pixelRect.width); } }
-		public int pixelHeight { get { return Mathf.RoundToInt(pixelRect.height); } }
 		public float aspect
 		{
 			get { if (aspectValue > 0f) return aspectValue; Rect r = pixelRect; return r.height > 0f ? r.width / r.height : 1f; }
 			set { aspectValue = value; }
 		}
-		public void ResetAspect() { aspectValue = -1f; }
 
 		// View space looks down -z (OpenGL convention): the transform without scale, z flipped.
 		public Matrix4x4 worldToCameraMatrix
@@ -108,8 +92,6 @@ namespace UnityEngine
 			}
 			set { projection = value; customProjection = true; }
 		}
-		public void ResetWorldToCameraMatrix() { customWorldToCamera = false; }
-		public void ResetProjectionMatrix() { customProjection = false; }
 		public Vector3 velocity { get { return Vector3.zero; } }
 
 		// Screen z is the depth in world units in front of the camera.
@@ -159,7 +141,6 @@ namespace UnityEngine
 			Vector3 b = ScreenToWorldPoint(new Vector3(position.x, position.y, far));
 			return new Ray(a, b - a);
 		}
-		public Ray ViewportPointToRay(Vector3 position) { return ScreenPointToRay(ViewportToScreenPoint(position)); }
 
 		// Frustum planes from the view-projection matrix, normals pointing inward.
 		internal Plane[] FrustumPlanes()
@@ -188,13 +169,6 @@ namespace UnityEngine
 		}
 
 		// Nothing is drawn; the camera's scripts get their render messages.
-		public void Render()
-		{
-			Camera was = current;
-			current = this;
-			try { foreach (string m in new[] { "OnPreCull", "OnPreRender", "OnRenderObject", "OnPostRender" }) gameObjectRef.SendMessage(m, SendMessageOptions.DontRequireReceiver); }
-			finally { current = was; }
-		}
 		public void CopyFrom(Camera other)
 		{
 			fov = other.fov; near = other.near; far = other.far; orthoSize = other.orthoSize; ortho = other.ortho; aspectValue = other.aspectValue; viewport = other.viewport;

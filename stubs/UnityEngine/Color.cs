@@ -26,9 +26,6 @@ namespace UnityEngine
 		public static Color grey { get { return new Color(0.5f, 0.5f, 0.5f, 1f); } }
 		public static Color clear { get { return new Color(0f, 0f, 0f, 0f); } }
 
-		public float grayscale { get { return 0.299f * r + 0.587f * g + 0.114f * b; } }
-		public float maxColorComponent { get { return Math.Max(Math.Max(r, g), b); } }
-
 		public float this[int index]
 		{
 			get
@@ -77,44 +74,6 @@ namespace UnityEngine
 		public static Color LerpUnclamped(Color a, Color b, float t)
 		{
 			return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
-		}
-
-		public static void RGBToHSV(Color rgbColor, out float H, out float S, out float V)
-		{
-			if (rgbColor.b > rgbColor.g && rgbColor.b > rgbColor.r)
-				RGBToHSVHelper(4f, rgbColor.b, rgbColor.r, rgbColor.g, out H, out S, out V);
-			else if (rgbColor.g > rgbColor.r)
-				RGBToHSVHelper(2f, rgbColor.g, rgbColor.b, rgbColor.r, out H, out S, out V);
-			else
-				RGBToHSVHelper(0f, rgbColor.r, rgbColor.g, rgbColor.b, out H, out S, out V);
-		}
-
-		static void RGBToHSVHelper(float offset, float dominantcolor, float colorone, float colortwo, out float H, out float S, out float V)
-		{
-			V = dominantcolor;
-			if (V != 0f)
-			{
-				float small = colorone > colortwo ? colortwo : colorone;
-				float diff = V - small;
-				if (diff != 0f)
-				{
-					S = diff / V;
-					H = offset + (colorone - colortwo) / diff;
-				}
-				else
-				{
-					S = 0f;
-					H = offset + (colorone - colortwo);
-				}
-				H /= 6f;
-				if (H < 0f)
-					H += 1f;
-			}
-			else
-			{
-				S = 0f;
-				H = 0f;
-			}
 		}
 
 		public static Color HSVToRGB(float H, float S, float V) { return HSVToRGB(H, S, V, true); }

@@ -129,7 +129,6 @@ namespace UnityEngine
 		{
 			foreach (GameObject go in objects.ToArray()) if (!go.destroyed && !go.isAsset) yield return go;
 		}
-		static bool IsAssetObject(GameObject go) { return go.transform.root.gameObjectRef.isAsset; }
 		internal static IEnumerable<Object> FindLive(Type type)
 		{
 			foreach (GameObject go in LiveObjects())

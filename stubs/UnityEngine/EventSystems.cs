@@ -21,8 +21,6 @@ namespace UnityEngine.EventSystems
 		public GameObject currentSelectedGameObject { get { return selected; } }
 		public void SetSelectedGameObject(GameObject selected) { this.selected = selected; }
 		// The host's pointer never rests over a uGUI object: its clicks go by name.
-		public bool IsPointerOverGameObject() { return false; }
-		public bool IsPointerOverGameObject(int pointerId) { return false; }
 
 		protected virtual void OnEnable() { if (!systems.Contains(this)) systems.Add(this); }
 		protected virtual void OnDisable() { systems.Remove(this); }
@@ -42,7 +40,6 @@ namespace UnityEngine.EventSystems
 	{
 		public enum InputButton { Left = 0, Right = 1, Middle = 2 }
 		public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
-		public int pointerId { get; set; } = -1;
 		public Vector2 position { get; set; }
 		public Vector2 delta { get; set; }
 		public Vector2 pressPosition { get; set; }

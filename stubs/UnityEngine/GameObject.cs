@@ -6,7 +6,6 @@ using UnityEngine.SceneManagement;
 namespace UnityEngine
 {
 	public enum SendMessageOptions { RequireReceiver = 0, DontRequireReceiver = 1 }
-	public enum PrimitiveType { Sphere = 0, Capsule = 1, Cylinder = 2, Cube = 3, Plane = 4, Quad = 5 }
 
 	public sealed partial class GameObject : Object
 	{
@@ -45,7 +44,6 @@ namespace UnityEngine
 		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 		public string tag { get { return tagName; } set { tagName = value; } }
 		public int layer { get { return layerIndex; } set { layerIndex = value; } }
-		public bool isStatic { get; set; }
 		public Scene scene { get { return SceneManager.GetActiveScene(); } }
 
 		public bool CompareTag(string tag) { return tagName == tag; }
@@ -171,18 +169,6 @@ namespace UnityEngine
 				}
 			}
 			return null;
-		}
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-		public static GameObject FindGameObjectWithTag(string tag)
-		{
-			foreach (GameObject go in EngineHost.LiveObjects()) if (go.activeInHierarchy && go.tagName == tag) return go;
-			return null;
-		}
-		public static GameObject[] FindGameObjectsWithTag(string tag)
-		{
-			List<GameObject> list = new List<GameObject>();
-			foreach (GameObject go in EngineHost.LiveObjects()) if (go.activeInHierarchy && go.tagName == tag) list.Add(go);
-			return list.ToArray();
 		}
 	}
 }

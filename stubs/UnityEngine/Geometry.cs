@@ -189,37 +189,10 @@ namespace UnityEngine
 
 		public void Expand(Vector3 amount) { extents += amount * 0.5f; }
 
-		public bool Intersects(Bounds bounds)
-		{
-			Vector3 aMin = min, aMax = max, bMin = bounds.min, bMax = bounds.max;
-			return aMin.x <= bMax.x && aMax.x >= bMin.x && aMin.y <= bMax.y && aMax.y >= bMin.y && aMin.z <= bMax.z && aMax.z >= bMin.z;
-		}
-
 		public bool Contains(Vector3 point)
 		{
 			Vector3 lo = min, hi = max;
 			return point.x >= lo.x && point.x <= hi.x && point.y >= lo.y && point.y <= hi.y && point.z >= lo.z && point.z <= hi.z;
-		}
-
-		public float SqrDistance(Vector3 point)
-		{
-			float sqr = 0f;
-			for (int i = 0; i < 3; i++)
-			{
-				float d = point[i] - m_Center[i];
-				float over;
-				if (d < -m_Extents[i])
-				{
-					over = d + m_Extents[i];
-					sqr += over * over;
-				}
-				else if (d > m_Extents[i])
-				{
-					over = d - m_Extents[i];
-					sqr += over * over;
-				}
-			}
-			return sqr;
 		}
 
 		public Vector3 ClosestPoint(Vector3 point)
@@ -322,23 +295,6 @@ namespace UnityEngine
 
 		public Vector3 normal { get { return m_Normal; } set { m_Normal = value; } }
 		public float distance { get { return m_Distance; } set { m_Distance = value; } }
-
-		public Vector3 ClosestPointOnPlane(Vector3 point)
-		{
-			float pointToPlaneDistance = Vector3.Dot(m_Normal, point) + m_Distance;
-			return point - m_Normal * pointToPlaneDistance;
-		}
-
-		public float GetDistanceToPoint(Vector3 point) { return Vector3.Dot(m_Normal, point) + m_Distance; }
-
-		public bool GetSide(Vector3 point) { return Vector3.Dot(m_Normal, point) + m_Distance > 0f; }
-
-		public bool SameSide(Vector3 inPt0, Vector3 inPt1)
-		{
-			float d0 = GetDistanceToPoint(inPt0);
-			float d1 = GetDistanceToPoint(inPt1);
-			return (d0 > 0f && d1 > 0f) || (d0 <= 0f && d1 <= 0f);
-		}
 
 		public bool Raycast(Ray ray, out float enter)
 		{

@@ -5,7 +5,6 @@ namespace UnityEngine
 {
 	public enum LightType { Spot = 0, Directional = 1, Point = 2, Area = 3 }
 	public enum LightShadows { None = 0, Hard = 1, Soft = 2 }
-	public enum LightRenderMode { Auto = 0, ForcePixel = 1, ForceVertex = 2 }
 	public enum FogMode { Linear = 1, Exponential = 2, ExponentialSquared = 3 }
 
 	public partial class Light : Behaviour
@@ -13,16 +12,9 @@ namespace UnityEngine
 		public LightType type { get; set; } = LightType.Point;
 		public Color color { get; set; } = Color.white;
 		public float intensity { get; set; } = 1f;
-		public float bounceIntensity { get; set; } = 1f;
 		public float range { get; set; } = 10f;
-		public float spotAngle { get; set; } = 30f;
 		public LightShadows shadows { get; set; } = LightShadows.None;
-		public float shadowStrength { get; set; } = 1f;
-		public float shadowBias { get; set; } = 0.05f;
 		public int cullingMask { get; set; } = -1;
-		public LightRenderMode renderMode { get; set; }
-		public Texture cookie { get; set; }
-		public float cookieSize { get; set; } = 10f;
 	}
 
 	public static partial class RenderSettings
@@ -41,7 +33,6 @@ namespace UnityEngine
 		public static float fogStartDistance { get; set; }
 		public static float fogEndDistance { get; set; }
 		public static Color ambientLight { get; set; }
-		public static Color ambientSkyColor { get { return ambientLight; } set { ambientLight = value; } }
 		public static float ambientIntensity { get; set; }
 		public static float reflectionIntensity { get; set; }
 		public static float haloStrength { get; set; }
@@ -62,21 +53,8 @@ namespace UnityEngine
 			get { return res; }
 			set { res = Mathf.Clamp(value, 33, 4097); heights = new float[res * res]; }
 		}
-		public int heightmapWidth { get { return res; } }
-		public int heightmapHeight { get { return res; } }
 		public Vector3 size { get { return terrainSize; } set { terrainSize = value; } }
-		public float[,] GetHeights(int xBase, int yBase, int width, int height)
-		{
-			float[,] r = new float[height, width];
-			for (int y = 0; y < height; y++) for (int x = 0; x < width; x++) r[y, x] = heights[(yBase + y) * res + xBase + x];
-			return r;
-		}
-		public void SetHeights(int xBase, int yBase, float[,] values)
-		{
-			for (int y = 0; y < values.GetLength(0); y++) for (int x = 0; x < values.GetLength(1); x++) heights[(yBase + y) * res + xBase + x] = Mathf.Clamp01(values[y, x]);
-		}
 		float At(int x, int y) { return heights[Mathf.Clamp(y, 0, res - 1) * res + Mathf.Clamp(x, 0, res - 1)]; }
-		public float GetHeight(int x, int y) { return At(x, y) * terrainSize.y; }
 		// Bilinear height at normalized coordinates, in world units above the terrain's base.
 		public float GetInterpolatedHeight(float u, float v)
 		{
@@ -93,11 +71,6 @@ namespace UnityEngine
 		public float basemapDistance { get; set; } = 1000f;
 		public float heightmapPixelError { get; set; } = 5f;
 		public Material materialTemplate { get; set; }
-		public float treeDistance { get; set; } = 5000f;
-		public float detailObjectDistance { get; set; } = 80f;
-		public bool drawTreesAndFoliage { get; set; } = true;
-		public static Terrain activeTerrain { get { return Object.FindObjectOfType<Terrain>(); } }
-		public Vector3 GetPosition() { return transform.position; }
 		// Height of the terrain surface under the world point, relative to the terrain's own position.
 		public float SampleHeight(Vector3 worldPosition)
 		{
@@ -110,8 +83,5 @@ namespace UnityEngine
 	public partial class Cloth : Component
 	{
 		public bool enabled { get; set; } = true;
-		public Vector3 externalAcceleration { get; set; }
-		public Vector3 randomAcceleration { get; set; }
-		public float damping { get; set; }
 	}
 }

@@ -82,7 +82,6 @@ namespace UnityEngine
 		public static float Log(float f, float p) { return (float)Math.Log(f, p); }
 		public static float Log(float f) { return (float)Math.Log(f); }
 		public static float Log10(float f) { return (float)Math.Log10(f); }
-		public static float Ceil(float f) { return (float)Math.Ceiling(f); }
 		public static float Floor(float f) { return (float)Math.Floor(f); }
 		public static float Round(float f) { return (float)Math.Round(f); }
 		public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
@@ -133,22 +132,6 @@ namespace UnityEngine
 			if (Math.Abs(target - current) <= maxDelta)
 				return target;
 			return current + Sign(target - current) * maxDelta;
-		}
-
-		public static float MoveTowardsAngle(float current, float target, float maxDelta)
-		{
-			float deltaAngle = DeltaAngle(current, target);
-			if (-maxDelta < deltaAngle && deltaAngle < maxDelta)
-				return target;
-			target = current + deltaAngle;
-			return MoveTowards(current, target, maxDelta);
-		}
-
-		public static float SmoothStep(float from, float to, float t)
-		{
-			t = Clamp01(t);
-			t = -2f * t * t * t + 3f * t * t;
-			return to * t + from * (1f - t);
 		}
 
 		public static bool Approximately(float a, float b)
@@ -227,86 +210,6 @@ namespace UnityEngine
 			return delta;
 		}
 
-		public static bool IsPowerOfTwo(int value) { return (value & (value - 1)) == 0; }
-
-		public static int NextPowerOfTwo(int value)
-		{
-			value -= 1;
-			value |= value >> 16;
-			value |= value >> 8;
-			value |= value >> 4;
-			value |= value >> 2;
-			value |= value >> 1;
-			return value + 1;
-		}
-
-		public static int ClosestPowerOfTwo(int value)
-		{
-			int nextPower = NextPowerOfTwo(value);
-			int prevPower = nextPower >> 1;
-			if (value - prevPower < nextPower - value)
-				return prevPower;
-			return nextPower;
-		}
-
-		// Improved (Ken Perlin 2002) gradient noise on the z = 0 slice, rescaled the way Unity does so
-		// that integer lattice points give 0.4652731 and the output stays close to 0..1.
-		static readonly int[] perm = BuildPermutation();
-
-		static int[] BuildPermutation()
-		{
-			int[] p = {
-				151, 160, 137, 91, 90, 15, 131, 13, 201, 95, 96, 53, 194, 233, 7, 225, 140, 36, 103, 30, 69, 142,
-				8, 99, 37, 240, 21, 10, 23, 190, 6, 148, 247, 120, 234, 75, 0, 26, 197, 62, 94, 252, 219, 203, 117,
-				35, 11, 32, 57, 177, 33, 88, 237, 149, 56, 87, 174, 20, 125, 136, 171, 168, 68, 175, 74, 165, 71,
-				134, 139, 48, 27, 166, 77, 146, 158, 231, 83, 111, 229, 122, 60, 211, 133, 230, 220, 105, 92, 41,
-				55, 46, 245, 40, 244, 102, 143, 54, 65, 25, 63, 161, 1, 216, 80, 73, 209, 76, 132, 187, 208, 89,
-				18, 169, 200, 196, 135, 130, 116, 188, 159, 86, 164, 100, 109, 198, 173, 186, 3, 64, 52, 217, 226,
-				250, 124, 123, 5, 202, 38, 147, 118, 126, 255, 82, 85, 212, 207, 206, 59, 227, 47, 16, 58, 17, 182,
-				189, 28, 42, 223, 183, 170, 213, 119, 248, 152, 2, 44, 154, 163, 70, 221, 153, 101, 155, 167, 43,
-				172, 9, 129, 22, 39, 253, 19, 98, 108, 110, 79, 113, 224, 232, 178, 185, 112, 104, 218, 246, 97,
-				228, 251, 34, 242, 193, 238, 210, 144, 12, 191, 179, 162, 241, 81, 51, 145, 235, 249, 14, 239, 107,
-				49, 192, 214, 31, 181, 199, 106, 157, 184, 84, 204, 176, 115, 121, 50, 45, 127, 4, 150, 254, 138,
-				236, 205, 93, 222, 114, 67, 29, 24, 72, 243, 141, 128, 195, 78, 66, 215, 61, 156, 180
-			};
-			int[] result = new int[512];
-			for (int i = 0; i < 512; i++)
-				result[i] = p[i & 255];
-			return result;
-		}
-
-		static float Fade(float t) { return t * t * t * (t * (t * 6f - 15f) + 10f); }
-
-		static float Grad(int hash, float x, float y)
-		{
-			int h = hash & 15;
-			float u = h < 8 ? x : y;
-			float v = h < 4 ? y : (h == 12 || h == 14 ? x : 0f);
-			return ((h & 1) == 0 ? u : -u) + ((h & 2) == 0 ? v : -v);
-		}
-
-		static float Noise(float x, float y)
-		{
-			float fx = (float)Math.Floor(x);
-			float fy = (float)Math.Floor(y);
-			int X = (int)((long)fx & 255);
-			int Y = (int)((long)fy & 255);
-			x -= fx;
-			y -= fy;
-			float u = Fade(x);
-			float v = Fade(y);
-			int A = perm[X] + Y;
-			int B = perm[X + 1] + Y;
-			// z = 0: the z hashes use perm[..] + 0
-			int AA = perm[A];
-			int AB = perm[A + 1];
-			int BA = perm[B];
-			int BB = perm[B + 1];
-			float a = LerpUnclamped(Grad(perm[AA], x, y), Grad(perm[BA], x - 1f, y), u);
-			float b = LerpUnclamped(Grad(perm[AB], x, y - 1f), Grad(perm[BB], x - 1f, y - 1f), u);
-			return LerpUnclamped(a, b, v);
-		}
-
 		// Formats like Unity's Mono runtime: 7 significant digits, halves away from zero, no "-0.0".
 		internal static string FormatFloat(float f, string format)
 		{
@@ -316,9 +219,5 @@ namespace UnityEngine
 			return f.ToString(format, c);
 		}
 
-		public static float PerlinNoise(float x, float y)
-		{
-			return (Noise(x, y) + 0.69f) / (0.793f + 0.69f);
-		}
 	}
 }

@@ -93,8 +93,6 @@ namespace UnityEngine
 		public static Matrix4x4 zero { get { return zeroMatrix; } }
 		public static Matrix4x4 identity { get { return identityMatrix; } }
 
-		public bool isIdentity { get { return this == identityMatrix; } }
-
 		public Vector4 GetColumn(int index)
 		{
 			switch (index)
@@ -117,22 +115,6 @@ namespace UnityEngine
 				case 3: return new Vector4(m30, m31, m32, m33);
 				default: throw new IndexOutOfRangeException("Invalid row index!");
 			}
-		}
-
-		public void SetColumn(int index, Vector4 column)
-		{
-			this[0, index] = column.x;
-			this[1, index] = column.y;
-			this[2, index] = column.z;
-			this[3, index] = column.w;
-		}
-
-		public void SetRow(int index, Vector4 row)
-		{
-			this[index, 0] = row.x;
-			this[index, 1] = row.y;
-			this[index, 2] = row.z;
-			this[index, 3] = row.w;
 		}
 
 		public static Matrix4x4 operator *(Matrix4x4 lhs, Matrix4x4 rhs)
@@ -254,8 +236,6 @@ namespace UnityEngine
 			return m;
 		}
 
-		public void SetTRS(Vector3 pos, Quaternion q, Vector3 s) { this = TRS(pos, q, s); }
-
 		public static Matrix4x4 Perspective(float fov, float aspect, float zNear, float zFar)
 		{
 			float cotangent = 1f / (float)Math.Tan(fov * Mathf.Deg2Rad / 2f);
@@ -296,8 +276,6 @@ namespace UnityEngine
 				return t;
 			}
 		}
-
-		public static Matrix4x4 Transpose(Matrix4x4 m) { return m.transpose; }
 
 		// Cofactor expansion in double precision; a singular matrix gives Matrix4x4.zero.
 		public Matrix4x4 inverse
@@ -369,8 +347,6 @@ namespace UnityEngine
 				return (float)(b00 * b11 - b01 * b10 + b02 * b09 + b03 * b08 - b04 * b07 + b05 * b06);
 			}
 		}
-
-		public static float Determinant(Matrix4x4 m) { return m.determinant; }
 
 		public override bool Equals(object other) { return other is Matrix4x4 && Equals((Matrix4x4)other); }
 

@@ -6,9 +6,7 @@ namespace UnityEngine
 {
 	public enum ParticleSystemCurveMode { Constant = 0, Curve = 1, TwoCurves = 2, TwoConstants = 3 }
 	public enum ParticleSystemGradientMode { Color = 0, Gradient = 1, TwoColors = 2, TwoGradients = 3, RandomColor = 4 }
-	public enum ParticleSystemSimulationSpace { Local = 0, World = 1, Custom = 2 }
 	public enum ParticleSystemStopBehavior { StopEmittingAndClear = 0, StopEmitting = 1 }
-	public enum ParticleSystemScalingMode { Hierarchy = 0, Local = 1, Shape = 2 }
 
 	public sealed partial class ParticleSystem : Component
 	{
@@ -72,15 +70,9 @@ namespace UnityEngine
 			public bool loop { get { return ps.loopValue; } set { ps.loopValue = value; } }
 			public bool playOnAwake { get { return ps.playOnAwakeValue; } set { ps.playOnAwakeValue = value; } }
 			public MinMaxCurve startLifetime { get { return ps.lifetimeCurve; } set { ps.lifetimeCurve = value; } }
-			public MinMaxCurve startSpeed { get { return ps.speedCurve; } set { ps.speedCurve = value; } }
 			public MinMaxCurve startSize { get { return ps.sizeCurve; } set { ps.sizeCurve = value; } }
-			public MinMaxCurve startRotation { get { return ps.rotationCurve; } set { ps.rotationCurve = value; } }
 			public MinMaxCurve gravityModifier { get { return ps.gravityCurve; } set { ps.gravityCurve = value; } }
 			public MinMaxGradient startColor { get { return ps.colorGradient; } set { ps.colorGradient = value; } }
-			public int maxParticles { get { return ps.maxParticlesValue; } set { ps.maxParticlesValue = Mathf.Max(0, value); } }
-			public float simulationSpeed { get { return ps.speedValue; } set { ps.SetSpeed(value); } }
-			public ParticleSystemSimulationSpace simulationSpace { get { return ps.spaceValue; } set { ps.spaceValue = value; } }
-			public ParticleSystemScalingMode scalingMode { get { return ps.scalingValue; } set { ps.scalingValue = value; } }
 		}
 
 		public struct EmissionModule
@@ -90,7 +82,6 @@ namespace UnityEngine
 			public bool enabled { get { return ps.emissionEnabled; } set { ps.SetEmission(value, ps.rateCurve); } }
 			public MinMaxCurve rateOverTime { get { return ps.rateCurve; } set { ps.SetEmission(ps.emissionEnabled, value); } }
 			public MinMaxCurve rate { get { return rateOverTime; } set { rateOverTime = value; } }
-			public float rateOverTimeMultiplier { get { return ps.rateCurve.constantMax; } set { MinMaxCurve c = ps.rateCurve; c.constantMax = value; rateOverTime = c; } }
 		}
 
 		// Only the lifetime changes what the system counts; the rest is kept as set.
@@ -105,7 +96,6 @@ namespace UnityEngine
 			public float rotation { get; set; }
 			public float startLifetime { get { return life; } set { life = value; hasLifetime = true; } }
 			public void ResetPosition() { position = Vector3.zero; }
-			public void ResetStartLifetime() { hasLifetime = false; }
 		}
 
 		// Rate emission is kept as windows of steady rate; Emit calls as bursts.
@@ -117,8 +107,6 @@ namespace UnityEngine
 		MinMaxCurve lifetimeCurve = 5f, speedCurve = 5f, sizeCurve = 1f, rotationCurve = 0f, gravityCurve = 0f, rateCurve = 10f;
 		MinMaxGradient colorGradient = Color.white;
 		int maxParticlesValue = 1000;
-		ParticleSystemSimulationSpace spaceValue;
-		ParticleSystemScalingMode scalingValue = ParticleSystemScalingMode.Local;
 
 		// Run state, all in the system's own clock (Time.time scaled by simulation speed, held while paused).
 		[NonSerialized] float clockBase, clockAnchor, playStart, stopAt = float.PositiveInfinity, clearAt = float.NegativeInfinity;
@@ -130,7 +118,6 @@ namespace UnityEngine
 
 		float Clock { get { return !clockSet ? 0f : paused ? clockBase : clockBase + (Time.time - clockAnchor) * speedValue; } }
 		void Rebase(float clock) { clockBase = clock; clockAnchor = Time.time; clockSet = true; }
-		void SetSpeed(float value) { float c = Clock; speedValue = value; Rebase(c); }
 		float EmitEnd { get { return loopValue ? stopAt : Mathf.Min(stopAt, playStart + durationValue); } }
 
 		// A rate change closes the running window and opens a new one from now.
@@ -192,20 +179,11 @@ namespace UnityEngine
 		public bool loop { get { return loopValue; } set { loopValue = value; } }
 		public bool playOnAwake { get { return playOnAwakeValue; } set { playOnAwakeValue = value; } }
 		public float startLifetime { get { return lifetimeCurve.constant; } set { lifetimeCurve = value; } }
-		public float startSpeed { get { return speedCurve.constant; } set { speedCurve = value; } }
 		public float startSize { get { return sizeCurve.constant; } set { sizeCurve = value; } }
-		public float startRotation { get { return rotationCurve.constant; } set { rotationCurve = value; } }
 		public Color startColor { get { return colorGradient.color; } set { colorGradient = value; } }
 		public float gravityModifier { get { return gravityCurve.constant; } set { gravityCurve = value; } }
-		public float emissionRate { get { return rateCurve.constant; } set { SetEmission(emissionEnabled, value); } }
-		public bool enableEmission { get { return emissionEnabled; } set { SetEmission(value, rateCurve); } }
-		public int maxParticles { get { return maxParticlesValue; } set { maxParticlesValue = Mathf.Max(0, value); } }
-		public float playbackSpeed { get { return speedValue; } set { SetSpeed(value); } }
-		public ParticleSystemSimulationSpace simulationSpace { get { return spaceValue; } set { spaceValue = value; } }
 
 		public bool isPlaying { get { return playing && !paused && Alive; } }
-		public bool isPaused { get { return playing && paused; } }
-		public bool isStopped { get { return !isPlaying && !isPaused; } }
 		public bool isEmitting { get { return Emitting; } }
 		public int particleCount { get { return CountAt(Clock); } }
 		public float time

@@ -25,14 +25,6 @@ namespace UnityEngine
 		public int value { get { return m_Mask; } set { m_Mask = value; } }
 		public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
 		public static implicit operator LayerMask(int intVal) { LayerMask m; m.m_Mask = intVal; return m; }
-		public static string LayerToName(int layer) { return layer >= 0 && layer < names.Length && names[layer] != null ? names[layer] : ""; }
-		public static int NameToLayer(string layerName) { return layerName == null ? -1 : Array.IndexOf(names, layerName); }
-		public static int GetMask(params string[] layerNames)
-		{
-			int mask = 0;
-			foreach (string n in layerNames) { int l = NameToLayer(n); if (l >= 0) mask |= 1 << l; }
-			return mask;
-		}
 	}
 
 	public partial struct RaycastHit
@@ -58,7 +50,6 @@ namespace UnityEngine
 		public Vector3 normal { get { return m_Normal; } }
 		public Collider thisCollider { get { return m_This; } }
 		public Collider otherCollider { get { return m_Other; } }
-		public float separation { get { return m_Separation; } }
 	}
 
 	public partial class Collision
@@ -72,7 +63,6 @@ namespace UnityEngine
 		public Vector3 impulse { get; internal set; }
 		public ContactPoint[] contacts { get { return m_Contacts; } }
 		public int contactCount { get { return m_Contacts.Length; } }
-		public ContactPoint GetContact(int index) { return m_Contacts[index]; }
 	}
 
 	public static partial class Physics
@@ -80,8 +70,6 @@ namespace UnityEngine
 		public const int IgnoreRaycastLayer = 4, DefaultRaycastLayers = -5, AllLayers = -1;
 		public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
 		public static bool queriesHitTriggers { get; set; } = true;
-		public static float bounceThreshold { get; set; } = 2f;
-		public static float defaultContactOffset { get; set; } = 0.01f;
 
 		internal static readonly List<Collider> colliders = new List<Collider>();
 		static readonly HashSet<long> ignoredPairs = new HashSet<long>();
@@ -100,7 +88,6 @@ namespace UnityEngine
 			if (collider1 == null || collider2 == null) return;
 			if (ignore) ignoredPairs.Add(PairKey(collider1, collider2)); else ignoredPairs.Remove(PairKey(collider1, collider2));
 		}
-		public static bool GetIgnoreCollision(Collider collider1, Collider collider2) { return ignoredPairs.Contains(PairKey(collider1, collider2)); }
 		public static void IgnoreLayerCollision(int layer1, int layer2) { IgnoreLayerCollision(layer1, layer2, true); }
 		public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore)
 		{
@@ -228,10 +215,6 @@ namespace UnityEngine
 		public static bool CheckSphere(Vector3 position, float radius, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
 		{
 			return Overlap(Shape.Sphere(position, radius), layerMask, queryTriggerInteraction, true).Count > 0;
-		}
-		public static Collider[] OverlapCapsule(Vector3 point0, Vector3 point1, float radius, int layerMask = AllLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
-		{
-			return Overlap(Shape.Capsule(point0, point1, radius), layerMask, queryTriggerInteraction, false).ToArray();
 		}
 		public static bool CheckCapsule(Vector3 start, Vector3 end, float radius, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
 		{

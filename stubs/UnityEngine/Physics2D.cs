@@ -37,7 +37,6 @@ namespace UnityEngine
 			}
 		}
 		public Bounds bounds { get { Bounds b = WorldShape().bounds; b.extents = new Vector3(b.extents.x, b.extents.y, 0f); return b; } }
-		public bool OverlapPoint(Vector2 point) { return WorldShape().Distance(point) <= 0f; }
 
 		internal bool live { get { return !destroyed && enabled && gameObjectRef != null && gameObjectRef.activeInHierarchy; } }
 		internal virtual Shape WorldShape() { return Flat(Vector2.one); }
@@ -101,11 +100,8 @@ namespace UnityEngine
 		public void AddForce(Vector2 f, ForceMode2D mode = ForceMode2D.Force) { sleeping = false; if (mode == ForceMode2D.Force) force += f; else impulse += f; }
 		public void AddRelativeForce(Vector2 f, ForceMode2D mode = ForceMode2D.Force) { AddForce(transform.TransformDirection(f), mode); }
 		public void AddTorque(float t, ForceMode2D mode = ForceMode2D.Force) { sleeping = false; if (mode == ForceMode2D.Force) torque += t; else torqueImpulse += t; }
-		public void MovePosition(Vector2 p) { position = p; }
 		public void MoveRotation(float angle) { rotation = angle; }
 		public void Sleep() { sleeping = true; linear = Vector2.zero; angular = 0f; }
-		public void WakeUp() { sleeping = false; }
-		public bool IsSleeping() { return sleeping; }
 
 		internal bool live { get { return !destroyed && simulated && gameObjectRef != null && gameObjectRef.activeInHierarchy; } }
 	}

@@ -8,7 +8,6 @@ namespace UnityEngine
 
 	public partial class PhysicMaterial : Object
 	{
-		public float dynamicFriction = 0.6f, staticFriction = 0.6f, bounciness;
 		public PhysicMaterial() { }
 		public PhysicMaterial(string name) { this.name = name; }
 	}
@@ -34,7 +33,6 @@ namespace UnityEngine
 		}
 		public Bounds bounds { get { return live ? WorldShape().bounds : new Bounds(); } }
 		public Vector3 ClosestPoint(Vector3 position) { return WorldShape().ClosestPoint(position); }
-		public Vector3 ClosestPointOnBounds(Vector3 position) { Bounds b = bounds; return Vector3.Max(b.min, Vector3.Min(b.max, position)); }
 		public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
 		{
 			hitInfo = default(RaycastHit);
@@ -84,38 +82,12 @@ namespace UnityEngine
 		}
 	}
 
-	public partial class CapsuleCollider : Collider
-	{
-		public Vector3 center { get; set; } = Vector3.zero;
-		public float radius { get; set; } = 0.5f;
-		public float height { get; set; } = 2f;
-		public int direction { get; set; } = 1;
-		internal override Shape WorldShape() { return CapsuleShape(center, radius, height, direction); }
-	}
-
-	public partial class MeshCollider : Collider
-	{
-		// The mesh's members belong to the rendering stand-in; its bounds are read when it has them.
-		static readonly PropertyInfo meshBounds = typeof(Mesh).GetProperty("bounds");
-		public Mesh sharedMesh { get; set; }
-		public bool convex { get; set; }
-		internal override Shape WorldShape()
-		{
-			object b = sharedMesh != null && meshBounds != null ? meshBounds.GetValue(sharedMesh) : null;
-			if (b is Bounds && ((Bounds)b).extents != Vector3.zero) return UnitBox(((Bounds)b).center, ((Bounds)b).size);
-			return UnitBox(Vector3.zero, Vector3.one);
-		}
-	}
-
 	public partial class CharacterController : Collider
 	{
 		public CharacterController() { PhysicsWorld.Hook(); }
 		public Vector3 center { get; set; } = Vector3.zero;
 		public float radius { get; set; } = 0.5f;
 		public float height { get; set; } = 2f;
-		public float slopeLimit { get; set; } = 45f;
-		public float stepOffset { get; set; } = 0.3f;
-		public float skinWidth { get; set; } = 0.08f;
 		public float minMoveDistance { get; set; } = 0.001f;
 		public bool detectCollisions { get; set; } = true;
 		public Vector3 velocity { get; private set; }
@@ -144,11 +116,6 @@ namespace UnityEngine
 			isGrounded = (flags & CollisionFlags.Below) != 0;
 			velocity = Time.deltaTime > 0f ? (transform.position - start) / Time.deltaTime : Vector3.zero;
 			return flags;
-		}
-		public bool SimpleMove(Vector3 speed)
-		{
-			Move(new Vector3(speed.x, 0f, speed.z) * Time.deltaTime + Physics.gravity * Time.deltaTime);
-			return isGrounded;
 		}
 	}
 }

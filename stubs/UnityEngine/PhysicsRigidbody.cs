@@ -28,8 +28,6 @@ namespace UnityEngine
 		public bool isKinematic { get; set; }
 		public bool detectCollisions { get; set; } = true;
 		public float maxAngularVelocity { get; set; } = 7f;
-		public float maxDepenetrationVelocity { get; set; } = 1e32f;
-		public float sleepThreshold { get; set; } = 0.005f;
 		public RigidbodyConstraints constraints { get; set; }
 		public bool freezeRotation
 		{
@@ -46,8 +44,6 @@ namespace UnityEngine
 		public Vector3 worldCenterOfMass { get { return transform.TransformPoint(centerOfMass); } }
 		public Vector3 inertiaTensor { get { return inertiaSet ? inertia : AutoInertia(); } set { inertia = value; inertiaSet = true; } }
 		public Quaternion inertiaTensorRotation { get { return inertiaRot; } set { inertiaRot = value; } }
-		public void ResetCenterOfMass() { comSet = false; }
-		public void ResetInertiaTensor() { inertiaSet = false; inertiaRot = Quaternion.identity; }
 
 		public void AddForce(Vector3 f, ForceMode mode = ForceMode.Force)
 		{
@@ -75,37 +71,14 @@ namespace UnityEngine
 			}
 		}
 		public void AddTorque(float x, float y, float z, ForceMode mode = ForceMode.Force) { AddTorque(new Vector3(x, y, z), mode); }
-		public void AddRelativeTorque(Vector3 t, ForceMode mode = ForceMode.Force) { AddTorque(transform.TransformDirection(t), mode); }
 		public void AddForceAtPosition(Vector3 f, Vector3 position, ForceMode mode = ForceMode.Force)
 		{
 			AddForce(f, mode);
 			AddTorque(Vector3.Cross(position - worldCenterOfMass, f), mode);
 		}
 		// Pushes away from the explosion (its centre lowered by upwardsModifier), fading linearly to nothing at radius (0 = no fade).
-		public void AddExplosionForce(float explosionForce, Vector3 explosionPosition, float explosionRadius, float upwardsModifier = 0f, ForceMode mode = ForceMode.Force)
-		{
-			Vector3 center = worldCenterOfMass, nearest = center;
-			float best = float.PositiveInfinity;
-			foreach (Collider c in GetComponentsInChildren<Collider>())
-			{
-				if (c.attachedRigidbody != this || !c.live) continue;
-				Vector3 p = c.ClosestPoint(explosionPosition);
-				float d = (p - explosionPosition).sqrMagnitude;
-				if (d < best) { best = d; nearest = p; }
-			}
-			float dist = (nearest - explosionPosition).magnitude;
-			if (explosionRadius > 0f && dist > explosionRadius) return;
-			Vector3 dir = Geo.Dir(center - (explosionPosition - Vector3.up * upwardsModifier));
-			float k = explosionRadius > 0f ? 1f - dist / explosionRadius : 1f;
-			AddForceAtPosition(dir * explosionForce * k, nearest, mode);
-		}
-		public void MovePosition(Vector3 position) { movePos = position; hasMovePos = true; }
 		public void MoveRotation(Quaternion rot) { moveRot = rot; hasMoveRot = true; }
 		public void Sleep() { sleeping = true; linear = angular = Vector3.zero; }
-		public void WakeUp() { sleeping = false; }
-		public bool IsSleeping() { return sleeping; }
-		public Vector3 GetPointVelocity(Vector3 worldPoint) { return linear + Vector3.Cross(angular, worldPoint - worldCenterOfMass); }
-		public Vector3 GetRelativePointVelocity(Vector3 relativePoint) { return GetPointVelocity(transform.TransformPoint(relativePoint)); }
 
 		internal bool live { get { return !destroyed && gameObjectRef != null && gameObjectRef.activeInHierarchy; } }
 		internal bool dynamic { get { return live && !isKinematic; } }

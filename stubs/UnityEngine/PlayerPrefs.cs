@@ -35,7 +35,5 @@ namespace UnityEngine
 		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue) { string v; return store.strings.TryGetValue(key, out v) ? v : defaultValue; }
 		public static bool HasKey(string key) { return store.ints.ContainsKey(key) || store.floats.ContainsKey(key) || store.strings.ContainsKey(key); }
-		public static void DeleteKey(string key) { Remove(key); dirty = true; }
-		public static void DeleteAll() { store = new Store(); dirty = true; }
 	}
 }

@@ -115,21 +115,6 @@ namespace UnityEngine
 			return identity;
 		}
 
-		public void ToAngleAxis(out float angle, out Vector3 axis)
-		{
-			Quaternion q = Normalize(this);
-			float w = Mathf.Clamp(q.w, -1f, 1f);
-			float rad = 2f * (float)Math.Acos(w);
-			angle = rad * Mathf.Rad2Deg;
-			if (Math.Abs(rad) <= 0.000001f)
-			{
-				axis = Vector3.right;
-				return;
-			}
-			float div = 1f / (float)Math.Sqrt(1f - w * w);
-			axis = new Vector3(q.x * div, q.y * div, q.z * div);
-		}
-
 		// Rotation about Z, then X, then Y (q = qY * qX * qZ), angles in degrees.
 		public static Quaternion Euler(float x, float y, float z)
 		{
@@ -293,8 +278,6 @@ namespace UnityEngine
 			return FromMatrix(FromToMatrix(from, to));
 		}
 
-		public void SetFromToRotation(Vector3 fromDirection, Vector3 toDirection) { this = FromToRotation(fromDirection, toDirection); }
-
 		public static Quaternion LookRotation(Vector3 forward) { return LookRotation(forward, Vector3.up); }
 
 		public static Quaternion LookRotation(Vector3 forward, Vector3 upwards)
@@ -321,9 +304,6 @@ namespace UnityEngine
 			}
 			return FromMatrix(m);
 		}
-
-		public void SetLookRotation(Vector3 view) { this = LookRotation(view, Vector3.up); }
-		public void SetLookRotation(Vector3 view, Vector3 up) { this = LookRotation(view, up); }
 
 		public static Quaternion Slerp(Quaternion a, Quaternion b, float t) { return SlerpUnclamped(a, b, Mathf.Clamp01(t)); }
 

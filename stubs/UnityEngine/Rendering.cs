@@ -5,8 +5,6 @@ using UnityEngine.Rendering;
 
 namespace UnityEngine.Rendering
 {
-	public enum ShadowCastingMode { Off = 0, On = 1, TwoSided = 2, ShadowsOnly = 3 }
-	public enum ReflectionProbeUsage { Off = 0, BlendProbes = 1, BlendProbesAndSkybox = 2, Simple = 3 }
 }
 
 namespace UnityEngine
@@ -18,16 +16,7 @@ namespace UnityEngine
 		[NonSerialized] Material[] instances;
 
 		public bool enabled { get { return enabledFlag; } set { enabledFlag = value; } }
-		public ShadowCastingMode shadowCastingMode { get; set; } = ShadowCastingMode.On;
-		public bool receiveShadows { get; set; } = true;
-		public int sortingOrder { get; set; }
 		public string sortingLayerName { get; set; } = "Default";
-		public int sortingLayerID { get; set; }
-		public int lightmapIndex { get; set; } = -1;
-		public Vector4 lightmapScaleOffset { get; set; } = new Vector4(1f, 1f, 0f, 0f);
-		public bool useLightProbes { get; set; } = true;
-		public ReflectionProbeUsage reflectionProbeUsage { get; set; } = ReflectionProbeUsage.BlendProbes;
-		public Transform probeAnchor { get; set; }
 
 		public Material sharedMaterial
 		{
@@ -102,13 +91,8 @@ namespace UnityEngine
 	{
 		readonly Dictionary<int, float> blendWeights = new Dictionary<int, float>();
 		public Mesh sharedMesh { get; set; }
-		public Transform[] bones { get; set; } = new Transform[0];
-		public Transform rootBone { get; set; }
-		public bool updateWhenOffscreen { get; set; }
 		public Bounds localBounds { get; set; }
 		public void SetBlendShapeWeight(int index, float value) { blendWeights[index] = value; }
-		public float GetBlendShapeWeight(int index) { float w; return blendWeights.TryGetValue(index, out w) ? w : 0f; }
-		public void BakeMesh(Mesh mesh) { if (sharedMesh != null) mesh.CopyFrom(sharedMesh); }
 		internal override bool LocalBounds(out Bounds b)
 		{
 			b = sharedMesh != null ? sharedMesh.bounds : localBounds;
@@ -120,8 +104,6 @@ namespace UnityEngine
 	{
 		public Sprite sprite { get; set; }
 		public Color color { get; set; } = Color.white;
-		public bool flipX { get; set; }
-		public bool flipY { get; set; }
 		internal override bool LocalBounds(out Bounds b)
 		{
 			b = sprite == null ? default(Bounds) : sprite.bounds;
@@ -139,8 +121,6 @@ namespace UnityEngine
 		public float widthMultiplier { get; set; } = 1f;
 		public Color startColor { get; set; } = Color.white;
 		public Color endColor { get; set; } = Color.white;
-		public int numCapVertices { get; set; }
-		public int numCornerVertices { get; set; }
 
 		public int positionCount
 		{
@@ -152,23 +132,12 @@ namespace UnityEngine
 				while (points.Count < value) points.Add(Vector3.zero);
 			}
 		}
-		public int numPositions { get { return positionCount; } set { positionCount = value; } }
-		public void SetVertexCount(int count) { positionCount = count; }
 		public void SetPosition(int index, Vector3 position)
 		{
 			if (index < 0 || index >= points.Count) { Debug.LogError("LineRenderer.SetPosition index out of bounds!"); return; }
 			points[index] = position;
 		}
-		public Vector3 GetPosition(int index) { return index >= 0 && index < points.Count ? points[index] : Vector3.zero; }
-		public void SetPositions(Vector3[] positions) { for (int i = 0; i < positions.Length && i < points.Count; i++) points[i] = positions[i]; }
-		public int GetPositions(Vector3[] positions)
-		{
-			int n = Math.Min(positions.Length, points.Count);
-			points.CopyTo(0, positions, 0, n);
-			return n;
-		}
 		public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
-		public void SetColors(Color start, Color end) { startColor = start; endColor = end; }
 
 		internal override bool LocalBounds(out Bounds b)
 		{
@@ -180,20 +149,6 @@ namespace UnityEngine
 			b.Expand(Mathf.Max(startWidth, endWidth) * widthMultiplier);
 			return true;
 		}
-	}
-
-	public partial class TrailRenderer : Renderer
-	{
-		public float time { get; set; } = 5f;
-		public float startWidth { get; set; } = 1f;
-		public float endWidth { get; set; } = 1f;
-		public float widthMultiplier { get; set; } = 1f;
-		public Color startColor { get; set; } = Color.white;
-		public Color endColor { get; set; } = Color.white;
-		public bool autodestruct { get; set; }
-		public float minVertexDistance { get; set; } = 0.1f;
-		public int positionCount { get { return 0; } }
-		public void Clear() { }
 	}
 
 	public partial class MeshFilter : Component
@@ -220,8 +175,6 @@ namespace UnityEngine
 		}
 	}
 
-	public enum MeshTopology { Triangles = 0, Quads = 2, Lines = 3, LineStrip = 4, Points = 5 }
-
 	public partial class Mesh : Object
 	{
 		Vector3[] verts = new Vector3[0], norms = new Vector3[0];
@@ -238,11 +191,7 @@ namespace UnityEngine
 		public Vector3[] normals { get { return Copy(norms); } set { norms = Copy(value); } }
 		public Vector4[] tangents { get { return Copy(tangs); } set { tangs = Copy(value); } }
 		public Vector2[] uv { get { return Copy(uv0); } set { uv0 = Copy(value); } }
-		public Vector2[] uv2 { get { return Copy(uv1); } set { uv1 = Copy(value); } }
 		public Color[] colors { get { return Copy(cols); } set { cols = Copy(value); } }
-		public Color32[] colors32 { get { return Array.ConvertAll(cols, c => (Color32)c); } set { cols = value == null ? new Color[0] : Array.ConvertAll(value, c => (Color)c); } }
-		public int vertexCount { get { return verts.Length; } }
-		public bool isReadable { get { return true; } }
 		public Bounds bounds { get { return box; } set { box = value; } }
 
 		// All submeshes' indices together; setting them makes one submesh and recalculates the bounds, as in Unity.
@@ -262,16 +211,8 @@ namespace UnityEngine
 			foreach (int i in indices) if (i < 0 || i >= verts.Length) throw new ArgumentException("Mesh.triangles: some indices are referencing out of bounds vertices.");
 			return indices;
 		}
-		public int[] GetTriangles(int submesh) { return Copy(subMeshes[submesh]); }
-		public int[] GetIndices(int submesh) { return GetTriangles(submesh); }
 		public void SetTriangles(int[] indices, int submesh) { if (submesh >= subMeshes.Count) subMeshCount = submesh + 1; subMeshes[submesh] = Checked(indices); RecalculateBounds(); }
 		public void SetTriangles(List<int> indices, int submesh) { SetTriangles(indices.ToArray(), submesh); }
-		public void SetIndices(int[] indices, MeshTopology topology, int submesh) { SetTriangles(indices, submesh); }
-		public void SetVertices(List<Vector3> list) { vertices = list.ToArray(); }
-		public void GetVertices(List<Vector3> list) { list.Clear(); list.AddRange(verts); }
-		public void SetNormals(List<Vector3> list) { normals = list.ToArray(); }
-		public void SetColors(List<Color> list) { colors = list.ToArray(); }
-		public void SetUVs(int channel, List<Vector2> list) { if (channel == 0) uv = list.ToArray(); else if (channel == 1) uv2 = list.ToArray(); }
 
 		public void Clear() { Clear(true); }
 		public void Clear(bool keepVertexLayout)
@@ -287,22 +228,6 @@ namespace UnityEngine
 			box = b;
 		}
 		// Area-weighted face normals summed at each vertex.
-		public void RecalculateNormals()
-		{
-			Vector3[] n = new Vector3[verts.Length];
-			foreach (int[] s in subMeshes)
-				for (int i = 0; i + 2 < s.Length; i += 3)
-				{
-					Vector3 face = Vector3.Cross(verts[s[i + 1]] - verts[s[i]], verts[s[i + 2]] - verts[s[i]]);
-					n[s[i]] += face; n[s[i + 1]] += face; n[s[i + 2]] += face;
-				}
-			for (int i = 0; i < n.Length; i++) n[i] = n[i].normalized;
-			norms = n;
-		}
-		public void RecalculateTangents() { tangs = new Vector4[verts.Length]; }
-		public void MarkDynamic() { }
-		public void UploadMeshData(bool markNoLongerReadable) { }
-		public void Optimize() { }
 
 		internal void CopyFrom(Mesh m)
 		{
@@ -328,10 +253,7 @@ namespace UnityEngine
 			return s;
 		}
 		public bool isSupported { get { return true; } }
-		public int maximumLOD { get; set; } = -1;
 		public int renderQueue { get { return 2000; } }
-		public static int globalMaximumLOD { get; set; } = int.MaxValue;
-		public static void WarmupAllShaders() { }
 
 		public static int PropertyToID(string name)
 		{
@@ -343,24 +265,7 @@ namespace UnityEngine
 
 		public static void EnableKeyword(string keyword) { globalKeywords.Add(keyword); }
 		public static void DisableKeyword(string keyword) { globalKeywords.Remove(keyword); }
-		public static bool IsKeywordEnabled(string keyword) { return globalKeywords.Contains(keyword); }
 		static T Global<T>(string name, T fallback) { object v; return globals.TryGetValue(name, out v) && v is T ? (T)v : fallback; }
-		public static void SetGlobalFloat(string name, float value) { globals[name] = value; }
-		public static void SetGlobalFloat(int id, float value) { globals[NameOf(id)] = value; }
-		public static void SetGlobalInt(string name, int value) { globals[name] = (float)value; }
-		public static void SetGlobalColor(string name, Color value) { globals[name] = value; }
-		public static void SetGlobalColor(int id, Color value) { globals[NameOf(id)] = value; }
-		public static void SetGlobalVector(string name, Vector4 value) { globals[name] = value; }
-		public static void SetGlobalVector(int id, Vector4 value) { globals[NameOf(id)] = value; }
-		public static void SetGlobalTexture(string name, Texture value) { globals[name] = value; }
-		public static void SetGlobalTexture(int id, Texture value) { globals[NameOf(id)] = value; }
-		public static void SetGlobalMatrix(string name, Matrix4x4 value) { globals[name] = value; }
-		public static float GetGlobalFloat(string name) { return Global(name, 0f); }
-		public static int GetGlobalInt(string name) { return (int)Global(name, 0f); }
-		public static Color GetGlobalColor(string name) { return Global(name, Color.clear); }
-		public static Vector4 GetGlobalVector(string name) { return Global(name, Vector4.zero); }
-		public static Texture GetGlobalTexture(string name) { return Global<Texture>(name, null); }
-		public static Matrix4x4 GetGlobalMatrix(string name) { return Global(name, Matrix4x4.identity); }
 	}
 
 	public partial class Material : Object
@@ -391,12 +296,8 @@ namespace UnityEngine
 
 		public Shader shader { get; set; }
 		public int renderQueue { get { return queue >= 0 ? queue : (shader != null ? shader.renderQueue : 2000); } set { queue = value; } }
-		public int passCount { get { return 1; } }
-		public string[] shaderKeywords { get { return keywords.ToArray(); } set { keywords = new List<string>(value ?? new string[0]); } }
 		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
 		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
-		public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
-		public Vector2 mainTextureScale { get { return GetTextureScale("_MainTex"); } set { SetTextureScale("_MainTex", value); } }
 
 		Prop Find(string name) { return props.Find(p => p.name == name); }
 		Prop Get(string name) { Prop p = Find(name); if (p == null) props.Add(p = new Prop { name = name }); return p; }
@@ -426,7 +327,6 @@ namespace UnityEngine
 		public Texture GetTexture(int id) { return GetTexture(Shader.NameOf(id)); }
 		public void SetMatrix(string name, Matrix4x4 value) { Get(name).matrix = value; }
 		public void SetMatrix(int id, Matrix4x4 value) { SetMatrix(Shader.NameOf(id), value); }
-		public Matrix4x4 GetMatrix(string name) { Prop p = Find(name); return p == null ? Matrix4x4.identity : p.matrix; }
 		public void SetTextureOffset(string name, Vector2 value) { Get(name).offset = value; }
 		public void SetTextureOffset(int id, Vector2 value) { SetTextureOffset(Shader.NameOf(id), value); }
 		public Vector2 GetTextureOffset(string name) { Prop p = Find(name); return p == null ? Vector2.zero : p.offset; }
@@ -436,7 +336,6 @@ namespace UnityEngine
 
 		public void EnableKeyword(string keyword) { if (!keywords.Contains(keyword)) keywords.Add(keyword); }
 		public void DisableKeyword(string keyword) { keywords.Remove(keyword); }
-		public bool IsKeywordEnabled(string keyword) { return keywords.Contains(keyword); }
 
 		public void CopyPropertiesFromMaterial(Material mat)
 		{
@@ -452,9 +351,6 @@ namespace UnityEngine
 				if (b != null) Get(a.name).value = Vector4.Lerp(a.value, b.value, t);
 			}
 		}
-		public bool SetPass(int pass) { return true; }
-		public string GetTag(string tag, bool searchFallbacks) { return ""; }
-		public string GetTag(string tag, bool searchFallbacks, string defaultValue) { return defaultValue; }
 	}
 
 	public partial class Projector : Behaviour
@@ -462,10 +358,8 @@ namespace UnityEngine
 		public float nearClipPlane { get; set; } = 0.1f;
 		public float farClipPlane { get; set; } = 100f;
 		public float fieldOfView { get; set; } = 60f;
-		public float aspectRatio { get; set; } = 1f;
 		public bool orthographic { get; set; }
 		public float orthographicSize { get; set; } = 10f;
-		public int ignoreLayers { get; set; }
 		public Material material { get; set; }
 	}
 
@@ -474,11 +368,6 @@ namespace UnityEngine
 		public string text { get; set; } = "";
 		public Color color { get; set; } = Color.white;
 		public int fontSize { get; set; }
-		public float characterSize { get; set; } = 1f;
-		public float lineSpacing { get; set; } = 1f;
-		public float tabSize { get; set; } = 4f;
-		public float offsetZ { get; set; }
-		public bool richText { get; set; } = true;
 		public Font font { get; set; }
 	}
 
@@ -488,17 +377,8 @@ namespace UnityEngine
 		public static Color color { get; set; } = Color.white;
 		public static Matrix4x4 matrix { get; set; } = Matrix4x4.identity;
 		public static void DrawLine(Vector3 from, Vector3 to) { }
-		public static void DrawRay(Vector3 from, Vector3 direction) { }
-		public static void DrawRay(Ray r) { }
 		public static void DrawSphere(Vector3 center, float radius) { }
-		public static void DrawWireSphere(Vector3 center, float radius) { }
 		public static void DrawCube(Vector3 center, Vector3 size) { }
-		public static void DrawWireCube(Vector3 center, Vector3 size) { }
-		public static void DrawIcon(Vector3 center, string name) { }
-		public static void DrawIcon(Vector3 center, string name, bool allowScaling) { }
-		public static void DrawFrustum(Vector3 center, float fov, float maxRange, float minRange, float aspect) { }
-		public static void DrawMesh(Mesh mesh, Vector3 position, Quaternion rotation) { }
-		public static void DrawGUITexture(Rect screenRect, Texture texture) { }
 	}
 
 	// Nothing is drawn: a blit makes its destination the active render target and copies nothing.
@@ -509,10 +389,5 @@ namespace UnityEngine
 		public static void Blit(Texture source, RenderTexture dest, Material mat, int pass) { RenderTexture.active = dest; }
 		public static void Blit(Texture source, Material mat) { RenderTexture.active = null; }
 		public static void Blit(Texture source, Material mat, int pass) { RenderTexture.active = null; }
-		public static void SetRenderTarget(RenderTexture rt) { RenderTexture.active = rt; }
-		public static void DrawMesh(Mesh mesh, Vector3 position, Quaternion rotation, Material material, int layer) { }
-		public static void DrawMesh(Mesh mesh, Matrix4x4 matrix, Material material, int layer) { }
-		public static void DrawTexture(Rect screenRect, Texture texture) { }
-		public static void DrawTexture(Rect screenRect, Texture texture, Material mat) { }
 	}
 }

@@ -13,15 +13,7 @@ namespace UnityEngine.SceneManagement
 		public string name { get { return sceneName; } }
 		public int buildIndex { get { return sceneName == null ? -1 : index; } }
 		public string path { get { return sceneName == null ? "" : "Assets/Scenes/" + sceneName + ".unity"; } }
-		public bool isLoaded { get { return sceneName != null && sceneName == SceneManager.GetActiveScene().name; } }
 		public bool IsValid() { return sceneName != null; }
-		public int rootCount { get { return GetRootGameObjects().Length; } }
-		public GameObject[] GetRootGameObjects()
-		{
-			System.Collections.Generic.List<GameObject> list = new System.Collections.Generic.List<GameObject>();
-			foreach (GameObject go in EngineHost.LiveObjects()) if (go.transform.parent == null) list.Add(go);
-			return list.ToArray();
-		}
 		public static bool operator ==(Scene a, Scene b) { return a.sceneName == b.sceneName; }
 		public static bool operator !=(Scene a, Scene b) { return a.sceneName != b.sceneName; }
 		public override bool Equals(object o) { return o is Scene && (Scene)o == this; }
@@ -35,8 +27,6 @@ namespace UnityEngine.SceneManagement
 		public static event UnityAction<Scene> sceneUnloaded;
 		public static event UnityAction<Scene, Scene> activeSceneChanged;
 
-		public static int sceneCount { get { return active.IsValid() ? 1 : 0; } }
-		public static int sceneCountInBuildSettings { get { return EngineHost.scenes.Count; } }
 		internal static void Reset() { active = default(Scene); }
 		internal static void SetLoaded(int index, string name)
 		{
@@ -49,9 +39,7 @@ namespace UnityEngine.SceneManagement
 
 		public static Scene GetActiveScene() { return active; }
 		public static bool SetActiveScene(Scene scene) { return scene == active; }
-		public static Scene GetSceneAt(int index) { return active; }
 		public static Scene GetSceneByName(string name) { return active.name == name ? active : default(Scene); }
-		public static Scene GetSceneByBuildIndex(int buildIndex) { return active.buildIndex == buildIndex ? active : default(Scene); }
 
 		static int Find(string sceneName)
 		{
@@ -91,6 +79,5 @@ namespace UnityEngine.SceneManagement
 			EngineHost.ScheduleSceneLoad(attempt);
 			return op;
 		}
-		public static AsyncOperation UnloadSceneAsync(string sceneName) { AsyncOperation op = new AsyncOperation(); op.Finish(); return op; }
 	}
 }

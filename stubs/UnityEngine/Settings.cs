@@ -4,7 +4,6 @@ using System;
 namespace UnityEngine
 {
 	public enum ShadowQuality { Disable = 0, HardOnly = 1, All = 2 }
-	public enum DeviceType { Unknown = 0, Handheld = 1, Console = 2, Desktop = 3 }
 
 	public static partial class QualitySettings
 	{
@@ -38,31 +37,9 @@ namespace UnityEngine
 
 	public static partial class SystemInfo
 	{
-		public const string unsupportedIdentifier = "n/a";
 		public static int systemMemorySize { get { return 16384; } }
-		public static int graphicsMemorySize { get { return 4096; } }
-		public static int processorCount { get { return Environment.ProcessorCount; } }
-		public static int processorFrequency { get { return 3000; } }
-		public static string processorType { get { return "Host CPU"; } }
-		public static string deviceModel { get { return "Host"; } }
-		public static string deviceName { get { return Environment.MachineName; } }
-		public static string deviceUniqueIdentifier { get { return "host-device"; } }
-		public static DeviceType deviceType { get { return DeviceType.Desktop; } }
-		public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
-		public static string graphicsDeviceName { get { return "Host"; } }
-		public static string graphicsDeviceVendor { get { return "Host"; } }
-		public static string graphicsDeviceVersion { get { return "Host"; } }
 		public static int graphicsShaderLevel { get { return 50; } }
-		public static int maxTextureSize { get { return 16384; } }
 		public static bool supportsImageEffects { get { return true; } }
-		public static bool supportsRenderTextures { get { return true; } }
-		public static bool supportsShadows { get { return true; } }
-		public static bool supportsVibration { get { return false; } }
-		public static bool supportsAccelerometer { get { return false; } }
-		public static bool supportsGyroscope { get { return false; } }
-		public static bool supportsLocationService { get { return false; } }
-		public static int supportedRenderTargetCount { get { return 8; } }
 		public static bool SupportsRenderTextureFormat(RenderTextureFormat format) { return true; }
-		public static bool SupportsTextureFormat(TextureFormat format) { return true; }
 	}
 }

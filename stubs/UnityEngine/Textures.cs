@@ -20,8 +20,6 @@ namespace UnityEngine
 		public virtual int height { get { return h; } set { throw new NotImplementedException(); } }
 		public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
 		public TextureWrapMode wrapMode { get; set; } = TextureWrapMode.Repeat;
-		public int anisoLevel { get; set; } = 1;
-		public float mipMapBias { get; set; }
 		public Vector2 texelSize { get { return new Vector2(w == 0 ? 0f : 1f / w, h == 0 ? 0f : 1f / h); } }
 		public static AnisotropicFiltering anisotropicFiltering { get; set; } = AnisotropicFiltering.Enable;
 	}
@@ -43,24 +41,8 @@ namespace UnityEngine
 		}
 		void Allocate(int width, int height) { w = Math.Max(0, width); h = Math.Max(0, height); pixels = new Color[w * h]; }
 
-		public static Texture2D whiteTexture { get { return Filled(Color.white); } }
-		public static Texture2D blackTexture { get { return Filled(new Color(0f, 0f, 0f, 0f)); } }
 		static Texture2D Filled(Color c) { Texture2D t = new Texture2D(4, 4); for (int i = 0; i < t.pixels.Length; i++) t.pixels[i] = c; return t; }
 
-		int Wrap(int v, int size)
-		{
-			if (size == 0) return 0;
-			if (wrapMode == TextureWrapMode.Repeat) return ((v % size) + size) % size;
-			return Mathf.Clamp(v, 0, size - 1);
-		}
-		public Color GetPixel(int x, int y) { return w == 0 || h == 0 ? Color.clear : pixels[Wrap(y, h) * w + Wrap(x, w)]; }
-		public Color GetPixelBilinear(float u, float v)
-		{
-			float x = u * w - 0.5f, y = v * h - 0.5f;
-			int x0 = Mathf.FloorToInt(x), y0 = Mathf.FloorToInt(y);
-			float fx = x - x0, fy = y - y0;
-			return Color.Lerp(Color.Lerp(GetPixel(x0, y0), GetPixel(x0 + 1, y0), fx), Color.Lerp(GetPixel(x0, y0 + 1), GetPixel(x0 + 1, y0 + 1), fx), fy);
-		}
 		public Color[] GetPixels() { return (Color[])pixels.Clone(); }
 		public Color[] GetPixels(int miplevel) { return GetPixels(); }
 		public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
@@ -69,7 +51,6 @@ namespace UnityEngine
 			for (int j = 0; j < blockHeight; j++) for (int i = 0; i < blockWidth; i++) result[j * blockWidth + i] = pixels[(y + j) * w + x + i];
 			return result;
 		}
-		public Color32[] GetPixels32() { return Array.ConvertAll(pixels, c => (Color32)c); }
 		public void SetPixel(int x, int y, Color color) { if (x >= 0 && y >= 0 && x < w && y < h) pixels[y * w + x] = color; }
 		public void SetPixels(Color[] colors) { SetPixels(0, 0, w, h, colors); }
 		public void SetPixels(Color[] colors, int miplevel) { SetPixels(colors); }
@@ -78,7 +59,6 @@ namespace UnityEngine
 			if (colors == null || colors.Length < blockWidth * blockHeight) throw new ArgumentException("Array size must be at least width*height");
 			for (int j = 0; j < blockHeight; j++) for (int i = 0; i < blockWidth; i++) SetPixel(x + i, y + j, colors[j * blockWidth + i]);
 		}
-		public void SetPixels32(Color32[] colors) { SetPixels(Array.ConvertAll(colors, c => (Color)c)); }
 		public void Apply() { }
 		public void Apply(bool updateMipmaps) { }
 		public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
@@ -92,25 +72,6 @@ namespace UnityEngine
 		}
 
 		// PNG, 8-bit RGBA, rows bottom-up in the pixel array as Unity keeps them.
-		public byte[] EncodeToPNG()
-		{
-			MemoryStream raw = new MemoryStream();
-			for (int y = h - 1; y >= 0; y--)
-			{
-				raw.WriteByte(0);
-				for (int x = 0; x < w; x++) { Color32 c = pixels[y * w + x]; raw.WriteByte(c.r); raw.WriteByte(c.g); raw.WriteByte(c.b); raw.WriteByte(c.a); }
-			}
-			MemoryStream z = new MemoryStream();
-			using (ZLibStream zs = new ZLibStream(z, CompressionLevel.Optimal, true)) raw.WriteTo(zs);
-			MemoryStream png = new MemoryStream();
-			png.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 }, 0, 8);
-			byte[] ihdr = new byte[13];
-			BigEndian(ihdr, 0, w); BigEndian(ihdr, 4, h); ihdr[8] = 8; ihdr[9] = 6;
-			Chunk(png, "IHDR", ihdr); Chunk(png, "IDAT", z.ToArray()); Chunk(png, "IEND", new byte[0]);
-			return png.ToArray();
-		}
-		public byte[] EncodeToJPG() { return EncodeToPNG(); }
-		public byte[] EncodeToJPG(int quality) { return EncodeToPNG(); }
 		static void BigEndian(byte[] b, int at, int v) { b[at] = (byte)(v >> 24); b[at + 1] = (byte)(v >> 16); b[at + 2] = (byte)(v >> 8); b[at + 3] = (byte)v; }
 		static void Chunk(Stream s, string type, byte[] data)
 		{
@@ -192,8 +153,6 @@ namespace UnityEngine
 		public RenderTextureFormat format { get; set; }
 		public int depth { get; set; }
 		public int antiAliasing { get; set; } = 1;
-		public bool useMipMap { get; set; }
-		public bool autoGenerateMips { get; set; } = true;
 		public override int width { get { return w; } set { w = value; } }
 		public override int height { get { return h; } set { h = value; } }
 		public static RenderTexture active { get; set; }
@@ -204,9 +163,6 @@ namespace UnityEngine
 
 		public bool Create() { created = true; return true; }
 		public void Release() { created = false; }
-		public bool IsCreated() { return created; }
-		public void DiscardContents() { }
-		public void MarkRestoreExpected() { }
 
 		// Released temporaries are handed out again for a request of the same size and format.
 		public static RenderTexture GetTemporary(int width, int height) { return GetTemporary(width, height, 0, RenderTextureFormat.Default); }
@@ -250,7 +206,6 @@ namespace UnityEngine
 		public Vector2 pivot { get { return pivotPixels; } }
 		public float pixelsPerUnit { get { return ppu; } }
 		public Vector4 border { get { return spriteBorder; } }
-		public bool packed { get { return false; } }
 		public Bounds bounds
 		{
 			get
@@ -270,9 +225,6 @@ namespace UnityEngine
 		public Material material { get; set; }
 		public bool dynamic { get { return true; } }
 		public int fontSize { get; set; }
-		public string[] fontNames { get; set; } = new string[0];
-		public static Font CreateDynamicFontFromOSFont(string fontname, int size) { return new Font(fontname) { fontSize = size }; }
-		public static string[] GetOSInstalledFontNames() { return new string[0]; }
 	}
 
 	public partial class TextAsset : Object

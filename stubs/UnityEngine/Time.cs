@@ -10,19 +10,13 @@ namespace UnityEngine
 
 		public static float time { get; internal set; }
 		public static float unscaledTime { get; internal set; }
-		public static float realtimeSinceStartup { get { return unscaledTime; } }
 		public static float fixedTime { get; internal set; }
-		public static float fixedUnscaledTime { get { return unscaledTime; } }
 		public static float deltaTime { get { return inFixedStep ? fixedDeltaTime : frameStep * scale; } }
 		public static float unscaledDeltaTime { get { return frameStep; } }
-		public static float smoothDeltaTime { get { return deltaTime; } }
 		public static float fixedDeltaTime { get; set; } = 0.02f;
-		public static float maximumDeltaTime { get; set; } = 0.3333333f;
 		public static float timeSinceLevelLoad { get { return time - levelLoadTime; } }
 		public static int frameCount { get; internal set; }
-		public static int renderedFrameCount { get { return frameCount; } }
 		public static float timeScale { get { return scale; } set { scale = value < 0f ? 0f : value; } }
-		public static int captureFramerate { get; set; }
 
 		internal static void Reset() { time = unscaledTime = fixedTime = levelLoadTime = 0f; frameCount = 0; scale = 1f; fixedDeltaTime = 0.02f; inFixedStep = false; }
 	}

@@ -44,8 +44,6 @@ namespace UnityEngine
 		static readonly Vector2 downVector = new Vector2(0f, -1f);
 		static readonly Vector2 leftVector = new Vector2(-1f, 0f);
 		static readonly Vector2 rightVector = new Vector2(1f, 0f);
-		static readonly Vector2 positiveInfinityVector = new Vector2(float.PositiveInfinity, float.PositiveInfinity);
-		static readonly Vector2 negativeInfinityVector = new Vector2(float.NegativeInfinity, float.NegativeInfinity);
 
 		public static Vector2 zero { get { return zeroVector; } }
 		public static Vector2 one { get { return oneVector; } }
@@ -53,8 +51,6 @@ namespace UnityEngine
 		public static Vector2 down { get { return downVector; } }
 		public static Vector2 left { get { return leftVector; } }
 		public static Vector2 right { get { return rightVector; } }
-		public static Vector2 positiveInfinity { get { return positiveInfinityVector; } }
-		public static Vector2 negativeInfinity { get { return negativeInfinityVector; } }
 
 		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y); } }
 		public float sqrMagnitude { get { return x * x + y * y; } }
@@ -103,12 +99,6 @@ namespace UnityEngine
 		public static Vector2 Scale(Vector2 a, Vector2 b) { return new Vector2(a.x * b.x, a.y * b.y); }
 		public void Scale(Vector2 scale) { x *= scale.x; y *= scale.y; }
 
-		public static Vector2 Reflect(Vector2 inDirection, Vector2 inNormal)
-		{
-			float factor = -2f * Dot(inNormal, inDirection);
-			return new Vector2(factor * inNormal.x + inDirection.x, factor * inNormal.y + inDirection.y);
-		}
-
 		public static float Dot(Vector2 lhs, Vector2 rhs) { return lhs.x * rhs.x + lhs.y * rhs.y; }
 
 		public static float Angle(Vector2 from, Vector2 to)
@@ -118,13 +108,6 @@ namespace UnityEngine
 				return 0f;
 			float dot = Mathf.Clamp(Dot(from, to) / denominator, -1f, 1f);
 			return (float)Math.Acos(dot) * Mathf.Rad2Deg;
-		}
-
-		public static float SignedAngle(Vector2 from, Vector2 to)
-		{
-			float unsignedAngle = Angle(from, to);
-			float sign = Mathf.Sign(from.x * to.y - from.y * to.x);
-			return unsignedAngle * sign;
 		}
 
 		public static float Distance(Vector2 a, Vector2 b)
@@ -288,8 +271,6 @@ namespace UnityEngine
 		static readonly Vector3 rightVector = new Vector3(1f, 0f, 0f);
 		static readonly Vector3 forwardVector = new Vector3(0f, 0f, 1f);
 		static readonly Vector3 backVector = new Vector3(0f, 0f, -1f);
-		static readonly Vector3 positiveInfinityVector = new Vector3(float.PositiveInfinity, float.PositiveInfinity, float.PositiveInfinity);
-		static readonly Vector3 negativeInfinityVector = new Vector3(float.NegativeInfinity, float.NegativeInfinity, float.NegativeInfinity);
 
 		public static Vector3 zero { get { return zeroVector; } }
 		public static Vector3 one { get { return oneVector; } }
@@ -299,8 +280,6 @@ namespace UnityEngine
 		public static Vector3 right { get { return rightVector; } }
 		public static Vector3 forward { get { return forwardVector; } }
 		public static Vector3 back { get { return backVector; } }
-		public static Vector3 positiveInfinity { get { return positiveInfinityVector; } }
-		public static Vector3 negativeInfinity { get { return negativeInfinityVector; } }
 
 		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
 		public float sqrMagnitude { get { return x * x + y * y + z * z; } }
@@ -419,12 +398,6 @@ namespace UnityEngine
 
 		public static float Dot(Vector3 lhs, Vector3 rhs) { return lhs.x * rhs.x + lhs.y * rhs.y + lhs.z * rhs.z; }
 
-		public static Vector3 Reflect(Vector3 inDirection, Vector3 inNormal)
-		{
-			float factor = -2f * Dot(inNormal, inDirection);
-			return new Vector3(factor * inNormal.x + inDirection.x, factor * inNormal.y + inDirection.y, factor * inNormal.z + inDirection.z);
-		}
-
 		public static Vector3 Project(Vector3 vector, Vector3 onNormal)
 		{
 			float sqrMag = Dot(onNormal, onNormal);
@@ -450,16 +423,6 @@ namespace UnityEngine
 				return 0f;
 			float dot = Mathf.Clamp(Dot(from, to) / denominator, -1f, 1f);
 			return (float)Math.Acos(dot) * Mathf.Rad2Deg;
-		}
-
-		public static float SignedAngle(Vector3 from, Vector3 to, Vector3 axis)
-		{
-			float unsignedAngle = Angle(from, to);
-			float crossX = from.y * to.z - from.z * to.y;
-			float crossY = from.z * to.x - from.x * to.z;
-			float crossZ = from.x * to.y - from.y * to.x;
-			float sign = Mathf.Sign(axis.x * crossX + axis.y * crossY + axis.z * crossZ);
-			return unsignedAngle * sign;
 		}
 
 		public static float Distance(Vector3 a, Vector3 b)
@@ -629,13 +592,9 @@ namespace UnityEngine
 
 		static readonly Vector4 zeroVector = new Vector4(0f, 0f, 0f, 0f);
 		static readonly Vector4 oneVector = new Vector4(1f, 1f, 1f, 1f);
-		static readonly Vector4 positiveInfinityVector = new Vector4(float.PositiveInfinity, float.PositiveInfinity, float.PositiveInfinity, float.PositiveInfinity);
-		static readonly Vector4 negativeInfinityVector = new Vector4(float.NegativeInfinity, float.NegativeInfinity, float.NegativeInfinity, float.NegativeInfinity);
 
 		public static Vector4 zero { get { return zeroVector; } }
 		public static Vector4 one { get { return oneVector; } }
-		public static Vector4 positiveInfinity { get { return positiveInfinityVector; } }
-		public static Vector4 negativeInfinity { get { return negativeInfinityVector; } }
 
 		public float magnitude { get { return (float)Math.Sqrt(Dot(this, this)); } }
 		public float sqrMagnitude { get { return Dot(this, this); } }
