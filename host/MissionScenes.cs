@@ -54,35 +54,62 @@ public static class MissionScenes
 	{
 		GameManager hud = Build.Root<GameManager>("HUD", Build.UILayer);
 		Transform t = hud.transform;
+		// The UI camera sees one unit per pixel: the HUD is laid out in screen pixels about the screen's centre.
+		uiCamera.orthographicSize = Screen.height / 2f;
 		hud.uiCamera = uiCamera;
 		hud.uiLayer = 1 << Build.UILayer;
 		hud.hudPanel = hud.gameObject.AddComponent<UIPanel>();
 		Build.lengths["tutorialObjects"] = 17;
+		// The story tutorials read the third of each group of vessel icons.
+		Build.lengths["shipGroupedIcons"] = Build.lengths["submarineGroupedIcons"] = 3;
+		// No collider that the camera ignores or the joystick disables: a placeholder one would stand in the controls' way.
+		Build.lengths["cameraIgnoreColliders"] = Build.lengths["disableColliders"] = 0;
 		// What the HUD spawns for each vessel and torpedo.
 		hud.navalVesselReticlePrefab = Marker<NavalVesselReticle>("NavalVesselReticle", "linkedNavalVessel", "mpPlayerName");
 		hud.navalVesselBlipPrefab = Marker<NavalVesselBlip>("NavalVesselBlip", "linkedNavalVessel");
-		hud.navalVesselButtonPrefab = Marker<NavalVesselButton>("NavalVesselButton", "linkedNavalVessel");
+		// A list entry is an NGUI button: its collider, and a tap selecting its vessel.
+		hud.navalVesselButtonPrefab = EngineHost.CreateAsset("NavalVesselButton", go =>
+		{
+			NavalVesselButton entry = go.AddComponent<NavalVesselButton>();
+			BoxCollider box = go.AddComponent<BoxCollider>();
+			box.size = new Vector3(80f, 80f, 0f);
+			entry.thisCollider = box;
+			go.AddComponent<UIButton>().onClick.Add(new EventDelegate(entry, "SelectNavalVessel"));
+			Build.Fill(entry, 1, "linkedNavalVessel");
+		});
+		// The vessel list down the screen's top left, its entries below the holder.
+		hud.buttonHolder = Build.Child(t, "buttonHolder").transform;
+		hud.buttonHolder.localPosition = new Vector3(-440f, 340f, 0f);
 		hud.navalVesselMPDistIndicatorPrefab = Marker<NavalVesselMPDistIndicator>("NavalVesselMPDistIndicator", "linkedNavalVessel");
 		hud.torpedoWarningPrefab = Marker<TorpedoWarning>("TorpedoWarning", "linkedTorpedo").transform;
 		// The controls: sliders and the joystick, and the buttons wired to the HUD's handlers.
 		GameObject controls = Build.Child(t, "Controls");
-		hud.enginePowerSlider = Slider(controls.transform, "EnginePowerSlider", uiCamera);
-		hud.ballastTanksSlider = Slider(controls.transform, "BallastTanksSlider", uiCamera);
+		// The throttle and ballast sliders on the left (the silent-running button by the throttle), the joystick at the bottom right, the
+		// buttons in a column at the top right.
+		hud.enginePowerSlider = Slider(controls.transform, "EnginePowerSlider", uiCamera, new Vector3(-560f, -140f, 0f));
+		hud.ballastTanksSlider = Slider(controls.transform, "BallastTanksSlider", uiCamera, new Vector3(-440f, -140f, 0f));
+		hud.ballastTankSliderGO = hud.ballastTanksSlider.gameObject;
+		hud.silentRunButtonOnEngine = Place(Build.Button(controls.transform, hud, "SilentRunningButtonClicked"), -560f, 60f);
 		hud.yawAndPitchJoystick = Build.Child<InputJoystick>(controls.transform, "YawAndPitchJoystick");
 		Build.Set(hud.yawAndPitchJoystick, "uiCamera", uiCamera);
-		foreach (string handler in new[] { "FireTorpedoButtonClicked", "FireDeckGunButtonClicked", "LaunchDepthChargeButtonClicked", "ScopeButtonClicked", "CameraResetButtonClicked", "MapButtonClicked" })
-			Build.Button(controls.transform, hud, handler);
+		InputJoystick stick = hud.yawAndPitchJoystick;
+		stick.transform.localPosition = new Vector3(480f, -200f, 0f);
+		stick.swingX = stick.swingY = 80f;
+		stick.movementSpeed = 1000f;
+		Knob(stick.transform, new Vector2(80f, 80f), out stick.sliderParent, out stick.sliderHolder, out stick.backGroundCollider, out stick.foreGroundCollider);
+		string[] handlers = { "FireTorpedoButtonClicked", "FireDeckGunButtonClicked", "LaunchDepthChargeButtonClicked", "ScopeButtonClicked", "CameraResetButtonClicked", "MapButtonClicked" };
+		for (int i = 0; i < handlers.Length; i++) Place(Build.Button(controls.transform, hud, handlers[i]), 570f, 320f - i * 60f);
 		hud.periscopeButtonGO = controls.transform.Find("ScopeButtonClicked").gameObject;
 		// The map screen with its map, and the level's end screens with their buttons.
 		hud.mapScreenGO = Build.Child(t, "MapScreen");
 		hud.mapManager = Build.Child<MapManager>(hud.mapScreenGO.transform, "MapManager");
 		hud.mapManager.manager = hud;
 		hud.mapManager.uiCamera = uiCamera;
-		Build.Button(hud.mapScreenGO.transform, hud, "MapBackButtonClicked");
+		Place(Build.Button(hud.mapScreenGO.transform, hud, "MapBackButtonClicked"), -570f, 320f);
 		hud.levelCompletedScreenGO = Build.Child(t, "LevelCompletedScreen");
-		Build.Button(hud.levelCompletedScreenGO.transform, hud, "ContinueButtonClicked");
+		Place(Build.Button(hud.levelCompletedScreenGO.transform, hud, "ContinueButtonClicked"), 0f, -250f);
 		hud.levelFailedScreenGO = Build.Child(t, "LevelFailedScreen");
-		Build.Button(hud.levelFailedScreenGO.transform, hud, "RestartButtonClicked");
+		Place(Build.Button(hud.levelFailedScreenGO.transform, hud, "RestartButtonClicked"), 0f, -250f);
 		hud.conversationHolder = Build.Child<ConversationHolder>(t, "ConversationHolder");
 		hud.hudTargetIndicator = Build.Child<GameManager.HudTargetIndicator>(t, "HudTargetIndicator");
 		hud.hudTargetIndicator.thisTransform = hud.hudTargetIndicator.transform;
@@ -90,6 +117,20 @@ public static class MissionScenes
 		// The map's vessel selection circle has three triangles, its direction indicator four arrows.
 		Build.lengths["vesselSelectCircleTriangles"] = 3;
 		Build.lengths["vesselDirectionArrows"] = 4;
+		// The map fills the screen: its frame takes the touches, and the map (twice the screen's width at full zoom) pans inside it.
+		MapManager map = hud.mapManager;
+		map.mapFrameHolder = Build.Child(map.transform, "MapFrame").transform;
+		BoxCollider frame = map.mapFrameHolder.gameObject.AddComponent<BoxCollider>();
+		frame.size = new Vector3(Screen.width, Screen.height, 0f);
+		frame.center = new Vector3(0f, 0f, 1f);
+		map.mapCollider = frame;
+		map.mapHolder = Build.Child(map.mapFrameHolder, "MapHolder").transform;
+		map.mapSprite = Build.Child<UISprite>(map.mapHolder, "MapSprite");
+		map.mapSprite.width = map.mapSprite.height = Screen.width * 2;
+		map.mapBottomLeftBoundary = Build.Child(map.mapFrameHolder, "MapBottomLeft").transform;
+		map.mapBottomLeftBoundary.localPosition = new Vector3(-Screen.width / 2f, -Screen.height / 2f, 0f);
+		map.mapTopRightBoundary = Build.Child(map.mapFrameHolder, "MapTopRight").transform;
+		map.mapTopRightBoundary.localPosition = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
 		hud.mapManager.vesselPathIndicatorPrefab = EngineHost.CreateAsset("VesselPathIndicator", go => go.AddComponent<UISprite>());
 		Build.Fill(hud.mapManager, 1, "currentNavalVesselBlip");
 		// The editor's helper that lays out the map's path markers.
@@ -107,13 +148,40 @@ public static class MissionScenes
 		return hud;
 	}
 
-	static InputSlider Slider(Transform parent, string name, Camera uiCamera)
+	// A vertical slider with 100 pixels of travel each way from its centre; it stays where the finger leaves it.
+	static InputSlider Slider(Transform parent, string name, Camera uiCamera, Vector3 at)
 	{
 		InputSlider slider = Build.Child<InputSlider>(parent, name);
+		slider.transform.localPosition = at;
 		slider.uiCamera = uiCamera;
 		slider.sliderDirection = InputSlider.Direction.Vertical;
+		slider.sliderType = InputSlider.SliderType.Fixed;
 		slider.segments = new float[] { 0f, 1f };
+		slider.swing = 100f;
+		slider.movementSpeed = 1000f;
+		Knob(slider.transform, new Vector2(0f, 100f), out slider.sliderParent, out slider.sliderHolder, out slider.backGroundCollider, out slider.foreGroundCollider);
 		return slider;
+	}
+
+	// A control's track, its collider as large as the knob's travel and just behind the knob, and the knob (80 pixels square) on it.
+	static void Knob(Transform control, Vector2 travel, out Transform track, out Transform knob, out Collider background, out Collider foreground)
+	{
+		track = Build.Child(control, "Track").transform;
+		BoxCollider back = track.gameObject.AddComponent<BoxCollider>();
+		back.size = new Vector3(travel.x * 2f + 80f, travel.y * 2f + 80f, 0f);
+		back.center = new Vector3(0f, 0f, 1f);
+		knob = Build.Child(track, "Knob").transform;
+		BoxCollider front = knob.gameObject.AddComponent<BoxCollider>();
+		front.size = new Vector3(80f, 80f, 0f);
+		background = back;
+		foreground = front;
+	}
+
+	// A button at its place on the screen (in pixels from the centre), its collider the button's size.
+	static GameObject Place(GameObject button, float x, float y)
+	{
+		button.transform.localPosition = new Vector3(x, y, 0f);
+		return button;
 	}
 
 	// A HUD prefab: its component, filled, with the run-time links left empty.
@@ -145,6 +213,8 @@ public static class MissionScenes
 		cam.farClipPlane = 5000f;
 		control.thisCamera = cam;
 		control.cameraTransform = t;
+		// The point the camera orbits: its own object, which follows the target and keeps the heading a reset gives it.
+		control.dummyTargetTransform = Build.Root("CameraDummyTarget").transform;
 		control.aboveWaterLayerMask = ~(1 << Build.UILayer);
 		control.underWaterLayerMask = ~(1 << Build.UILayer);
 		control.cameraCollisionLayers = 1 << Assets.TerrainLayer;
@@ -245,6 +315,14 @@ public static class MissionScenes
 			stories.Add(Level(levels, "Story_" + id, LevelType.StoryMission, "", enemies));
 			// Mission 4's second enemy is a prop its tutorial makes (it cannot be sunk): the objective is the first.
 			if (id == 4) stories[stories.Count - 1].checkPoints[1].nValue = 1;
+			// Mission 10 defends an offshore drilling well beside the player's start: its pillars, which the mission moves to another layer.
+			if (id == 10)
+			{
+				GameObject pillars = Build.Child(stories[stories.Count - 1].transform, "DrillingWell_Pillars");
+				pillars.layer = Assets.TerrainLayer;
+				pillars.transform.position = PlayerStart + new Vector3(200f, 0f, 100f);
+				pillars.AddComponent<BoxCollider>().size = new Vector3(20f, 40f, 20f);
+			}
 		}
 		gpm.storyMissionIds = ids.ToArray();
 		gpm.storyMissions = stories.ToArray();
@@ -260,12 +338,12 @@ public static class MissionScenes
 		gpm.oilWellRingTransform = Build.Child(gpm.multiplayerOilWellTransform, "OilWellRing").transform;
 		gpm.oilWellRing = gpm.oilWellRingTransform.gameObject;
 		gpm.oilWellRing.AddComponent<MeshRenderer>();
-		// The offshore drilling well's pillars by the oil well (the oil-field story moves them to another layer).
-		GameObject pillars = Build.Child(gpm.multiplayerOilWellTransform, "DrillingWell_Pillars");
-		pillars.layer = Assets.TerrainLayer;
-		pillars.AddComponent<BoxCollider>().size = new Vector3(20f, 40f, 20f);
 		Build.Fill(gpm, 1, "levelType", "vesselDataForLevel", "currentLevelData", "playerVessels", "enemyVessels");
 		foreach (CheckPoint cp in gpm.GetComponentsInChildren<CheckPoint>(true)) Message(cp, CheckPointMessageType.SlidingMessage, "");
+		// The info shown a second after an enemy first goes after the player's fleet.
+		gpm.infoEnemyClosingIn.checkPointType = CheckPointType.TimeTrigger;
+		gpm.infoEnemyClosingIn.triggerTime = 1f;
+		Message(gpm.infoEnemyClosingIn, CheckPointMessageType.SlidingMessage, "Enemy closing in!");
 	}
 
 	// How many enemies each story mission's stages use (GamePlayManager.HandleTutorialsRelatedToStoryMissions): the first brings in four, one
@@ -342,7 +420,7 @@ public static class MissionScenes
 		PatrolPath escort = Build.Child<PatrolPath>(t, "EscortPath");
 		escort.patrolType = PatrolType.Destination;
 		escort.patrolPoints = new[] { Spot(escort.transform, "EscortPoint0", new Vector3(0f, 0f, 0f), 0f), Spot(escort.transform, "EscortPoint1", new Vector3(0f, 0f, 900f), 0f) };
-		// The minefield off the fleets' lanes, moored below the surface.
+		// The minefield off the enemies' lanes, moored at a hull's depth: a vessel that leaves the lanes meets it.
 		foreach (Vector3 at in Mines) Mine(t, at);
 		// The checkpoints: the briefing after two seconds, then the objective.
 		List<CheckPoint> checkPoints = new List<CheckPoint>();
@@ -387,7 +465,7 @@ public static class MissionScenes
 		return level;
 	}
 
-	public static readonly Vector3[] Mines = { new Vector3(250f, -15f, 0f), new Vector3(-250f, -15f, 100f), new Vector3(300f, -15f, -200f) };
+	public static readonly Vector3[] Mines = { new Vector3(250f, -4f, 0f), new Vector3(-250f, -4f, 100f), new Vector3(400f, -4f, -200f) };
 
 	// A naval mine: it goes off when a hull touches it and damages every vessel within its blast.
 	static NavalMine Mine(Transform parent, Vector3 position)

@@ -38,11 +38,13 @@ public partial class GamePlayManager : MonoBehaviour {
 
 	/// <summary>
 	/// The first time an enemy goes after the player's fleet, the enemy-closing-in info is armed;
-	/// its start time marks it as used for the rest of the level.
+	/// its start time marks it as used for the rest of the level. IsPlayerBeingTargeted reads the
+	/// player's first vessel: with none chosen there is nothing to target (as
+	/// AiActivationBeforeGameStart checks).
 	/// </summary>
 	void CheckEnemyClosingIn()
 	{
-		if (infoEnemyClosingInStartTime > 0f || levelCompleted)
+		if (infoEnemyClosingInStartTime > 0f || levelCompleted || playerVessels.Count == 0)
 		{
 			return;
 		}
@@ -50,7 +52,6 @@ public partial class GamePlayManager : MonoBehaviour {
 		{
 			infoEnemyClosingInStartTime = Time.time;
 			infoEnemyClosingIn.EnableCheckPoint(this);
-			infoEnemyClosingIn.TriggerCheckPoint();
 		}
 	}
 
@@ -69,24 +70,11 @@ public partial class GamePlayManager : MonoBehaviour {
 	#endregion
 
 	#region Multiplayer master
-	// The room is full and loaded: teams and spawn slots are dealt and sent to every player.
-	void BeginVesselSelection()
-	{
-		battleState = MultiplayerBattleState.FirstVesselSelection;
-		AssignTeamsAndPositions();
-	}
+	// The room is full and loaded: teams and spawn slots are dealt and sent to every player; each player's
+	// own code then moves its match state (the deal to the vessel selection, its deployment to the game).
+	void BeginVesselSelection() { AssignTeamsAndPositions(); }
 
-	/// <summary>
-	/// The master judges the match for the room: the oil well control and the fleets. Its own
-	/// deployment moves it on from the vessel selection to the running game.
-	/// </summary>
-	void MasterClientUpdate()
-	{
-		if (battleState == MultiplayerBattleState.FirstVesselSelection && multiplayerPhase == GameState.GameBegan)
-		{
-			battleState = MultiplayerBattleState.GameBegan;
-		}
-		UpdateMultiplayerGameplay();
-	}
+	// The master judges the match for the room: the oil well control and the fleets.
+	void MasterClientUpdate() { UpdateMultiplayerGameplay(); }
 	#endregion
 }

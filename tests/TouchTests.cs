@@ -1,0 +1,125 @@
+using System.Collections.Generic;
+using System.Globalization;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+using Object = UnityEngine.Object;
+
+// The touch device (the host's --touch): a mission steered and fought through the HUD's touch controls, the camera swipe, the double tap and
+// the tactical map, each through the host's finger commands.
+public class TouchTests : PlayerStage
+{
+	// A conquest mission at location 1 on the phone, entered as the menu leaves the player data (as MissionTests does).
+	void StartMission(VesselClass vessel)
+	{
+		GameData.graphicsSettings = null; // a new process: the device check chooses anew
+		Player.Boot(dataPath, true);
+		PlayerData player = new PlayerData
+		{
+			vesselsPlayerCanBuy = new List<VesselClass>(), vesselsPlayerHasBought = new List<VesselData>(), playerStratLocs = new List<StratLocData>(),
+			playerOilFields = new List<OilFieldData>(), currentLevelsData = new List<GameLevelData>(), historicLevelsData = new List<GameLevelData>(),
+			playerFleetForLevel = new List<VesselData> { new VesselData(vessel, 100f) }
+		};
+		player.currentlyPlayingLevel = new GameLevelData { stratLocId = 1, levelType = LevelType.ConquerStrategicLocation, variant = 1 };
+		player.currentLevelsData.Add(player.currentlyPlayingLevel);
+		GameData.playerData = player;
+		SceneManager.LoadScene("loadingScene");
+		Run("frames 2", "seconds 3");
+		Assert.True(GraphicsManager.settings.isTouchDevice);
+	}
+
+	static NavalVesselControl Current { get { return NavalVesselControl.currentNavalVessel; } }
+	static GameManager Hud { get { return GameManager.manager; } }
+
+	// The screen point where the UI camera shows that object.
+	static string At(Transform t)
+	{
+		Vector3 p = Hud.uiCamera.WorldToScreenPoint(t.position);
+		return string.Format(CultureInfo.InvariantCulture, "{0:0} {1:0}", p.x, p.y);
+	}
+
+	[Fact]
+	public void TheThrottleSliderAndTheJoystickSteerTheShip()
+	{
+		StartMission(VesselClass.FlowerClass);
+		Vector3 start = Current.transform.position;
+		// The throttle's knob pushed to the top, and the joystick held to the right.
+		Run("finger 0 down " + At(Hud.enginePowerSlider.sliderHolder), "frames 1", "finger 0 move 80 340 10", "finger 0 up", "frames 1");
+		Assert.Equal(1f, Hud.enginePowerSlider.GetValue(), 2);
+		Run("finger 1 down " + At(Hud.yawAndPitchJoystick.sliderHolder), "frames 1", "finger 1 move 1220 160 5", "seconds 8");
+		float yaw, pitch;
+		Hud.GetYawAndPitchInput(out yaw, out pitch);
+		Assert.Equal(1f, yaw, 2);
+		Run("finger 1 up", "seconds 1");
+		Assert.True(Current.speedInKnots > 5f);
+		Assert.True(Vector3.Distance(start, Current.transform.position) > 20f);
+		float heading = Current.transform.eulerAngles.y;
+		Assert.InRange(heading, 5f, 180f);
+		NoErrors();
+	}
+
+	[Fact]
+	public void TheBallastSliderFloodsTheTanksAndTheSubmarineDives()
+	{
+		StartMission(VesselClass.TenchClass);
+		// With direct submarine control (a gameplay setting) the ballast slider is the buoyancy: at the top surfaced, at the bottom flooded.
+		Hud.gamePlaySettings.directSubmarineControl = true;
+		Transform knob = Hud.ballastTanksSlider.sliderHolder;
+		Run("finger 0 down " + At(knob), "frames 1", "finger 0 move 200 100 10", "finger 0 up", "seconds 15");
+		Assert.Equal(0f, Hud.ballastTanksSlider.GetValue(), 2);
+		Assert.True(Current.transform.position.y < -5f);
+		NoErrors();
+	}
+
+	[Fact]
+	public void ASwipeOverTheSeaTurnsTheCamera()
+	{
+		StartMission(VesselClass.FlowerClass);
+		float before = Camera.main.transform.eulerAngles.y;
+		Assert.False(CameraControl.control.CheckIfCamMovedHorizontally());
+		// A quarter of the screen's width to the right is a quarter turn.
+		Run("finger 0 down 640 500", "frames 1", "finger 0 move 960 500 10", "seconds 2", "finger 0 up", "seconds 1");
+		Assert.True(Mathf.Abs(Mathf.DeltaAngle(before, Camera.main.transform.eulerAngles.y)) > 30f);
+		Assert.True(CameraControl.control.CheckIfCamMovedHorizontally());
+		NoErrors();
+	}
+
+	[Fact]
+	public void ADoubleTapOverTheSeaFiresTheSubmarinesTorpedo()
+	{
+		StartMission(VesselClass.TenchClass);
+		// One tap is no shot; two within a second are.
+		Run("tap 640 500", "seconds 1.5");
+		Assert.Null(Object.FindObjectOfType<Torpedo>());
+		Run("tap 640 500", "tap 640 500", "frames 2");
+		Assert.NotNull(Object.FindObjectOfType<Torpedo>());
+		NoErrors();
+	}
+
+	[Fact]
+	public void OnTheTacticalMapATapOnTheVesselsBlipSelectsItAndThePathDrawnFromItIsSailed()
+	{
+		StartMission(VesselClass.FlowerClass);
+		MapManager map = Hud.mapManager;
+		Run("tap " + At(Hud.transform.Find("Controls/MapButtonClicked")), "frames 10");
+		Assert.True(Hud.mapScreenGO.activeInHierarchy);
+		Run("tap " + At(Current.navalVesselBlip.transform), "frames 10");
+		Assert.Equal(MapScreenState.VesselSelected, map.screenState);
+		Assert.Same(Current.navalVesselBlip, map.currentNavalVesselBlip);
+		// A path drawn from the vessel to the north-east (a drag that begins on the selected vessel), then back to the game.
+		Vector3 from = Hud.uiCamera.WorldToScreenPoint(Current.navalVesselBlip.transform.position);
+		Run(string.Format(CultureInfo.InvariantCulture, "finger 0 down {0} {1}", from.x, from.y), "frames 1");
+		Run(string.Format(CultureInfo.InvariantCulture, "finger 0 move {0} {1} 40", from.x + 150f, from.y + 150f), "frames 20", "finger 0 up", "frames 2");
+		Assert.Equal(MapScreenState.ShowingVesselPath, map.screenState);
+		Assert.True(Current.userProvidedPathFlag);
+		Vector3 end = Current.userProvidedPath[Current.userProvidedPath.Count - 1];
+		float before = Vector3.Distance(end, Current.transform.position);
+		Run("tap " + At(Hud.mapScreenGO.transform.Find("MapBackButtonClicked")), "seconds 30");
+		Assert.False(Hud.mapScreenGO.activeInHierarchy);
+		// Under way along it: turned from north to starboard, nearer its end.
+		Assert.True(Current.userProvidedPathFlag);
+		Assert.InRange(Current.transform.eulerAngles.y, 20f, 160f);
+		Assert.True(Vector3.Distance(end, Current.transform.position) < before - 100f);
+		NoErrors();
+	}
+}
