@@ -12,6 +12,7 @@ public static class Scenes
 		EngineHost.RegisterScene("loadingScene", Loading);
 		foreach (string mission in Missions) EngineHost.RegisterScene(mission, Mission);
 		EngineHost.RegisterScene("DummyLevel", DummyLevel);
+		EngineHost.RegisterScene("AreaTestScene", AreaTestScene);
 		MultiplayerScenes.Register();
 	}
 
@@ -37,6 +38,13 @@ public static class Scenes
 			UnityEngine.UI.Button button = Build.Child<UnityEngine.UI.Button>(level.transform, handler);
 			button.onClick.AddListener((UnityEngine.Events.UnityAction)System.Delegate.CreateDelegate(typeof(UnityEngine.Events.UnityAction), level, handler));
 		}
+		Build.Wake();
+	}
+
+	// A developer's level picker (opened with `load AreaTestScene`): its OnGUI buttons store the level's number and open the seaport scene.
+	static void AreaTestScene()
+	{
+		Build.Root<AreaTestSceneScript>("AreaTestSceneScript");
 		Build.Wake();
 	}
 

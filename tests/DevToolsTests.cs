@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// The developers' tools, each run where its code expects: the stand-in level in its own scene, the editor's table import in the Menu scene.
+// The developers' tools, each run where its code expects: the stand-in level and the level picker in their own scenes, the editor's table import in the Menu scene.
 public class DevToolsTests : Stage
 {
 	[Fact]
@@ -25,6 +25,18 @@ public class DevToolsTests : Stage
 		Assert.Contains(data.playerStratLocs, s => s.stratLocId == 2);
 		Assert.DoesNotContain(data.currentLevelsData, l => l.stratLocId == 2 && l.levelType == LevelType.ConquerStrategicLocation);
 		Assert.Equal(1, data.playCount);
+	}
+
+	[Fact]
+	public void TheAreaTestScenesLevelButtonStoresItsNumberAndOpensTheSeaportScene()
+	{
+		Player.Boot(dataPath);
+		Player.Run("load AreaTestScene");
+		Assert.Equal("AreaTestScene", SceneManager.GetActiveScene().name);
+		Player.Run("click Convoy Escort");
+		Assert.Equal(12, PlayerPrefs.GetInt("TestingLevelIndex"));
+		Assert.Equal("0_SeaportTutorial", SceneManager.GetActiveScene().name);
+		Assert.True(Object.FindObjectOfType<AreaTestSceneScript>() == null);
 	}
 
 	[Fact]
