@@ -105,5 +105,4 @@ namespace ExitGames.Client.Photon
 // Marks the network's life in the engine (PUN keeps a hidden PhotonMono object the same way).
 public class PhotonHandler : MonoBehaviour
 {
-	void OnApplicationQuit() { if (PhotonNetwork.connected) PhotonNetwork.Disconnect(); }
 }
