@@ -104,7 +104,7 @@ namespace UnityEngine
 		// Inspector settings (copied by Instantiate).
 		float durationValue = 5f, speedValue = 1f;
 		bool loopValue = true, playOnAwakeValue = true, emissionEnabled = true;
-		MinMaxCurve lifetimeCurve = 5f, speedCurve = 5f, sizeCurve = 1f, rotationCurve = 0f, gravityCurve = 0f, rateCurve = 10f;
+		MinMaxCurve lifetimeCurve = 5f, sizeCurve = 1f, gravityCurve = 0f, rateCurve = 10f;
 		MinMaxGradient colorGradient = Color.white;
 		int maxParticlesValue = 1000;
 

@@ -18,8 +18,6 @@ namespace UnityEngine
 	[Serializable]
 	public partial struct LayerMask
 	{
-		// Unity's built-in layers; src passes no other layer name to NameToLayer/GetMask, so no project layer is registered (free indices would be 8+).
-		static readonly string[] names = { "Default", "TransparentFX", "Ignore Raycast", null, "Water", "UI" };
 		int m_Mask;
 
 		public int value { get { return m_Mask; } set { m_Mask = value; } }

@@ -242,7 +242,6 @@ namespace UnityEngine
 		static readonly Dictionary<string, int> ids = new Dictionary<string, int>();
 		static readonly List<string> idNames = new List<string>();
 		static readonly HashSet<string> globalKeywords = new HashSet<string>();
-		static readonly Dictionary<string, object> globals = new Dictionary<string, object>();
 
 		// Art is blank: every shader name the scripts ask for resolves to one shader object of that name.
 		public static Shader Find(string name)
@@ -265,7 +264,6 @@ namespace UnityEngine
 
 		public static void EnableKeyword(string keyword) { globalKeywords.Add(keyword); }
 		public static void DisableKeyword(string keyword) { globalKeywords.Remove(keyword); }
-		static T Global<T>(string name, T fallback) { object v; return globals.TryGetValue(name, out v) && v is T ? (T)v : fallback; }
 	}
 
 	public partial class Material : Object

@@ -41,8 +41,6 @@ namespace UnityEngine
 		}
 		void Allocate(int width, int height) { w = Math.Max(0, width); h = Math.Max(0, height); pixels = new Color[w * h]; }
 
-		static Texture2D Filled(Color c) { Texture2D t = new Texture2D(4, 4); for (int i = 0; i < t.pixels.Length; i++) t.pixels[i] = c; return t; }
-
 		public Color[] GetPixels() { return (Color[])pixels.Clone(); }
 		public Color[] GetPixels(int miplevel) { return GetPixels(); }
 		public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
@@ -69,25 +67,6 @@ namespace UnityEngine
 		public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps)
 		{
 			for (int j = 0; j < (int)source.height; j++) for (int i = 0; i < (int)source.width; i++) SetPixel(destX + i, destY + j, Color.black);
-		}
-
-		// PNG, 8-bit RGBA, rows bottom-up in the pixel array as Unity keeps them.
-		static void BigEndian(byte[] b, int at, int v) { b[at] = (byte)(v >> 24); b[at + 1] = (byte)(v >> 16); b[at + 2] = (byte)(v >> 8); b[at + 3] = (byte)v; }
-		static void Chunk(Stream s, string type, byte[] data)
-		{
-			byte[] head = new byte[8];
-			BigEndian(head, 0, data.Length);
-			Encoding.ASCII.GetBytes(type, 0, 4, head, 4);
-			s.Write(head, 0, 8); s.Write(data, 0, data.Length);
-			uint crc = 0xFFFFFFFF;
-			for (int i = 4; i < 8 + data.Length; i++)
-			{
-				crc ^= i < 8 ? head[i] : data[i - 8];
-				for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? 0xEDB88320 ^ (crc >> 1) : crc >> 1;
-			}
-			byte[] c = new byte[4];
-			BigEndian(c, 0, (int)~crc);
-			s.Write(c, 0, 4);
 		}
 
 		// Reads 8-bit non-interlaced PNG (grey, RGB, grey+alpha or RGBA); the texture takes its size.
@@ -149,7 +128,6 @@ namespace UnityEngine
 	public partial class RenderTexture : Texture
 	{
 		static readonly List<RenderTexture> pool = new List<RenderTexture>();
-		bool created;
 		public RenderTextureFormat format { get; set; }
 		public int depth { get; set; }
 		public int antiAliasing { get; set; } = 1;
@@ -161,8 +139,8 @@ namespace UnityEngine
 		public RenderTexture(int width, int height, int depth, RenderTextureFormat format) { w = width; h = height; this.depth = depth; this.format = format; }
 		public RenderTexture(int width, int height, int depth, RenderTextureFormat format, RenderTextureReadWrite readWrite) : this(width, height, depth, format) { }
 
-		public bool Create() { created = true; return true; }
-		public void Release() { created = false; }
+		public bool Create() { return true; }
+		public void Release() { }
 
 		// Released temporaries are handed out again for a request of the same size and format.
 		public static RenderTexture GetTemporary(int width, int height) { return GetTemporary(width, height, 0, RenderTextureFormat.Default); }
