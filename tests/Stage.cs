@@ -14,6 +14,11 @@ public abstract class Stage
 	{
 		dataPath = Path.Combine(Path.GetTempPath(), "naval-tests", GetType().Name);
 		if (Directory.Exists(dataPath)) Directory.Delete(dataPath, true);
+		// As in a new process, the game's one store holds no player data or settings yet.
+		GameData.playerData = null;
+		GameData.playerDataMultiplayer = null;
+		GameData.gameplaySettings = null;
+		GameData.graphicsSettings = null;
 		EngineHost.Boot(dataPath, RuntimePlatform.WindowsPlayer);
 	}
 

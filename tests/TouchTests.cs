@@ -12,7 +12,6 @@ public class TouchTests : PlayerStage
 	// A conquest mission at location 1 on the phone, entered as the menu leaves the player data (as MissionTests does).
 	void StartMission(VesselClass vessel)
 	{
-		GameData.graphicsSettings = null; // a new process: the device check chooses anew
 		Player.Boot(dataPath, true);
 		PlayerData player = new PlayerData
 		{
