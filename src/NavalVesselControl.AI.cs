@@ -8,10 +8,16 @@ public partial class NavalVesselControl
 	void FindTheCurrentTargetForSurfaceVessel(out NavalVesselControl sonarTarget, out NavalVesselControl surfaceTarget) => DetermineMostDangerousVessel(out sonarTarget, out surfaceTarget);
 
 	// an aggressive vessel fights through its type's combat AI; a defensive one turns from its attackers and returns their fire
-	// (standing its ground if so told); one that ignores all drops any evasion and keeps to its escort, drawn path or patrol path
+	// (standing its ground if so told); one that ignores all drops any evasion and keeps to its escort, drawn path or patrol path,
+	// a submarine at the depth that leaves her (the surface)
 	void CallStanceWhenAggressive() => ResumeDefaultBehaviour();
 	void CallStanceWhenDefensive() { steeringDirection = Vector3.zero; RespondToAttackers(); }
-	void OnIgnoreAllStateSubmarineCurrentTargetIsNull() => ResetAIEvasion();
+	void OnIgnoreAllStateSubmarineCurrentTargetIsNull()
+	{
+		ResetAIEvasion();
+		if (vesselType == VesselType.Submarine)
+			ManageVesselDepthChanges(thisTransform.position.y, submergeChoiceCurrentTargetDepth);
+	}
 
 	// a ship hunts with depth charges and deck guns
 	void MHPMEIADOIG() => UpdateCombatAI();

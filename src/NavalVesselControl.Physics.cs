@@ -24,7 +24,7 @@ public partial class NavalVesselControl
 
 	float aiRudderInput { get => yawInput; set => yawInput = value; }
 	float turnInput { get => yawInput; set => yawInput = value; }
-	// the depth an AI submarine's evasion chose
+	// the depth an AI submarine chose to keep (0, the surface, once her evasion is reset)
 	float submergeChoiceCurrentTargetDepth;
 	float aiDetectionFactor { get => engineThrottle; set => engineThrottle = value; }
 	float HFILNCEPKFB { get => pitchInput; set => pitchInput = value; }

@@ -420,7 +420,7 @@ public class MissionTests : PlayerStage
 	// An enemy of that type held still at a point (its own control off), as a target.
 	internal static NavalVesselControl HoldEnemyAt(VesselType type, Vector3 position) { return HoldEnemyAt(Level.enemyVessels.Find(v => v.vesselType == type), position); }
 
-	static NavalVesselControl HoldEnemyAt(NavalVesselControl enemy, Vector3 position)
+	internal static NavalVesselControl HoldEnemyAt(NavalVesselControl enemy, Vector3 position)
 	{
 		enemy.enabled = false;
 		enemy.thisRigidbody.velocity = Vector3.zero;

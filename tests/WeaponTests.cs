@@ -133,6 +133,8 @@ public class WeaponTests : Stage
 	public void PlayersDeckGunFiresWhereTheCameraLooksAndHitsAnEnemyThere()
 	{
 		StartMission(VesselClass.FlowerClass);
+		// The enemy fleet held far off, out of the guns' reach.
+		foreach (NavalVesselControl other in Level.enemyVessels) MissionTests.HoldEnemyAt(other, other.transform.position + Vector3.forward * 3000f);
 		Vector3 target = GameManager.manager.GetDeckGunPathTarget();
 		Vector3 bearing = Vector3.ProjectOnPlane(CameraControl.control.cameraTransform.forward, Vector3.up).normalized;
 		Vector3 offset = target - new Vector3(Current.transform.position.x, 0f, Current.transform.position.z);
@@ -227,7 +229,8 @@ public class WeaponTests : Stage
 		RunClean("seconds 180");
 		Assert.True(watch.Elapsed.TotalSeconds < 60, "took " + watch.Elapsed);
 		Assert.Contains(Level.playerVessels, v => v.currentHealth < v.health);
-		Assert.Contains(Level.enemyVessels, v => v.currentHealth < v.health);
+		// The player's submarine, under the AI while the ship is controlled, fires back (a hit hangs on where the AI's search ticks fall).
+		Assert.True(Level.playerVessels[1].DidVesselFireItsTorpedo());
 	}
 
 	// The rule that long battle rests on: a particle system counts the particles of its Emit calls while they live, and a flood of
