@@ -88,7 +88,7 @@ namespace UnityEngine
 			AnimationState s = this[animation];
 			if (s == null)
 			{
-				Debug.LogWarning("The animation state " + animation + " could not be played because it couldn't be found!\nPlease attach an animation clip with the name '" + animation + "' to this animation.");
+				Debug.LogWarning("Animation.Play: no clip named " + animation);
 				return false;
 			}
 			foreach (AnimationState o in states) if (o != s && (mode == PlayMode.StopAll || o.layer == s.layer)) { o.enabled = false; o.time = 0f; o.weight = 0f; }

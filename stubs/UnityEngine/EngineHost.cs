@@ -311,7 +311,7 @@ namespace UnityEngine
 			Coroutine c = new Coroutine { owner = owner, routine = routine, methodName = methodName };
 			if (!owner.gameObjectRef.activeInHierarchy)
 			{
-				Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
+				Debug.LogError("StartCoroutine on inactive " + owner.name + ": not started");
 				c.done = true;
 				return c;
 			}

@@ -134,7 +134,7 @@ namespace UnityEngine
 		}
 		public void SetPosition(int index, Vector3 position)
 		{
-			if (index < 0 || index >= points.Count) { Debug.LogError("LineRenderer.SetPosition index out of bounds!"); return; }
+			if (index < 0 || index >= points.Count) { Debug.LogError("LineRenderer.SetPosition: no point " + index); return; }
 			points[index] = position;
 		}
 		public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
