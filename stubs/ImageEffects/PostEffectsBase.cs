@@ -15,7 +15,7 @@ namespace UnityStandardAssets.ImageEffects
 		{
 			if (!s)
 			{
-				Debug.Log("Missing shader in " + ToString());
+				Debug.Log(ToString() + ": no shader");
 				enabled = false;
 				return null;
 			}
@@ -23,7 +23,7 @@ namespace UnityStandardAssets.ImageEffects
 			if (!s.isSupported)
 			{
 				NotSupported();
-				Debug.Log("The shader " + s.ToString() + " on effect " + ToString() + " is not supported on this platform!");
+				Debug.Log(ToString() + ": shader " + s + " unsupported");
 				return null;
 			}
 			m2Create = new Material(s);
@@ -36,7 +36,7 @@ namespace UnityStandardAssets.ImageEffects
 
 		public virtual bool CheckResources()
 		{
-			Debug.LogWarning("CheckResources () for " + ToString() + " should be overwritten.");
+			Debug.LogWarning(ToString() + " checks no resources of its own");
 			return isSupported;
 		}
 		// Further resource checks the game's own effects override (obfuscated names as they stand).
@@ -76,7 +76,7 @@ namespace UnityStandardAssets.ImageEffects
 			return isSupported;
 		}
 
-		protected void ReportAutoDisable() { Debug.LogWarning("The image effect " + ToString() + " has been disabled as it's not supported on the current platform."); }
+		protected void ReportAutoDisable() { Debug.LogWarning(ToString() + " turned off: unsupported here"); }
 		protected void NotSupported() { enabled = false; isSupported = false; }
 	}
 }

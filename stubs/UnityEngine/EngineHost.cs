@@ -222,7 +222,7 @@ namespace UnityEngine
 				if (go.transform.parentRef != null) go.transform.parentRef.children.Remove(go.transform);
 				objects.RemoveAll(o => o.destroyed);
 			}
-			else if (comp is Transform) Debug.LogError("Destroying the transform component is not allowed.");
+			else if (comp is Transform) Debug.LogError("Destroy: a Transform goes only with its object");
 			else if (comp != null)
 			{
 				if (comp.gameObjectRef.activeInHierarchy) Sleep(comp);
@@ -299,7 +299,7 @@ namespace UnityEngine
 		internal static object InvokeMethod(MonoBehaviour target, string name, object arg)
 		{
 			MethodInfo m = FindMethod(target.GetType(), name, arg == null ? 0 : 1);
-			if (m == null) { Debug.LogError("Trying to Invoke method: " + target.GetType().Name + "." + name + " couldn't be called."); return null; }
+			if (m == null) { Debug.LogError("Invoke: " + target.GetType().Name + " has no method " + name); return null; }
 			try { return m.Invoke(target, m.GetParameters().Length == 0 ? null : new[] { arg }); }
 			catch (Exception e) { Debug.LogException(e); return null; }
 		}
