@@ -59,6 +59,20 @@ public class TouchTests : PlayerStage
 	}
 
 	[Fact]
+	public void TheSilentRunningButtonHoldsTheThrottleToHalf()
+	{
+		StartMission(VesselClass.TenchClass);
+		Run("finger 0 down " + At(Hud.enginePowerSlider.sliderHolder), "frames 1", "finger 0 move 80 340 10", "finger 0 up", "frames 1");
+		Run("tap " + At(Hud.silentRunButtonOnEngine.transform), "frames 5");
+		Assert.True(Current.silentRunOn);
+		// The slider goes back to half ahead: (0.5 + 0.25) / 1.25.
+		Assert.Equal(0.6f, Hud.enginePowerSlider.GetValue(), 2);
+		Run("tap " + At(Hud.silentRunButtonOnEngine.transform));
+		Assert.False(Current.silentRunOn);
+		NoErrors();
+	}
+
+	[Fact]
 	public void TheBallastSliderFloodsTheTanksAndTheSubmarineDives()
 	{
 		StartMission(VesselClass.TenchClass);
@@ -120,6 +134,50 @@ public class TouchTests : PlayerStage
 		Assert.True(Current.userProvidedPathFlag);
 		Assert.InRange(Current.transform.eulerAngles.y, 20f, 160f);
 		Assert.True(Vector3.Distance(end, Current.transform.position) < before - 100f);
+		NoErrors();
+	}
+
+	[Fact]
+	public void AFingerMovesTheMenusGraphicsSlider()
+	{
+		Player.Boot(dataPath, true);
+		Run("seconds 4", "click SettingButton", "click graphicSettingButton");
+		MainMenuControl menu = Object.FindObjectOfType<MainMenuControl>();
+		Vector3 p = menu.uiCamera.WorldToScreenPoint(menu.waterSettingSlider.transform.position);
+		// A tap at the bar's left end, then a drag to its right end.
+		Run(string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", p.x - 190f, p.y));
+		Assert.Equal(WaterSetting.LowQualityWater, menu.graphicSettingData.waterSetting);
+		Run(string.Format(CultureInfo.InvariantCulture, "finger 0 down {0} {1}", p.x - 190f, p.y), "frames 1", string.Format(CultureInfo.InvariantCulture, "finger 0 move {0} {1} 10", p.x + 190f, p.y), "finger 0 up", "frames 1");
+		Assert.True(menu.waterSettingSlider.value > 0.9f);
+		NoErrors();
+	}
+
+	// The game's statics start over, as in a new process (as MultiplayerTests does).
+	public override void Dispose()
+	{
+		base.Dispose();
+		MultiplayerManager.connectionInitiated = false;
+	}
+
+	[Fact]
+	public void ANicknameTypedOnTheKeyboardNamesThePhotonPlayer()
+	{
+		// A player past the tutorials, whom the multiplayer button asks for a nickname.
+		Player.Boot(dataPath, true);
+		Run("seconds 4");
+		MainMenuControl menu = Object.FindObjectOfType<MainMenuControl>();
+		menu.playerData.playerProgress = 17;
+		menu.SavePlayerData();
+		MultiplayerManager.connectionInitiated = false;
+		Player.Boot(dataPath, true);
+		Run("seconds 4", "click MultiplayerInformPopupClosed", "click MultiplayerButton", "seconds 1");
+		menu = Object.FindObjectOfType<MainMenuControl>();
+		Assert.True(menu.askPlayerForNickNamePopup.activeInHierarchy);
+		// The input pressed selects its text, which the typing replaces; a backspace takes the last letter back.
+		Run("click nickNameAskFromUserInput", "type Ahax", @"type \b", "type b");
+		Assert.Equal("Ahab", PhotonNetwork.playerName);
+		Run("click AskPlayerForNickNameDone", "seconds 0.5");
+		Assert.Equal("Ahab", menu.playerDataMultiplayer.playerNickName);
 		NoErrors();
 	}
 }
