@@ -88,7 +88,6 @@ namespace UnityEngine
 		public static void HostMouse(Vector3 position) { mouse = position; }
 		public static void HostScroll(float delta) { mouseScrollDelta = new Vector2(0f, delta); }
 		public static void HostType(string text) { inputString = text; }
-		public static void HostTouches(params Touch[] current) { touchList.Clear(); touchList.AddRange(current); }
 		// A finger put down at a point (Began), or moved there (Moved); it is Stationary on the frames it stays still. The first finger is also
 		// the mouse, as the device simulates it.
 		public static void HostFinger(int id, Vector2 position)
