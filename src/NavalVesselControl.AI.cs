@@ -105,5 +105,4 @@ public partial class NavalVesselControl
 		}
 		return interceptPosition;
 	}
-	Vector3 IADDFKDHLKD(Transform launchPoint, NavalVesselControl targetVessel, float detectionFactor) => CalculateTorpedoInterceptPosition(launchPoint, targetVessel, detectionFactor);
 }

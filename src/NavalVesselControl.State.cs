@@ -42,7 +42,6 @@ public partial class NavalVesselControl
 	int aiTorpedoAttemptCount { get => torpedoesFiredCount; set => torpedoesFiredCount = value; }
 	int tickForRangedUpdate;
 	bool hasShotTorpedo { get => hasLaunchedTorpedoes; set => hasLaunchedTorpedoes = value; }
-	bool PALIBJMAJOB { get => hasLaunchedTorpedoes; set => hasLaunchedTorpedoes = value; }
 	bool firingTorpedo { get => hasLaunchedTorpedoes; set => hasLaunchedTorpedoes = value; }
 	bool firedTorpedo { get => hasLaunchedTorpedoes; set => hasLaunchedTorpedoes = value; }
 	bool didVesselFireDeckGun { get => hasFiredDeckGuns; set => hasFiredDeckGuns = value; }
