@@ -134,7 +134,7 @@ public static class Data
 	public static TextAsset Table(string file) { return new TextAsset(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", file))); }
 
 	// A table's rows without its header row.
-	static string[][] Rows(string file)
+	public static string[][] Rows(string file)
 	{
 		List<string[]> rows = new List<string[]>();
 		string[] lines = File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "Resources", file));

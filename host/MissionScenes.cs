@@ -232,19 +232,14 @@ public static class MissionScenes
 		gpm.convoyAmbushMissions = OfType(byType, LevelType.ConvoyAmbush);
 		gpm.treasureHuntMissions = OfType(byType, LevelType.TreasureHuntMission);
 		gpm.falseFlagMissions = OfType(byType, LevelType.BreakOutMission);
-		// The story missions this location holds, with tier-1 enemies as many as their stages use.
+		// The story missions this location holds, each with its own enemies and checkpoints (StoryLevels).
 		List<int> ids = new List<int>();
 		List<LevelData> stories = new List<LevelData>();
 		foreach (StoryMissionParameters s in Data.StoryMissions())
 		{
 			if (s.connectedStratLocId != location) continue;
 			ids.Add(s.storyMissionId);
-			int id = s.storyMissionId;
-			VesselClass[] enemies = new VesselClass[StoryEnemies(id)];
-			for (int i = 0; i < enemies.Length; i++) enemies[i] = id == 3 ? VesselClass.TenchClass : VesselClass.FlowerClass;
-			stories.Add(Level(levels, "Story_" + id, LevelType.StoryMission, "", enemies));
-			// Mission 4's second enemy is a prop its tutorial makes (it cannot be sunk): the objective is the first.
-			if (id == 4) stories[stories.Count - 1].checkPoints[1].nValue = 1;
+			stories.Add(StoryLevels.Level(levels, s.storyMissionId));
 		}
 		gpm.storyMissionIds = ids.ToArray();
 		gpm.storyMissions = stories.ToArray();
@@ -266,20 +261,6 @@ public static class MissionScenes
 		pillars.AddComponent<BoxCollider>().size = new Vector3(20f, 40f, 20f);
 		Build.Fill(gpm, 1, "levelType", "vesselDataForLevel", "currentLevelData", "playerVessels", "enemyVessels");
 		foreach (CheckPoint cp in gpm.GetComponentsInChildren<CheckPoint>(true)) Message(cp, CheckPointMessageType.SlidingMessage, "");
-	}
-
-	// How many enemies each story mission's stages use (GamePlayManager.HandleTutorialsRelatedToStoryMissions): the first brings in four, one
-	// on each stage, the last five; the depth-charge story hunts three submarines.
-	static int StoryEnemies(int id)
-	{
-		switch (id)
-		{
-			case 1: return 4;
-			case 3: return 3;
-			case 14: return 5;
-			case 4: case 6: case 10: case 12: case 13: return 2;
-			default: return 1;
-		}
 	}
 
 	static LevelData[] OfType(Dictionary<LevelType, LevelData> byType, LevelType type)
@@ -305,7 +286,7 @@ public static class MissionScenes
 
 	// A level: three player fleet slots, the enemies in a line ahead, each on a patrol path towards the player's start, and the checkpoints
 	// its type needs: the briefing, then the objective (sink the fleet, sink the convoy, reach the treasure or the open sea).
-	static LevelData Level(Transform parent, string name, LevelType type, string heading, VesselClass[] enemies)
+	public static LevelData Level(Transform parent, string name, LevelType type, string heading, VesselClass[] enemies)
 	{
 		GameObject go = Build.Child(parent, name);
 		LevelData level = go.AddComponent<LevelData>();
@@ -411,7 +392,7 @@ public static class MissionScenes
 		return mine;
 	}
 
-	static void Message(CheckPoint cp, CheckPointMessageType type, string message)
+	public static void Message(CheckPoint cp, CheckPointMessageType type, string message)
 	{
 		cp.messageType = type;
 		cp.hasCheckPointMessage = message.Length > 0;
@@ -420,7 +401,7 @@ public static class MissionScenes
 		cp.vesselDeathTransforms = cp.vesselDeathTransforms ?? new Transform[0];
 	}
 
-	static Transform Spot(Transform parent, string name, Vector3 position, float heading)
+	public static Transform Spot(Transform parent, string name, Vector3 position, float heading)
 	{
 		Transform spot = Build.Child(parent, name).transform;
 		spot.position = position;
