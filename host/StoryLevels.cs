@@ -14,11 +14,12 @@ public static class StoryLevels
 		LevelData level = MissionScenes.Level(parent, "Story_" + id, LevelType.StoryMission, "", classes);
 		for (int i = 0; i < enemies.Length; i++)
 		{
-			// The enemy's start and its patrol towards the player's start, on its own lane.
+			// The enemy's start and its patrol along its lane to where it stops.
 			Vector3 start = new Vector3(Float(enemies[i][3]), level.enemyFleetLocations[i].position.y, Float(enemies[i][4]));
 			level.enemyFleetLocations[i].position = start;
-			level.enemyVesselPatrolPaths[i].patrolPoints[0].position = start + new Vector3(0f, 0f, -300f);
-			level.enemyVesselPatrolPaths[i].patrolPoints[1].position = new Vector3(start.x, start.y, MissionScenes.PlayerStart.z + 150f);
+			Vector3 end = new Vector3(start.x, start.y, Float(enemies[i][7]));
+			level.enemyVesselPatrolPaths[i].patrolPoints[0].position = Vector3.Lerp(start, end, 0.5f);
+			level.enemyVesselPatrolPaths[i].patrolPoints[1].position = end;
 			level.enemyVesselStartingStates[i] = bool.Parse(enemies[i][5]);
 			level.enemyVesselStances[i] = Enum.Parse<VesselStance>(enemies[i][6]);
 		}
