@@ -54,12 +54,10 @@ public static class MissionScenes
 	{
 		GameManager hud = Build.Root<GameManager>("HUD", Build.UILayer);
 		Transform t = hud.transform;
-		// The UI camera sees one unit per pixel: the HUD is laid out in screen pixels about the screen's centre.
-		uiCamera.orthographicSize = Screen.height / 2f;
 		hud.uiCamera = uiCamera;
 		hud.uiLayer = 1 << Build.UILayer;
 		hud.hudPanel = hud.gameObject.AddComponent<UIPanel>();
-		// The HUD in pixels on the UI camera, as NGUI's root scales it.
+		// The HUD in pixels on the UI camera, as NGUI's root scales it: laid out in screen pixels about the screen's centre.
 		hud.gameObject.AddComponent<UIRoot>();
 		Build.lengths["tutorialObjects"] = 17;
 		// The story tutorials read the third of each group of vessel icons.
