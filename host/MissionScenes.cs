@@ -54,14 +54,16 @@ public static class MissionScenes
 	{
 		GameManager hud = Build.Root<GameManager>("HUD", Build.UILayer);
 		Transform t = hud.transform;
+		// The UI camera sees one unit per pixel: the HUD is laid out in screen pixels about the screen's centre.
+		uiCamera.orthographicSize = Screen.height / 2f;
 		hud.uiCamera = uiCamera;
 		hud.uiLayer = 1 << Build.UILayer;
 		hud.hudPanel = hud.gameObject.AddComponent<UIPanel>();
-		// The HUD in pixels on the UI camera, as NGUI's root scales it: laid out in screen pixels about the screen's centre.
-		hud.gameObject.AddComponent<UIRoot>();
 		Build.lengths["tutorialObjects"] = 17;
 		// The story tutorials read the third of each group of vessel icons.
 		Build.lengths["shipGroupedIcons"] = Build.lengths["submarineGroupedIcons"] = 3;
+		// No collider that the camera ignores or the joystick disables: a placeholder one would stand in the controls' way.
+		Build.lengths["cameraIgnoreColliders"] = Build.lengths["disableColliders"] = 0;
 		// What the HUD spawns for each vessel and torpedo.
 		hud.navalVesselReticlePrefab = Marker<NavalVesselReticle>("NavalVesselReticle", "linkedNavalVessel", "mpPlayerName");
 		hud.navalVesselBlipPrefab = Marker<NavalVesselBlip>("NavalVesselBlip", "linkedNavalVessel");
@@ -75,6 +77,9 @@ public static class MissionScenes
 			go.AddComponent<UIButton>().onClick.Add(new EventDelegate(entry, "SelectNavalVessel"));
 			Build.Fill(entry, 1, "linkedNavalVessel");
 		});
+		// The vessel list down the screen's top left, its entries below the holder.
+		hud.buttonHolder = Build.Child(t, "buttonHolder").transform;
+		hud.buttonHolder.localPosition = new Vector3(-440f, 340f, 0f);
 		hud.navalVesselMPDistIndicatorPrefab = Marker<NavalVesselMPDistIndicator>("NavalVesselMPDistIndicator", "linkedNavalVessel");
 		hud.torpedoWarningPrefab = Marker<TorpedoWarning>("TorpedoWarning", "linkedTorpedo").transform;
 		// The controls: sliders and the joystick, and the buttons wired to the HUD's handlers.
