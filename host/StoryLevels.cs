@@ -16,8 +16,9 @@ public static class StoryLevels
 		{
 			// The enemy's start and its patrol along its lane to where it stops.
 			Vector3 start = new Vector3(Float(enemies[i][3]), level.enemyFleetLocations[i].position.y, Float(enemies[i][4]));
-			level.enemyFleetLocations[i].position = start;
 			Vector3 end = new Vector3(start.x, start.y, Float(enemies[i][7]));
+			level.enemyFleetLocations[i].position = start;
+			if (end != start) level.enemyFleetLocations[i].rotation = Quaternion.LookRotation(end - start);
 			level.enemyVesselPatrolPaths[i].patrolPoints[0].position = Vector3.Lerp(start, end, 0.5f);
 			level.enemyVesselPatrolPaths[i].patrolPoints[1].position = end;
 			level.enemyVesselStartingStates[i] = bool.Parse(enemies[i][5]);

@@ -6,13 +6,17 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// The story tutorial as a new player plays it: the first story mission from the map, its parts in place, back to the menu with the next
-// story mission, and the menu's tutorial steps at progress 15 (the first fleet) and 16 (a third vessel bought).
+// The story tutorial as a new player plays it on the phone (the host's --touch): the first story mission from the map through each of its
+// steps to its completion and the next part in place, the steps of another kind (dive and surface, the vessel switch, the tactical map's
+// path, silent running), and the menu's tutorial steps at progress 15 (the first fleet) and 16 (a third vessel bought).
 public class TutorialTests : PlayerStage
 {
 	static MainMenuControl Menu => UnityEngine.Object.FindObjectOfType<MainMenuControl>();
 	static GamePlayManager Level => GamePlayManager.manager;
 	static string Scene => SceneManager.GetActiveScene().name;
+	static GameManager Hud => GameManager.manager;
+	// The index of the level's checkpoint being played, which the tutorial steps key on.
+	static int Step => (int)typeof(GamePlayManager).GetField("checkPointIndex", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(Level);
 
 	PlayerData Saved()
 	{
@@ -30,9 +34,9 @@ public class TutorialTests : PlayerStage
 	static VesselCanBuyButtonScript BuyIcon(VesselClass c) => UnityEngine.Object.FindObjectsOfType<VesselCanBuyButtonScript>().Single(v => v.vesselClass == c && !v.isLock && v.gameObject.activeInHierarchy);
 
 	// The splash, the menu, the map and a tap on the story mission: up to progress 9 it loads at once; the loading scene's two seconds.
-	void PlayFirstStoryMission()
+	void PlayFirstStoryMission(bool touch = false)
 	{
-		Player.Boot(dataPath);
+		Player.Boot(dataPath, touch);
 		Run("seconds 4", "click PlayButton", "seconds 2", "tap LevelButton(Clone)", "seconds 4");
 	}
 
@@ -45,11 +49,19 @@ public class TutorialTests : PlayerStage
 		if (GameManager.manager != null && GameManager.manager.levelCompletedScreenGO.activeInHierarchy) Run("click ContinueButtonClicked", "seconds 4");
 	}
 
+	// The touch device's gestures, as the README's story command file has them: a finger drawn across the sea (the camera's swipe), the
+	// joystick's knob held up (dive) or down (surface), a volley of the torpedo and the deck gun, of the deck gun alone, of torpedoes.
+	static void Swipe(int x0, int y0, int x1, int y1) { Run("finger 0 down " + x0 + " " + y0, "finger 0 move " + x1 + " " + y1 + " 20", "finger 0 up"); }
+	static void Stick(int y, float seconds) { Run("finger 1 down 1120 160", "frames 1", "finger 1 move 1120 " + y + " 5", "seconds " + seconds, "finger 1 up"); }
+	static void Fire(int volleys) { for (int i = 0; i < volleys; i++) Run("click FireTorpedoButtonClicked", "click FireDeckGunButtonClicked", "seconds 2", "click FireDeckGunButtonClicked", "seconds 2"); }
+	static void Guns(int shots) { for (int i = 0; i < shots; i++) Run("click FireDeckGunButtonClicked", "seconds 2"); }
+	static void Torpedoes(int shots) { for (int i = 0; i < shots; i++) Run("click FireTorpedoButtonClicked", "seconds 4"); }
+
 	// A player whose saved data stands at that story progress, as the story missions before it leave it: from 14 on Tench and Flower given
 	// and every tutorial mission type seen, from 16 on location 1 taken.
-	void StartAtProgress(int progress)
+	void StartAtProgress(int progress, bool touch = false)
 	{
-		Player.Boot(dataPath);
+		Player.Boot(dataPath, touch);
 		Run("seconds 4");
 		PlayerData data = Menu.playerData;
 		data.playerProgress = progress;
@@ -61,7 +73,7 @@ public class TutorialTests : PlayerStage
 		}
 		if (progress > 15) data.playerStratLocs.Add(new StratLocData { stratLocId = 1, lastTribunetime = DateTime.Now });
 		Menu.SavePlayerData();
-		Player.Boot(dataPath);
+		Player.Boot(dataPath, touch);
 		Run("seconds 4", "click PlayButton", "seconds 2");
 	}
 
@@ -167,6 +179,140 @@ public class TutorialTests : PlayerStage
 		Run("click StartMission", "seconds 4");
 		Assert.Equal("1_RunwaySingle", Scene);
 		Assert.Equal(new[] { VesselClass.TenchClass }, Level.playerVessels.Select(v => v.vesselClass).ToArray());
+		NoErrors();
+	}
+
+	[Fact]
+	public void TheFirstStoryMissionPlaysThroughEachOfItsStepsToItsCompletion()
+	{
+		PlayFirstStoryMission(true);
+		Run("seconds 5");
+		// The camera step: the gesture shown, the enemies not yet there; a swipe across the sea turns the camera and ends it.
+		Assert.Equal(2, Step);
+		Assert.True(Hud.tutorialObjects[14].activeSelf);
+		Assert.Equal("Swipe left or right to turn the camera.", Hud.notificationText.text);
+		Assert.All(Level.enemyVessels, e => Assert.False(e.gameObject.activeSelf));
+		Swipe(900, 400, 500, 400);
+		Run("frames 2");
+		Assert.Equal(3, Step);
+		// The deck gun, with the enemies' paths shown; then the camera moved up or down and sideways.
+		Assert.True(CameraControl.control.deckGunPathGO.activeSelf);
+		Run("click FireDeckGunButtonClicked", "seconds 1");
+		Assert.Equal(4, Step);
+		Swipe(900, 400, 600, 250);
+		Run("seconds 2");
+		Assert.Equal(5, Step);
+		Assert.False(Hud.tutorialObjects[14].activeSelf);
+		// The last step, the objective: the four enemy ships come in; sunk, the part goes on by itself to the next, the progress saved.
+		Run("seconds 12");
+		Assert.Equal(8, Step);
+		Assert.All(Level.enemyVessels, e => Assert.True(e.gameObject.activeSelf));
+		Assert.Equal("Sink the enemy ships.", Hud.notificationText.text);
+		Fire(14);
+		Run("seconds 3");
+		Assert.Equal("0_SeaportTutorial", Scene);
+		Assert.Equal(2, Level.levelIndex);
+		Assert.Equal(2, Saved().playerProgress);
+		NoErrors();
+	}
+
+	// Mission 5, the submarine's first: a torpedo, the camera turned, then the dive (the joystick's knob up), the camera under water, the
+	// surfacing (the knob down), each ending its step.
+	[Fact]
+	public void TheFifthStoryMissionsSubmarineDivesAndSurfacesAtItsSteps()
+	{
+		StartAtProgress(5, true);
+		Run("tap LevelButton(Clone)", "seconds 8");
+		Assert.Equal(new[] { VesselClass.TenchClass, VesselClass.FlowerClass }, Level.playerVessels.Select(v => v.vesselClass).ToArray());
+		Assert.Equal(2, Step);
+		Run("click FireTorpedoButtonClicked", "frames 2");
+		Swipe(900, 500, 500, 500);
+		Run("seconds 5");
+		Assert.Equal(5, Step);
+		Assert.True(Hud.tutorialObjects[16].activeSelf);
+		Stick(240, 8);
+		Run("seconds 1");
+		Swipe(640, 420, 640, 700);
+		Run("seconds 7");
+		Assert.False(CameraControl.control.isAboveWater);
+		Assert.Equal(7, Step);
+		Run("seconds 5");
+		Assert.Equal(8, Step);
+		Stick(80, 10);
+		Run("seconds 12");
+		Assert.Equal(9, Step);
+		NoErrors();
+	}
+
+	// Mission 6: the enemy from astern fires (sunk by the corvette's guns aimed astern), then the tutorial gives the submarine her entry in the
+	// vessel list; a tap on it hands her the control, she dives out of sight and finds the other enemy.
+	[Fact]
+	public void TheSixthStoryMissionSwitchesToTheSubmarineAtItsStep()
+	{
+		StartAtProgress(6, true);
+		Run("tap LevelButton(Clone)", "seconds 2.1");
+		Swipe(1000, 500, 326, 285);
+		Run("seconds 42");
+		Guns(8);
+		Run("seconds 2");
+		Assert.Equal(7, Step);
+		Assert.True(Level.enemyVessels[0].destroyed);
+		Assert.True(Hud.tutorialObjects[16].activeSelf);
+		NavalVesselControl tench = Level.playerVessels[1];
+		Assert.Equal(VesselAllegiance.PlayerAllegiance, tench.allegiance);
+		Run("tap " + At(Hud.uiCamera.WorldToScreenPoint(tench.navalVesselButton.transform.position)), "seconds 1");
+		Assert.Same(tench, NavalVesselControl.currentNavalVessel);
+		Assert.Equal(8, Step);
+		Stick(240, 8);
+		Run("seconds 20");
+		Assert.True(tench.surfaceVisibility < 0.15f);
+		Assert.Equal(10, Step);
+		NoErrors();
+	}
+
+	// Mission 8: the tactical map opened, the submarine's blip tapped and a path drawn from it towards the enemy, the map closed; she sails it.
+	[Fact]
+	public void TheEighthStoryMissionDrawsTheSubmarinesPathOnTheTacticalMap()
+	{
+		StartAtProgress(8, true);
+		Run("tap LevelButton(Clone)", "seconds 8");
+		Assert.Equal(2, Step);
+		Run("tap 1210 380", "frames 10");
+		Assert.True(Hud.mapScreenGO.activeSelf);
+		NavalVesselControl tench = Level.playerVessels[1];
+		Run("tap " + At(Hud.uiCamera.WorldToScreenPoint(tench.navalVesselBlip.transform.position)), "frames 10");
+		Assert.Same(tench, Hud.mapManager.currentNavalVesselBlip.linkedNavalVessel);
+		Run("finger 0 down 640 360", "frames 1", "finger 0 move 640 715 60", "frames 10", "finger 0 up", "frames 2");
+		Assert.True(tench.userProvidedPath.Count > 50);
+		Assert.Equal(2, Step);
+		Run("tap 70 680", "seconds 2");
+		Assert.False(Hud.mapScreenGO.activeSelf);
+		Assert.Equal(3, Step);
+		Vector3 at = tench.transform.position;
+		Run("seconds 20");
+		Assert.True(tench.transform.position.z - at.z > 50f);
+		NoErrors();
+	}
+
+	// Mission 10 (the oil well's defence): its well's pillars moved to another layer, then silent running switched on by its button ends its
+	// step, and the pillars come back once the enemy ships are slow.
+	[Fact]
+	public void TheTenthStoryMissionRunsSilentAtItsStep()
+	{
+		StartAtProgress(10, true);
+		TapMap(StoryButton(10));
+		Run("click MissionBriefPlayButtonClick", "seconds 4");
+		Assert.Equal(10, Level.levelIndex);
+		Assert.Equal(11, GameObject.Find("DrillingWell_Pillars").layer);
+		Run("seconds 8");
+		Assert.Equal(3, Step);
+		Assert.False(Level.playerVessels[0].silentRunOn);
+		Run("tap 80 420", "seconds 1");
+		Assert.True(Level.playerVessels[0].silentRunOn);
+		// The enemy ships stand still at the well (the second not yet there): the step after it passes too.
+		Assert.True(Level.enemyVessels[0].speedInKnots < 5f);
+		Assert.Equal(5, Step);
+		Assert.Equal(9, GameObject.Find("DrillingWell_Pillars").layer);
 		NoErrors();
 	}
 }
