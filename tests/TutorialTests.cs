@@ -315,4 +315,22 @@ public class TutorialTests : PlayerStage
 		Assert.Equal(9, GameObject.Find("DrillingWell_Pillars").layer);
 		NoErrors();
 	}
+
+	// The whole story as the README's command file (tests/Story.txt) plays it from the splash on the phone: every story mission the map offers
+	// won through its steps (fifteen levels completed: the seven parts of the first, 8, 9, the four tutorial missions, 15 and 16), no
+	// Backspace, no error printed, and the story over at progress 17 with multiplayer offered.
+	[Fact]
+	public void TheStoryCommandFilePlaysEveryStoryMissionFromTheSplashToProgressSeventeen()
+	{
+		string[] lines = File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "Story.txt"));
+		Assert.DoesNotContain(lines, l => l.Contains("Backspace"));
+		Player.Boot(dataPath, true);
+		foreach (string line in lines)
+			if (line.Trim().Length > 0 && !line.StartsWith("#")) Run(line);
+		Assert.Equal(15, log.ToString().Split("Analytics: LevelComplete").Length - 1);
+		Assert.Equal("Menu", Scene);
+		Assert.Equal(17, Saved().playerProgress);
+		Assert.True(Menu.informPlayerAboutMPPopup.activeInHierarchy);
+		NoErrors();
+	}
 }
