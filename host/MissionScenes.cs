@@ -111,6 +111,13 @@ public static class MissionScenes
 		hud.levelFailedScreenGO = Build.Child(t, "LevelFailedScreen");
 		Place(Build.Button(hud.levelFailedScreenGO.transform, hud, "RestartButtonClicked"), 0f, -250f);
 		hud.conversationHolder = Build.Child<ConversationHolder>(t, "ConversationHolder");
+		// The bubble's text types out (the typewriter on its label), and its end moves the conversation on.
+		ConversationHolder talk = hud.conversationHolder;
+		talk.conversationText = Build.Child<UILabel>(talk.transform, "conversationText");
+		talk.thisTypeWriter = talk.conversationText.gameObject.AddComponent<TypewriterEffect>();
+		talk.thisTypeWriter.mLabel = talk.conversationText;
+		talk.thisTypeWriter.typeWriterSound = talk.conversationText.gameObject.AddComponent<AudioSource>();
+		talk.thisTypeWriter.onFinished.Add(new EventDelegate(talk, "TypeWriterFinish"));
 		hud.hudTargetIndicator = Build.Child<GameManager.HudTargetIndicator>(t, "HudTargetIndicator");
 		hud.hudTargetIndicator.thisTransform = hud.hudTargetIndicator.transform;
 		Build.Fill(hud, 2, "allNavalVessels");
@@ -293,7 +300,7 @@ public static class MissionScenes
 		VesselParameters[] vessels = Data.Vessels();
 		Dictionary<LevelType, LevelData> byType = new Dictionary<LevelType, LevelData>();
 		foreach (LevelParameters p in loc.levelParameters)
-			byType[p.levelType] = Level(levels, p.levelType + "_1", p.levelType, p.missionHeading, Enemies(vessels, tier, p.noOfEnemyShips, p.noOfSubmarines));
+			byType[p.levelType] = Level(levels, p.levelType + "_1", p.levelType, p.missionHeading, p.missiontext, Enemies(vessels, tier, p.noOfEnemyShips, p.noOfSubmarines));
 		gpm.mainConquestMissions = OfType(byType, LevelType.ConquerStrategicLocation);
 		gpm.mainDefenceMissions = OfType(byType, LevelType.DefendStrategicLocation);
 		gpm.oilWellConquestMissions = OfType(byType, LevelType.ConquerOilWellLocation);
@@ -364,7 +371,7 @@ public static class MissionScenes
 
 	// A level: three player fleet slots, the enemies in a line ahead, each on a patrol path towards the player's start, and the checkpoints
 	// its type needs: the briefing, then the objective (sink the fleet, sink the convoy, reach the treasure or the open sea).
-	public static LevelData Level(Transform parent, string name, LevelType type, string heading, VesselClass[] enemies)
+	public static LevelData Level(Transform parent, string name, LevelType type, string heading, string text, VesselClass[] enemies)
 	{
 		GameObject go = Build.Child(parent, name);
 		LevelData level = go.AddComponent<LevelData>();
@@ -410,6 +417,16 @@ public static class MissionScenes
 		briefing.triggerTime = 2f;
 		Message(briefing, CheckPointMessageType.FullScreenMessage, heading);
 		checkPoints.Add(briefing);
+		// A mission's level: the admiral tells the mission's text in a conversation, two seconds before the objective.
+		if (text.Length > 0)
+		{
+			CheckPoint conversation = Build.Child<CheckPoint>(t, "Conversation");
+			conversation.checkPointType = CheckPointType.TimeTrigger;
+			conversation.triggerTime = 2f;
+			conversation.messageAuthor = CheckPointMessageAuthor.Admiral;
+			Message(conversation, CheckPointMessageType.ConversationMessage, text);
+			checkPoints.Add(conversation);
+		}
 		CheckPoint objective = Build.Child<CheckPoint>(t, "Objective");
 		objective.hasCheckPointTarget = true;
 		objective.isTargetIndicatorRed = true;

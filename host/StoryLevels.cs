@@ -11,7 +11,7 @@ public static class StoryLevels
 	{
 		string[][] enemies = Array.FindAll(Data.Rows("StoryEnemies.csv"), r => Int(r[0]) == id);
 		VesselClass[] classes = Array.ConvertAll(enemies, r => Enum.Parse<VesselClass>(r[2]));
-		LevelData level = MissionScenes.Level(parent, "Story_" + id, LevelType.StoryMission, "", classes);
+		LevelData level = MissionScenes.Level(parent, "Story_" + id, LevelType.StoryMission, "", "", classes);
 		for (int i = 0; i < enemies.Length; i++)
 		{
 			// The enemy's start and its patrol along its lane to where it stops.

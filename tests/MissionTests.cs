@@ -136,7 +136,7 @@ public class MissionTests : PlayerStage
 		Assert.Equal(5, Level.levelIndex);
 	}
 
-	// The briefing checkpoint shows the level's heading; the map button opens the map with a blip for each vessel, its back button closes it.
+	// The briefing checkpoint shows the level's heading, a conversation its text; the map button opens the map with a blip for each vessel, its back button closes it.
 	[Fact]
 	public void BriefingShowsTheHeadingAndTheMapOpensWithTheVesselsBlips()
 	{
@@ -144,6 +144,10 @@ public class MissionTests : PlayerStage
 		Player.Run("seconds 5");
 		Assert.True(GameManager.manager.notificationGO.activeSelf);
 		Assert.Equal("Conquer Strategic Location", GameManager.manager.notificationText.text);
+		// Then the admiral tells the mission in a conversation, its text typed out, before the objective.
+		Player.Run("seconds 1.5");
+		Assert.Equal(CheckPointMessageAuthor.Admiral, GameManager.manager.conversationHolder.linkedCheckPoint.messageAuthor);
+		Assert.Equal("Take the strategic location from the enemy fleet.", GameManager.manager.conversationHolder.conversationText.text);
 		Player.Run("click MapButtonClicked");
 		Assert.True(GameManager.manager.mapScreenGO.activeSelf);
 		Assert.Equal(4, GameManager.manager.mapManager.mapHolder.GetComponentsInChildren<NavalVesselBlip>().Length);
@@ -334,6 +338,65 @@ public class MissionTests : PlayerStage
 		Assert.False(Current.destroyed, "hit by " + Current.lastDamageTakenFrom + " at " + Current.transform.position);
 	}
 
+	// The rule an evading submarine rests on: the AI's depth keeping floods her tanks, and flooded she is no heavier than the water she
+	// displaces, so she dives from the player's ship close by and stays far off the sea bed.
+	[Fact]
+	public void EvadingEnemySubmarineDivesAndKeepsOffTheSeaBed()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		NavalVesselControl sub = Level.enemyVessels.Find(v => v.vesselType == VesselType.Submarine);
+		foreach (NavalVesselControl enemy in Level.enemyVessels) if (enemy != sub) HoldEnemyAt(enemy, new Vector3(enemy.transform.position.x, 0f, 2000f));
+		sub.thisRigidbody.position = sub.transform.position = Current.transform.position + Current.transform.forward * 300f;
+		float deepest = 0f;
+		for (int i = 0; i < 30; i++)
+		{
+			Player.Run("seconds 1");
+			deepest = Mathf.Min(deepest, sub.transform.position.y);
+		}
+		Assert.True(deepest < -8f && deepest > -40f, "deepest " + deepest);
+	}
+
+	// The stances the AI rests on: off the player's starboard bow, an aggressive enemy turns towards her, a defensive one turns away
+	// from her (and returns her fire).
+	[Fact]
+	public void AggressiveEnemyTurnsOnThePlayerADefensiveOneTurnsAway()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		NavalVesselControl[] ships = Level.enemyVessels.FindAll(v => v.vesselType == VesselType.Ship).ToArray();
+		HoldEnemyAt(VesselType.Submarine, new Vector3(0f, 0f, 3000f));
+		for (int i = 0; i < 2; i++)
+		{
+			ships[i].vesselStance = i == 0 ? VesselStance.Defensive : VesselStance.Aggressive;
+			ships[i].thisRigidbody.position = ships[i].transform.position = Current.transform.position + Current.transform.forward * (300f + 100f * i) + Current.transform.right * (250f + 170f * i);
+			ships[i].transform.rotation = Quaternion.LookRotation(-Current.transform.forward);
+		}
+		Player.Run("seconds 4");
+		Assert.True(ships[1].transform.eulerAngles.y > 182f, "aggressive heading " + ships[1].transform.eulerAngles.y);
+		Assert.True(ships[0].transform.eulerAngles.y < 177f, "defensive heading " + ships[0].transform.eulerAngles.y);
+	}
+
+	// The rule the AI's cost rests on: each AI vessel looks for its targets once in eleven frames (its own tick), not each time its scan
+	// over the vessels is done.
+	[Fact]
+	public void AnAiVesselLooksForItsTargetsOnceInElevenFrames()
+	{
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		NavalVesselControl enemy = Level.enemyVessels[0];
+		enemy.thisRigidbody.position = enemy.transform.position = Current.transform.position + Current.transform.forward * 300f;
+		int searches = 0;
+		for (int frame = 0; frame < 66; frame++)
+		{
+			Player.Run("frames 1");
+			if (enemy.surfaceAttackingVessel != null)
+				searches++;
+			enemy.surfaceAttackingVessel = null;
+		}
+		Assert.Equal(6, searches);
+	}
+
 	// The scope takes the camera to the periscope; a far enemy under it shows its farthest level of detail (the third group).
 	[Fact]
 	public void ScopeLooksFromThePeriscopeAndShowsFarVesselsAtTheirLeastDetail()
@@ -361,7 +424,7 @@ public class MissionTests : PlayerStage
 	// An enemy of that type held still at a point (its own control off), as a target.
 	internal static NavalVesselControl HoldEnemyAt(VesselType type, Vector3 position) { return HoldEnemyAt(Level.enemyVessels.Find(v => v.vesselType == type), position); }
 
-	static NavalVesselControl HoldEnemyAt(NavalVesselControl enemy, Vector3 position)
+	internal static NavalVesselControl HoldEnemyAt(NavalVesselControl enemy, Vector3 position)
 	{
 		enemy.enabled = false;
 		enemy.thisRigidbody.velocity = Vector3.zero;

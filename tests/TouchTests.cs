@@ -12,7 +12,6 @@ public class TouchTests : PlayerStage
 	// A conquest mission at location 1 on the phone, entered as the menu leaves the player data (as MissionTests does).
 	void StartMission(VesselClass vessel)
 	{
-		GameData.graphicsSettings = null; // a new process: the device check chooses anew
 		Player.Boot(dataPath, true);
 		PlayerData player = new PlayerData
 		{
@@ -55,6 +54,20 @@ public class TouchTests : PlayerStage
 		Assert.True(Vector3.Distance(start, Current.transform.position) > 20f);
 		float heading = Current.transform.eulerAngles.y;
 		Assert.InRange(heading, 5f, 180f);
+		NoErrors();
+	}
+
+	[Fact]
+	public void TheSilentRunningButtonHoldsTheThrottleToHalf()
+	{
+		StartMission(VesselClass.TenchClass);
+		Run("finger 0 down " + At(Hud.enginePowerSlider.sliderHolder), "frames 1", "finger 0 move 80 340 10", "finger 0 up", "frames 1");
+		Run("tap " + At(Hud.silentRunButtonOnEngine.transform), "frames 5");
+		Assert.True(Current.silentRunOn);
+		// The slider goes back to half ahead: (0.5 + 0.25) / 1.25.
+		Assert.Equal(0.6f, Hud.enginePowerSlider.GetValue(), 2);
+		Run("tap " + At(Hud.silentRunButtonOnEngine.transform));
+		Assert.False(Current.silentRunOn);
 		NoErrors();
 	}
 

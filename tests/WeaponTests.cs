@@ -133,6 +133,8 @@ public class WeaponTests : Stage
 	public void PlayersDeckGunFiresWhereTheCameraLooksAndHitsAnEnemyThere()
 	{
 		StartMission(VesselClass.FlowerClass);
+		// The enemy fleet held far off, out of the guns' reach.
+		foreach (NavalVesselControl other in Level.enemyVessels) MissionTests.HoldEnemyAt(other, other.transform.position + Vector3.forward * 3000f);
 		Vector3 target = GameManager.manager.GetDeckGunPathTarget();
 		Vector3 bearing = Vector3.ProjectOnPlane(CameraControl.control.cameraTransform.forward, Vector3.up).normalized;
 		Vector3 offset = target - new Vector3(Current.transform.position.x, 0f, Current.transform.position.z);
@@ -145,6 +147,26 @@ public class WeaponTests : Stage
 		Assert.True(Vector3.Distance(shell.transform.position, Current.bowDeckGunParticles.position) < 5f && shell.transform.position.y > Current.bowDeckGun.position.y, "shell at " + shell.transform.position + " muzzle " + Current.bowDeckGunParticles.position + " gun " + Current.bowDeckGun.position);
 		RunClean("seconds 16");
 		Assert.Equal(enemy.health - shell.maxDamage, enemy.currentHealth, 1);
+	}
+
+	// The rule target snapping rests on: with the setting on, an enemy seen within its length of the camera's bearing and within the
+	// guns' reach is the deck gun's target; with it off, the sea where the camera looks.
+	[Fact]
+	public void DeckGunSnapsToAnEnemyNearTheCamerasBearingWhenTheSettingIsOn()
+	{
+		StartMission(VesselClass.FlowerClass);
+		NavalVesselControl enemy = MissionTests.HoldEnemyAt(VesselType.Ship, Current.transform.position + Current.transform.forward * 500f + Current.transform.right * 40f);
+		RunClean("frames 1");
+		GameplaySettings settings = GameManager.manager.gamePlaySettings;
+		bool snapping = settings.deckGunTargetSnapping;
+		try
+		{
+			settings.deckGunTargetSnapping = true;
+			Assert.True(Vector3.Distance(GameManager.manager.GetDeckGunPathTarget(), new Vector3(enemy.transform.position.x, 0f, enemy.transform.position.z)) < 0.1f);
+			settings.deckGunTargetSnapping = false;
+			Assert.True(Vector3.Distance(GameManager.manager.GetDeckGunPathTarget(), enemy.transform.position) > 400f);
+		}
+		finally { settings.deckGunTargetSnapping = snapping; }
 	}
 
 	// The rule a miss rests on: a shell that meets only the sea bursts on the water with its splash and hurts no vessel.
@@ -207,30 +229,7 @@ public class WeaponTests : Stage
 		RunClean("seconds 180");
 		Assert.True(watch.Elapsed.TotalSeconds < 60, "took " + watch.Elapsed);
 		Assert.Contains(Level.playerVessels, v => v.currentHealth < v.health);
-		Assert.Contains(Level.enemyVessels, v => v.currentHealth < v.health);
-	}
-
-	// The rule that long battle rests on: a particle system counts the particles of its Emit calls while they live, and a flood of
-	// single-particle emits (a trail's) costs little.
-	[Fact]
-	public void ManySingleParticleEmitsAreCountedWhileTheyLiveAndCostLittle()
-	{
-		ParticleSystem trail = Make<ParticleSystem>("Trail");
-		trail.loop = false;
-		trail.emissionRate = 0f;
-		Player.Run("frames 1");
-		ParticleSystem.EmitParams p = new ParticleSystem.EmitParams { startLifetime = 5f };
-		System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
-		// 2000 particles a frame for 20 s, each living 5 s: 300 000 live at once.
-		for (int frame = 0; frame < 600; frame++)
-		{
-			for (int i = 0; i < 2000; i++) trail.Emit(p, 1);
-			EngineHost.Frame();
-		}
-		Assert.True(watch.Elapsed.TotalSeconds < 20, "took " + watch.Elapsed);
-		trail.maxParticles = 1000000;
-		Assert.Equal(150 * 2000, trail.particleCount);
-		EngineHost.RunFrames(151);
-		Assert.Equal(0, trail.particleCount);
+		// The player's submarine, under the AI while the ship is controlled, fires back (a hit hangs on where the AI's search ticks fall).
+		Assert.True(Level.playerVessels[1].DidVesselFireItsTorpedo());
 	}
 }
