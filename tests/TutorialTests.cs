@@ -325,8 +325,19 @@ public class TutorialTests : PlayerStage
 		string[] lines = File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "Story.txt"));
 		Assert.DoesNotContain(lines, l => l.Contains("Backspace"));
 		Player.Boot(dataPath, true);
+		// Each block (after the file's first comment) starts at the progress the missions before it saved: the first mission's seven parts,
+		// 8, 9, the tutorial missions 10 to 13, then 15 (the treasure hunt counts twice) and 16.
+		int[] progress = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 15, 16 };
+		int block = 0;
 		foreach (string line in lines)
-			if (line.Trim().Length > 0 && !line.StartsWith("#")) Run(line);
+		{
+			if (line.StartsWith("#"))
+			{
+				if (block > 1) Assert.Equal(progress[block - 1], Saved().playerProgress);
+				block++;
+			}
+			else if (line.Trim().Length > 0) Run(line);
+		}
 		Assert.Equal(15, log.ToString().Split("Analytics: LevelComplete").Length - 1);
 		Assert.Equal("Menu", Scene);
 		Assert.Equal(17, Saved().playerProgress);
