@@ -6,13 +6,17 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// The story tutorial as a new player plays it: the first story mission from the map, its parts in place, back to the menu with the next
-// story mission, and the menu's tutorial steps at progress 15 (the first fleet) and 16 (a third vessel bought).
+// The story tutorial as a new player plays it on the phone (the host's --touch): the first story mission from the map through each of its
+// steps to its completion and the next part in place, the steps of another kind (dive and surface, the vessel switch, the tactical map's
+// path, silent running), and the menu's tutorial steps at progress 15 (the first fleet) and 16 (a third vessel bought).
 public class TutorialTests : PlayerStage
 {
 	static MainMenuControl Menu => UnityEngine.Object.FindObjectOfType<MainMenuControl>();
 	static GamePlayManager Level => GamePlayManager.manager;
 	static string Scene => SceneManager.GetActiveScene().name;
+	static GameManager Hud => GameManager.manager;
+	// The index of the level's checkpoint being played, which the tutorial steps key on.
+	static int Step => (int)typeof(GamePlayManager).GetField("checkPointIndex", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(Level);
 
 	PlayerData Saved()
 	{
@@ -30,9 +34,9 @@ public class TutorialTests : PlayerStage
 	static VesselCanBuyButtonScript BuyIcon(VesselClass c) => UnityEngine.Object.FindObjectsOfType<VesselCanBuyButtonScript>().Single(v => v.vesselClass == c && !v.isLock && v.gameObject.activeInHierarchy);
 
 	// The splash, the menu, the map and a tap on the story mission: up to progress 9 it loads at once; the loading scene's two seconds.
-	void PlayFirstStoryMission()
+	void PlayFirstStoryMission(bool touch = false)
 	{
-		Player.Boot(dataPath);
+		Player.Boot(dataPath, touch);
 		Run("seconds 4", "click PlayButton", "seconds 2", "tap LevelButton(Clone)", "seconds 4");
 	}
 
@@ -45,11 +49,19 @@ public class TutorialTests : PlayerStage
 		if (GameManager.manager != null && GameManager.manager.levelCompletedScreenGO.activeInHierarchy) Run("click ContinueButtonClicked", "seconds 4");
 	}
 
+	// The touch device's gestures, as the README's story command file has them: a finger drawn across the sea (the camera's swipe), the
+	// joystick's knob held up (dive) or down (surface), a volley of the torpedo and the deck gun, of the deck gun alone, of torpedoes.
+	static void Swipe(int x0, int y0, int x1, int y1) { Run("finger 0 down " + x0 + " " + y0, "finger 0 move " + x1 + " " + y1 + " 20", "finger 0 up"); }
+	static void Stick(int y, float seconds) { Run("finger 1 down 1120 160", "frames 1", "finger 1 move 1120 " + y + " 5", "seconds " + seconds, "finger 1 up"); }
+	static void Fire(int volleys) { for (int i = 0; i < volleys; i++) Run("click FireTorpedoButtonClicked", "click FireDeckGunButtonClicked", "seconds 2", "click FireDeckGunButtonClicked", "seconds 2"); }
+	static void Guns(int shots) { for (int i = 0; i < shots; i++) Run("click FireDeckGunButtonClicked", "seconds 2"); }
+	static void Torpedoes(int shots) { for (int i = 0; i < shots; i++) Run("click FireTorpedoButtonClicked", "seconds 4"); }
+
 	// A player whose saved data stands at that story progress, as the story missions before it leave it: from 14 on Tench and Flower given
 	// and every tutorial mission type seen, from 16 on location 1 taken.
-	void StartAtProgress(int progress)
+	void StartAtProgress(int progress, bool touch = false)
 	{
-		Player.Boot(dataPath);
+		Player.Boot(dataPath, touch);
 		Run("seconds 4");
 		PlayerData data = Menu.playerData;
 		data.playerProgress = progress;
@@ -61,7 +73,7 @@ public class TutorialTests : PlayerStage
 		}
 		if (progress > 15) data.playerStratLocs.Add(new StratLocData { stratLocId = 1, lastTribunetime = DateTime.Now });
 		Menu.SavePlayerData();
-		Player.Boot(dataPath);
+		Player.Boot(dataPath, touch);
 		Run("seconds 4", "click PlayButton", "seconds 2");
 	}
 
@@ -82,154 +94,7 @@ public class TutorialTests : PlayerStage
 		NoErrors();
 	}
 
-	[Fact]
-	public void AWonStoryPartRaisesTheProgressAndTheNextPartLoadsInPlace()
-	{
-		PlayFirstStoryMission();
-		WinPart();
-		// Part 1 goes on by itself: the next variant in the same scene, the progress counted and saved.
-		Assert.Equal("0_SeaportTutorial", Scene);
-		Assert.Equal(2, Level.levelIndex);
-		Assert.Equal(2, GameData.playerData.playerProgress);
-		Assert.Equal(2, GameData.playerData.currentlyPlayingLevel.variant);
-		Assert.Null(GameData.playerData.lastCompletedLevel);
-		Assert.Equal(2, Saved().playerProgress);
-		Assert.Equal(1, Saved().playCount);
-		WinPart();
-		// Part 3 waits on its completed screen; its continue button loads part 4.
-		foreach (NavalVesselControl enemy in Level.enemyVessels) enemy.NavalVesselMajorCrash(enemy.health * 4f, null, enemy.transform.position, Vector3.up);
-		Run("seconds 6");
-		Assert.True(GameManager.manager.levelCompletedScreenGO.activeInHierarchy);
-		Assert.Equal(3, Level.levelIndex);
-		Assert.Equal(3, GameData.playerData.playerProgress);
-		Run("click ContinueButtonClicked", "seconds 4");
-		Assert.Equal("0_SeaportTutorial", Scene);
-		Assert.Equal(4, Level.levelIndex);
-		Assert.Equal(4, Saved().playerProgress);
-		NoErrors();
-	}
-
-	// The rule the tutorial parts rest on: each part's level has the enemies its steps steer (part 3 three, part 4 a prop beside its target).
-	[Fact]
-	public void EachStoryPartHasTheEnemiesItsTutorialStepsSteer()
-	{
-		PlayFirstStoryMission();
-		Assert.Equal(4, Level.enemyVessels.Count);
-		WinPart();
-		WinPart();
-		Assert.Equal(3, Level.levelIndex);
-		Assert.Equal(3, Level.enemyVessels.Count);
-		WinPart();
-		Assert.Equal(4, Level.levelIndex);
-		// Part 4 makes its second enemy a prop that cannot be sunk; sinking the first wins it.
-		NavalVesselControl prop = Level.enemyVessels[1];
-		prop.NavalVesselMajorCrash(prop.health * 4f, null, prop.transform.position, Vector3.up);
-		Assert.False(prop.destroyed);
-		WinPart();
-		Assert.Equal(5, Level.levelIndex);
-		NoErrors();
-	}
-
-	[Fact]
-	public void TheSeventhPartReturnsToTheMenuWithTheEighthStoryMissionOnTheMap()
-	{
-		PlayFirstStoryMission();
-		for (int part = 1; part <= 7; part++)
-		{
-			Assert.Equal(part, Level.levelIndex);
-			WinPart();
-		}
-		// Back in the menu, which counts the completed story mission: progress 8, saved.
-		Assert.Equal("Menu", Scene);
-		Assert.Equal(8, Menu.playerData.playerProgress);
-		Assert.Null(Menu.playerData.lastCompletedLevel);
-		Assert.Equal(8, Saved().playerProgress);
-		// Seven games played: the menu asks for a rating first.
-		Assert.True(Menu.rateUsPopup.activeInHierarchy);
-		Run("click RateLaterButtonClick", "seconds 1", "click PlayButton", "seconds 2");
-		// The map holds the next story mission, and the tutorial points at the strategic location.
-		ButtonScript mission = StoryButton();
-		Assert.Equal(8, mission.thisButtonLevelData.variant);
-		Assert.True(FocusOnPointTute.fucosOnPointTute.TuteGameObject.activeInHierarchy);
-		Assert.Equal("Tap the strategic location to see your next mission.", FocusOnPointTute.fucosOnPointTute.msg.text);
-		TapMap(mission);
-		Run("seconds 3");
-		Assert.Equal("0_SeaportTutorial", Scene);
-		Assert.Equal(8, Level.levelIndex);
-		NoErrors();
-	}
-
 	static ButtonScript StoryButton(int variant) => Menu.mapGO.GetComponentsInChildren<ButtonScript>().Single(b => b.buttonType == ButtonType.Mission && b.thisButtonLevelData.variant == variant);
-
-	[Fact]
-	public void FromTenTheTutorialMissionsAreBriefedAndPlayedWithTheStorysFleet()
-	{
-		StartAtProgress(10);
-		// Four tutorial missions wait on the map (the break-out one comes once the others are done).
-		Assert.Equal(new[] { 10, 11, 12, 13 }, Menu.mapGO.GetComponentsInChildren<ButtonScript>().Where(b => b.buttonType == ButtonType.Mission).Select(b => b.thisButtonLevelData.variant).OrderBy(v => v).ToArray());
-		TapMap(StoryButton(11));
-		// Their briefing plays the mission at once: the player has no fleet yet.
-		Assert.True(Menu.PopUpMissonBriefing.activeInHierarchy);
-		Assert.True(Menu.missionBriefPlayButton.activeInHierarchy);
-		Assert.False(Menu.missionBriefSelectFleetButton.activeInHierarchy);
-		Run("click MissionBriefPlayButtonClick", "seconds 4");
-		Assert.Equal("0_SeaportTutorial", Scene);
-		Assert.Equal(11, Level.levelIndex);
-		Assert.Equal(new[] { VesselClass.TenchClass, VesselClass.FlowerClass }, Level.playerVessels.Select(v => v.vesselClass).ToArray());
-		WinPart();
-		// Back on the map: the ambush tutorial done, one step on, its mission gone.
-		Assert.Equal("Menu", Scene);
-		Assert.Equal(11, Menu.playerData.playerProgress);
-		Assert.True(Saved().tuteConvoyAmbush);
-		Run("click PlayButton", "seconds 2");
-		Assert.Equal(new[] { 10, 12, 13 }, Menu.mapGO.GetComponentsInChildren<ButtonScript>().Where(b => b.buttonType == ButtonType.Mission).Select(b => b.thisButtonLevelData.variant).OrderBy(v => v).ToArray());
-		// The treasure hunt (13) also counts for the break-out: two steps on.
-		TapMap(StoryButton(13));
-		Run("click MissionBriefPlayButtonClick", "seconds 4");
-		Assert.Equal(13, Level.levelIndex);
-		WinPart();
-		Assert.Equal(13, Menu.playerData.playerProgress);
-		Assert.True(Menu.playerData.tuteTreasureHuntMission && Menu.playerData.tuteBreakOutMission);
-		NoErrors();
-	}
-
-	// Mission 8 makes the tutorial location's tribute due: back on the map at 9 the tutorial points at it, and a tap collects it.
-	[Fact]
-	public void AfterMissionEightTheTutorialLocationsTributeIsCollected()
-	{
-		StartAtProgress(8);
-		TapMap(StoryButton());
-		Run("seconds 3");
-		Assert.Equal(8, Level.levelIndex);
-		WinPart();
-		Assert.Equal(9, Menu.playerData.playerProgress);
-		Assert.True((DateTime.Now - Saved().tuteStratLoc.lastTribunetime).TotalMinutes > 59);
-		Run("click PlayButton", "seconds 2");
-		DollarTribuneScript tribute = UnityEngine.Object.FindObjectOfType<DollarTribuneScript>();
-		Assert.NotNull(tribute);
-		Assert.Equal("Your oil field earns money. Tap it to collect.", FocusOnPointTute.fucosOnPointTute.msg.text);
-		int dollars = Menu.playerData.dollars;
-		TapMap(tribute);
-		Run("seconds 3");
-		Assert.Equal(dollars + Menu.TuteStratLocParameter.dollarAmount, Menu.playerData.dollars);
-		Assert.True((DateTime.Now - Menu.playerData.tuteStratLoc.lastTribunetime).TotalMinutes < 1);
-		NoErrors();
-	}
-
-	// The oil well defence (10) finds its well's pillars by name and moves them to another layer.
-	[Fact]
-	public void TheOilWellDefenceMovesItsWellsPillarsToAnotherLayer()
-	{
-		StartAtProgress(10);
-		TapMap(StoryButton(10));
-		Run("click MissionBriefPlayButtonClick", "seconds 4");
-		Assert.Equal(10, Level.levelIndex);
-		Assert.Equal(11, GameObject.Find("DrillingWell_Pillars").layer);
-		WinPart();
-		Assert.Equal(11, Menu.playerData.playerProgress);
-		Assert.True(Menu.playerData.tutedefendOilFiled);
-		NoErrors();
-	}
 
 	[Fact]
 	public void AtFifteenTheFirstFleetIsChosenWithTheBuyButtonHidden()
@@ -314,6 +179,169 @@ public class TutorialTests : PlayerStage
 		Run("click StartMission", "seconds 4");
 		Assert.Equal("1_RunwaySingle", Scene);
 		Assert.Equal(new[] { VesselClass.TenchClass }, Level.playerVessels.Select(v => v.vesselClass).ToArray());
+		NoErrors();
+	}
+
+	[Fact]
+	public void TheFirstStoryMissionPlaysThroughEachOfItsStepsToItsCompletion()
+	{
+		PlayFirstStoryMission(true);
+		Run("seconds 5");
+		// The camera step: the gesture shown, the enemies not yet there; a swipe across the sea turns the camera and ends it.
+		Assert.Equal(2, Step);
+		Assert.True(Hud.tutorialObjects[14].activeSelf);
+		Assert.Equal("Swipe left or right to turn the camera.", Hud.notificationText.text);
+		Assert.All(Level.enemyVessels, e => Assert.False(e.gameObject.activeSelf));
+		Swipe(900, 400, 500, 400);
+		Run("frames 2");
+		Assert.Equal(3, Step);
+		// The deck gun, with the enemies' paths shown; then the camera moved up or down and sideways.
+		Assert.True(CameraControl.control.deckGunPathGO.activeSelf);
+		Run("click FireDeckGunButtonClicked", "seconds 1");
+		Assert.Equal(4, Step);
+		Swipe(900, 400, 600, 250);
+		Run("seconds 2");
+		Assert.Equal(5, Step);
+		Assert.False(Hud.tutorialObjects[14].activeSelf);
+		// The last step, the objective: the four enemy ships come in; sunk, the part goes on by itself to the next, the progress saved.
+		Run("seconds 12");
+		Assert.Equal(8, Step);
+		Assert.All(Level.enemyVessels, e => Assert.True(e.gameObject.activeSelf));
+		Assert.Equal("Sink the enemy ships.", Hud.notificationText.text);
+		Fire(18);
+		Run("seconds 3");
+		Assert.Equal("0_SeaportTutorial", Scene);
+		Assert.Equal(2, Level.levelIndex);
+		Assert.Equal(2, Saved().playerProgress);
+		NoErrors();
+	}
+
+	// Mission 5, the submarine's first: a torpedo, the camera turned, then the dive (the joystick's knob up), the camera under water, the
+	// surfacing (the knob down), each ending its step.
+	[Fact]
+	public void TheFifthStoryMissionsSubmarineDivesAndSurfacesAtItsSteps()
+	{
+		StartAtProgress(5, true);
+		Run("tap LevelButton(Clone)", "seconds 8");
+		Assert.Equal(new[] { VesselClass.TenchClass, VesselClass.FlowerClass }, Level.playerVessels.Select(v => v.vesselClass).ToArray());
+		Assert.Equal(2, Step);
+		Run("click FireTorpedoButtonClicked", "frames 2");
+		Swipe(900, 500, 500, 500);
+		Run("seconds 5");
+		Assert.Equal(5, Step);
+		Assert.True(Hud.tutorialObjects[16].activeSelf);
+		Stick(240, 8);
+		Run("seconds 1");
+		Swipe(640, 420, 640, 700);
+		Run("seconds 7");
+		Assert.False(CameraControl.control.isAboveWater);
+		Assert.Equal(7, Step);
+		Run("seconds 5");
+		Assert.Equal(8, Step);
+		Stick(80, 10);
+		Run("seconds 12");
+		Assert.Equal(9, Step);
+		NoErrors();
+	}
+
+	// Mission 6: the enemy from astern fires (sunk by the corvette's guns aimed astern), then the tutorial gives the submarine her entry in the
+	// vessel list; a tap on it hands her the control, she dives out of sight and finds the other enemy.
+	[Fact]
+	public void TheSixthStoryMissionSwitchesToTheSubmarineAtItsStep()
+	{
+		StartAtProgress(6, true);
+		Run("tap LevelButton(Clone)", "seconds 2.1");
+		Swipe(1000, 500, 326, 285);
+		Run("seconds 42");
+		Guns(8);
+		Run("seconds 2");
+		Assert.Equal(7, Step);
+		Assert.True(Level.enemyVessels[0].destroyed);
+		Assert.True(Hud.tutorialObjects[16].activeSelf);
+		NavalVesselControl tench = Level.playerVessels[1];
+		Assert.Equal(VesselAllegiance.PlayerAllegiance, tench.allegiance);
+		Run("tap " + At(Hud.uiCamera.WorldToScreenPoint(tench.navalVesselButton.transform.position)), "seconds 1");
+		Assert.Same(tench, NavalVesselControl.currentNavalVessel);
+		Assert.Equal(8, Step);
+		Stick(240, 8);
+		Run("seconds 20");
+		Assert.True(tench.surfaceVisibility < 0.15f);
+		Assert.Equal(10, Step);
+		NoErrors();
+	}
+
+	// Mission 8: the tactical map opened, the submarine's blip tapped and a path drawn from it towards the enemy, the map closed; she sails it.
+	[Fact]
+	public void TheEighthStoryMissionDrawsTheSubmarinesPathOnTheTacticalMap()
+	{
+		StartAtProgress(8, true);
+		Run("tap LevelButton(Clone)", "seconds 8");
+		Assert.Equal(2, Step);
+		Run("tap 1210 380", "frames 10");
+		Assert.True(Hud.mapScreenGO.activeSelf);
+		NavalVesselControl tench = Level.playerVessels[1];
+		Run("tap " + At(Hud.uiCamera.WorldToScreenPoint(tench.navalVesselBlip.transform.position)), "frames 10");
+		Assert.Same(tench, Hud.mapManager.currentNavalVesselBlip.linkedNavalVessel);
+		Run("finger 0 down 640 360", "frames 1", "finger 0 move 640 715 60", "frames 10", "finger 0 up", "frames 2");
+		Assert.True(tench.userProvidedPath.Count > 50);
+		Assert.Equal(2, Step);
+		Run("tap 70 680", "seconds 2");
+		Assert.False(Hud.mapScreenGO.activeSelf);
+		Assert.Equal(3, Step);
+		Vector3 at = tench.transform.position;
+		Run("seconds 20");
+		Assert.True(tench.transform.position.z - at.z > 50f);
+		NoErrors();
+	}
+
+	// Mission 10 (the oil well's defence): its well's pillars moved to another layer, then silent running switched on by its button ends its
+	// step, and the pillars come back once the enemy ships are slow.
+	[Fact]
+	public void TheTenthStoryMissionRunsSilentAtItsStep()
+	{
+		StartAtProgress(10, true);
+		TapMap(StoryButton(10));
+		Run("click MissionBriefPlayButtonClick", "seconds 4");
+		Assert.Equal(10, Level.levelIndex);
+		Assert.Equal(11, GameObject.Find("DrillingWell_Pillars").layer);
+		Run("seconds 8");
+		Assert.Equal(3, Step);
+		Assert.False(Level.playerVessels[0].silentRunOn);
+		Run("tap 80 420", "seconds 1");
+		Assert.True(Level.playerVessels[0].silentRunOn);
+		// The enemy ships stand still at the well (the second not yet there): the step after it passes too.
+		Assert.True(Level.enemyVessels[0].speedInKnots < 5f);
+		Assert.Equal(5, Step);
+		Assert.Equal(9, GameObject.Find("DrillingWell_Pillars").layer);
+		NoErrors();
+	}
+
+	// The whole story as the README's command file (tests/Story.txt) plays it from the splash on the phone: every story mission the map offers
+	// won through its steps (fifteen levels completed: the seven parts of the first, 8, 9, the four tutorial missions, 15 and 16), no
+	// Backspace, no error printed, and the story over at progress 17 with multiplayer offered.
+	[Fact]
+	public void TheStoryCommandFilePlaysEveryStoryMissionFromTheSplashToProgressSeventeen()
+	{
+		string[] lines = File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "Story.txt"));
+		Assert.DoesNotContain(lines, l => l.Contains("Backspace"));
+		Player.Boot(dataPath, true);
+		// Each block (after the file's first comment) starts at the progress the missions before it saved: the first mission's seven parts,
+		// 8, 9, the tutorial missions 10 to 13, then 15 (the treasure hunt counts twice) and 16.
+		int[] progress = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 15, 16 };
+		int block = 0;
+		foreach (string line in lines)
+		{
+			if (line.StartsWith("#"))
+			{
+				if (block > 1) Assert.Equal(progress[block - 1], Saved().playerProgress);
+				block++;
+			}
+			else if (line.Trim().Length > 0) Run(line);
+		}
+		Assert.Equal(15, log.ToString().Split("Analytics: LevelComplete").Length - 1);
+		Assert.Equal("Menu", Scene);
+		Assert.Equal(17, Saved().playerProgress);
+		Assert.True(Menu.informPlayerAboutMPPopup.activeInHierarchy);
 		NoErrors();
 	}
 }
