@@ -9,7 +9,7 @@ public partial class NavalVesselControl
 
 	// an aggressive vessel fights through its type's combat AI; a defensive one turns from its attackers and returns their fire
 	// (standing its ground if so told); one that ignores all drops any evasion and keeps to its escort, drawn path or patrol path,
-	// a submarine at the depth that leaves her (the surface)
+	// a submarine making for the depth her reset evasion chose (the surface)
 	void CallStanceWhenAggressive() => ResumeDefaultBehaviour();
 	void CallStanceWhenDefensive() { steeringDirection = Vector3.zero; RespondToAttackers(); }
 	void OnIgnoreAllStateSubmarineCurrentTargetIsNull()
