@@ -19,6 +19,8 @@ public abstract class Stage
 		GameData.playerDataMultiplayer = null;
 		GameData.gameplaySettings = null;
 		GameData.graphicsSettings = null;
+		// and the vessels' staggered AI ticks start from the first (the story's command file is timed to the frame).
+		typeof(NavalVesselControl).GetField("vesselIndexCounter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 0);
 		EngineHost.Boot(dataPath, RuntimePlatform.WindowsPlayer);
 	}
 
