@@ -237,26 +237,6 @@ public class MissionTests : PlayerStage
 	}
 
 	[Fact]
-	public void LevelCompletesWhenItsLastCheckpointIsMetAndReturnsToTheMenu()
-	{
-		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
-		Player.Run("seconds 3");
-		GameLevelData level = player.currentlyPlayingLevel;
-		// The enemy fleet sunk through the game's own damage call: the last checkpoint counts them.
-		foreach (NavalVesselControl enemy in Level.enemyVessels) enemy.NavalVesselMajorCrash(enemy.health * 4f, null, enemy.transform.position, Vector3.up);
-		Player.Run("seconds 4");
-		Assert.True(GameManager.manager.levelCompletedScreenGO.activeSelf);
-		Assert.False(GameManager.manager.levelFailedScreenGO.activeSelf);
-		Assert.Same(level, player.lastCompletedLevel);
-		Assert.Equal(1, player.playCount);
-		Assert.Equal(3, player.totalEnemyShipDestoryed);
-		Assert.DoesNotContain(level, player.currentLevelsData);
-		Player.Run("click ContinueButtonClicked");
-		Player.Run("frames 2");
-		Assert.Equal("Menu", SceneManager.GetActiveScene().name);
-	}
-
-	[Fact]
 	public void LevelFailsWhenThePlayersFleetIsSunk()
 	{
 		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass, VesselClass.TenchClass);
@@ -281,6 +261,7 @@ public class MissionTests : PlayerStage
 	{
 		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
 		Player.Run("seconds 3");
+		GameLevelData level = player.currentlyPlayingLevel;
 		string[] weapons = { "click FireTorpedoButtonClicked", "click FireDeckGunButtonClicked", "click LaunchDepthChargeButtonClicked" };
 		Vector3[] targets = { Current.transform.position + Current.transform.forward * 200f, GameManager.manager.GetDeckGunPathTarget(),
 			Current.depthChargeLaunchPoints[0].position + new Vector3(0f, -20f, -2f) };
@@ -297,7 +278,11 @@ public class MissionTests : PlayerStage
 			Player.Run("seconds 8");
 		}
 		Assert.True(GameManager.manager.levelCompletedScreenGO.activeSelf);
+		Assert.False(GameManager.manager.levelFailedScreenGO.activeSelf);
 		Assert.Equal(Level.enemyVessels.Count, player.totalEnemyShipDestoryed);
+		Assert.Same(level, player.lastCompletedLevel);
+		Assert.Equal(1, player.playCount);
+		Assert.DoesNotContain(level, player.currentLevelsData);
 		Player.Run("click ContinueButtonClicked");
 		Player.Run("seconds 2");
 		Assert.Equal("Menu", SceneManager.GetActiveScene().name);
