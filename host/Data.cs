@@ -146,5 +146,5 @@ public static class Data
 	}
 
 	static int Int(string s) { return int.Parse(s, CultureInfo.InvariantCulture); }
-	static float Float(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+	public static float Float(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
 }

@@ -2,7 +2,6 @@
 // steer (where they start, whether the code activates them later, how they fight), and the checkpoints its steps key on, in order, the last its objective.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using UnityEngine;
 
 public static class StoryLevels
@@ -60,6 +59,6 @@ public static class StoryLevels
 		return level;
 	}
 
-	static int Int(string s) { return (int)float.Parse(s, CultureInfo.InvariantCulture); }
-	static float Float(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+	static int Int(string s) { return (int)Data.Float(s); }
+	static float Float(string s) { return Data.Float(s); }
 }
