@@ -159,7 +159,7 @@ public partial class DeckGunShell : MonoBehaviour
 		if (exploded)
 			return;
         NavalMine.MineSignificantExplosionAtLocation(this.thisTransform.position, 1248f);
-        Torpedo.CheckTorpedoCollision(this.thisTransform.position, 1142f);
+        Torpedo.TorpedoSignificantExplosionAtPosition(this.thisTransform.position, 1142f);
 
 
         if (GameManager.isMultiplayerGame)
@@ -319,7 +319,7 @@ public partial class DeckGunShell : MonoBehaviour
 		if (exploded)
 			return;
         NavalMine.MineExplosionAtLocation(this.thisTransform.position, 1894f);
-        Torpedo.CheckTorpedoCollision(this.thisTransform.position, 943f);
+        Torpedo.TorpedoExplosionAtPosition(this.thisTransform.position, 943f);
 		
 		
 		if (GameManager.isMultiplayerGame)

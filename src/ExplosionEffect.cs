@@ -152,4 +152,5 @@ public partial class ExplosionEffect : MonoBehaviour
 
 
     }
+    public void InitializeCrashExplosion(NavalVesselControl c, Vector3 p, bool s, bool a, float e, float d) { ConfigureExplosion(c, p, s, a, e, d); }
 }

@@ -263,7 +263,7 @@ public partial class MainMenuControl : MonoBehaviour
                 GameLevelData levelData = new GameLevelData();
                 levelData.stratLocId = InstantiatedLevelList[i].stratLocId;
                 levelData.levelType = LevelType.ConquerStrategicLocation;
-                levelData.variant = GetNextVariantForMission(InstantiatedLevelList[i].stratLocId, LevelType.ConquerStrategicLocation);
+                levelData.variant = GetCurrentVariant(InstantiatedLevelList[i].stratLocId, LevelType.ConquerStrategicLocation);
 
                 ButtonScript temp = go.transform.GetComponent<ButtonScript>();
                 temp.UpdateObjectPosAndData(buttonContainer, pos, levelData);

@@ -887,7 +887,7 @@ public partial class MainMenuControl : MonoBehaviour
             }
         }
 
-        VesselsScrollHolder.ArrangeObject(false);
+        VesselsScrollHolder.HorizontalPanning(false);
 
     }
 

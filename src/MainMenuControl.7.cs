@@ -423,7 +423,7 @@ public partial class MainMenuControl : MonoBehaviour
         }
         return null;
     }
-    public void OpenVesselInfoPopup(VesselClass vesselClass, VesselButtonType buttonType, int buttonIndex)
+    public void ShowVesselInfoFromClass(VesselClass vesselClass, VesselButtonType buttonType, int buttonIndex)
     {
         PopUpVesselInfo.SetActive(true);
         blackBG.enabled = true;

@@ -767,7 +767,7 @@ public partial class MainMenuControl : MonoBehaviour
                 VesselHolder[i].CloseButton.SetActive(false);
                 // Repair cost is derived from the vessel's current health against the class
                 // maximum, scaled by the class repair coefficient.
-                VesselHolder[i].RepairCost = CalculateRepairCost(vesselSelected.vesselHealth, maxVeseelHealth, GetRepairCoefficient(script.vesselClass));
+                VesselHolder[i].RepairCost = GetRepairCost(vesselSelected.vesselHealth, maxVeseelHealth, GetRepairCoefficient(script.vesselClass));
                 VesselHolder[i].RepairLabel.SetText(VesselHolder[i].RepairCost.ToString());
                 UpDateRepairItem();
                 tierNumber = getActualClassDetail(script.vesselClass).tierNo;

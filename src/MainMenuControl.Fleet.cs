@@ -23,6 +23,7 @@ public partial class MainMenuControl : MonoBehaviour
 		return GetRepairCost(vesselClass);
 	}
 	float GetRepairCoefficient(VesselClass c) { return GetRepairCostPerHealth(c); }
+	int GetRepairCost(float health, float originalHealth, float costPerHealth) { return CalculateRepairCost(health, originalHealth, costPerHealth); }
 
 	// The price of the missing health: (full - current) health at the class's price per point.
 	int CalculateRepairCost(float health, float originalHealth, float costPerHealth)
@@ -316,6 +317,7 @@ public partial class MainMenuControl : MonoBehaviour
 
 	public void VesselHasBoughtActiveTrue(VesselClass vesselClass, VesselButtonType buttonType, int index) { OpenVesselInfoPopup(vesselClass, buttonType, index); }
 	public void VesselHasBoughtActiveTrue(VesselClass vesselClass, float health, VesselButtonType buttonType, int index) { OpenVesselInfoPopup(vesselClass, health, buttonType, index); }
+	public void OpenVesselInfoPopup(VesselClass vesselClass, VesselButtonType buttonType, int index) { ShowVesselInfoFromClass(vesselClass, buttonType, index); }
 	#endregion
 
 	#region repair for a video ad

@@ -181,6 +181,7 @@ public partial class MainMenuControl : MonoBehaviour
 	int getCurrentVariant(int stratLocId, LevelType levelType) { return GetMaxVaribaleForMission(stratLocId, levelType); }
 	int GetVariantForMission(int stratLocId, LevelType levelType) { return GetNextLevelWithLevelType(stratLocId, levelType); }
 	int GetNextVariantForMission(int stratLocId, LevelType levelType) { return GetNextLevelWithLevelType(stratLocId, levelType); }
+	int GetCurrentVariant(int stratLocId, LevelType levelType) { return GetNextLevelWithLevelType(stratLocId, levelType); }
 	bool isMissionAlreadyGenerated(GameLevelData levelData) { return isMissionDone(levelData); }
 	bool CheckOfAlreadyCreatedMission(GameLevelData levelData) { return isMissionDone(levelData); }
 	bool CheckIfMissionIsCompleted(GameLevelData levelData) { return IsMissionComplete(levelData); }

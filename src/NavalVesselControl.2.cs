@@ -71,7 +71,7 @@ public partial class NavalVesselControl : MonoBehaviour
         transform.position = launchPosition;
         transform.rotation = launchRotation;
         Torpedo component = transform.GetComponent<Torpedo>();
-        component.UpdateTorpedoParameters(this, victimVessel, launchAngle, torpedoOrigin, this.offensiveMultiplier, torpedoRangeMulti);
+        component.StartMovement(this, victimVessel, launchAngle, torpedoOrigin, this.offensiveMultiplier, torpedoRangeMulti);
         if (useBowDoor)
         {
             // The door index wraps round so successive launches cycle through the doors on each

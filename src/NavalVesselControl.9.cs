@@ -50,7 +50,7 @@ public partial class NavalVesselControl : MonoBehaviour
 		targetVessel.GetSurfaceExposure(0.1f, out surfaceExposure, out surfaceExposureDepth, out surfaceExposureOffset);
 		while ((distanceToTarget < minRange || distanceToTarget > maxRange) && attemptsLeft > 0)
 		{
-			targetPosition = this.GetPredictedAimPoint(gunLaunchPosition, targetVessel, NavalConstants.deckGunShellSpeed, gunElevation, surfaceExposure, surfaceExposureDepth, surfaceExposureOffset);
+			targetPosition = this.GetFuturePositionOfVessel(gunLaunchPosition, targetVessel, NavalConstants.deckGunShellSpeed, gunElevation, surfaceExposure, surfaceExposureDepth, surfaceExposureOffset);
 			attemptsLeft--;
 			distanceToTarget = Vector3.Distance(horizontalVector, targetPosition);
 		}
@@ -685,7 +685,7 @@ public partial class NavalVesselControl : MonoBehaviour
 	{
 		bool hardCrash = false;
 		ExplosionEffect explosionEffect = base.gameObject.AddComponent<ExplosionEffect>();
-		explosionEffect.ConfigureExplosion(this, crashPosition, hardCrash, CameraControl.control.isAboveWater, avgCrashForce, 1841f);
+		explosionEffect.InitializeCrashExplosion(this, crashPosition, hardCrash, CameraControl.control.isAboveWater, avgCrashForce, 1841f);
 	}
 
 	/// <summary>

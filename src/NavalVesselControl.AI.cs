@@ -40,6 +40,8 @@ public partial class NavalVesselControl
 
 	// last each frame: turn or slow down for what lies ahead
 	void ApplyPhysicsBasedOnContinuousInput() => CheckCrash();
+	// the deck guns aim at the target's predicted position
+	Vector3 GetFuturePositionOfVessel(Vector3 o, NavalVesselControl t, float v, float a, float f, float s, Vector3 p) => GetPredictedAimPoint(o, t, v, a, f, s, p);
 
 	/// <summary>
 	/// Each frame an AI vessel that no threat gave a heading follows its escort, drawn path or patrol

@@ -69,6 +69,7 @@ public partial class ScrollHolder : MonoBehaviour
     void CHCBNDBKEBN() { DeactivateIconDividers(); }
     void KBFKKANNEDB(int pages) { SetupRadioButtons(pages); }
     void MOJNALJAIPK(int pages) { SetupRadioButtons(pages); }
+    public void HorizontalPanning(bool withDividers) { ArrangeObject(withDividers); }
     /// <summary>
     /// Per-frame scroll driver. The first branch handles mouse dragging and the second handles
     /// touch dragging. Each branch is chosen by comparing Application.platform against platform

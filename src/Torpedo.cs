@@ -155,6 +155,9 @@ public partial class Torpedo : MonoBehaviour
 	static float MBEANIDPFKG(Vector3 v) { return AAPFFMMGGCI(v); }
 	static float BGOJCBKIOHA(Vector3 a, Vector3 b) { return GetFastDistance(a, b); }
 	public static void OFMFAMOAAMC(Vector3 p, float radius) { CheckTorpedoCollision(p, radius); }
+	public static void TorpedoExplosionAtPosition(Vector3 p, float radius) { CheckTorpedoCollision(p, radius); }
+	public static void TorpedoSignificantExplosionAtPosition(Vector3 p, float radius) { CheckTorpedoCollision(p, radius); }
+	public void StartMovement(NavalVesselControl m, NavalVesselControl t, float y, Vector3 p, float d, double f) { UpdateTorpedoParameters(m, t, y, p, d, f); }
 	/// <summary>
 	/// Launch setup. It registers the torpedo, stores launcher, target, depth and heading, then
 	/// replays the time already elapsed since launch so that a late arrival starts where it should
