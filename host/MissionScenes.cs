@@ -184,7 +184,7 @@ public static class MissionScenes
 		foreground = front;
 	}
 
-	// A button at its place on the screen (in pixels from the centre), its collider the button's size.
+	// A button at its place on the screen (in pixels from the centre).
 	static GameObject Place(GameObject button, float x, float y)
 	{
 		button.transform.localPosition = new Vector3(x, y, 0f);

@@ -89,7 +89,7 @@ public partial class MainMenuControl : MonoBehaviour
 	#endregion
 
 	#region screens and popups
-	// The screen the IAP screen returns to (written as currentScreen, iapBackScreen, iapPreviousScreen, KBGMMPLBLKE, currentUiScreen):
+	// The screen the IAP screen returns to (written as currentScreen, iapBackScreen, iapPreviousScreen, currentUiScreen):
 	// the one the oil counter opened it from (IapoilLabel writes LastOpenedScreen), or the exchange, the screen shown when its buy button opens it.
 	MenuScreen currentScreen { get => exchangeMarketScreen.activeInHierarchy ? MenuScreen.ExchangeMarketScreen : LastOpenedScreen; set => LastOpenedScreen = value; }
 	MenuScreen iapBackScreen { get => currentScreen; set => currentScreen = value; }
