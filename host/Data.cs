@@ -145,6 +145,6 @@ public static class Data
 		return rows.ToArray();
 	}
 
-	static int Int(string s) { return int.Parse(s, CultureInfo.InvariantCulture); }
+	public static int Int(string s) { return int.Parse(s, CultureInfo.InvariantCulture); }
 	public static float Float(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
 }

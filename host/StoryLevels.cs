@@ -8,14 +8,14 @@ public static class StoryLevels
 {
 	public static LevelData Level(Transform parent, int id)
 	{
-		string[][] enemies = Array.FindAll(Data.Rows("StoryEnemies.csv"), r => Int(r[0]) == id);
+		string[][] enemies = Array.FindAll(Data.Rows("StoryEnemies.csv"), r => Data.Int(r[0]) == id);
 		VesselClass[] classes = Array.ConvertAll(enemies, r => Enum.Parse<VesselClass>(r[2]));
 		LevelData level = MissionScenes.Level(parent, "Story_" + id, LevelType.StoryMission, "", "", classes);
 		for (int i = 0; i < enemies.Length; i++)
 		{
 			// The enemy's start and its patrol along its lane to where it stops.
-			Vector3 start = new Vector3(Float(enemies[i][3]), level.enemyFleetLocations[i].position.y, Float(enemies[i][4]));
-			Vector3 end = new Vector3(start.x, start.y, Float(enemies[i][7]));
+			Vector3 start = new Vector3(Data.Float(enemies[i][3]), level.enemyFleetLocations[i].position.y, Data.Float(enemies[i][4]));
+			Vector3 end = new Vector3(start.x, start.y, Data.Float(enemies[i][7]));
 			level.enemyFleetLocations[i].position = start;
 			if (end != start) level.enemyFleetLocations[i].rotation = Quaternion.LookRotation(end - start);
 			level.enemyVesselPatrolPaths[i].patrolPoints[0].position = Vector3.Lerp(start, end, 0.5f);
@@ -23,7 +23,7 @@ public static class StoryLevels
 			level.enemyVesselStartingStates[i] = bool.Parse(enemies[i][5]);
 			level.enemyVesselStances[i] = Enum.Parse<VesselStance>(enemies[i][6]);
 		}
-		string[][] rows = Array.FindAll(Data.Rows("StoryCheckPoints.csv"), r => Int(r[0]) == id);
+		string[][] rows = Array.FindAll(Data.Rows("StoryCheckPoints.csv"), r => Data.Int(r[0]) == id);
 		if (rows.Length == 0) return level;
 		// The story's checkpoints take the place of the level's briefing and objective.
 		foreach (CheckPoint old in level.checkPoints) UnityEngine.Object.DestroyImmediate(old.gameObject);
@@ -34,20 +34,20 @@ public static class StoryLevels
 			if (r[2] == "Failure") { MissionScenes.Message(level.failureCheckPoint, CheckPointMessageType.FullScreenMessage, message); continue; }
 			CheckPoint cp = Build.Child<CheckPoint>(level.transform, "CheckPoint" + r[1]);
 			cp.checkPointType = Enum.Parse<CheckPointType>(r[2]);
-			cp.triggerTime = cp.triggerSpeed = cp.triggerDistance = Float(r[3]);
-			cp.nValue = Int(r[3]);
+			cp.triggerTime = cp.triggerSpeed = cp.triggerDistance = Data.Float(r[3]);
+			cp.nValue = Data.Int(r[3]);
 			cp.checkPointArea = level.transform;
 			string[] targets = r[4].Split(' ', StringSplitOptions.RemoveEmptyEntries);
 			if (cp.checkPointType == CheckPointType.AreaEnter)
 			{
 				// An area's target is its point.
-				cp.checkPointArea = MissionScenes.Spot(level.transform, "Area" + r[1], new Vector3(Float(targets[0]), Float(targets[1]), Float(targets[2])), 0f);
+				cp.checkPointArea = MissionScenes.Spot(level.transform, "Area" + r[1], new Vector3(Data.Float(targets[0]), Data.Float(targets[1]), Data.Float(targets[2])), 0f);
 				cp.checkPointTarget = cp.checkPointArea;
 			}
 			else if (targets.Length > 0)
 			{
 				// The enemies it counts (or, for a step, the one it points at): the first is its target.
-				cp.vesselDeathTransforms = Array.ConvertAll(targets, t => level.enemyFleetLocations[Int(t)]);
+				cp.vesselDeathTransforms = Array.ConvertAll(targets, t => level.enemyFleetLocations[Data.Int(t)]);
 				cp.checkPointTarget = cp.vesselDeathTransforms[0];
 				cp.isTargetIndicatorRed = true;
 			}
@@ -58,7 +58,4 @@ public static class StoryLevels
 		level.checkPoints = checkPoints.ToArray();
 		return level;
 	}
-
-	static int Int(string s) { return (int)Data.Float(s); }
-	static float Float(string s) { return Data.Float(s); }
 }

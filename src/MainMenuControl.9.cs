@@ -378,7 +378,6 @@ public partial class MainMenuControl : MonoBehaviour {
 		blackBG.enabled=false;
 
 		playerDataMultiplayer.playerNickName = nickNameAskFromUserLabel.text;
-		MultiplayerManager.manager.UpdatePlayerName(playerDataMultiplayer.playerNickName);
 		playerDataMultiplayer.playerNickNameAsked=true;
 		PluginManager.manager.SavePlayerMultiplayerData();
 		ShowMultiplayerGameSelectionScreen();
