@@ -14,7 +14,7 @@ public static class Click
 		return GUI.HostClickTaken;
 	}
 
-	// uGUI: the nearest object from go up its parents with pointer-click handlers gets the click (a Button's onClick, a Toggle's flip, the game's own handlers).
+	// uGUI: the nearest object from go up its parents with pointer-click handlers gets the click (a Button's onClick, the game's own handlers).
 	// Taken unless every handler there is a Selectable that can't be used.
 	static bool UGui(GameObject go)
 	{

@@ -47,7 +47,6 @@ namespace UnityStandardAssets.ImageEffects
 		public virtual bool BIEMHHCEBLK() { return isSupported; }
 		public virtual bool LAODECIKDFE() { return isSupported; }
 
-		protected bool CheckSupport() { return CheckSupport(false); }
 		protected bool CheckSupport(bool needDepth)
 		{
 			isSupported = true;
@@ -59,12 +58,6 @@ namespace UnityStandardAssets.ImageEffects
 				return false;
 			}
 			if (needDepth) GetComponent<Camera>().depthTextureMode |= DepthTextureMode.Depth;
-			return true;
-		}
-		protected bool CheckSupport(bool needDepth, bool needHdr)
-		{
-			if (!CheckSupport(needDepth)) return false;
-			if (needHdr && !supportHDRTextures) { NotSupported(); return false; }
 			return true;
 		}
 

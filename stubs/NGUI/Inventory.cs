@@ -26,7 +26,6 @@ public partial class InvGameItem
 	public int itemLevel = 1;
 	[System.NonSerialized] InvBaseItem mBaseItem;
 
-	public InvGameItem(int id) { mBaseItemID = id; }
 	public InvGameItem(int id, InvBaseItem bi) { mBaseItemID = id; mBaseItem = bi; }
 
 	public int baseItemID { get { return mBaseItemID; } }

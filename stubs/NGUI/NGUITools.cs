@@ -8,7 +8,6 @@ public static class NGUITools
 	public static bool GetActive(Behaviour mb) { return mb && mb.enabled && mb.gameObject.activeInHierarchy; }
 	public static bool GetActive(GameObject go) { return go && go.activeInHierarchy; }
 	public static bool HHLCGFNKGKH(Behaviour mb) { return GetActive(mb); }
-	public static bool HHLCGFNKGKH(GameObject go) { return GetActive(go); }
 
 	// Activating also wakes the children when none of them is active (NGUI's compatibility mode).
 	public static void SetActive(GameObject go, bool state)

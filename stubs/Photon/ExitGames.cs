@@ -17,7 +17,6 @@ namespace ExitGames.Client.Photon
 			get { object value; return key != null && TryGetValue(key, out value) ? value : null; }
 			set { base[key] = value; }
 		}
-		public object Clone() { return new Hashtable(this); }
 		public override string ToString() { return SupportClass.DictionaryToString(this); }
 	}
 
@@ -63,7 +62,6 @@ namespace ExitGames.Client.Photon
 			set { Parameters[key] = value; }
 		}
 		public override string ToString() { return string.Format("Event {0}.", Code); }
-		public string ToStringFull() { return string.Format("Event {0}: {1}", Code, SupportClass.DictionaryToString(Parameters)); }
 	}
 
 	public static class SupportClass
@@ -161,9 +159,6 @@ namespace ExitGames.Client.Photon
 			Listener.OnStatusChanged(code);
 		}
 
-		// The server closed this connection.
-		internal void ClosedByServer(LoopbackConnection c) { if (c == connection) Queue(() => { if (c == connection) Closed(StatusCode.DisconnectByServer); }); }
-
 		public void StopThread() { outgoing.Clear(); incoming.Clear(); if (connection != null) connection.Close(); connection = null; PeerState = PeerStateValue.Disconnected; }
 
 		public bool EstablishEncryption()
@@ -174,7 +169,6 @@ namespace ExitGames.Client.Photon
 		}
 
 		public virtual bool OpCustom(byte customOpCode, Dictionary<byte, object> customOpParameters, bool sendReliable) { return OpCustom(customOpCode, customOpParameters, sendReliable, 0, false); }
-		public virtual bool OpCustom(byte customOpCode, Dictionary<byte, object> customOpParameters, bool sendReliable, byte channelId) { return OpCustom(customOpCode, customOpParameters, sendReliable, channelId, false); }
 		public virtual bool OpCustom(byte customOpCode, Dictionary<byte, object> customOpParameters, bool sendReliable, byte channelId, bool encrypt)
 		{
 			if (PeerState != PeerStateValue.Connected || connection == null)

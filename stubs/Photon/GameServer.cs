@@ -20,15 +20,15 @@ namespace ExitGames.Client.Photon.LoadBalancing
 	{
 		public const byte RoomName = 255, ActorNr = 254, TargetActorNr = 253, ActorList = 252, Properties = 251, Broadcast = 250, PlayerProperties = 249, GameProperties = 248;
 		public const byte Cache = 247, ReceiverGroup = 246, Data = 245, Code = 244, CleanupCacheOnLeave = 241, Group = 240, Remove = 239, Add = 238;
-		public const byte ExpectedValues = 231, Address = 230, Secret = 221, ApplicationId = 224, UserId = 225, GameList = 222, AppVersion = 220, LobbyName = 213, LobbyType = 212, MasterClientId = 203;
+		public const byte ExpectedValues = 231, ApplicationId = 224, UserId = 225, GameList = 222, AppVersion = 220, LobbyName = 213, LobbyType = 212;
 	}
 
 	public static class GamePropertyKey
 	{
-		public const byte MaxPlayers = 255, IsVisible = 254, IsOpen = 253, PlayerCount = 252, Removed = 251, PropsListedInLobby = 250, CleanupCacheOnLeave = 249, MasterClientId = 248, ExpectedUsers = 247;
+		public const byte MaxPlayers = 255, IsVisible = 254, IsOpen = 253, PlayerCount = 252, Removed = 251, PropsListedInLobby = 250, CleanupCacheOnLeave = 249, MasterClientId = 248;
 	}
 
-	public static class ActorProperties { public const byte PlayerName = 255, UserId = 253; }
+	public static class ActorProperties { public const byte PlayerName = 255; }
 
 	public static class ErrorCode
 	{
@@ -67,8 +67,6 @@ namespace ExitGames.Client.Photon.LoadBalancing
 		readonly List<Actor> actors = new List<Actor>();
 
 		// What the server holds, for the host and the tests to look at.
-		public Hashtable RoomProperties(string roomName) { ServerRoom r = Room(roomName); return r == null ? null : new Hashtable(r.props); }
-		public Hashtable PlayerProperties(string roomName, int actorNr) { Actor a = Room(roomName)?.Find(actorNr); return a == null ? null : new Hashtable(a.props); }
 		public byte[] InterestGroups(string roomName, int actorNr) { Actor a = Room(roomName)?.Find(actorNr); if (a == null) return new byte[0]; List<byte> g = new List<byte>(a.groups); g.Sort(); return g.ToArray(); }
 
 		ServerRoom Room(string name) { return rooms.Find(r => r.name == name); }

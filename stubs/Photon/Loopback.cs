@@ -29,8 +29,6 @@ namespace ExitGames.Client.Photon
 		public void Send(EventData ev) { if (open) peer.Deliver(this, ev); }
 		// The client closed the connection.
 		internal void Close() { if (!open) return; open = false; app.OnDisconnect(this); }
-		// The server closes it.
-		public void Drop() { if (!open) return; open = false; app.OnDisconnect(this); peer.ClosedByServer(this); }
 	}
 
 	public static class LoopbackNetwork

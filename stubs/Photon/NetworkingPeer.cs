@@ -133,14 +133,6 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 
 	internal bool OpJoinRoom(string roomName) { return Join(OperationCode.JoinGame, new Dictionary<byte, object> { { ParameterCode.RoomName, roomName }, { ParameterCode.PlayerProperties, LocalPlayer.AllProperties } }); }
 
-	internal bool OpJoinRandomRoom(Hashtable expectedCustomRoomProperties, byte expectedMaxPlayers)
-	{
-		Hashtable expected = new Hashtable();
-		expected.MergeStringKeys(expectedCustomRoomProperties);
-		if (expectedMaxPlayers > 0) expected[GamePropertyKey.MaxPlayers] = expectedMaxPlayers;
-		return Join(OperationCode.JoinRandomGame, new Dictionary<byte, object> { { ParameterCode.GameProperties, expected }, { ParameterCode.PlayerProperties, LocalPlayer.AllProperties } });
-	}
-
 	bool Join(byte code, Dictionary<byte, object> p)
 	{
 		if (!OpCustom(code, p, true)) return false;

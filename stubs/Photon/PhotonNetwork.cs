@@ -171,19 +171,6 @@ public static class PhotonNetwork
 		return networkingPeer.OpJoinRoom(roomName);
 	}
 
-	public static bool JoinRandomRoom() { return JoinRandomRoom(null, 0); }
-	public static bool JoinRandomRoom(Hashtable expectedCustomRoomProperties, byte expectedMaxPlayers)
-	{
-		if (offlineMode)
-		{
-			if (offlineModeRoom != null) { Debug.LogError("JoinRandomRoom refused: already in the offline room"); return false; }
-			EnterOfflineRoom("offline room", null, true);
-			return true;
-		}
-		if (!networkingPeer.OnMaster) { Debug.LogError("JoinRandomRoom refused: not on the master server (" + connectionStateDetailed + ")"); return false; }
-		return networkingPeer.OpJoinRandomRoom(expectedCustomRoomProperties, expectedMaxPlayers);
-	}
-
 	static void EnterOfflineRoom(string roomName, RoomOptions roomOptions, bool createdRoom)
 	{
 		Hashtable props = new Hashtable { { ExitGames.Client.Photon.LoadBalancing.GamePropertyKey.MasterClientId, 1 } };
@@ -229,7 +216,6 @@ public static class PhotonNetwork
 		return networkingPeer.DoInstantiate(ev, player, prefab);
 	}
 
-	public static void Destroy(PhotonView targetView) { if (targetView != null) networkingPeer.RemoveInstantiatedGO(targetView.gameObject, !inRoom); else Debug.LogError("Destroy: no view given"); }
 	public static void Destroy(GameObject targetGo) { networkingPeer.RemoveInstantiatedGO(targetGo, !inRoom); }
 
 	public static int AllocateViewID()
@@ -264,14 +250,6 @@ public static class PhotonNetwork
 	{
 		if (!VerifyCanUseNetwork()) return;
 		networkingPeer.RPC(view, methodName, target, null, parameters);
-	}
-
-	internal static void RPC(PhotonView view, string methodName, PhotonPlayer targetPlayer, object[] parameters)
-	{
-		if (!VerifyCanUseNetwork()) return;
-		if (room == null) { Debug.LogWarning("RPC " + methodName + " outside a room: not sent"); return; }
-		if (targetPlayer == null) Debug.LogError("RPC " + methodName + ": no target player");
-		else networkingPeer.RPC(view, methodName, PhotonTargets.Others, targetPlayer, parameters);
 	}
 
 	public static bool RaiseEvent(byte eventCode, object eventContent, bool sendReliable, RaiseEventOptions options)

@@ -60,13 +60,10 @@ public class PhotonRemotePlayer : IPhotonPeerListener
 		Send(OperationCode.CreateGame, new Dictionary<byte, object> { { ParameterCode.RoomName, roomName }, { ParameterCode.GameProperties, game }, { ParameterCode.PlayerProperties, OwnProperties() } });
 	}
 	public void JoinRoom(string roomName) { Send(OperationCode.JoinGame, new Dictionary<byte, object> { { ParameterCode.RoomName, roomName }, { ParameterCode.PlayerProperties, OwnProperties() } }); }
-	public void JoinRandomRoom() { Send(OperationCode.JoinRandomGame, new Dictionary<byte, object> { { ParameterCode.PlayerProperties, OwnProperties() } }); }
 	public void LeaveRoom() { Send(OperationCode.Leave, new Dictionary<byte, object>()); }
-	public void Disconnect() { peer.Disconnect(); }
 
 	public void SetCustomProperties(Hashtable properties) { Send(OperationCode.SetProperties, new Dictionary<byte, object> { { ParameterCode.Properties, properties }, { ParameterCode.ActorNr, ID }, { ParameterCode.Broadcast, true } }); }
 	public void SetRoomProperties(Hashtable properties) { Send(OperationCode.SetProperties, new Dictionary<byte, object> { { ParameterCode.Properties, properties }, { ParameterCode.Broadcast, true } }); }
-	public void SetInterestGroups(byte[] disableGroups, byte[] enableGroups) { Send(OperationCode.ChangeGroups, new Dictionary<byte, object> { { ParameterCode.Remove, disableGroups }, { ParameterCode.Add, enableGroups } }); }
 
 	public void RaiseEvent(byte eventCode, object content, RaiseEventOptions options = null)
 	{

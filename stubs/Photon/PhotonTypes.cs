@@ -68,7 +68,6 @@ public class TypedLobby
 	public LobbyType Type;
 	public static readonly TypedLobby Default = new TypedLobby();
 	public TypedLobby() { Name = string.Empty; Type = LobbyType.Default; }
-	public TypedLobby(string name, LobbyType type) { Name = name; Type = type; }
 	public override string ToString() { return string.Format("lobby '{0}'[{1}]", Name, Type); }
 }
 
@@ -136,7 +135,6 @@ public class PhotonPlayer : IComparable<PhotonPlayer>, IEquatable<PhotonPlayer>
 			PhotonNetwork.networkingPeer.SendPlayerName();
 		}
 	}
-	public string name { get { return NickName; } set { NickName = value; } }
 	public bool isLocal { get { return IsLocal; } }
 	public bool IsMasterClient { get { return PhotonNetwork.offlineMode ? IsLocal : PhotonNetwork.networkingPeer.MasterClientId == ID && ID > 0; } }
 	public Hashtable AllProperties
@@ -232,20 +230,6 @@ public class Room : RoomDescriptor
 		{
 			if (value != isVisible && !PhotonNetwork.offlineMode) PhotonNetwork.networkingPeer.OpSetPropertiesOfRoom(new Hashtable { { GamePropertyKey.IsVisible, value } }, null);
 			isVisible = value;
-		}
-	}
-
-	public void SetCustomProperties(Hashtable propertiesToSet, Hashtable expectedValues = null, bool webForward = false)
-	{
-		if (propertiesToSet == null) return;
-		Hashtable customProps = propertiesToSet.StripToStringKeys();
-		Hashtable check = expectedValues.StripToStringKeys();
-		bool noCas = check == null || check.Count == 0;
-		if (!PhotonNetwork.offlineMode) PhotonNetwork.networkingPeer.OpSetPropertiesOfRoom(customProps, check);
-		if (PhotonNetwork.offlineMode || noCas)
-		{
-			ApplyInitialUpdate(customProps);
-			PhotonNetwork.SendMonoMessage("OnPhotonCustomRoomPropertiesChanged", customProps);
 		}
 	}
 

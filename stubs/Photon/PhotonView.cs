@@ -113,7 +113,6 @@ public class PhotonView : Photon.MonoBehaviour
 	public PhotonPlayer GetInstantiator() { return PhotonPlayer.Find(instantiationIdField / PhotonNetwork.MAX_VIEW_IDS); }
 
 	public void RPC(string methodName, PhotonTargets target, params object[] parameters) { PhotonNetwork.RPC(this, methodName, target, parameters); }
-	public void RPC(string methodName, PhotonPlayer targetPlayer, params object[] parameters) { PhotonNetwork.RPC(this, methodName, targetPlayer, parameters); }
 
 	// Observed components write (owner) or read (others) their state: scripts through OnPhotonSerializeView, a Transform its pose.
 	internal void SerializeView(PhotonStream stream, PhotonMessageInfo info) { foreach (Component c in ObservedComponents) Serialize(c, stream, info); }
@@ -140,7 +139,6 @@ public class PhotonView : Photon.MonoBehaviour
 	}
 
 	public static PhotonView Get(Component component) { return component.GetComponent<PhotonView>(); }
-	public static PhotonView Get(GameObject gameObj) { return gameObj.GetComponent<PhotonView>(); }
 	public static PhotonView Find(int viewID) { return PhotonNetwork.networkingPeer.GetPhotonView(viewID); }
 
 	public override string ToString() { return string.Format("View {0} on {1} {2}", viewID, gameObject != null ? gameObject.name : "GO==null", CreatorActorNr == 0 ? "(scene)" : string.Empty); }

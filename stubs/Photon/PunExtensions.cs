@@ -73,7 +73,6 @@ public static class PunTeamsNames
 {
 	public struct TeamValues
 	{
-		public PunTeams.Team none { get { return PunTeams.Team.none; } }
 		public PunTeams.Team red { get { return PunTeams.Team.red; } }
 		public PunTeams.Team blue { get { return PunTeams.Team.blue; } }
 	}

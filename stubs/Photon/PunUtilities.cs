@@ -82,8 +82,6 @@ public class PickupItem : Photon.MonoBehaviour, IPunObservable
 	public double TimeOfRespawn;
 	public UnityEngine.MonoBehaviour OnPickedUpCall;
 
-	public int ViewID { get { return photonView.viewID; } }
-
 	// Unity sends the entering collider; only the holder of an owned view picks up.
 	public void OnTriggerEnter(Collider other)
 	{

@@ -68,7 +68,6 @@ namespace GoogleMobileAds.Api
 		public event EventHandler<Reward> OnAdRewarded;
 		RewardBasedVideoAd() { }
 		public void LoadAd(AdRequest request, string adUnitId) { this.adUnitId = adUnitId; FailLoad("rewarded video"); }
-		public bool IsLoaded() { return false; }
 		public void Show() { ServiceCallbacks.Log("AdMob", "rewarded video '" + adUnitId + "' is not loaded"); }
 	}
 }

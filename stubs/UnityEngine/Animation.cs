@@ -46,7 +46,6 @@ namespace UnityEngine
 		public float weight { get; set; }
 		public WrapMode wrapMode { get; set; }
 		public float length { get { return clip == null ? 0f : clip.length; } }
-		public float normalizedTime { get { return length > 0f ? time / length : 0f; } set { time = value * length; } }
 	}
 
 	public sealed partial class Animation : Behaviour, IEnumerable, IAnimated
@@ -56,11 +55,6 @@ namespace UnityEngine
 		public bool playAutomatically { get; set; } = true;
 		public WrapMode wrapMode { get; set; }
 
-		public AnimationClip clip
-		{
-			get { return defaultClip; }
-			set { defaultClip = value; if (value != null && this[value.name] == null) AddClip(value, value.name); }
-		}
 		public AnimationState this[string name] { get { return states.Find(s => s.name == name); } }
 		public bool isPlaying { get { return states.Exists(s => s.enabled); } }
 		public bool IsPlaying(string name) { AnimationState s = this[name]; return s != null && s.enabled; }
@@ -70,14 +64,6 @@ namespace UnityEngine
 		{
 			AnimationClock.Add(this);
 			if (enabled && playAutomatically && defaultClip != null && !isPlaying) Play();
-		}
-
-		public void AddClip(AnimationClip clip, string newName)
-		{
-			AnimationState s = this[newName];
-			if (s == null) { s = new AnimationState { name = newName }; states.Add(s); }
-			s.clip = clip;
-			s.wrapMode = clip == null ? WrapMode.Default : clip.wrapMode;
 		}
 
 		public bool Play() { return Play(PlayMode.StopSameLayer); }
@@ -98,12 +84,7 @@ namespace UnityEngine
 		}
 		// Blending is not drawn, so a cross-fade lands on its target at once.
 		public void CrossFade(string animation) { Play(animation); }
-		public void CrossFade(string animation, float fadeLength) { Play(animation); }
-		public void CrossFade(string animation, float fadeLength, PlayMode mode) { Play(animation, mode); }
-		public void Blend(string animation, float targetWeight = 1f, float fadeLength = 0.3f) { AnimationState s = this[animation]; if (s != null) { s.enabled = targetWeight > 0f; s.weight = targetWeight; } }
 
-		public void Stop() { foreach (AnimationState s in states) StopState(s); }
-		public void Stop(string name) { AnimationState s = this[name]; if (s != null) StopState(s); }
 		static void StopState(AnimationState s) { s.enabled = false; s.time = 0f; s.weight = 0f; }
 		public void Sample() { }
 
@@ -127,13 +108,10 @@ namespace UnityEngine
 
 	public struct AnimatorStateInfo
 	{
-		internal int shortHash, fullHash, tag;
+		internal int shortHash, fullHash;
 		internal float stateLength, stateTime, stateSpeed;
 		internal bool looping;
 		public float normalizedTime { get { return stateLength > 0f ? stateTime / stateLength : 0f; } }
-		public float length { get { return stateLength; } }
-		public float speed { get { return stateSpeed; } }
-		public bool loop { get { return looping; } }
 	}
 
 	public partial class Animator : Behaviour, IAnimated
@@ -141,12 +119,8 @@ namespace UnityEngine
 		class Layer { public string name, state; public int shortHash, fullHash; public float time, length = 1f, weight; public bool looping; }
 
 		// Parameters and states are run state: a clone starts from none, as in Unity.
-		[NonSerialized] Dictionary<int, float> floatMap;
-		[NonSerialized] Dictionary<int, int> intMap;
 		[NonSerialized] Dictionary<int, bool> boolMap;
 		[NonSerialized] List<Layer> layerList;
-		Dictionary<int, float> floats { get { return floatMap ?? (floatMap = new Dictionary<int, float>()); } }
-		Dictionary<int, int> ints { get { return intMap ?? (intMap = new Dictionary<int, int>()); } }
 		Dictionary<int, bool> bools { get { return boolMap ?? (boolMap = new Dictionary<int, bool>()); } }
 		List<Layer> layers { get { return layerList ?? (layerList = new List<Layer>()); } }
 		public float speed { get; set; } = 1f;
@@ -167,18 +141,9 @@ namespace UnityEngine
 		}
 
 		public void SetBool(string name, bool value) { bools[StringToHash(name)] = value; }
-		public void SetBool(int id, bool value) { bools[id] = value; }
 		public bool GetBool(string name) { return GetBool(StringToHash(name)); }
 		public bool GetBool(int id) { bool v; return bools.TryGetValue(id, out v) && v; }
 		public void SetTrigger(string name) { bools[StringToHash(name)] = true; }
-		public void SetTrigger(int id) { bools[id] = true; }
-		public void SetFloat(string name, float value) { floats[StringToHash(name)] = value; }
-		public void SetFloat(int id, float value) { floats[id] = value; }
-		public void SetFloat(string name, float value, float dampTime, float deltaTime) { SetFloat(name, value); }
-		public float GetFloat(string name) { return GetFloat(StringToHash(name)); }
-		public float GetFloat(int id) { float v; return floats.TryGetValue(id, out v) ? v : 0f; }
-		public int GetInteger(string name) { return GetInteger(StringToHash(name)); }
-		public int GetInteger(int id) { int v; return ints.TryGetValue(id, out v) ? v : 0; }
 
 		Layer GetLayer(int index)
 		{
@@ -195,20 +160,7 @@ namespace UnityEngine
 			return null;
 		}
 
-		public void Play(string stateName) { Play(stateName, -1, float.NegativeInfinity); }
-		public void Play(string stateName, int layer) { Play(stateName, layer, float.NegativeInfinity); }
 		public void Play(string stateName, int layer, float normalizedTime) { Enter(stateName, StringToHash(stateName), layer, normalizedTime); }
-		public void Play(int stateNameHash) { Play(stateNameHash, -1, float.NegativeInfinity); }
-		public void Play(int stateNameHash, int layer) { Play(stateNameHash, layer, float.NegativeInfinity); }
-		public void Play(int stateNameHash, int layer, float normalizedTime)
-		{
-			AnimationClip clip = FindClip(c => StringToHash(c.name) == stateNameHash);
-			Enter(clip != null ? clip.name : null, stateNameHash, layer, normalizedTime);
-		}
-		public void CrossFade(string stateName, float transitionDuration) { Play(stateName, -1, float.NegativeInfinity); }
-		public void CrossFade(string stateName, float transitionDuration, int layer) { Play(stateName, layer, float.NegativeInfinity); }
-		public void CrossFade(string stateName, float transitionDuration, int layer, float normalizedTime) { Play(stateName, layer, normalizedTime); }
-		public void CrossFade(int stateNameHash, float transitionDuration, int layer = -1, float normalizedTime = float.NegativeInfinity) { Play(stateNameHash, layer, normalizedTime); }
 
 		void Enter(string name, int shortHash, int layerIndex, float normalizedTime)
 		{

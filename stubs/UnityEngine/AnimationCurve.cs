@@ -33,27 +33,6 @@ namespace UnityEngine
 			get { return list.ToArray(); }
 			set { list = new List<Keyframe>(value ?? new Keyframe[0]); list.Sort((a, b) => a.time.CompareTo(b.time)); }
 		}
-		public int length { get { return list.Count; } }
-		public Keyframe this[int index] { get { return list[index]; } }
-
-		public int AddKey(Keyframe key)
-		{
-			int i = 0;
-			while (i < list.Count && list[i].time < key.time) i++;
-			if (i < list.Count && list[i].time == key.time) return -1;
-			list.Insert(i, key);
-			return i;
-		}
-		// A key added by time and value gets a smooth tangent through its neighbours.
-		public int AddKey(float time, float value)
-		{
-			int i = AddKey(new Keyframe(time, value));
-			if (i < 0) return i;
-			Keyframe prev = list[Mathf.Max(0, i - 1)], next = list[Mathf.Min(list.Count - 1, i + 1)];
-			float slope = next.time > prev.time ? (next.value - prev.value) / (next.time - prev.time) : 0f;
-			list[i] = new Keyframe(time, value, slope, slope);
-			return i;
-		}
 
 		public float Evaluate(float time)
 		{
@@ -100,6 +79,5 @@ namespace UnityEngine
 			if (timeStart == timeEnd) return new AnimationCurve(new Keyframe(timeStart, valueStart));
 			return new AnimationCurve(new Keyframe(timeStart, valueStart), new Keyframe(timeEnd, valueEnd));
 		}
-		public static AnimationCurve Constant(float timeStart, float timeEnd, float value) { return Linear(timeStart, value, timeEnd, value); }
 	}
 }

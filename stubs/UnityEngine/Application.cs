@@ -11,10 +11,8 @@ namespace UnityEngine
 	{
 		public static RuntimePlatform platform { get; internal set; } = RuntimePlatform.WindowsPlayer;
 		public static string persistentDataPath { get; internal set; }
-		public static string dataPath { get { return persistentDataPath; } }
 		public static bool isPlaying { get { return true; } }
 		public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
-		public static string version { get { return "1.0"; } }
 		public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
 		public static NetworkReachability internetReachability { get; set; } = NetworkReachability.NotReachable;
 		public static bool quitRequested { get; internal set; }

@@ -5,7 +5,6 @@ namespace UnityEngine
 	public sealed partial class AudioClip : Object
 	{
 		public float length { get; set; } = 1f;
-		public int channels { get; set; } = 1;
 	}
 
 	public static partial class AudioListener
@@ -23,16 +22,13 @@ namespace UnityEngine
 		public float pitch { get; set; } = 1f;
 		public bool loop { get; set; }
 		public bool playOnAwake { get; set; } = true;
-		public float maxDistance { get; set; } = 500f;
 
 		float Length { get { return clip == null ? 0f : clip.length / (pitch == 0f ? 1f : Mathf.Abs(pitch)); } }
 		public bool isPlaying { get { return playing && pausedAt < 0f && (loop || Time.time - startTime < Length); } }
-		public float time { get { return playing && Time.time >= startTime ? (loop && Length > 0f ? (Time.time - startTime) % Length : Mathf.Min(Time.time - startTime, Length)) : 0f; } set { startTime = Time.time - value; } }
 
 		internal override void EngineAwake() { if (playOnAwake && enabled && clip != null && !playing) Play(); }
 		public void Play() { playing = true; pausedAt = -1f; startTime = Time.time; }
 		public void Play(ulong delay) { playing = true; pausedAt = -1f; startTime = Time.time + delay / 44100f; }
 		public void Stop() { playing = false; pausedAt = -1f; }
-		public void Pause() { if (playing && pausedAt < 0f) pausedAt = Time.time; }
 	}
 }

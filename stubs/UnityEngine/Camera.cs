@@ -4,16 +4,13 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
 	[Flags] public enum DepthTextureMode { None = 0, Depth = 1, DepthNormals = 2, MotionVectors = 4 }
-	public enum RenderingPath { UsePlayerSettings = -1, VertexLit = 0, Forward = 1, DeferredLighting = 2, DeferredShading = 3 }
 
 	public partial class Camera : Behaviour
 	{
 		static readonly List<Camera> cameras = new List<Camera>();
 		public Camera() { cameras.Add(this); }
 
-		public static Camera current { get; private set; }
 		public static Camera main
 		{
 			get
@@ -45,13 +42,8 @@ namespace UnityEngine
 		public float depth { get; set; }
 		public int cullingMask { get; set; } = -1;
 		public int eventMask { get; set; } = -1;
-		public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
-		public Color backgroundColor { get; set; } = new Color(0.19215687f, 0.3019608f, 0.4745098f, 0f);
 		public RenderTexture targetTexture { get; set; }
 		public DepthTextureMode depthTextureMode { get; set; }
-		public RenderingPath renderingPath { get; set; } = RenderingPath.UsePlayerSettings;
-		public bool allowHDR { get; set; }
-		public bool hdr { get { return allowHDR; } set { allowHDR = value; } }
 
 		public Rect rect
 		{
@@ -92,7 +84,6 @@ namespace UnityEngine
 			}
 			set { projection = value; customProjection = true; }
 		}
-		public Vector3 velocity { get { return Vector3.zero; } }
 
 		// Screen z is the depth in world units in front of the camera.
 		public Vector3 WorldToScreenPoint(Vector3 position)
@@ -142,39 +133,5 @@ namespace UnityEngine
 			return new Ray(a, b - a);
 		}
 
-		// Frustum planes from the view-projection matrix, normals pointing inward.
-		internal Plane[] FrustumPlanes()
-		{
-			Matrix4x4 m = projectionMatrix * worldToCameraMatrix;
-			Vector4 r0 = m.GetRow(0), r1 = m.GetRow(1), r2 = m.GetRow(2), r3 = m.GetRow(3);
-			Vector4[] p = { r3 + r0, r3 - r0, r3 + r1, r3 - r1, r3 + r2, r3 - r2 };
-			Plane[] planes = new Plane[6];
-			for (int i = 0; i < 6; i++)
-			{
-				Vector3 n = new Vector3(p[i].x, p[i].y, p[i].z);
-				float len = n.magnitude;
-				planes[i] = new Plane(n / len, p[i].w / len);
-			}
-			return planes;
-		}
-		internal bool Sees(Bounds b)
-		{
-			foreach (Plane pl in FrustumPlanes())
-			{
-				Vector3 n = pl.normal, e = b.extents;
-				float reach = Mathf.Abs(n.x) * e.x + Mathf.Abs(n.y) * e.y + Mathf.Abs(n.z) * e.z;
-				if (Vector3.Dot(n, b.center) + pl.distance + reach < 0f) return false;
-			}
-			return true;
-		}
-
-		// Nothing is drawn; the camera's scripts get their render messages.
-		public void CopyFrom(Camera other)
-		{
-			fov = other.fov; near = other.near; far = other.far; orthoSize = other.orthoSize; ortho = other.ortho; aspectValue = other.aspectValue; viewport = other.viewport;
-			depth = other.depth; cullingMask = other.cullingMask; clearFlags = other.clearFlags; backgroundColor = other.backgroundColor; targetTexture = other.targetTexture;
-			depthTextureMode = other.depthTextureMode; renderingPath = other.renderingPath;
-			transform.position = other.transform.position; transform.rotation = other.transform.rotation;
-		}
 	}
 }

@@ -11,9 +11,7 @@ namespace UnityEngine
 			Console.WriteLine(prefix + text.Replace("\r", "").Replace('\n', ' '));
 		}
 		public static void Log(object message) { Write("", message); }
-		public static void Log(object message, Object context) { Write("", message); }
 		public static void LogWarning(object message) { Write("Warning: ", message); }
-		public static void LogWarning(object message, Object context) { Write("Warning: ", message); }
 		public static void LogError(object message) { Write("Error: ", message); }
 		public static void LogError(object message, Object context) { Write("Error: ", message); }
 		public static void LogException(Exception exception) { LogException(exception, null); }
@@ -32,10 +30,5 @@ namespace UnityEngine
 		}
 		public static void DrawLine(Vector3 start, Vector3 end) { }
 		public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
-		public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
-		public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration, bool depthTest) { }
-		public static void Break() { }
-		public static void Assert(bool condition) { if (!condition) Write("Error: ", "Assertion failed"); }
-		public static void Assert(bool condition, object message) { if (!condition) Write("Error: ", message); }
 	}
 }

@@ -364,7 +364,6 @@ namespace UnityEngine
 			invokes.Add(new InvokeEntry { target = target, method = method, due = Time.time + time, rate = rate });
 		}
 		internal static void CancelInvoke(MonoBehaviour target, string method) { invokes.RemoveAll(i => i.target == target && (method == null || i.method == method)); }
-		internal static bool IsInvoking(MonoBehaviour target, string method) { return invokes.Exists(i => i.target == target && (method == null || i.method == method)); }
 		static void RunInvokes()
 		{
 			foreach (InvokeEntry e in invokes.ToArray())

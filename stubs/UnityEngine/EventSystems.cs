@@ -15,11 +15,8 @@ namespace UnityEngine.EventSystems
 	public partial class EventSystem : UIBehaviour
 	{
 		static readonly List<EventSystem> systems = new List<EventSystem>();
-		GameObject selected;
 
 		public static EventSystem current { get { return systems.Count > 0 ? systems[0] : null; } set { systems.Remove(value); if (value != null) systems.Insert(0, value); } }
-		public GameObject currentSelectedGameObject { get { return selected; } }
-		public void SetSelectedGameObject(GameObject selected) { this.selected = selected; }
 		// The host's pointer never rests over a uGUI object: its clicks go by name.
 
 		protected virtual void OnEnable() { if (!systems.Contains(this)) systems.Add(this); }
@@ -30,10 +27,6 @@ namespace UnityEngine.EventSystems
 	{
 		readonly EventSystem eventSystem;
 		public BaseEventData(EventSystem eventSystem) { this.eventSystem = eventSystem; }
-		public bool used { get; private set; }
-		public void Use() { used = true; }
-		public void Reset() { used = false; }
-		public GameObject selectedObject { get { return eventSystem == null ? null : eventSystem.currentSelectedGameObject; } set { if (eventSystem != null) eventSystem.SetSelectedGameObject(value); } }
 	}
 
 	public partial class PointerEventData : BaseEventData
@@ -41,7 +34,6 @@ namespace UnityEngine.EventSystems
 		public enum InputButton { Left = 0, Right = 1, Middle = 2 }
 		public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
 		public Vector2 position { get; set; }
-		public Vector2 delta { get; set; }
 		public Vector2 pressPosition { get; set; }
 		public InputButton button { get; set; }
 		public int clickCount { get; set; }
@@ -91,13 +83,6 @@ namespace UnityEngine.EventSystems
 			for (Transform t = root == null ? null : root.transform; t != null; t = t.parent)
 				if (CanHandleEvent<T>(t.gameObject)) return t.gameObject;
 			return null;
-		}
-
-		public static GameObject ExecuteHierarchy<T>(GameObject root, BaseEventData eventData, EventFunction<T> callbackFunction) where T : IEventSystemHandler
-		{
-			GameObject handler = GetEventHandler<T>(root);
-			if (handler != null) Execute(handler, eventData, callbackFunction);
-			return handler;
 		}
 	}
 }

@@ -8,7 +8,6 @@ namespace UnityEngine
 
 	public partial class GUIStyle
 	{
-		public string name { get; set; } = "";
 		public TextAnchor alignment { get; set; }
 		public int fontSize { get; set; }
 		public static GUIStyle none { get; } = new GUIStyle();
@@ -53,8 +52,6 @@ namespace UnityEngine
 		static string Caption(Texture image) { return image == null ? "" : image.name ?? ""; }
 
 		public static bool Button(Rect position, string text) { return Clicked(text); }
-		public static bool Button(Rect position, string text, GUIStyle style) { return Clicked(text); }
-		public static bool Button(Rect position, Texture image) { return Clicked(Caption(image)); }
 		public static bool Button(Rect position, Texture image, GUIStyle style) { return Clicked(Caption(image)); }
 		public static bool Toggle(Rect position, bool value, string text) { return Toggled(value, text); }
 		public static void Label(Rect position, string text) { Drew(text); }

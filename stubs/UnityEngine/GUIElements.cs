@@ -25,6 +25,5 @@ namespace UnityEngine
 		public Rect pixelInset { get; set; }
 		// The camera only matters for a viewport smaller than the screen; the stand-in's cameras fill it.
 		public Rect GetScreenRect(Camera camera) { return ScreenRect(pixelInset); }
-		public Rect GetScreenRect() { return ScreenRect(pixelInset); }
 	}
 }

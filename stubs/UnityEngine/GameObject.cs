@@ -29,7 +29,6 @@ namespace UnityEngine
 			if (components != null) foreach (Type c in components) AddComponent(c);
 		}
 
-		public GameObject gameObject { get { return this; } }
 		public Transform transform { get { return (Transform)components[0]; } }
 		public bool activeSelf { get { return activeSelfFlag; } }
 		public bool activeInHierarchy
@@ -41,10 +40,8 @@ namespace UnityEngine
 				return true;
 			}
 		}
-		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 		public string tag { get { return tagName; } set { tagName = value; } }
 		public int layer { get { return layerIndex; } set { layerIndex = value; } }
-		public Scene scene { get { return SceneManager.GetActiveScene(); } }
 
 		public bool CompareTag(string tag) { return tagName == tag; }
 
@@ -81,24 +78,12 @@ namespace UnityEngine
 			foreach (Component c in components) if (!c.destroyed && c.GetType().Name == type) return c;
 			return null;
 		}
-		public bool TryGetComponent<T>(out T component) { component = GetComponent<T>(); return component != null && !component.Equals(null); }
 		public T[] GetComponents<T>() { return Collect<T>(false, true, false).ToArray(); }
-		public Component[] GetComponents(Type type) { return Collect(type, false, true, false).ToArray(); }
-		public void GetComponents<T>(List<T> results) { results.Clear(); results.AddRange(Collect<T>(false, true, false)); }
 		public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
 		public T GetComponentInChildren<T>(bool includeInactive) { List<T> l = Collect<T>(true, includeInactive, false); return l.Count > 0 ? l[0] : default(T); }
-		public Component GetComponentInChildren(Type type) { return GetComponentInChildren(type, false); }
-		public Component GetComponentInChildren(Type type, bool includeInactive) { List<Component> l = Collect(type, true, includeInactive, false); return l.Count > 0 ? l[0] : null; }
 		public T[] GetComponentsInChildren<T>() { return Collect<T>(true, false, false).ToArray(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return Collect<T>(true, includeInactive, false).ToArray(); }
-		public void GetComponentsInChildren<T>(bool includeInactive, List<T> result) { result.Clear(); result.AddRange(Collect<T>(true, includeInactive, false)); }
-		public void GetComponentsInChildren<T>(List<T> result) { GetComponentsInChildren(false, result); }
-		public Component[] GetComponentsInChildren(Type type) { return Collect(type, true, false, false).ToArray(); }
-		public Component[] GetComponentsInChildren(Type type, bool includeInactive) { return Collect(type, true, includeInactive, false).ToArray(); }
 		public T GetComponentInParent<T>() { List<T> l = Collect<T>(false, false, true); return l.Count > 0 ? l[0] : default(T); }
-		public Component GetComponentInParent(Type type) { List<Component> l = Collect(type, false, false, true); return l.Count > 0 ? l[0] : null; }
-		public T[] GetComponentsInParent<T>() { return Collect<T>(false, false, true).ToArray(); }
-		public T[] GetComponentsInParent<T>(bool includeInactive) { return Collect<T>(false, includeInactive, true).ToArray(); }
 
 		List<T> Collect<T>(bool children, bool includeInactive, bool parents)
 		{
@@ -135,18 +120,6 @@ namespace UnityEngine
 			foreach (Component c in components.ToArray()) if (c is MonoBehaviour && !c.destroyed) received |= EngineHost.SendMessageTo(c, methodName, value);
 			if (!received && options == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
-		public void SendMessageUpwards(string methodName) { SendMessageUpwards(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void SendMessageUpwards(string methodName, object value) { SendMessageUpwards(methodName, value, SendMessageOptions.RequireReceiver); }
-		public void SendMessageUpwards(string methodName, SendMessageOptions options) { SendMessageUpwards(methodName, null, options); }
-		public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
-		{
-			bool received = false;
-			for (Transform t = transform; t != null; t = t.parentRef)
-				foreach (Component c in t.gameObjectRef.components.ToArray()) if (c is MonoBehaviour && !c.destroyed) received |= EngineHost.SendMessageTo(c, methodName, value);
-			if (!received && options == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessage " + methodName + " has no receiver!");
-		}
-		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver); }
 		public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
 		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
 		{

@@ -4,17 +4,12 @@ using System;
 namespace UnityEngine
 {
 	public enum LightType { Spot = 0, Directional = 1, Point = 2, Area = 3 }
-	public enum LightShadows { None = 0, Hard = 1, Soft = 2 }
 	public enum FogMode { Linear = 1, Exponential = 2, ExponentialSquared = 3 }
 
 	public partial class Light : Behaviour
 	{
 		public LightType type { get; set; } = LightType.Point;
-		public Color color { get; set; } = Color.white;
 		public float intensity { get; set; } = 1f;
-		public float range { get; set; } = 10f;
-		public LightShadows shadows { get; set; } = LightShadows.None;
-		public int cullingMask { get; set; } = -1;
 	}
 
 	public static partial class RenderSettings
@@ -48,11 +43,6 @@ namespace UnityEngine
 		float[] heights = new float[33 * 33];
 		Vector3 terrainSize = new Vector3(1000f, 600f, 1000f);
 
-		public int heightmapResolution
-		{
-			get { return res; }
-			set { res = Mathf.Clamp(value, 33, 4097); heights = new float[res * res]; }
-		}
 		public Vector3 size { get { return terrainSize; } set { terrainSize = value; } }
 		float At(int x, int y) { return heights[Mathf.Clamp(y, 0, res - 1) * res + Mathf.Clamp(x, 0, res - 1)]; }
 		// Bilinear height at normalized coordinates, in world units above the terrain's base.
@@ -82,6 +72,5 @@ namespace UnityEngine
 
 	public partial class Cloth : Component
 	{
-		public bool enabled { get; set; } = true;
 	}
 }

@@ -90,7 +90,6 @@ namespace UnityEngine
 		static readonly Matrix4x4 zeroMatrix = new Matrix4x4(new Vector4(0f, 0f, 0f, 0f), new Vector4(0f, 0f, 0f, 0f), new Vector4(0f, 0f, 0f, 0f), new Vector4(0f, 0f, 0f, 0f));
 		static readonly Matrix4x4 identityMatrix = new Matrix4x4(new Vector4(1f, 0f, 0f, 0f), new Vector4(0f, 1f, 0f, 0f), new Vector4(0f, 0f, 1f, 0f), new Vector4(0f, 0f, 0f, 1f));
 
-		public static Matrix4x4 zero { get { return zeroMatrix; } }
 		public static Matrix4x4 identity { get { return identityMatrix; } }
 
 		public Vector4 GetColumn(int index)
@@ -102,18 +101,6 @@ namespace UnityEngine
 				case 2: return new Vector4(m02, m12, m22, m32);
 				case 3: return new Vector4(m03, m13, m23, m33);
 				default: throw new IndexOutOfRangeException("Invalid column index!");
-			}
-		}
-
-		public Vector4 GetRow(int index)
-		{
-			switch (index)
-			{
-				case 0: return new Vector4(m00, m01, m02, m03);
-				case 1: return new Vector4(m10, m11, m12, m13);
-				case 2: return new Vector4(m20, m21, m22, m23);
-				case 3: return new Vector4(m30, m31, m32, m33);
-				default: throw new IndexOutOfRangeException("Invalid row index!");
 			}
 		}
 
@@ -202,15 +189,6 @@ namespace UnityEngine
 			return m;
 		}
 
-		public static Matrix4x4 Translate(Vector3 vector)
-		{
-			Matrix4x4 m = identityMatrix;
-			m.m03 = vector.x;
-			m.m13 = vector.y;
-			m.m23 = vector.z;
-			return m;
-		}
-
 		public static Matrix4x4 Rotate(Quaternion q)
 		{
 			float x = q.x * 2f, y = q.y * 2f, z = q.z * 2f;
@@ -264,19 +242,6 @@ namespace UnityEngine
 			return m;
 		}
 
-		public Matrix4x4 transpose
-		{
-			get
-			{
-				Matrix4x4 t;
-				t.m00 = m00; t.m01 = m10; t.m02 = m20; t.m03 = m30;
-				t.m10 = m01; t.m11 = m11; t.m12 = m21; t.m13 = m31;
-				t.m20 = m02; t.m21 = m12; t.m22 = m22; t.m23 = m32;
-				t.m30 = m03; t.m31 = m13; t.m32 = m23; t.m33 = m33;
-				return t;
-			}
-		}
-
 		// Cofactor expansion in double precision; a singular matrix gives Matrix4x4.zero.
 		public Matrix4x4 inverse
 		{
@@ -323,28 +288,6 @@ namespace UnityEngine
 				r.m32 = (float)((-a30 * b03 + a31 * b01 - a32 * b00) * inv);
 				r.m33 = (float)((a20 * b03 - a21 * b01 + a22 * b00) * inv);
 				return r;
-			}
-		}
-
-		public static Matrix4x4 Inverse(Matrix4x4 m) { return m.inverse; }
-
-		public float determinant
-		{
-			get
-			{
-				double b00 = (double)m00 * m11 - (double)m01 * m10;
-				double b01 = (double)m00 * m12 - (double)m02 * m10;
-				double b02 = (double)m00 * m13 - (double)m03 * m10;
-				double b03 = (double)m01 * m12 - (double)m02 * m11;
-				double b04 = (double)m01 * m13 - (double)m03 * m11;
-				double b05 = (double)m02 * m13 - (double)m03 * m12;
-				double b06 = (double)m20 * m31 - (double)m21 * m30;
-				double b07 = (double)m20 * m32 - (double)m22 * m30;
-				double b08 = (double)m20 * m33 - (double)m23 * m30;
-				double b09 = (double)m21 * m32 - (double)m22 * m31;
-				double b10 = (double)m21 * m33 - (double)m23 * m31;
-				double b11 = (double)m22 * m33 - (double)m23 * m32;
-				return (float)(b00 * b11 - b01 * b10 + b02 * b09 + b03 * b08 - b04 * b07 + b05 * b06);
 			}
 		}
 

@@ -17,11 +17,7 @@ namespace UnityEngine
 			public float constantMin, constantMax, curveMultiplier;
 			public AnimationCurve curveMin, curveMax;
 			public MinMaxCurve(float constant) : this() { mode = ParticleSystemCurveMode.Constant; constantMin = constantMax = constant; curveMultiplier = 1f; }
-			public MinMaxCurve(float min, float max) : this() { mode = ParticleSystemCurveMode.TwoConstants; constantMin = min; constantMax = max; curveMultiplier = 1f; }
-			public MinMaxCurve(float multiplier, AnimationCurve curve) : this() { mode = ParticleSystemCurveMode.Curve; curveMultiplier = multiplier; curveMax = curve; }
 			public float constant { get { return constantMax; } set { constantMax = value; } }
-			public AnimationCurve curve { get { return curveMax; } set { curveMax = value; } }
-			public float Evaluate(float time) { return Evaluate(time, 1f); }
 			public float Evaluate(float time, float lerpFactor)
 			{
 				switch (mode)
@@ -54,10 +50,7 @@ namespace UnityEngine
 			public ParticleSystemGradientMode mode;
 			public Color colorMin, colorMax;
 			public MinMaxGradient(Color color) : this() { mode = ParticleSystemGradientMode.Color; colorMin = colorMax = color; }
-			public MinMaxGradient(Color min, Color max) : this() { mode = ParticleSystemGradientMode.TwoColors; colorMin = min; colorMax = max; }
 			public Color color { get { return colorMax; } set { colorMax = value; } }
-			public Color Evaluate(float time) { return colorMax; }
-			public Color Evaluate(float time, float lerpFactor) { return mode == ParticleSystemGradientMode.TwoColors ? Color.Lerp(colorMin, colorMax, lerpFactor) : colorMax; }
 			public static implicit operator MinMaxGradient(Color color) { return new MinMaxGradient(color); }
 		}
 
@@ -66,20 +59,14 @@ namespace UnityEngine
 		{
 			readonly ParticleSystem ps;
 			internal MainModule(ParticleSystem ps) { this.ps = ps; }
-			public float duration { get { return ps.durationValue; } set { ps.durationValue = Mathf.Max(0.05f, value); } }
 			public bool loop { get { return ps.loopValue; } set { ps.loopValue = value; } }
-			public bool playOnAwake { get { return ps.playOnAwakeValue; } set { ps.playOnAwakeValue = value; } }
 			public MinMaxCurve startLifetime { get { return ps.lifetimeCurve; } set { ps.lifetimeCurve = value; } }
-			public MinMaxCurve startSize { get { return ps.sizeCurve; } set { ps.sizeCurve = value; } }
-			public MinMaxCurve gravityModifier { get { return ps.gravityCurve; } set { ps.gravityCurve = value; } }
-			public MinMaxGradient startColor { get { return ps.colorGradient; } set { ps.colorGradient = value; } }
 		}
 
 		public struct EmissionModule
 		{
 			readonly ParticleSystem ps;
 			internal EmissionModule(ParticleSystem ps) { this.ps = ps; }
-			public bool enabled { get { return ps.emissionEnabled; } set { ps.SetEmission(value, ps.rateCurve); } }
 			public MinMaxCurve rateOverTime { get { return ps.rateCurve; } set { ps.SetEmission(ps.emissionEnabled, value); } }
 			public MinMaxCurve rate { get { return rateOverTime; } set { rateOverTime = value; } }
 		}
@@ -99,7 +86,7 @@ namespace UnityEngine
 		}
 
 		// Rate emission is kept as windows of steady rate; Emit calls as bursts.
-		struct Span { public float from, to, rate, life; public int count; }
+		struct Span { public float from, to, rate, life; }
 
 		// Inspector settings (copied by Instantiate).
 		float durationValue = 5f, speedValue = 1f;
@@ -175,10 +162,6 @@ namespace UnityEngine
 		public MainModule main { get { return new MainModule(this); } }
 		public EmissionModule emission { get { return new EmissionModule(this); } }
 
-		public float duration { get { return durationValue; } }
-		public bool loop { get { return loopValue; } set { loopValue = value; } }
-		public bool playOnAwake { get { return playOnAwakeValue; } set { playOnAwakeValue = value; } }
-		public float startLifetime { get { return lifetimeCurve.constant; } set { lifetimeCurve = value; } }
 		public float startSize { get { return sizeCurve.constant; } set { sizeCurve = value; } }
 		public Color startColor { get { return colorGradient.color; } set { colorGradient = value; } }
 		public float gravityModifier { get { return gravityCurve.constant; } set { gravityCurve = value; } }
@@ -186,16 +169,6 @@ namespace UnityEngine
 		public bool isPlaying { get { return playing && !paused && Alive; } }
 		public bool isEmitting { get { return Emitting; } }
 		public int particleCount { get { return CountAt(Clock); } }
-		public float time
-		{
-			get
-			{
-				if (!playing) return 0f;
-				float t = Clock - playStart;
-				return loopValue ? t % durationValue : Mathf.Min(t, durationValue);
-			}
-			set { if (playing) playStart = Clock - value; }
-		}
 
 		internal override void EngineAwake() { if (playOnAwakeValue) { paused = false; Rebase(Clock); Restart(); } }
 
@@ -245,10 +218,6 @@ namespace UnityEngine
 			}
 		}
 
-		public void Pause() { Pause(true); }
-		public void Pause(bool withChildren) { foreach (ParticleSystem ps in Family(withChildren)) if (ps.playing && !ps.paused) { ps.Rebase(ps.Clock); ps.paused = true; } }
-
-		public void Clear() { Clear(true); }
 		public void Clear(bool withChildren) { foreach (ParticleSystem ps in Family(withChildren)) ps.ClearOne(); }
 		void ClearOne() { clearAt = Clock; ClearBursts(); }
 
@@ -256,8 +225,6 @@ namespace UnityEngine
 		public bool IsAlive(bool withChildren) { foreach (ParticleSystem ps in Family(withChildren)) if (ps.Alive) return true; return false; }
 
 		// Runs the system t seconds ahead at once and leaves it paused.
-		public void Simulate(float t) { Simulate(t, true, true, true); }
-		public void Simulate(float t, bool withChildren) { Simulate(t, withChildren, true, true); }
 		public void Simulate(float t, bool withChildren, bool restart) { Simulate(t, withChildren, restart, true); }
 		public void Simulate(float t, bool withChildren, bool restart, bool fixedTimeStep)
 		{
@@ -270,7 +237,6 @@ namespace UnityEngine
 			}
 		}
 
-		public void Emit(int count) { EmitBurst(lifetimeCurve.Mean, count); }
 		public void Emit(EmitParams emitParams, int count) { EmitBurst(emitParams.hasLifetime ? emitParams.startLifetime : lifetimeCurve.Mean, count); }
 		void EmitBurst(float life, int count)
 		{

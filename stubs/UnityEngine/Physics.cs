@@ -54,13 +54,9 @@ namespace UnityEngine
 	{
 		internal ContactPoint[] m_Contacts;
 		public Collider collider { get; internal set; }
-		public Rigidbody rigidbody { get { return collider != null ? collider.attachedRigidbody : null; } }
-		public Transform transform { get { Rigidbody rb = rigidbody; return rb != null ? rb.transform : collider != null ? collider.transform : null; } }
-		public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
 		public Vector3 relativeVelocity { get; internal set; }
 		public Vector3 impulse { get; internal set; }
 		public ContactPoint[] contacts { get { return m_Contacts; } }
-		public int contactCount { get { return m_Contacts.Length; } }
 	}
 
 	public static partial class Physics
@@ -85,12 +81,6 @@ namespace UnityEngine
 		{
 			if (collider1 == null || collider2 == null) return;
 			if (ignore) ignoredPairs.Add(PairKey(collider1, collider2)); else ignoredPairs.Remove(PairKey(collider1, collider2));
-		}
-		public static void IgnoreLayerCollision(int layer1, int layer2) { IgnoreLayerCollision(layer1, layer2, true); }
-		public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore)
-		{
-			if (ignore) { ignoredLayers[layer1 & 31] |= 1 << layer2; ignoredLayers[layer2 & 31] |= 1 << layer1; }
-			else { ignoredLayers[layer1 & 31] &= ~(1 << layer2); ignoredLayers[layer2 & 31] &= ~(1 << layer1); }
 		}
 		public static bool GetIgnoreLayerCollision(int layer1, int layer2) { return (ignoredLayers[layer1 & 31] & (1 << layer2)) != 0; }
 		internal static bool Collides(Collider a, Collider b)
@@ -148,10 +138,6 @@ namespace UnityEngine
 		{
 			return First(Cast(origin, direction, maxDistance, 0f, layerMask, queryTriggerInteraction, false), out hitInfo);
 		}
-		public static bool Raycast(Ray ray, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
-		{
-			return Raycast(ray.origin, ray.direction, maxDistance, layerMask, queryTriggerInteraction);
-		}
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
 		{
 			return Raycast(ray.origin, ray.direction, out hitInfo, maxDistance, layerMask, queryTriggerInteraction);
@@ -178,22 +164,9 @@ namespace UnityEngine
 		{
 			return First(Cast(origin, direction, maxDistance, radius, layerMask, queryTriggerInteraction, false), out hitInfo);
 		}
-		public static bool SphereCast(Ray ray, float radius, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
-		{
-			RaycastHit hit;
-			return SphereCast(ray.origin, radius, ray.direction, out hit, maxDistance, layerMask, queryTriggerInteraction);
-		}
-		public static bool SphereCast(Ray ray, float radius, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
-		{
-			return SphereCast(ray.origin, radius, ray.direction, out hitInfo, maxDistance, layerMask, queryTriggerInteraction);
-		}
 		public static RaycastHit[] SphereCastAll(Vector3 origin, float radius, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
 		{
 			return Cast(origin, direction, maxDistance, radius, layerMask, queryTriggerInteraction, true).ToArray();
-		}
-		public static RaycastHit[] SphereCastAll(Ray ray, float radius, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
-		{
-			return SphereCastAll(ray.origin, radius, ray.direction, maxDistance, layerMask, queryTriggerInteraction);
 		}
 
 		static List<Collider> Overlap(Shape probe, int layerMask, QueryTriggerInteraction q, bool firstOnly)

@@ -12,14 +12,7 @@ namespace UnityEngine
 		internal Vector2 m_Point, m_Normal;
 		internal float m_Distance, m_Fraction;
 		internal Collider2D m_Collider;
-		public Vector2 point { get { return m_Point; } set { m_Point = value; } }
-		public Vector2 normal { get { return m_Normal; } set { m_Normal = value; } }
-		public float distance { get { return m_Distance; } set { m_Distance = value; } }
-		public float fraction { get { return m_Fraction; } set { m_Fraction = value; } }
 		public Collider2D collider { get { return m_Collider; } }
-		public Rigidbody2D rigidbody { get { return m_Collider != null ? m_Collider.attachedRigidbody : null; } }
-		public Transform transform { get { Rigidbody2D rb = rigidbody; return rb != null ? rb.transform : m_Collider != null ? m_Collider.transform : null; } }
-		public static implicit operator bool(RaycastHit2D hit) { return hit.m_Collider != null; }
 	}
 
 	public partial class Collider2D : Behaviour
@@ -74,7 +67,6 @@ namespace UnityEngine
 
 		public Rigidbody2D() { Physics2D.bodies.Add(this); }
 		public Vector2 velocity { get { return linear; } set { linear = value; sleeping = false; } }
-		public float angularVelocity { get { return angular; } set { angular = value; sleeping = false; } }
 		public float mass { get { return massValue; } set { massValue = Mathf.Max(value, 1e-7f); } }
 		public float drag { get; set; }
 		public float angularDrag { get; set; } = 0.05f;
@@ -83,8 +75,6 @@ namespace UnityEngine
 		public bool isKinematic { get { return bodyType == RigidbodyType2D.Kinematic; } set { bodyType = value ? RigidbodyType2D.Kinematic : RigidbodyType2D.Dynamic; } }
 		public bool simulated { get; set; } = true;
 		public bool freezeRotation { get; set; }
-		public Vector2 position { get { return transform.position; } set { transform.position = new Vector3(value.x, value.y, transform.position.z); } }
-		public float rotation { get { return transform.eulerAngles.z; } set { Vector3 e = transform.eulerAngles; transform.eulerAngles = new Vector3(e.x, e.y, value); } }
 		// Moment of inertia of the body's colliders' bounding rectangle.
 		public float inertia
 		{
@@ -98,17 +88,13 @@ namespace UnityEngine
 		}
 
 		public void AddForce(Vector2 f, ForceMode2D mode = ForceMode2D.Force) { sleeping = false; if (mode == ForceMode2D.Force) force += f; else impulse += f; }
-		public void AddRelativeForce(Vector2 f, ForceMode2D mode = ForceMode2D.Force) { AddForce(transform.TransformDirection(f), mode); }
-		public void AddTorque(float t, ForceMode2D mode = ForceMode2D.Force) { sleeping = false; if (mode == ForceMode2D.Force) torque += t; else torqueImpulse += t; }
-		public void MoveRotation(float angle) { rotation = angle; }
-		public void Sleep() { sleeping = true; linear = Vector2.zero; angular = 0f; }
 
 		internal bool live { get { return !destroyed && simulated && gameObjectRef != null && gameObjectRef.activeInHierarchy; } }
 	}
 
 	public static partial class Physics2D
 	{
-		public const int IgnoreRaycastLayer = 4, DefaultRaycastLayers = -5, AllLayers = -1;
+		public const int DefaultRaycastLayers = -5;
 		public static Vector2 gravity { get; set; } = new Vector2(0f, -9.81f);
 		public static bool queriesHitTriggers { get; set; } = true;
 		public static bool queriesStartInColliders { get; set; } = true;
@@ -141,10 +127,6 @@ namespace UnityEngine
 				best = new RaycastHit2D { m_Point = o + d * t, m_Normal = inside ? -(Vector2)d : (Vector2)n, m_Distance = t, m_Fraction = float.IsPositiveInfinity(distance) ? t : t / distance, m_Collider = c };
 			}
 			return best;
-		}
-		public static RaycastHit2D Linecast(Vector2 start, Vector2 end, int layerMask = DefaultRaycastLayers)
-		{
-			return Raycast(start, end - start, (end - start).magnitude, layerMask);
 		}
 
 		internal static void Integrate(float dt)

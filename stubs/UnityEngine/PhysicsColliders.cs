@@ -6,12 +6,6 @@ namespace UnityEngine
 {
 	public enum CollisionFlags { None = 0, Sides = 1, CollidedSides = 1, Above = 2, CollidedAbove = 2, Below = 4, CollidedBelow = 4 }
 
-	public partial class PhysicMaterial : Object
-	{
-		public PhysicMaterial() { }
-		public PhysicMaterial(string name) { this.name = name; }
-	}
-
 	public partial class Collider : Component
 	{
 		bool enabledFlag = true;
@@ -20,8 +14,6 @@ namespace UnityEngine
 		public bool enabled { get { return enabledFlag; } set { enabledFlag = value; } }
 		public bool isTrigger { get; set; }
 		public float contactOffset { get; set; } = 0.01f;
-		public PhysicMaterial sharedMaterial { get; set; }
-		public PhysicMaterial material { get { return sharedMaterial; } set { sharedMaterial = value; } }
 		public Rigidbody attachedRigidbody
 		{
 			get
@@ -32,7 +24,6 @@ namespace UnityEngine
 			}
 		}
 		public Bounds bounds { get { return live ? WorldShape().bounds : new Bounds(); } }
-		public Vector3 ClosestPoint(Vector3 position) { return WorldShape().ClosestPoint(position); }
 		public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
 		{
 			hitInfo = default(RaycastHit);
@@ -89,7 +80,6 @@ namespace UnityEngine
 		public float radius { get; set; } = 0.5f;
 		public float height { get; set; } = 2f;
 		public float minMoveDistance { get; set; } = 0.001f;
-		public bool detectCollisions { get; set; } = true;
 		public Vector3 velocity { get; private set; }
 		public bool isGrounded { get; private set; }
 		public CollisionFlags collisionFlags { get; private set; }

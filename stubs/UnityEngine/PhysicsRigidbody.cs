@@ -29,11 +29,6 @@ namespace UnityEngine
 		public bool detectCollisions { get; set; } = true;
 		public float maxAngularVelocity { get; set; } = 7f;
 		public RigidbodyConstraints constraints { get; set; }
-		public bool freezeRotation
-		{
-			get { return (constraints & RigidbodyConstraints.FreezeRotation) == RigidbodyConstraints.FreezeRotation; }
-			set { constraints = value ? constraints | RigidbodyConstraints.FreezeRotation : constraints & ~RigidbodyConstraints.FreezeRotation; }
-		}
 		public RigidbodyInterpolation interpolation { get; set; }
 		public CollisionDetectionMode collisionDetectionMode { get; set; }
 
@@ -56,9 +51,7 @@ namespace UnityEngine
 				default: dv += f; break;
 			}
 		}
-		public void AddForce(float x, float y, float z, ForceMode mode = ForceMode.Force) { AddForce(new Vector3(x, y, z), mode); }
 		public void AddRelativeForce(Vector3 f, ForceMode mode = ForceMode.Force) { AddForce(transform.TransformDirection(f), mode); }
-		public void AddRelativeForce(float x, float y, float z, ForceMode mode = ForceMode.Force) { AddRelativeForce(new Vector3(x, y, z), mode); }
 		public void AddTorque(Vector3 t, ForceMode mode = ForceMode.Force)
 		{
 			sleeping = false;
@@ -70,7 +63,6 @@ namespace UnityEngine
 				default: angDv += t; break;
 			}
 		}
-		public void AddTorque(float x, float y, float z, ForceMode mode = ForceMode.Force) { AddTorque(new Vector3(x, y, z), mode); }
 		public void AddForceAtPosition(Vector3 f, Vector3 position, ForceMode mode = ForceMode.Force)
 		{
 			AddForce(f, mode);
@@ -78,7 +70,6 @@ namespace UnityEngine
 		}
 		// Pushes away from the explosion (its centre lowered by upwardsModifier), fading linearly to nothing at radius (0 = no fade).
 		public void MoveRotation(Quaternion rot) { moveRot = rot; hasMoveRot = true; }
-		public void Sleep() { sleeping = true; linear = angular = Vector3.zero; }
 
 		internal bool live { get { return !destroyed && gameObjectRef != null && gameObjectRef.activeInHierarchy; } }
 		internal bool dynamic { get { return live && !isKinematic; } }

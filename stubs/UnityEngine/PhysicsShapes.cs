@@ -47,8 +47,6 @@ namespace UnityEngine
 			return d.magnitude <= r ? p : c + d.normalized * r;
 		}
 
-		public float Distance(Vector3 p) { return (p - CorePoint(p)).magnitude - r; }
-
 		// First entry of the ray o + d t (d unit) into the shape grown by grow; inside when o already lies in it (t = 0).
 		public bool Raycast(Vector3 o, Vector3 d, float grow, out float t, out Vector3 normal, out bool inside)
 		{

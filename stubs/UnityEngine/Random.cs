@@ -14,12 +14,6 @@ namespace UnityEngine
 			s_Rng = new System.Random(seed);
 		}
 
-		public static int seed
-		{
-			get { return s_Seed; }
-			set { InitState(value); }
-		}
-
 		// 0..1, both ends included (23-bit resolution, as Unity's generator gives).
 		public static float value { get { return s_Rng.Next(0, 0x800000) / 8388607f; } }
 
@@ -55,40 +49,6 @@ namespace UnityEngine
 			{
 				Vector3 v = onUnitSphere;
 				return v * (float)Math.Pow(value, 1.0 / 3.0);
-			}
-		}
-
-		public static Vector2 insideUnitCircle
-		{
-			get
-			{
-				float theta = Range(0f, 2f * Mathf.PI);
-				float radius = (float)Math.Sqrt(value);
-				return new Vector2(radius * (float)Math.Cos(theta), radius * (float)Math.Sin(theta));
-			}
-		}
-
-		public static Quaternion rotation
-		{
-			get
-			{
-				Quaternion q = new Quaternion(Range(-1f, 1f), Range(-1f, 1f), Range(-1f, 1f), Range(-1f, 1f));
-				return Quaternion.Normalize(q);
-			}
-		}
-
-		public static Quaternion rotationUniform
-		{
-			get
-			{
-				float u1 = value;
-				float u2 = value;
-				float u3 = value;
-				float u1Sqrt = (float)Math.Sqrt(u1);
-				float u1M1Sqrt = (float)Math.Sqrt(1f - u1);
-				float a2 = 2f * Mathf.PI * u2;
-				float a3 = 2f * Mathf.PI * u3;
-				return new Quaternion(u1M1Sqrt * (float)Math.Sin(a2), u1M1Sqrt * (float)Math.Cos(a2), u1Sqrt * (float)Math.Sin(a3), u1Sqrt * (float)Math.Cos(a3));
 			}
 		}
 	}

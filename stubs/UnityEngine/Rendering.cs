@@ -23,14 +23,8 @@ namespace UnityEngine
 			get { return shared.Length > 0 ? shared[0] : null; }
 			set { if (shared.Length == 0) shared = new Material[1]; shared[0] = value; }
 		}
-		public Material[] sharedMaterials { get { return (Material[])shared.Clone(); } set { shared = value == null ? new Material[0] : (Material[])value.Clone(); } }
 		// Reading material gives this renderer its own copy of the shared material, made once.
 		public Material material { get { return shared.Length == 0 ? null : Instance(0); } set { sharedMaterial = value; } }
-		public Material[] materials
-		{
-			get { Material[] result = new Material[shared.Length]; for (int i = 0; i < shared.Length; i++) result[i] = Instance(i); return result; }
-			set { sharedMaterials = value; }
-		}
 		Material Instance(int i)
 		{
 			if (Object.IsNull(shared[i])) return null;
@@ -63,17 +57,6 @@ namespace UnityEngine
 				Mathf.Abs(m.m20) * e.x + Mathf.Abs(m.m21) * e.y + Mathf.Abs(m.m22) * e.z);
 			return new Bounds(m.MultiplyPoint3x4(b.center), ext * 2f);
 		}
-		// Visible when enabled, active and inside some enabled camera's view.
-		public bool isVisible
-		{
-			get
-			{
-				if (!enabledFlag || !gameObject.activeInHierarchy) return false;
-				Bounds b = bounds;
-				foreach (Camera c in Camera.allCameras) if (c.Sees(b)) return true;
-				return false;
-			}
-		}
 	}
 
 	public partial class MeshRenderer : Renderer
@@ -103,7 +86,6 @@ namespace UnityEngine
 	public partial class SpriteRenderer : Renderer
 	{
 		public Sprite sprite { get; set; }
-		public Color color { get; set; } = Color.white;
 		internal override bool LocalBounds(out Bounds b)
 		{
 			b = sprite == null ? default(Bounds) : sprite.bounds;
@@ -115,29 +97,11 @@ namespace UnityEngine
 	{
 		List<Vector3> points = new List<Vector3> { Vector3.zero, new Vector3(0f, 0f, 1f) };
 		public bool useWorldSpace { get; set; } = true;
-		public bool loop { get; set; }
 		public float startWidth { get; set; } = 1f;
 		public float endWidth { get; set; } = 1f;
 		public float widthMultiplier { get; set; } = 1f;
 		public Color startColor { get; set; } = Color.white;
 		public Color endColor { get; set; } = Color.white;
-
-		public int positionCount
-		{
-			get { return points.Count; }
-			set
-			{
-				value = Math.Max(0, value);
-				if (value < points.Count) points.RemoveRange(value, points.Count - value);
-				while (points.Count < value) points.Add(Vector3.zero);
-			}
-		}
-		public void SetPosition(int index, Vector3 position)
-		{
-			if (index < 0 || index >= points.Count) { Debug.LogError("LineRenderer.SetPosition: no point " + index); return; }
-			points[index] = position;
-		}
-		public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
 
 		internal override bool LocalBounds(out Bounds b)
 		{
@@ -188,10 +152,7 @@ namespace UnityEngine
 		static T[] Copy<T>(T[] a) { return a == null ? new T[0] : (T[])a.Clone(); }
 
 		public Vector3[] vertices { get { return Copy(verts); } set { verts = Copy(value); } }
-		public Vector3[] normals { get { return Copy(norms); } set { norms = Copy(value); } }
-		public Vector4[] tangents { get { return Copy(tangs); } set { tangs = Copy(value); } }
 		public Vector2[] uv { get { return Copy(uv0); } set { uv0 = Copy(value); } }
-		public Color[] colors { get { return Copy(cols); } set { cols = Copy(value); } }
 		public Bounds bounds { get { return box; } set { box = value; } }
 
 		// All submeshes' indices together; setting them makes one submesh and recalculates the bounds, as in Unity.
@@ -200,26 +161,13 @@ namespace UnityEngine
 			get { List<int> all = new List<int>(); foreach (int[] s in subMeshes) all.AddRange(s); return all.ToArray(); }
 			set { subMeshes = new List<int[]> { Checked(value) }; RecalculateBounds(); }
 		}
-		public int subMeshCount
-		{
-			get { return subMeshes.Count; }
-			set { while (subMeshes.Count < value) subMeshes.Add(new int[0]); if (value >= 1 && subMeshes.Count > value) subMeshes.RemoveRange(value, subMeshes.Count - value); }
-		}
 		int[] Checked(int[] indices)
 		{
 			indices = Copy(indices);
 			foreach (int i in indices) if (i < 0 || i >= verts.Length) throw new ArgumentException("Mesh.triangles: some indices are referencing out of bounds vertices.");
 			return indices;
 		}
-		public void SetTriangles(int[] indices, int submesh) { if (submesh >= subMeshes.Count) subMeshCount = submesh + 1; subMeshes[submesh] = Checked(indices); RecalculateBounds(); }
-		public void SetTriangles(List<int> indices, int submesh) { SetTriangles(indices.ToArray(), submesh); }
 
-		public void Clear() { Clear(true); }
-		public void Clear(bool keepVertexLayout)
-		{
-			verts = new Vector3[0]; norms = new Vector3[0]; tangs = new Vector4[0]; uv0 = new Vector2[0]; uv1 = new Vector2[0]; cols = new Color[0];
-			subMeshes = new List<int[]> { new int[0] }; box = default(Bounds);
-		}
 		public void RecalculateBounds()
 		{
 			if (verts.Length == 0) { box = default(Bounds); return; }
@@ -252,7 +200,6 @@ namespace UnityEngine
 			return s;
 		}
 		public bool isSupported { get { return true; } }
-		public int renderQueue { get { return 2000; } }
 
 		public static int PropertyToID(string name)
 		{
@@ -290,90 +237,54 @@ namespace UnityEngine
 			queue = source.queue;
 			CopyPropertiesFromMaterial(source);
 		}
-		public Material(string contents) : this(Shader.Find("Standard")) { }
 
 		public Shader shader { get; set; }
-		public int renderQueue { get { return queue >= 0 ? queue : (shader != null ? shader.renderQueue : 2000); } set { queue = value; } }
 		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
 		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
 
 		Prop Find(string name) { return props.Find(p => p.name == name); }
 		Prop Get(string name) { Prop p = Find(name); if (p == null) props.Add(p = new Prop { name = name }); return p; }
 		public bool HasProperty(string name) { return Find(name) != null; }
-		public bool HasProperty(int id) { return HasProperty(Shader.NameOf(id)); }
 
 		public void SetFloat(string name, float value) { Get(name).value = new Vector4(value, 0f, 0f, 0f); }
 		public void SetFloat(int id, float value) { SetFloat(Shader.NameOf(id), value); }
 		public float GetFloat(string name) { Prop p = Find(name); return p == null ? 0f : p.value.x; }
-		public float GetFloat(int id) { return GetFloat(Shader.NameOf(id)); }
 		public void SetInt(string name, int value) { SetFloat(name, value); }
-		public void SetInt(int id, int value) { SetFloat(id, value); }
-		public int GetInt(string name) { return (int)GetFloat(name); }
-		public int GetInt(int id) { return (int)GetFloat(id); }
 		// A colour the material never got reads as the shaders' usual default, white.
 		public void SetColor(string name, Color value) { Get(name).value = value; }
 		public void SetColor(int id, Color value) { SetColor(Shader.NameOf(id), value); }
 		public Color GetColor(string name) { Prop p = Find(name); return p == null ? Color.white : (Color)p.value; }
-		public Color GetColor(int id) { return GetColor(Shader.NameOf(id)); }
 		public void SetVector(string name, Vector4 value) { Get(name).value = value; }
-		public void SetVector(int id, Vector4 value) { SetVector(Shader.NameOf(id), value); }
-		public Vector4 GetVector(string name) { Prop p = Find(name); return p == null ? Vector4.zero : p.value; }
-		public Vector4 GetVector(int id) { return GetVector(Shader.NameOf(id)); }
 		public void SetTexture(string name, Texture value) { Get(name).texture = value; }
 		public void SetTexture(int id, Texture value) { SetTexture(Shader.NameOf(id), value); }
 		public Texture GetTexture(string name) { Prop p = Find(name); return p == null ? null : p.texture; }
-		public Texture GetTexture(int id) { return GetTexture(Shader.NameOf(id)); }
-		public void SetMatrix(string name, Matrix4x4 value) { Get(name).matrix = value; }
-		public void SetMatrix(int id, Matrix4x4 value) { SetMatrix(Shader.NameOf(id), value); }
 		public void SetTextureOffset(string name, Vector2 value) { Get(name).offset = value; }
-		public void SetTextureOffset(int id, Vector2 value) { SetTextureOffset(Shader.NameOf(id), value); }
 		public Vector2 GetTextureOffset(string name) { Prop p = Find(name); return p == null ? Vector2.zero : p.offset; }
 		public void SetTextureScale(string name, Vector2 value) { Get(name).scale = value; }
-		public void SetTextureScale(int id, Vector2 value) { SetTextureScale(Shader.NameOf(id), value); }
 		public Vector2 GetTextureScale(string name) { Prop p = Find(name); return p == null ? Vector2.one : p.scale; }
-
-		public void EnableKeyword(string keyword) { if (!keywords.Contains(keyword)) keywords.Add(keyword); }
-		public void DisableKeyword(string keyword) { keywords.Remove(keyword); }
 
 		public void CopyPropertiesFromMaterial(Material mat)
 		{
 			props = mat.props.ConvertAll(p => new Prop { name = p.name, value = p.value, texture = p.texture, matrix = p.matrix, offset = p.offset, scale = p.scale });
 			keywords = new List<string>(mat.keywords);
 		}
-		// Blends the floats and colours two materials share.
-		public void Lerp(Material start, Material end, float t)
-		{
-			foreach (Prop a in start.props)
-			{
-				Prop b = end.Find(a.name);
-				if (b != null) Get(a.name).value = Vector4.Lerp(a.value, b.value, t);
-			}
-		}
 	}
 
 	public partial class Projector : Behaviour
 	{
-		public float nearClipPlane { get; set; } = 0.1f;
 		public float farClipPlane { get; set; } = 100f;
-		public float fieldOfView { get; set; } = 60f;
-		public bool orthographic { get; set; }
-		public float orthographicSize { get; set; } = 10f;
 		public Material material { get; set; }
 	}
 
 	public partial class TextMesh : Component
 	{
 		public string text { get; set; } = "";
-		public Color color { get; set; } = Color.white;
-		public int fontSize { get; set; }
-		public Font font { get; set; }
 	}
 
 	// Gizmos are drawn only in the editor: these keep nothing but colour and matrix.
 	public static partial class Gizmos
 	{
 		public static Color color { get; set; } = Color.white;
-		public static Matrix4x4 matrix { get; set; } = Matrix4x4.identity;
 		public static void DrawLine(Vector3 from, Vector3 to) { }
 		public static void DrawSphere(Vector3 center, float radius) { }
 		public static void DrawCube(Vector3 center, Vector3 size) { }
@@ -383,9 +294,6 @@ namespace UnityEngine
 	public static partial class Graphics
 	{
 		public static void Blit(Texture source, RenderTexture dest) { RenderTexture.active = dest; }
-		public static void Blit(Texture source, RenderTexture dest, Material mat) { RenderTexture.active = dest; }
 		public static void Blit(Texture source, RenderTexture dest, Material mat, int pass) { RenderTexture.active = dest; }
-		public static void Blit(Texture source, Material mat) { RenderTexture.active = null; }
-		public static void Blit(Texture source, Material mat, int pass) { RenderTexture.active = null; }
 	}
 }

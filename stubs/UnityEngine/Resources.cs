@@ -27,19 +27,11 @@ namespace UnityEngine
 			return go != null && typeof(Component).IsAssignableFrom(systemTypeInstance) ? go.GetComponent(systemTypeInstance) : null;
 		}
 		public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-		public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
 		public static ResourceRequest LoadAsync(string path, Type type)
 		{
 			ResourceRequest r = new ResourceRequest { result = Load(path, type) };
 			r.Finish();
 			return r;
-		}
-		public static T[] LoadAll<T>(string path) where T : Object
-		{
-			List<T> list = new List<T>();
-			foreach (KeyValuePair<string, Object> pair in assets)
-				if ((path.Length == 0 || pair.Key == path || pair.Key.StartsWith(path.TrimEnd('/') + "/")) && pair.Value is T) list.Add((T)pair.Value);
-			return list.ToArray();
 		}
 		public static void UnloadAsset(Object assetToUnload) { }
 		public static AsyncOperation UnloadUnusedAssets() { AsyncOperation op = new AsyncOperation(); op.Finish(); return op; }

@@ -12,7 +12,6 @@ namespace UnityEngine.SceneManagement
 		internal int index;
 		public string name { get { return sceneName; } }
 		public int buildIndex { get { return sceneName == null ? -1 : index; } }
-		public string path { get { return sceneName == null ? "" : "Assets/Scenes/" + sceneName + ".unity"; } }
 		public bool IsValid() { return sceneName != null; }
 		public static bool operator ==(Scene a, Scene b) { return a.sceneName == b.sceneName; }
 		public static bool operator !=(Scene a, Scene b) { return a.sceneName != b.sceneName; }
@@ -63,8 +62,6 @@ namespace UnityEngine.SceneManagement
 		public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode) { if (Check(sceneBuildIndex, sceneBuildIndex.ToString())) EngineHost.ScheduleSceneLoad(() => EngineHost.LoadSceneNow(sceneBuildIndex)); }
 		public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
 		public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode) { return LoadAsync(Find(sceneName), sceneName); }
-		public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) { return LoadAsync(sceneBuildIndex, sceneBuildIndex.ToString()); }
-		public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode) { return LoadAsync(sceneBuildIndex, sceneBuildIndex.ToString()); }
 		static AsyncOperation LoadAsync(int index, string label)
 		{
 			if (!Check(index, label)) return null;

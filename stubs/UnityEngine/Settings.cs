@@ -18,10 +18,6 @@ namespace UnityEngine
 		public static int GetQualityLevel() { return level; }
 		public static void SetQualityLevel(int index) { SetQualityLevel(index, true); }
 		public static void SetQualityLevel(int index, bool applyExpensiveChanges) { level = Mathf.Clamp(index, 0, names.Length - 1); }
-		public static void IncreaseLevel() { SetQualityLevel(level + 1); }
-		public static void DecreaseLevel() { SetQualityLevel(level - 1); }
-		public static void IncreaseLevel(bool applyExpensiveChanges) { IncreaseLevel(); }
-		public static void DecreaseLevel(bool applyExpensiveChanges) { DecreaseLevel(); }
 		public static float shadowDistance { get; set; }
 		public static ShadowQuality shadows { get; set; }
 		public static int shadowCascades { get; set; }

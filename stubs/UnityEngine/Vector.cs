@@ -14,43 +14,13 @@ namespace UnityEngine
 
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
 
-		public float this[int index]
-		{
-			get
-			{
-				switch (index)
-				{
-					case 0: return x;
-					case 1: return y;
-					default: throw new IndexOutOfRangeException("Invalid Vector2 index!");
-				}
-			}
-			set
-			{
-				switch (index)
-				{
-					case 0: x = value; break;
-					case 1: y = value; break;
-					default: throw new IndexOutOfRangeException("Invalid Vector2 index!");
-				}
-			}
-		}
-
-		public void Set(float newX, float newY) { x = newX; y = newY; }
-
 		static readonly Vector2 zeroVector = new Vector2(0f, 0f);
 		static readonly Vector2 oneVector = new Vector2(1f, 1f);
 		static readonly Vector2 upVector = new Vector2(0f, 1f);
-		static readonly Vector2 downVector = new Vector2(0f, -1f);
-		static readonly Vector2 leftVector = new Vector2(-1f, 0f);
-		static readonly Vector2 rightVector = new Vector2(1f, 0f);
 
 		public static Vector2 zero { get { return zeroVector; } }
 		public static Vector2 one { get { return oneVector; } }
 		public static Vector2 up { get { return upVector; } }
-		public static Vector2 down { get { return downVector; } }
-		public static Vector2 left { get { return leftVector; } }
-		public static Vector2 right { get { return rightVector; } }
 
 		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y); } }
 		public float sqrMagnitude { get { return x * x + y * y; } }
@@ -80,25 +50,6 @@ namespace UnityEngine
 			return new Vector2(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t);
 		}
 
-		public static Vector2 LerpUnclamped(Vector2 a, Vector2 b, float t)
-		{
-			return new Vector2(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t);
-		}
-
-		public static Vector2 MoveTowards(Vector2 current, Vector2 target, float maxDistanceDelta)
-		{
-			float toX = target.x - current.x;
-			float toY = target.y - current.y;
-			float sqDist = toX * toX + toY * toY;
-			if (sqDist == 0f || (maxDistanceDelta >= 0f && sqDist <= maxDistanceDelta * maxDistanceDelta))
-				return target;
-			float dist = (float)Math.Sqrt(sqDist);
-			return new Vector2(current.x + toX / dist * maxDistanceDelta, current.y + toY / dist * maxDistanceDelta);
-		}
-
-		public static Vector2 Scale(Vector2 a, Vector2 b) { return new Vector2(a.x * b.x, a.y * b.y); }
-		public void Scale(Vector2 scale) { x *= scale.x; y *= scale.y; }
-
 		public static float Dot(Vector2 lhs, Vector2 rhs) { return lhs.x * rhs.x + lhs.y * rhs.y; }
 
 		public static float Angle(Vector2 from, Vector2 to)
@@ -117,87 +68,10 @@ namespace UnityEngine
 			return (float)Math.Sqrt(dx * dx + dy * dy);
 		}
 
-		public static Vector2 ClampMagnitude(Vector2 vector, float maxLength)
-		{
-			float sqrMag = vector.sqrMagnitude;
-			if (sqrMag > maxLength * maxLength)
-			{
-				float mag = (float)Math.Sqrt(sqrMag);
-				return new Vector2(vector.x / mag * maxLength, vector.y / mag * maxLength);
-			}
-			return vector;
-		}
-
-		public static float SqrMagnitude(Vector2 a) { return a.x * a.x + a.y * a.y; }
-		public float SqrMagnitude() { return x * x + y * y; }
-
-		public static Vector2 Min(Vector2 lhs, Vector2 rhs) { return new Vector2(Mathf.Min(lhs.x, rhs.x), Mathf.Min(lhs.y, rhs.y)); }
-		public static Vector2 Max(Vector2 lhs, Vector2 rhs) { return new Vector2(Mathf.Max(lhs.x, rhs.x), Mathf.Max(lhs.y, rhs.y)); }
-
-		public static Vector2 SmoothDamp(Vector2 current, Vector2 target, ref Vector2 currentVelocity, float smoothTime)
-		{
-			return SmoothDamp(current, target, ref currentVelocity, smoothTime, Mathf.Infinity, Time.deltaTime);
-		}
-
-		public static Vector2 SmoothDamp(Vector2 current, Vector2 target, ref Vector2 currentVelocity, float smoothTime, float maxSpeed)
-		{
-			return SmoothDamp(current, target, ref currentVelocity, smoothTime, maxSpeed, Time.deltaTime);
-		}
-
-		public static Vector2 SmoothDamp(Vector2 current, Vector2 target, ref Vector2 currentVelocity, float smoothTime, float maxSpeed, float deltaTime)
-		{
-			smoothTime = Mathf.Max(0.0001f, smoothTime);
-			float omega = 2f / smoothTime;
-			float x = omega * deltaTime;
-			float exp = 1f / (1f + x + 0.48f * x * x + 0.235f * x * x * x);
-
-			float changeX = current.x - target.x;
-			float changeY = current.y - target.y;
-			Vector2 originalTo = target;
-
-			float maxChange = maxSpeed * smoothTime;
-			float maxChangeSq = maxChange * maxChange;
-			float sqDist = changeX * changeX + changeY * changeY;
-			if (sqDist > maxChangeSq)
-			{
-				float mag = (float)Math.Sqrt(sqDist);
-				changeX = changeX / mag * maxChange;
-				changeY = changeY / mag * maxChange;
-			}
-
-			target.x = current.x - changeX;
-			target.y = current.y - changeY;
-
-			float tempX = (currentVelocity.x + omega * changeX) * deltaTime;
-			float tempY = (currentVelocity.y + omega * changeY) * deltaTime;
-
-			currentVelocity.x = (currentVelocity.x - omega * tempX) * exp;
-			currentVelocity.y = (currentVelocity.y - omega * tempY) * exp;
-
-			float outputX = target.x + (changeX + tempX) * exp;
-			float outputY = target.y + (changeY + tempY) * exp;
-
-			float origMinusCurrentX = originalTo.x - current.x;
-			float origMinusCurrentY = originalTo.y - current.y;
-			float outMinusOrigX = outputX - originalTo.x;
-			float outMinusOrigY = outputY - originalTo.y;
-			if (origMinusCurrentX * outMinusOrigX + origMinusCurrentY * outMinusOrigY > 0f)
-			{
-				outputX = originalTo.x;
-				outputY = originalTo.y;
-				currentVelocity.x = (outputX - originalTo.x) / deltaTime;
-				currentVelocity.y = (outputY - originalTo.y) / deltaTime;
-			}
-			return new Vector2(outputX, outputY);
-		}
-
 		public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
 		public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
-		public static Vector2 operator *(Vector2 a, Vector2 b) { return new Vector2(a.x * b.x, a.y * b.y); }
-		public static Vector2 operator /(Vector2 a, Vector2 b) { return new Vector2(a.x / b.x, a.y / b.y); }
 		public static Vector2 operator -(Vector2 a) { return new Vector2(-a.x, -a.y); }
 		public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
-		public static Vector2 operator *(float d, Vector2 a) { return new Vector2(a.x * d, a.y * d); }
 		public static Vector2 operator /(Vector2 a, float d) { return new Vector2(a.x / d, a.y / d); }
 
 		public static bool operator ==(Vector2 lhs, Vector2 rhs)
@@ -260,8 +134,6 @@ namespace UnityEngine
 				}
 			}
 		}
-
-		public void Set(float newX, float newY, float newZ) { x = newX; y = newY; z = newZ; }
 
 		static readonly Vector3 zeroVector = new Vector3(0f, 0f, 0f);
 		static readonly Vector3 oneVector = new Vector3(1f, 1f, 1f);
@@ -326,11 +198,6 @@ namespace UnityEngine
 			return SmoothDamp(current, target, ref currentVelocity, smoothTime, Mathf.Infinity, Time.deltaTime);
 		}
 
-		public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 currentVelocity, float smoothTime, float maxSpeed)
-		{
-			return SmoothDamp(current, target, ref currentVelocity, smoothTime, maxSpeed, Time.deltaTime);
-		}
-
 		public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 currentVelocity, float smoothTime, float maxSpeed, float deltaTime)
 		{
 			smoothTime = Mathf.Max(0.0001f, smoothTime);
@@ -389,7 +256,6 @@ namespace UnityEngine
 		}
 
 		public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
-		public void Scale(Vector3 scale) { x *= scale.x; y *= scale.y; z *= scale.z; }
 
 		public static Vector3 Cross(Vector3 lhs, Vector3 rhs)
 		{
@@ -447,78 +313,6 @@ namespace UnityEngine
 		public static Vector3 Min(Vector3 lhs, Vector3 rhs) { return new Vector3(Mathf.Min(lhs.x, rhs.x), Mathf.Min(lhs.y, rhs.y), Mathf.Min(lhs.z, rhs.z)); }
 		public static Vector3 Max(Vector3 lhs, Vector3 rhs) { return new Vector3(Mathf.Max(lhs.x, rhs.x), Mathf.Max(lhs.y, rhs.y), Mathf.Max(lhs.z, rhs.z)); }
 
-		// Rotates v by angle radians about the unit axis (right-hand rule, as Unity's axis-angle matrix does).
-		static Vector3 RotateAboutAxis(Vector3 v, Vector3 axis, float angle)
-		{
-			float c = (float)Math.Cos(angle);
-			float s = (float)Math.Sin(angle);
-			return v * c + Cross(axis, v) * s + axis * (Dot(axis, v) * (1f - c));
-		}
-
-		// Any unit vector perpendicular to n (n must be normalized).
-		internal static Vector3 OrthoNormalVectorFast(Vector3 n)
-		{
-			const float k1OverSqrt2 = 0.7071067811865475244008443621048490f;
-			if (Math.Abs(n.z) > k1OverSqrt2)
-			{
-				float k = 1f / (float)Math.Sqrt(n.y * n.y + n.z * n.z);
-				return new Vector3(0f, -n.z * k, n.y * k);
-			}
-			else
-			{
-				float k = 1f / (float)Math.Sqrt(n.x * n.x + n.y * n.y);
-				return new Vector3(-n.y * k, n.x * k, 0f);
-			}
-		}
-
-		public static Vector3 Slerp(Vector3 a, Vector3 b, float t) { return SlerpUnclamped(a, b, Mathf.Clamp01(t)); }
-
-		public static Vector3 SlerpUnclamped(Vector3 a, Vector3 b, float t)
-		{
-			float aMag = Magnitude(a);
-			float bMag = Magnitude(b);
-			if (aMag < kEpsilon || bMag < kEpsilon)
-				return LerpUnclamped(a, b, t);
-			float lerpedMagnitude = aMag + (bMag - aMag) * t;
-			float dot = Dot(a, b) / (aMag * bMag);
-			if (dot > 1f - kEpsilon)
-				return LerpUnclamped(a, b, t);
-			Vector3 aNorm = a / aMag;
-			if (dot < -1f + kEpsilon)
-				return RotateAboutAxis(aNorm, OrthoNormalVectorFast(aNorm), (float)Math.PI * t) * lerpedMagnitude;
-			Vector3 axis = Normalize(Cross(a, b));
-			float angle = (float)Math.Acos(dot) * t;
-			return RotateAboutAxis(aNorm, axis, angle) * lerpedMagnitude;
-		}
-
-		static float ClampedMove(float lhs, float rhs, float clampedDelta)
-		{
-			float delta = rhs - lhs;
-			if (delta > 0f)
-				return lhs + Math.Min(delta, clampedDelta);
-			return lhs - Math.Min(-delta, clampedDelta);
-		}
-
-		public static Vector3 RotateTowards(Vector3 current, Vector3 target, float maxRadiansDelta, float maxMagnitudeDelta)
-		{
-			float curMag = Magnitude(current);
-			float tarMag = Magnitude(target);
-			if (curMag > kEpsilon && tarMag > kEpsilon)
-			{
-				Vector3 curNorm = current / curMag;
-				Vector3 tarNorm = target / tarMag;
-				float dot = Dot(curNorm, tarNorm);
-				if (dot > 1f - kEpsilon)
-					return MoveTowards(current, target, maxMagnitudeDelta);
-				if (dot < -1f + kEpsilon)
-					return RotateAboutAxis(curNorm, OrthoNormalVectorFast(curNorm), maxRadiansDelta) * ClampedMove(curMag, tarMag, maxMagnitudeDelta);
-				float angle = (float)Math.Acos(dot);
-				Vector3 axis = Normalize(Cross(curNorm, tarNorm));
-				return RotateAboutAxis(curNorm, axis, Math.Min(maxRadiansDelta, angle)) * ClampedMove(curMag, tarMag, maxMagnitudeDelta);
-			}
-			return MoveTowards(current, target, maxMagnitudeDelta);
-		}
-
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
 		public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
@@ -559,101 +353,12 @@ namespace UnityEngine
 		public float w;
 
 		public Vector4(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
-		public Vector4(float x, float y, float z) { this.x = x; this.y = y; this.z = z; w = 0f; }
-		public Vector4(float x, float y) { this.x = x; this.y = y; z = 0f; w = 0f; }
-
-		public float this[int index]
-		{
-			get
-			{
-				switch (index)
-				{
-					case 0: return x;
-					case 1: return y;
-					case 2: return z;
-					case 3: return w;
-					default: throw new IndexOutOfRangeException("Invalid Vector4 index!");
-				}
-			}
-			set
-			{
-				switch (index)
-				{
-					case 0: x = value; break;
-					case 1: y = value; break;
-					case 2: z = value; break;
-					case 3: w = value; break;
-					default: throw new IndexOutOfRangeException("Invalid Vector4 index!");
-				}
-			}
-		}
-
-		public void Set(float newX, float newY, float newZ, float newW) { x = newX; y = newY; z = newZ; w = newW; }
 
 		static readonly Vector4 zeroVector = new Vector4(0f, 0f, 0f, 0f);
-		static readonly Vector4 oneVector = new Vector4(1f, 1f, 1f, 1f);
 
 		public static Vector4 zero { get { return zeroVector; } }
-		public static Vector4 one { get { return oneVector; } }
 
-		public float magnitude { get { return (float)Math.Sqrt(Dot(this, this)); } }
-		public float sqrMagnitude { get { return Dot(this, this); } }
-		public Vector4 normalized { get { return Normalize(this); } }
-
-		public static float Magnitude(Vector4 a) { return (float)Math.Sqrt(Dot(a, a)); }
-		public static float SqrMagnitude(Vector4 a) { return Dot(a, a); }
-		public float SqrMagnitude() { return Dot(this, this); }
-
-		public static Vector4 Normalize(Vector4 a)
-		{
-			float mag = Magnitude(a);
-			if (mag > kEpsilon)
-				return a / mag;
-			return zero;
-		}
-
-		public void Normalize() { this = Normalize(this); }
-
-		public static Vector4 Lerp(Vector4 a, Vector4 b, float t)
-		{
-			t = Mathf.Clamp01(t);
-			return new Vector4(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t, a.w + (b.w - a.w) * t);
-		}
-
-		public static Vector4 LerpUnclamped(Vector4 a, Vector4 b, float t)
-		{
-			return new Vector4(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t, a.w + (b.w - a.w) * t);
-		}
-
-		public static Vector4 MoveTowards(Vector4 current, Vector4 target, float maxDistanceDelta)
-		{
-			float toX = target.x - current.x;
-			float toY = target.y - current.y;
-			float toZ = target.z - current.z;
-			float toW = target.w - current.w;
-			float sqDist = toX * toX + toY * toY + toZ * toZ + toW * toW;
-			if (sqDist == 0f || (maxDistanceDelta >= 0f && sqDist <= maxDistanceDelta * maxDistanceDelta))
-				return target;
-			float dist = (float)Math.Sqrt(sqDist);
-			return new Vector4(current.x + toX / dist * maxDistanceDelta, current.y + toY / dist * maxDistanceDelta, current.z + toZ / dist * maxDistanceDelta, current.w + toW / dist * maxDistanceDelta);
-		}
-
-		public static Vector4 Scale(Vector4 a, Vector4 b) { return new Vector4(a.x * b.x, a.y * b.y, a.z * b.z, a.w * b.w); }
-		public void Scale(Vector4 scale) { x *= scale.x; y *= scale.y; z *= scale.z; w *= scale.w; }
-
-		public static float Dot(Vector4 a, Vector4 b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
-		public static Vector4 Project(Vector4 a, Vector4 b) { return b * (Dot(a, b) / Dot(b, b)); }
-		public static float Distance(Vector4 a, Vector4 b) { return Magnitude(a - b); }
-
-		public static Vector4 Min(Vector4 lhs, Vector4 rhs) { return new Vector4(Mathf.Min(lhs.x, rhs.x), Mathf.Min(lhs.y, rhs.y), Mathf.Min(lhs.z, rhs.z), Mathf.Min(lhs.w, rhs.w)); }
-		public static Vector4 Max(Vector4 lhs, Vector4 rhs) { return new Vector4(Mathf.Max(lhs.x, rhs.x), Mathf.Max(lhs.y, rhs.y), Mathf.Max(lhs.z, rhs.z), Mathf.Max(lhs.w, rhs.w)); }
-
-		public static Vector4 operator +(Vector4 a, Vector4 b) { return new Vector4(a.x + b.x, a.y + b.y, a.z + b.z, a.w + b.w); }
-		public static Vector4 operator -(Vector4 a, Vector4 b) { return new Vector4(a.x - b.x, a.y - b.y, a.z - b.z, a.w - b.w); }
-		public static Vector4 operator -(Vector4 a) { return new Vector4(-a.x, -a.y, -a.z, -a.w); }
 		public static Vector4 operator *(Vector4 a, float d) { return new Vector4(a.x * d, a.y * d, a.z * d, a.w * d); }
-		public static Vector4 operator *(float d, Vector4 a) { return new Vector4(a.x * d, a.y * d, a.z * d, a.w * d); }
-		public static Vector4 operator /(Vector4 a, float d) { return new Vector4(a.x / d, a.y / d, a.z / d, a.w / d); }
 
 		public static bool operator ==(Vector4 lhs, Vector4 rhs)
 		{
@@ -666,10 +371,7 @@ namespace UnityEngine
 
 		public static bool operator !=(Vector4 lhs, Vector4 rhs) { return !(lhs == rhs); }
 
-		public static implicit operator Vector4(Vector3 v) { return new Vector4(v.x, v.y, v.z, 0f); }
-		public static implicit operator Vector3(Vector4 v) { return new Vector3(v.x, v.y, v.z); }
 		public static implicit operator Vector4(Vector2 v) { return new Vector4(v.x, v.y, 0f, 0f); }
-		public static implicit operator Vector2(Vector4 v) { return new Vector2(v.x, v.y); }
 
 		public override bool Equals(object other) { return other is Vector4 && Equals((Vector4)other); }
 		public bool Equals(Vector4 other) { return x == other.x && y == other.y && z == other.z && w == other.w; }
