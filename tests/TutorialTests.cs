@@ -56,6 +56,7 @@ public class TutorialTests : PlayerStage
 	static void Fire(int volleys) { for (int i = 0; i < volleys; i++) Run("click FireTorpedoButtonClicked", "click FireDeckGunButtonClicked", "seconds 2", "click FireDeckGunButtonClicked", "seconds 2"); }
 	static void Guns(int shots) { for (int i = 0; i < shots; i++) Run("click FireDeckGunButtonClicked", "seconds 2"); }
 	static void Torpedoes(int shots) { for (int i = 0; i < shots; i++) Run("click FireTorpedoButtonClicked", "seconds 4"); }
+	static void Throttle() { Run("finger 0 down 80 160", "frames 1", "finger 0 move 80 320 10", "finger 0 up"); }
 
 	// A player whose saved data stands at that story progress, as the story missions before it leave it: from 14 on Tench and Flower given
 	// and every tutorial mission type seen, from 16 on location 1 taken.
@@ -213,6 +214,12 @@ public class TutorialTests : PlayerStage
 		Assert.Equal("0_SeaportTutorial", Scene);
 		Assert.Equal(2, Level.levelIndex);
 		Assert.Equal(2, Saved().playerProgress);
+		// Part 2's throttle step waits for the throttle, not a timer (past its old five seconds it stands); the knob up ends it.
+		Run("seconds 25");
+		Assert.Equal(7, Step);
+		Throttle();
+		Run("seconds 6");
+		Assert.Equal(8, Step);
 		NoErrors();
 	}
 
@@ -236,7 +243,8 @@ public class TutorialTests : PlayerStage
 		Run("seconds 7");
 		Assert.False(CameraControl.control.isAboveWater);
 		Assert.Equal(7, Step);
-		Run("seconds 5");
+		Throttle();
+		Run("seconds 6");
 		Assert.Equal(8, Step);
 		Stick(80, 10);
 		Run("seconds 12");
