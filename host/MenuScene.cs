@@ -14,7 +14,8 @@ public static class MenuScene
 		new[] { "PopUpMissonBriefing", "cancelMissionBrief" },
 		new[] { "missionBriefSelectFleetButton", "OkPlayMissionBrief" },
 		new[] { "missionBriefPlayButton", "MissionBriefPlayButtonClick" },
-		new[] { "vesselSectionScreen", "BuyVesselsVesseLSelection", "BackButtonOfVesselSelection", "StartMission" },
+		new[] { "vesselSectionScreen", "BackButtonOfVesselSelection", "StartMission" },
+		new[] { "buyShipButton", "BuyVesselsVesseLSelection" },
 		new[] { "vesselBuyScreen", "backToVesselSection" },
 		new[] { "yesSureButton", "ConfirmBuyVessel" },
 		new[] { "PopUpAreYouSureBuyVessel", "CancelBuy" },
@@ -175,6 +176,7 @@ public static class MenuScene
 		string[][] under =
 		{
 			new[] { "settingScreen", "playerSettingPanel", "graphicSettingPanel" },
+			new[] { "vesselSectionScreen", "buyShipButton" },
 			new[] { "PopUpMissonBriefing", "missionBriefPlayButton", "missionBriefSelectFleetButton" },
 			new[] { "PopUpAreYouSureBuyVessel", "yesSureButton" },
 			new[] { "PopUpVesselInfo", "nextButtonInfo", "perviousButtonInfo" },

@@ -113,6 +113,7 @@ public class TutorialTests : PlayerStage
 		// The fleet screen, its buy button hidden, the tutorial pointing at the vessels to choose.
 		Assert.True(Menu.vesselSectionScreen.activeInHierarchy);
 		Assert.False(Menu.buyShipButton.activeInHierarchy);
+		Assert.Null(GameObject.Find("BuyVesselsVesseLSelection"));
 		Assert.True(Menu.selectFleetTutorial.activeInHierarchy);
 		Assert.Equal("Choose a vessel to add to your fleet.", Menu.buyVesselTutorialText.text);
 		TapUI(FleetIcon(VesselClass.FlowerClass));
