@@ -50,7 +50,7 @@ public class MissionTests : PlayerStage
 	{
 		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass, VesselClass.TenchClass);
 		LoadingSceneScript loading = Object.FindObjectOfType<LoadingSceneScript>();
-		Assert.Equal("Tap the map button to open the map.", loading.tipsLabel.text);
+		Assert.Equal("Tap your vessel on the map to select it.", loading.tipsLabel.text);
 		Assert.Equal(1, player.lastTipNo);
 		Player.Run("seconds 3");
 
