@@ -150,8 +150,10 @@ public static class MenuScene
 			holder.index = i;
 			holder.buttonType = ButtonType.VesselHolder;
 			Build.Fill(holder);
-			// A tap on a filled holder's close button empties it; the repair button sits below, the info button above (it shows with the close button).
+			// A tap on a filled holder's close button empties it; the repair button below it (with its cost) and the info button above show with it.
 			holder.CloseButton.AddComponent<BoxCollider>().size = new Vector3(100f, 100f, 0f);
+			holder.RepairButton.transform.SetParent(holder.CloseButton.transform, false);
+			holder.RepairLabel.transform.SetParent(holder.RepairButton.transform, false);
 			holder.RepairButton.transform.localPosition = new Vector3(0f, -80f, 0f);
 			Build.Button(holder.RepairButton.transform, holder, "RepairVessel");
 			Build.Button(holder.CloseButton.transform, holder, "ShowInfo").transform.localPosition = new Vector3(0f, 80f, 0f);

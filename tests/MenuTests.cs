@@ -205,6 +205,10 @@ public class MenuTests : PlayerStage
 		int cost = holder.RepairCost;
 		Assert.True(cost > 0);
 		Assert.True(holder.RepairButton.activeInHierarchy);
+		// Emptied, the holder keeps no repair button (the vessel is back at base); filled again, it offers it.
+		TapUI(holder.CloseButton.GetComponent<Collider>());
+		Assert.Null(GameObject.Find("RepairVessel"));
+		TapUI(FleetIcon(VesselClass.FlowerClass).GetComponent<Collider>());
 		Run("click RepairVessel", "seconds 1");
 		Assert.Equal(1000 - cost, Data.dollars);
 		Assert.Equal(holder.originhealth, holder.currentVessel.vesselHealth);
