@@ -340,6 +340,9 @@ public static class MissionScenes
 		gpm.oilWellRingTransform = Build.Child(gpm.multiplayerOilWellTransform, "OilWellRing").transform;
 		gpm.oilWellRing = gpm.oilWellRingTransform.gameObject;
 		gpm.oilWellRing.AddComponent<MeshRenderer>();
+		// The level and fleet the scene file holds for playing it in the editor (the menu's data takes their place): its conquest, one Flower.
+		gpm.levelType = LevelType.ConquerStrategicLocation;
+		gpm.vesselDataForLevel = new List<VesselData> { new VesselData(VesselClass.FlowerClass, 100f) };
 		Build.Fill(gpm, 1, "levelType", "vesselDataForLevel", "currentLevelData", "playerVessels", "enemyVessels");
 		foreach (CheckPoint cp in gpm.GetComponentsInChildren<CheckPoint>(true)) Message(cp, CheckPointMessageType.SlidingMessage, "");
 		// The info shown a second after an enemy first goes after the player's fleet.

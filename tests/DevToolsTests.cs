@@ -37,6 +37,10 @@ public class DevToolsTests : Stage
 		Assert.Equal(12, PlayerPrefs.GetInt("TestingLevelIndex"));
 		Assert.Equal("0_SeaportTutorial", SceneManager.GetActiveScene().name);
 		Assert.True(Object.FindObjectOfType<AreaTestSceneScript>() == null);
+		// With no menu data the scene plays the level and fleet it holds: its conquest, with the Flower under control.
+		EngineHost.RunSeconds(2f);
+		Assert.Equal(LevelType.ConquerStrategicLocation, GamePlayManager.manager.currentLevelData.levelType);
+		Assert.Equal(VesselClass.FlowerClass, NavalVesselControl.currentNavalVessel.vesselClass);
 	}
 
 	[Fact]
