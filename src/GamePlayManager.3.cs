@@ -268,9 +268,9 @@ public partial class GamePlayManager : MonoBehaviour {
 
         if (OINDHPMKPMF >= currentLevelData.checkPoints.Length) {
 
-            if (currentLevelData.levelType == DOGPOKNAPBD.DefendOilWellLocation) {
+            if (currentLevelData.levelType == DOGPOKNAPBD.ConvoyEscort) {
                 if (!DFOEFAJKOGG && LJBAKIAOBDP.DHJKCNDKPHB() && !(BMALEJNMMBO.destroyed)) {
-                    DFOEFAJKOGG = false;
+                    DFOEFAJKOGG = true;
 				}
 			} else {
 				if (!DFOEFAJKOGG && LJBAKIAOBDP.LevelCompleted()) {

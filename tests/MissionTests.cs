@@ -196,6 +196,18 @@ public class MissionTests : PlayerStage
 		Assert.True(convoy.transform.position.z - z > 5f, "sailed " + (convoy.transform.position.z - z));
 	}
 
+	// A defended oil well is won once its enemies are sunk, and the level runs on after the win without an error.
+	[Fact]
+	public void DefendOilWellIsWonAndRunsOnQuietly()
+	{
+		StartMission(LevelType.DefendOilWellLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		foreach (NavalVesselControl enemy in Level.enemyVessels) enemy.NavalVesselMajorCrash(enemy.health * 4f, null, enemy.transform.position, Vector3.up);
+		Player.Run("seconds 10");
+		Assert.True(GameManager.manager.levelCompletedScreenGO.activeSelf);
+		NoErrors();
+	}
+
 	[Fact]
 	public void PlayersVesselMovesAndTurnsUnderHeldKeys()
 	{
