@@ -609,7 +609,7 @@ public partial class MainMenuControl : MonoBehaviour
     List<PlayerVesselsOfCertainClass> JPDMCDBHACF(List<PlayerVesselsOfCertainClass> l) { return FindAllOwnedSubmarineVeselClasses(l); }
     List<PlayerVesselsOfCertainClass> getAssistsVesselList(List<PlayerVesselsOfCertainClass> l) { return FindAllOwnedSubmarineVeselClasses(l); }
     VesselParameters GetVesselParameters(VesselClass c) { return GetVesselParameterForVesselClass(c); }
-    LevelParameters GetLevelParameter(int stratLocId, LevelType levelType) { return GetLevelParameters(stratLocId, levelType); }
+    LevelParameters GetLevelParameter(int stratLocId, LevelType levelType) { return GetMissionParameter(stratLocId, levelType); }
     int getMaxVariant(int stratLocId, LevelType levelType) { return GetMaxVariant(stratLocId, levelType); }
     Vector2 locationOnMapOfStratLoc(int stratLocId) { return OnMapLocationOfThisStratLoc(stratLocId); }
     int GetStratLocIdOfOilField(int oilFieldId) { return GetStratLocIdForOilField(oilFieldId); }

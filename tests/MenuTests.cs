@@ -19,7 +19,7 @@ public class MenuTests : PlayerStage
 		EngineHost.RunSeconds(4f);
 	}
 
-	// A player past the story missions (progress 17) who owns location 1 and its oil field 101, whose tributes came due an hour ago, and two vessels, one of them half damaged (or the ship alone); a treasure hunt at location 1 if asked.
+	// A player past the story missions (progress 17) who owns location 1 and its oil field 101, whose tributes came due an hour ago, and two vessels, one of them half damaged (or the ship alone); a treasure hunt and a breakout at location 1 if asked.
 	void StartAsVeteran(int oil = 1000, int dollars = 1000, bool submarine = true, bool treasureHunt = false)
 	{
 		Start();
@@ -31,6 +31,7 @@ public class MenuTests : PlayerStage
 		Data.vesselsPlayerHasBought.Add(new VesselData(VesselClass.FlowerClass, 0.5f));
 		if (submarine) Data.vesselsPlayerHasBought.Add(new VesselData(VesselClass.TenchClass, 1f));
 		if (treasureHunt) Data.currentLevelsData.Add(new GameLevelData { stratLocId = 1, levelType = LevelType.TreasureHuntMission, variant = 1 });
+		if (treasureHunt) Data.currentLevelsData.Add(new GameLevelData { stratLocId = 1, levelType = LevelType.BreakOutMission, variant = 1 });
 		Menu.SavePlayerData();
 		Start();
 		Run("click MultiplayerInformPopupClosed");
@@ -79,6 +80,12 @@ public class MenuTests : PlayerStage
 	{
 		StartAsVeteran(treasureHunt: true);
 		Run("click PlayButton", "seconds 2");
+		// A breakout, the first level of its location's table, is briefed and takes ships only.
+		TapMap(MissionButton(LevelType.BreakOutMission));
+		Assert.Equal("Breakout", Menu.headingOfMisson.text);
+		Run("click OkPlayMissionBrief", "seconds 1");
+		Assert.Equal(VesselClass.FlowerClass, Assert.Single(UnityEngine.Object.FindObjectsOfType<VesselIconButtonScript>()).playerVesselsOfcertainClass.vesselClass);
+		Run("click BackButtonOfVesselSelection", "seconds 1");
 		ButtonScript mission = MissionButton(LevelType.TreasureHuntMission);
 		LevelParameters level = Menu.stratLocParameters.Single(s => s.stratLocId == mission.thisButtonLevelData.stratLocId).levelParameters.Single(l => l.levelType == LevelType.TreasureHuntMission);
 		TapMap(mission);
