@@ -450,18 +450,23 @@ public static class MissionScenes
 		}
 		checkPoints.Add(objective);
 		level.checkPoints = checkPoints.ToArray();
-		// The failure checkpoint (the story missions arm it): the escorted vessel lost.
+		// The failure checkpoint, which the code arms as the mission is lost: its message triggers it.
 		CheckPoint failure = Build.Child<CheckPoint>(t, "FailureCheckPoint");
 		failure.isfailureCheckPoint = true;
-		failure.checkPointType = CheckPointType.NAmongMVesselsDead;
-		failure.vesselDeathTransforms = new[] { level.convoyEscortLocation, level.playerFleetLocations[2] };
-		failure.nValue = 1;
-		Message(failure, CheckPointMessageType.FullScreenMessage, "");
+		failure.checkPointType = CheckPointType.MessageTriggered;
+		string loss;
+		Message(failure, CheckPointMessageType.FullScreenMessage, Losses.TryGetValue(type, out loss) ? loss : "");
 		level.failureCheckPoint = failure;
 		foreach (CheckPoint cp in go.GetComponentsInChildren<CheckPoint>(true)) cp.checkPointArea = cp.checkPointArea ?? t;
 		go.SetActive(false);
 		return level;
 	}
+
+	// What each kind of level tells as it is lost: the escorted convoy sunk, the ambushed convoy escaped, a vessel of the breakout lost.
+	static readonly Dictionary<LevelType, string> Losses = new Dictionary<LevelType, string>
+	{
+		{ LevelType.ConvoyEscort, "The convoy has been sunk!" }, { LevelType.ConvoyAmbush, "The convoy has escaped!" }, { LevelType.BreakOutMission, "A vessel of the fleet has been lost!" }
+	};
 
 	public static readonly Vector3[] Mines = { new Vector3(250f, -4f, 0f), new Vector3(-250f, -4f, 100f), new Vector3(400f, -4f, -200f) };
 

@@ -24,6 +24,9 @@ public static class StoryLevels
 			level.enemyVesselStances[i] = Enum.Parse<VesselStance>(enemies[i][6]);
 		}
 		string[][] rows = Array.FindAll(Data.Rows("StoryCheckPoints.csv"), r => Int(r[0]) == id);
+		// The failure checkpoint's message, told as the level is lost.
+		foreach (string[] r in Array.FindAll(rows, r => r[2] == "Failure")) MissionScenes.Message(level.failureCheckPoint, CheckPointMessageType.FullScreenMessage, string.Join(",", r, 5, r.Length - 5));
+		rows = Array.FindAll(rows, r => r[2] != "Failure");
 		if (rows.Length == 0) return level;
 		// The story's checkpoints take the place of the level's briefing and objective.
 		foreach (CheckPoint old in level.checkPoints) UnityEngine.Object.DestroyImmediate(old.gameObject);
@@ -31,7 +34,6 @@ public static class StoryLevels
 		foreach (string[] r in rows)
 		{
 			string message = string.Join(",", r, 5, r.Length - 5);
-			if (r[2] == "Failure") { MissionScenes.Message(level.failureCheckPoint, CheckPointMessageType.FullScreenMessage, message); continue; }
 			CheckPoint cp = Build.Child<CheckPoint>(level.transform, "CheckPoint" + r[1]);
 			cp.checkPointType = Enum.Parse<CheckPointType>(r[2]);
 			cp.triggerTime = cp.triggerSpeed = cp.triggerDistance = Float(r[3]);

@@ -194,6 +194,12 @@ public class MissionTests : PlayerStage
 		float z = convoy.transform.position.z;
 		Player.Run("seconds 6");
 		Assert.True(convoy.transform.position.z - z > 5f, "sailed " + (convoy.transform.position.z - z));
+		// Her loss loses the level, the escort afloat: the failure checkpoint tells it.
+		convoy.NavalVesselMajorCrash(convoy.health * 4f, null, convoy.transform.position, Vector3.up);
+		Player.Run("seconds 12");
+		Assert.False(Level.playerVessels[0].brokenApart);
+		Assert.True(GameManager.manager.levelFailedScreenGO.activeSelf);
+		Assert.Equal("The convoy has been sunk!", GameManager.manager.notificationText.text);
 	}
 
 	// A defended oil well is won once its enemies are sunk, and the level runs on after the win without an error.
