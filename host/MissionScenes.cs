@@ -342,6 +342,8 @@ public static class MissionScenes
 		gpm.oilWellRing.AddComponent<MeshRenderer>();
 		Build.Fill(gpm, 1, "levelType", "vesselDataForLevel", "currentLevelData", "playerVessels", "enemyVessels");
 		foreach (CheckPoint cp in gpm.GetComponentsInChildren<CheckPoint>(true)) Message(cp, CheckPointMessageType.SlidingMessage, "");
+		// The fled commander's checkpoint holds the message the code writes into it.
+		gpm.playerFledBattleFieldCP.hasCheckPointMessage = true;
 		// The info shown a second after an enemy first goes after the player's fleet.
 		gpm.infoEnemyClosingIn.checkPointType = CheckPointType.TimeTrigger;
 		gpm.infoEnemyClosingIn.triggerTime = 1f;

@@ -39,7 +39,8 @@ public partial class GameManager
 		return string.IsNullOrEmpty(translation) ? checkPoint.checkPointStartMessage : translation;
 	}
 
-	// Shows a checkpoint's message the way its message type asks: a conversation bubble, or a notification for a while.
+	// Shows a checkpoint's message the way its message type asks: a conversation bubble, or a notification for a while. A checkpoint
+	// that holds no message shows none (as EnableCheckPoint takes it).
 	public void ShowNotification(CheckPoint checkPoint)
 	{
 		bool isConversation = checkPoint.messageType == CheckPointMessageType.ConversationMessage;
@@ -49,7 +50,7 @@ public partial class GameManager
 			tapToSkipConversationText.enabled = false;
 			conversationHolder.UpdateConversation(checkPoint, 0);
 		}
-		else if (checkPoint.messageType != CheckPointMessageType.None)
+		else if (checkPoint.messageType != CheckPointMessageType.None && checkPoint.hasCheckPointMessage)
 		{
 			ShowNotificationText(GetCheckPointMessage(checkPoint));
 		}

@@ -437,8 +437,8 @@ public class MultiplayerTests : PlayerStage
 		ShipFollowsTheSunkSubmarine(bob, view, mine);
 		bob.LeaveRoom();
 		Run("frames 3");
-		// The fled commander is named; this player is the master now and judges the match alone.
-		Assert.Equal("ONE OF THE ENEMY COMMANDER Bob HAS FLED THE BATTLEFIELD", Battle.playerFledBattleFieldCP.checkPointStartMessage);
+		// The fled commander is named (the victory that follows keeps the notice); this player is the master now and judges the match alone.
+		Assert.Equal("ONE OF THE ENEMY COMMANDER Bob HAS FLED THE BATTLEFIELD", GameManager.manager.notificationText.text);
 		Assert.True(PhotonNetwork.isMasterClient);
 		Run("seconds 6");
 		Assert.True(his.destroyed);
