@@ -194,6 +194,24 @@ public class MissionTests : PlayerStage
 		float z = convoy.transform.position.z;
 		Player.Run("seconds 6");
 		Assert.True(convoy.transform.position.z - z > 5f, "sailed " + (convoy.transform.position.z - z));
+		// Her loss loses the level, the escort afloat: the failure checkpoint tells it.
+		convoy.NavalVesselMajorCrash(convoy.health * 4f, null, convoy.transform.position, Vector3.up);
+		Player.Run("seconds 12");
+		Assert.False(Level.playerVessels[0].brokenApart);
+		Assert.True(GameManager.manager.levelFailedScreenGO.activeSelf);
+		Assert.Equal("The convoy has been sunk!", GameManager.manager.notificationText.text);
+	}
+
+	// A defended oil well is won once its enemies are sunk, and the level runs on after the win without an error.
+	[Fact]
+	public void DefendOilWellIsWonAndRunsOnQuietly()
+	{
+		StartMission(LevelType.DefendOilWellLocation, 1, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		foreach (NavalVesselControl enemy in Level.enemyVessels) enemy.NavalVesselMajorCrash(enemy.health * 4f, null, enemy.transform.position, Vector3.up);
+		Player.Run("seconds 10");
+		Assert.True(GameManager.manager.levelCompletedScreenGO.activeSelf);
+		NoErrors();
 	}
 
 	[Fact]
