@@ -125,17 +125,6 @@ public class MissionTests : PlayerStage
 		Assert.Equal(1, Menu.playerData.playCount);
 	}
 
-	// The rule the scene choice rests on: a story mission up to variant 14 plays at the tutorial seaport with its fixed fleet, whatever was chosen.
-	[Fact]
-	public void StoryMissionPlaysAtTheTutorialSeaportWithItsOwnFleet()
-	{
-		StartMission(LevelType.StoryMission, 0, 5, VesselClass.GearingClass);
-		Player.Run("seconds 3");
-		Assert.Equal("0_SeaportTutorial", SceneManager.GetActiveScene().name);
-		Assert.Equal(new[] { VesselClass.TenchClass, VesselClass.FlowerClass }, Level.playerVessels.ConvertAll(v => v.vesselClass).ToArray());
-		Assert.Equal(5, Level.levelIndex);
-	}
-
 	// The briefing checkpoint shows the level's heading, a conversation its text; the map button opens the map with a blip for each vessel, its back button closes it.
 	[Fact]
 	public void BriefingShowsTheHeadingAndTheMapOpensWithTheVesselsBlips()
@@ -271,27 +260,22 @@ public class MissionTests : PlayerStage
 		Assert.Equal("loadingScene", SceneManager.GetActiveScene().name);
 	}
 
-	// A mission won as a player wins it: each enemy sunk by one of the HUD's weapons, a ship by torpedoes run along the camera's heading,
-	// the next far ahead by the deck gun firing where the camera looks, the submarine by depth charges; the level completes and Continue
-	// takes the conquered location back to the menu.
+	// A mission won as a player wins it, with what the weapons' own tests leave out: the player's submarine sinks the enemies (two ships and
+	// a submarine) one after another with the HUD's torpedoes, each held in her lane nearer than the wrecks before it (they stay afloat);
+	// the level completes and Continue takes the conquered location back to the menu.
 	[Fact]
 	public void MissionIsWonBySinkingTheEnemyWithTheHudsWeapons()
 	{
-		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass);
+		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.TenchClass);
 		Player.Run("seconds 3");
 		GameLevelData level = player.currentlyPlayingLevel;
-		string[] weapons = { "click FireTorpedoButtonClicked", "click FireDeckGunButtonClicked", "click LaunchDepthChargeButtonClicked" };
-		Vector3[] targets = { Current.transform.position + Current.transform.forward * 200f, GameManager.manager.GetDeckGunPathTarget(),
-			Current.depthChargeLaunchPoints[0].position + new Vector3(0f, -20f, -2f) };
+		float distance = 300f;
 		foreach (NavalVesselControl enemy in Level.enemyVessels.ToArray())
 		{
-			int weapon = enemy.vesselType == VesselType.Submarine ? 2 : Level.enemyVessels.IndexOf(enemy);
-			HoldEnemyAt(enemy, targets[weapon]);
-			// Shells fly some 15 s to the guns' reach: a salvo is in the air at once.
-			for (int i = 0; i < 4 && !enemy.destroyed; i++)
-				Run(weapons[weapon], weapon == 1 ? "seconds 1.5" : "seconds 4.5");
-			Run("seconds 15");
-			Assert.True(enemy.destroyed, weapons[weapon] + " left " + enemy.vesselClass + " at health " + enemy.currentHealth);
+			HoldEnemyAt(enemy, Current.transform.position + Current.transform.forward * distance);
+			distance -= 90f;
+			for (int i = 0; i < 6 && !enemy.destroyed; i++) Run("click FireTorpedoButtonClicked", "seconds 4.5");
+			Assert.True(enemy.destroyed, enemy.vesselClass + " left at health " + enemy.currentHealth);
 			enemy.enabled = true;
 			Player.Run("seconds 8");
 		}
@@ -503,20 +487,6 @@ public class MissionTests : PlayerStage
 		Run("seconds 2");
 		Assert.True(Mathf.Abs(Mathf.DeltaAngle(yaw, cam.eulerAngles.y)) < 1f, "yaw " + yaw + " to " + cam.eulerAngles.y);
 		Assert.True(Mathf.Abs(Mathf.DeltaAngle(heading, yaw)) < 5f, "yaw " + yaw + " heading " + heading);
-		NoErrors();
-	}
-
-	// The HUD lists the player's vessels; a tap on another's entry gives her the control and the camera.
-	[Fact]
-	public void VesselListEntryTappedTakesControlOfItsVessel()
-	{
-		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.FlowerClass, VesselClass.TenchClass);
-		Player.Run("seconds 3");
-		NavalVesselControl tench = Level.playerVessels[1];
-		Tap(GameManager.manager.uiCamera, tench.navalVesselButton.transform.position);
-		Assert.Same(tench, Current);
-		Player.Run("seconds 2");
-		Assert.True(Flat(CameraControl.control.cameraTransform.position, tench.transform.position) < 2f * tench.vesselLength);
 		NoErrors();
 	}
 

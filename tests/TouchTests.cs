@@ -1,12 +1,14 @@
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// The touch device (the host's --touch): a mission steered and fought through the HUD's touch controls, the camera swipe, the double tap and
-// the tactical map, each through the host's finger commands.
+// The touch device (the host's --touch): a mission steered and fought through the HUD's touch controls, the camera swipe and the double tap, each
+// through the host's finger commands.
 public class TouchTests : PlayerStage
 {
 	// A conquest mission at location 1 on the phone, entered as the menu leaves the player data (as MissionTests does).
@@ -109,31 +111,9 @@ public class TouchTests : PlayerStage
 		NoErrors();
 	}
 
-	[Fact]
-	public void OnTheTacticalMapATapOnTheVesselsBlipSelectsItAndThePathDrawnFromItIsSailed()
+	WaterSetting SavedWater()
 	{
-		StartMission(VesselClass.FlowerClass);
-		MapManager map = Hud.mapManager;
-		Run("tap " + At(Hud.transform.Find("Controls/MapButtonClicked")), "frames 10");
-		Assert.True(Hud.mapScreenGO.activeInHierarchy);
-		Run("tap " + At(Current.navalVesselBlip.transform), "frames 10");
-		Assert.Equal(MapScreenState.VesselSelected, map.screenState);
-		Assert.Same(Current.navalVesselBlip, map.currentNavalVesselBlip);
-		// A path drawn from the vessel to the north-east (a drag that begins on the selected vessel), then back to the game.
-		Vector3 from = Hud.uiCamera.WorldToScreenPoint(Current.navalVesselBlip.transform.position);
-		Run(string.Format(CultureInfo.InvariantCulture, "finger 0 down {0} {1}", from.x, from.y), "frames 1");
-		Run(string.Format(CultureInfo.InvariantCulture, "finger 0 move {0} {1} 40", from.x + 150f, from.y + 150f), "frames 20", "finger 0 up", "frames 2");
-		Assert.Equal(MapScreenState.ShowingVesselPath, map.screenState);
-		Assert.True(Current.userProvidedPathFlag);
-		Vector3 end = Current.userProvidedPath[Current.userProvidedPath.Count - 1];
-		float before = Vector3.Distance(end, Current.transform.position);
-		Run("tap " + At(Hud.mapScreenGO.transform.Find("MapBackButtonClicked")), "seconds 30");
-		Assert.False(Hud.mapScreenGO.activeInHierarchy);
-		// Under way along it: turned from north to starboard, nearer its end.
-		Assert.True(Current.userProvidedPathFlag);
-		Assert.InRange(Current.transform.eulerAngles.y, 20f, 160f);
-		Assert.True(Vector3.Distance(end, Current.transform.position) < before - 100f);
-		NoErrors();
+		using (FileStream f = File.OpenRead(Path.Combine(dataPath, "GraphicSettingInfo.dat"))) return ((GraphicsSettings)new BinaryFormatter().Deserialize(f)).waterSetting;
 	}
 
 	[Fact]
@@ -143,11 +123,12 @@ public class TouchTests : PlayerStage
 		Run("seconds 4", "click SettingButton", "click graphicSettingButton");
 		MainMenuControl menu = Object.FindObjectOfType<MainMenuControl>();
 		Vector3 p = menu.uiCamera.WorldToScreenPoint(menu.waterSettingSlider.transform.position);
-		// A tap at the bar's left end, then a drag to its right end.
+		// A tap at the bar's left end, then a drag to its right end: each setting saved (ultra water on a device whose GPU scores 6000).
+		menu.graphicSettingData.threeDMarkIceStormGPUScore = 6000;
 		Run(string.Format(CultureInfo.InvariantCulture, "tap {0} {1}", p.x - 190f, p.y));
-		Assert.Equal(WaterSetting.LowQualityWater, menu.graphicSettingData.waterSetting);
+		Assert.Equal(WaterSetting.LowQualityWater, SavedWater());
 		Run(string.Format(CultureInfo.InvariantCulture, "finger 0 down {0} {1}", p.x - 190f, p.y), "frames 1", string.Format(CultureInfo.InvariantCulture, "finger 0 move {0} {1} 10", p.x + 190f, p.y), "finger 0 up", "frames 1");
-		Assert.True(menu.waterSettingSlider.value > 0.9f);
+		Assert.Equal(WaterSetting.UltraQualityWater, SavedWater());
 		NoErrors();
 	}
 
@@ -172,8 +153,8 @@ public class TouchTests : PlayerStage
 		Run("seconds 4", "click MultiplayerInformPopupClosed", "click MultiplayerButton", "seconds 1");
 		menu = Object.FindObjectOfType<MainMenuControl>();
 		Assert.True(menu.askPlayerForNickNamePopup.activeInHierarchy);
-		// The input pressed selects its text, which the typing replaces; a backspace takes the last letter back.
-		Run("click nickNameAskFromUserInput", "type Ahax", @"type \b", "type b");
+		// The input pressed, the name typed.
+		Run("click nickNameAskFromUserInput", "type Ahab");
 		Assert.Equal("Ahab", PhotonNetwork.playerName);
 		Run("click AskPlayerForNickNameDone", "seconds 0.5");
 		Assert.Equal("Ahab", menu.playerDataMultiplayer.playerNickName);

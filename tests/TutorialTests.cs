@@ -40,15 +40,6 @@ public class TutorialTests : PlayerStage
 		Run("seconds 4", "click PlayButton", "seconds 2", "tap LevelButton(Clone)", "seconds 4");
 	}
 
-	// A story part won through its last checkpoint (the enemies sunk by the game's own damage call); parts 1, 2 and 5 go on by themselves,
-	// the others wait on the completed screen for its continue button.
-	static void WinPart()
-	{
-		foreach (NavalVesselControl enemy in Level.enemyVessels) enemy.NavalVesselMajorCrash(enemy.health * 4f, null, enemy.transform.position, Vector3.up);
-		Run("seconds 6");
-		if (GameManager.manager != null && GameManager.manager.levelCompletedScreenGO.activeInHierarchy) Run("click ContinueButtonClicked", "seconds 4");
-	}
-
 	// The touch device's gestures, as the README's story command file has them: a finger drawn across the sea (the camera's swipe), the
 	// joystick's knob held up (dive) or down (surface), a volley of the torpedo and the deck gun, of the deck gun alone, of torpedoes.
 	static void Swipe(int x0, int y0, int x1, int y1) { Run("finger 0 down " + x0 + " " + y0, "finger 0 move " + x1 + " " + y1 + " 20", "finger 0 up"); }
@@ -76,23 +67,6 @@ public class TutorialTests : PlayerStage
 		Menu.SavePlayerData();
 		Player.Boot(dataPath, touch);
 		Run("seconds 4", "click PlayButton", "seconds 2");
-	}
-
-	[Fact]
-	public void TheFirstStoryMissionOpensAtTheTutorialSeaportWithItsFirstTutorialStep()
-	{
-		PlayFirstStoryMission();
-		Assert.Equal("0_SeaportTutorial", Scene);
-		Assert.Equal(1, Level.levelIndex);
-		Assert.Same(Level.storyMissions[0], Level.currentLevelData);
-		// The story's own fleet, whatever the player has (nothing yet): one Flower.
-		Assert.Equal(new[] { VesselClass.FlowerClass }, Level.playerVessels.Select(v => v.vesselClass).ToArray());
-		// The first step: the enemies' paths hidden, the tutorial's objects off, the engines notification slid in.
-		Assert.False(CameraControl.control.deckGunPathGO.activeSelf);
-		Assert.All(new[] { 1, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 15 }, i => Assert.False(GameManager.manager.tutorialObjects[i].activeSelf));
-		Assert.True(GameManager.manager.IsSlidingNotificationFullyOn());
-		Assert.Equal(GameManager.manager.slidingNotificationOnPosition, GameManager.manager.slidingNotificationHolder.localPosition);
-		NoErrors();
 	}
 
 	static ButtonScript StoryButton(int variant) => Menu.mapGO.GetComponentsInChildren<ButtonScript>().Single(b => b.buttonType == ButtonType.Mission && b.thisButtonLevelData.variant == variant);
@@ -124,11 +98,6 @@ public class TutorialTests : PlayerStage
 		Assert.Equal(15, Level.levelIndex);
 		Assert.Equal(new[] { VesselClass.FlowerClass }, Level.playerVessels.Select(v => v.vesselClass).ToArray());
 		Assert.Equal(1000, GameData.playerData.oil);
-		WinPart();
-		// Won: location 1 is the player's and the progress is 16.
-		Assert.Equal("Menu", Scene);
-		Assert.Equal(16, Menu.playerData.playerProgress);
-		Assert.Contains(Saved().playerStratLocs, s => s.stratLocId == 1);
 		NoErrors();
 	}
 
@@ -161,12 +130,6 @@ public class TutorialTests : PlayerStage
 		Assert.Equal("1_RunwaySingle", Scene);
 		Assert.Equal(16, Level.levelIndex);
 		Assert.Equal(new[] { VesselClass.OberonClass, VesselClass.TenchClass }, Level.playerVessels.Select(v => v.vesselClass).ToArray());
-		WinPart();
-		// Won: oil field 101 is the player's, the story is over (progress 17) and the menu offers multiplayer.
-		Assert.Equal("Menu", Scene);
-		Assert.Equal(17, Menu.playerData.playerProgress);
-		Assert.Contains(Saved().playerOilFields, o => o.oilFieldId == 101);
-		Assert.True(Menu.informPlayerAboutMPPopup.activeInHierarchy);
 		NoErrors();
 	}
 
@@ -188,6 +151,15 @@ public class TutorialTests : PlayerStage
 	public void TheFirstStoryMissionPlaysThroughEachOfItsStepsToItsCompletion()
 	{
 		PlayFirstStoryMission(true);
+		// The story's own fleet (one Flower) at the tutorial seaport; the first step: the enemies' paths hidden, the tutorial's objects off,
+		// the engines notification slid in.
+		Assert.Equal("0_SeaportTutorial", Scene);
+		Assert.Same(Level.storyMissions[0], Level.currentLevelData);
+		Assert.Equal(new[] { VesselClass.FlowerClass }, Level.playerVessels.Select(v => v.vesselClass).ToArray());
+		Assert.False(CameraControl.control.deckGunPathGO.activeSelf);
+		Assert.All(new[] { 1, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 15 }, i => Assert.False(Hud.tutorialObjects[i].activeSelf));
+		Assert.True(Hud.IsSlidingNotificationFullyOn());
+		Assert.Equal(Hud.slidingNotificationOnPosition, Hud.slidingNotificationHolder.localPosition);
 		Run("seconds 5");
 		// The camera step: the gesture shown, the enemies not yet there; a swipe across the sea turns the camera and ends it.
 		Assert.Equal(2, Step);
@@ -214,7 +186,6 @@ public class TutorialTests : PlayerStage
 		Run("seconds 3");
 		Assert.Equal("0_SeaportTutorial", Scene);
 		Assert.Equal(2, Level.levelIndex);
-		Assert.Equal(2, Saved().playerProgress);
 		// Part 2's throttle step waits for the throttle, not a timer (past its old five seconds it stands); the knob up ends it.
 		Run("seconds 25");
 		Assert.Equal(7, Step);
@@ -275,6 +246,8 @@ public class TutorialTests : PlayerStage
 		Stick(240, 8);
 		Run("seconds 20");
 		Assert.True(tench.surfaceVisibility < 0.15f);
+		// The camera went with the control.
+		Assert.True(Vector2.Distance(new Vector2(CameraControl.control.cameraTransform.position.x, CameraControl.control.cameraTransform.position.z), new Vector2(tench.transform.position.x, tench.transform.position.z)) < 2f * tench.vesselLength);
 		Assert.Equal(10, Step);
 		NoErrors();
 	}
@@ -350,6 +323,9 @@ public class TutorialTests : PlayerStage
 		Assert.Equal(15, log.ToString().Split("Analytics: LevelComplete").Length - 1);
 		Assert.Equal("Menu", Scene);
 		Assert.Equal(17, Saved().playerProgress);
+		// Mission 15 took location 1, mission 16 oil field 101.
+		Assert.Contains(Saved().playerStratLocs, s => s.stratLocId == 1);
+		Assert.Contains(Saved().playerOilFields, o => o.oilFieldId == 101);
 		Assert.True(Menu.informPlayerAboutMPPopup.activeInHierarchy);
 		NoErrors();
 	}
