@@ -61,6 +61,8 @@ public static class Assets
 			n.thisTransform = t;
 			n.thisRigidbody = body;
 			n.mainMeshCollider = hull;
+			// The hull's colliders, all switched off when she breaks apart.
+			n.masterCollidersHolder = go;
 			n.vesselSubColliders = new Collider[] { hull };
 			n.vesselClass = v.vesselClass;
 			n.vesselType = submarine ? VesselType.Submarine : VesselType.Ship;

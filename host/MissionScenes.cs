@@ -222,6 +222,8 @@ public static class MissionScenes
 		control.cameraTransform = t;
 		// The point the camera orbits: its own object, which follows the target and keeps the heading a reset gives it.
 		control.dummyTargetTransform = Build.Root("CameraDummyTarget").transform;
+		// A broken-apart hull's pieces sink under their own object, apart from the moving camera.
+		control.vesselCrashPartsHolder = Build.Root("VesselCrashPartsHolder").transform;
 		control.aboveWaterLayerMask = ~(1 << Build.UILayer);
 		control.underWaterLayerMask = ~(1 << Build.UILayer);
 		control.cameraCollisionLayers = 1 << Assets.TerrainLayer;

@@ -595,7 +595,7 @@ public partial class NavalVesselControl : MonoBehaviour
 		for (this.crashSeperationCount = 0; this.crashSeperationGOs != null && this.crashSeperationCount < this.crashSeperationGOs.Length; this.crashSeperationCount++)
 		{
 			this.crashSeperationRBs[this.crashSeperationCount] = this.crashSeperationGOs[this.crashSeperationCount].AddComponent<Rigidbody>();
-			this.crashSeperationTransforms[this.crashSeperationCount].SetParent(this.movingPartsHolder.transform, true);
+			this.crashSeperationTransforms[this.crashSeperationCount].SetParent(this.crashPiecesTransform, true);
 			this.crashSeperationRBs[this.crashSeperationCount].mass = partMass;
 			this.crashSeperationRBs[this.crashSeperationCount].useGravity = false;
 			this.crashSeperationRBDrags[this.crashSeperationCount] = UnityEngine.Random.Range(0.4f, 0.6f);

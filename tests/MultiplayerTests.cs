@@ -313,25 +313,26 @@ public class MultiplayerTests : PlayerStage
 		return bob.Instantiate("MP_Ship_FlowerClass", spawn.position, spawn.rotation);
 	}
 
-	// Bob's depth charges go off over this player's submarine, held 20 m down, until it sinks or their number is spent.
-	static void BobDepthCharges(PhotonRemotePlayer bob, int view, NavalVesselControl sub, int charges)
+	// Bob's depth charges go off over this player's submarine, held that deep, until it sinks or their number is spent.
+	static void BobDepthCharges(PhotonRemotePlayer bob, int view, NavalVesselControl sub, int charges, float depth = -20f)
 	{
-		Vector3 below = new Vector3(sub.transform.position.x, -20f, sub.transform.position.z);
+		Vector3 below = new Vector3(sub.transform.position.x, depth, sub.transform.position.z);
 		sub.enabled = false;
 		sub.thisRigidbody.velocity = Vector3.zero;
 		sub.thisRigidbody.position = sub.transform.position = below;
 		for (int i = 0; i < charges && !sub.destroyed; i++) { bob.RPC(view, "Rpc_LaunchDepthChargeAtPoint", PhotonTargets.Others, new Vector3(below.x, 0f, below.z + 2f), Quaternion.identity, Vector3.zero, PhotonNetwork.time); Run("seconds 3"); }
 	}
 
-	// The player's own submarine is sunk: the ship is deployed at the same spawn point once it is clear.
+	// The player's own submarine is sunk at the surface where she was deployed: the ship is deployed there once her pieces have gone down.
 	static void ShipFollowsTheSunkSubmarine(PhotonRemotePlayer bob, int view, NavalVesselControl sub)
 	{
 		Vector3 spawn = sub.transform.position;
-		BobDepthCharges(bob, view, sub, 20);
+		BobDepthCharges(bob, view, sub, 20, 0f);
 		Assert.True(sub.destroyed);
-		RunUntil(() => NavalVesselControl.currentNavalVessel != sub, 900);
+		sub.enabled = true; // let go: her pieces go down as she drives them
+		RunUntil(() => bob.Instantiations.Last().Method == "MP_Ship_FlowerClass", 900);
+		Assert.All(sub.crashSeperationTransforms, piece => Assert.True(piece.position.y < -10f));
 		Assert.Equal(VesselClass.FlowerClass, NavalVesselControl.currentNavalVessel.vesselClass);
-		Assert.Equal("MP_Ship_FlowerClass", bob.Instantiations.Last().Method);
 		Vector3 ship = NavalVesselControl.currentNavalVessel.transform.position;
 		Assert.True(Vector2.Distance(new Vector2(spawn.x, spawn.z), new Vector2(ship.x, ship.z)) < 1f);
 	}

@@ -208,7 +208,7 @@ public class TutorialTests : PlayerStage
 		Assert.Equal(8, Step);
 		Assert.All(Level.enemyVessels, e => Assert.True(e.gameObject.activeSelf));
 		Assert.Equal("Sink the enemy ships.", Hud.notificationText.text);
-		Fire(18);
+		Fire(12);
 		Run("seconds 3");
 		Assert.Equal("0_SeaportTutorial", Scene);
 		Assert.Equal(2, Level.levelIndex);
