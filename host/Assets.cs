@@ -151,12 +151,12 @@ public static class Assets
 			n.pitchPID.outPutLimit = 1f;
 			n.pitchInputPID = Build.Child<PID>(t, "pitchInputPID");
 			n.pitchInputPID.outPutLimit = 1f;
-			// The points the code places weapons and effects at: bow and stern along the hull.
+			// The points the code places weapons and effects at: bow and stern along the hull (no depth charges off a submarine).
 			n.bowTorpedoLaunchPoints = new[] { Point(t, "bowTorpedoLaunchPoint", 0f, -1f, length * 0.5f + 2f) };
 			n.aftTorpedoLaunchPoints = new[] { Point(t, "aftTorpedoLaunchPoint", 0f, -1f, -length * 0.5f - 2f, 180f) };
 			n.bowTorpedoDoors = new[] { Point(t, "bowTorpedoDoor", 0f, -1f, length * 0.5f) };
 			n.aftTorpedoDoors = new[] { Point(t, "aftTorpedoDoor", 0f, -1f, -length * 0.5f) };
-			n.depthChargeLaunchPoints = new[] { Point(t, "depthChargeLaunchPoint", 0f, 1f, -length * 0.5f + 2f) };
+			n.depthChargeLaunchPoints = submarine ? new Transform[0] : new[] { Point(t, "depthChargeLaunchPoint", 0f, 1f, -length * 0.5f + 2f) };
 			n.bowDeckGun = Point(t, "bowDeckGun", 0f, height * 0.5f, length * 0.3f);
 			n.aftDeckGun = Point(t, "aftDeckGun", 0f, height * 0.5f, -length * 0.3f, 180f);
 			// The guns' muzzles, where shells leave and the fire effect plays: above the deck, ahead of each gun.

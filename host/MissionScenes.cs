@@ -100,6 +100,9 @@ public static class MissionScenes
 		string[] handlers = { "FireTorpedoButtonClicked", "FireDeckGunButtonClicked", "LaunchDepthChargeButtonClicked", "ScopeButtonClicked", "CameraResetButtonClicked", "MapButtonClicked" };
 		for (int i = 0; i < handlers.Length; i++) Place(Build.Button(controls.transform, hud, handlers[i]), 570f, 320f - i * 60f);
 		hud.periscopeButtonGO = controls.transform.Find("ScopeButtonClicked").gameObject;
+		// Depth charges are a ship's, the ballast tanks a submarine's: the HUD shows each for the vessel under control.
+		hud.shipOnlyHudObjects = new[] { controls.transform.Find("LaunchDepthChargeButtonClicked").gameObject };
+		hud.submarineOnlyHudObjects = new[] { hud.ballastTankSliderGO };
 		// The map screen with its map, and the level's end screens with their buttons.
 		hud.mapScreenGO = Build.Child(t, "MapScreen");
 		hud.mapManager = Build.Child<MapManager>(hud.mapScreenGO.transform, "MapManager");

@@ -29,7 +29,7 @@ public partial class GameManager : MonoBehaviour
 	public InputSlider ballastTanksSlider;
 	public InputJoystick yawAndPitchJoystick;
 
-	// HUD objects only a ship or only a submarine uses (deck gun and depth charge, torpedo and ballast).
+	// HUD objects only a ship or only a submarine uses (the depth charges, the ballast tanks).
 	public GameObject[] shipOnlyHudObjects;
 	public GameObject[] submarineOnlyHudObjects;
 	// UI colliders a camera swipe may start on and pass over.

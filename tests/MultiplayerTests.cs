@@ -348,6 +348,10 @@ public class MultiplayerTests : PlayerStage
 		NavalVesselControl mine = NavalVesselControl.currentNavalVessel;
 		Assert.Equal(VesselClass.TenchClass, mine.vesselClass);
 		Assert.Equal("MP_Submarine_TenchClass", Assert.Single(bob.Instantiations).Method);
+		// The Tench's HUD shows her ballast slider and no depth-charge button.
+		Assert.True(hud.ballastTankSliderGO.activeInHierarchy);
+		Run("click LaunchDepthChargeButtonClicked");
+		Assert.Contains("nothing to click named LaunchDepthChargeButtonClicked", log.ToString());
 
 		int view = BobDeploys(bob);
 		Run("frames 3");
@@ -371,6 +375,9 @@ public class MultiplayerTests : PlayerStage
 		// More of Bob's depth charges sink it: once the spawn point is clear the ship follows there, at no further cost.
 		ShipFollowsTheSunkSubmarine(bob, view, mine);
 		Assert.Equal(900, PluginManager.manager.playerdata.oil);
+		// The Flower's HUD: the depth-charge button back, the ballast slider gone.
+		Assert.True(hud.shipOnlyHudObjects[0].activeInHierarchy);
+		Assert.False(hud.ballastTankSliderGO.activeInHierarchy);
 
 		// Bob's ship sinks on his side and his fleet is lost: this player wins, is paid half as much again as the match's oil, and goes back to the lobby.
 		bob.RPC(view, "Rpc_UpdatePlayerVesselHealth", PhotonTargets.Others, -1f);
