@@ -84,8 +84,8 @@ public static class Player
 			case "type": Input.HostType(line.Substring(4).Trim().Replace("\\b", "\b")); EngineHost.Frame(); break;
 			case "show": Show(); break;
 			case "network": Application.internetReachability = w[1] == "off" ? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork; break;
-			// A developer's way in: open a scene as the editor plays it (the dev tools' scenes).
-			case "load": UnityEngine.SceneManagement.SceneManager.LoadScene(w[1]); EngineHost.RunFrames(2); break;
+			// A developer's way in: open a scene as the editor plays it (the dev tools' scenes), at the editor's time scale, not the splash's.
+			case "load": UnityEngine.SceneManagement.SceneManager.LoadScene(w[1]); EngineHost.RunFrames(2); Time.timeScale = 1f; break;
 			default: throw new ArgumentException("unknown command: " + line);
 		}
 	}
