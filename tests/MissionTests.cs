@@ -261,19 +261,18 @@ public class MissionTests : PlayerStage
 	}
 
 	// A mission won as a player wins it, with what the weapons' own tests leave out: the player's submarine sinks the enemies (two ships and
-	// a submarine) one after another with the HUD's torpedoes, each held in her lane nearer than the wrecks before it (they stay afloat);
-	// the level completes and Continue takes the conquered location back to the menu.
+	// a submarine) one after another with the HUD's torpedoes, each held ahead in their lane once the wreck before it has gone down; the
+	// level completes and Continue takes the conquered location back to the menu.
 	[Fact]
 	public void MissionIsWonBySinkingTheEnemyWithTheHudsWeapons()
 	{
 		StartMission(LevelType.ConquerStrategicLocation, 1, 1, VesselClass.TenchClass);
 		Player.Run("seconds 3");
 		GameLevelData level = player.currentlyPlayingLevel;
-		float distance = 300f;
+		Vector3 ahead = Current.transform.position + Current.transform.forward * 200f;
 		foreach (NavalVesselControl enemy in Level.enemyVessels.ToArray())
 		{
-			HoldEnemyAt(enemy, Current.transform.position + Current.transform.forward * distance);
-			distance -= 90f;
+			HoldEnemyAt(enemy, ahead);
 			for (int i = 0; i < 6 && !enemy.destroyed; i++) Run("click FireTorpedoButtonClicked", "seconds 4.5");
 			Assert.True(enemy.destroyed, enemy.vesselClass + " left at health " + enemy.currentHealth);
 			enemy.enabled = true;
