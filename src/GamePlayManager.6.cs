@@ -1674,9 +1674,9 @@ public partial class GamePlayManager : MonoBehaviour
                         }
                     }
 
-                    // This runs only after stage one is cleared and until the failure checkpoint
-                    // is armed once.
-                    if (mustExecuteTaskStageOne == false && mustExecuteTaskStageTwo == true)
+                    // This runs only once the convoy has been spotted and until the failure
+                    // checkpoint is armed once.
+                    if (mustExecuteLevelInitiatedTasks == false && mustExecuteTaskStageTwo == true)
                     {
                         // Check for activate of failure checkpoint
 
@@ -2067,7 +2067,7 @@ public partial class GamePlayManager : MonoBehaviour
                 }
             }
 
-            if (mustExecuteTaskStageOne == false && mustExecuteTaskStageTwo == true)
+            if (mustExecuteLevelInitiatedTasks == false && mustExecuteTaskStageTwo == true)
             {
                 // Check for activate of failure checkpoint
 

@@ -44,7 +44,7 @@ public partial class GamePlayManager : MonoBehaviour {
 	/// </summary>
 	void CheckEnemyClosingIn()
 	{
-		if (infoEnemyClosingInStartTime > 0f || levelCompleted || playerVessels.Count == 0)
+		if (infoEnemyClosingInStartTime > 0f || levelCompleted || mustExecuteLevelFailedTasks || playerVessels.Count == 0)
 		{
 			return;
 		}

@@ -168,9 +168,10 @@ public class MissionTests : PlayerStage
 	}
 
 	// A convoy escort adds the Britannic, which has no data row, at the level's ConvoyEscortLocation as the player's last vessel; it is the
-	// protected one and sails the level's EscortPath while the fleet escorts it.
+	// protected one and sails the level's EscortPath while the fleet escorts it. Either convoy's loss loses its level: the escort's sunk,
+	// the ambushed one (the first enemy) left 1000 m behind once spotted.
 	[Fact]
-	public void ConvoyEscortSailsTheBritannicAlongTheEscortPath()
+	public void ConvoyEscortSailsTheBritannicAlongTheEscortPathAndEitherConvoyLostFailsItsLevel()
 	{
 		StartMission(LevelType.ConvoyEscort, 2, 1, VesselClass.FlowerClass);
 		Player.Run("seconds 3");
@@ -189,6 +190,12 @@ public class MissionTests : PlayerStage
 		Assert.False(Level.playerVessels[0].brokenApart);
 		Assert.True(GameManager.manager.levelFailedScreenGO.activeSelf);
 		Assert.Equal("The convoy has been sunk!", GameManager.manager.notificationText.text);
+		StartMission(LevelType.ConvoyAmbush, 2, 1, VesselClass.FlowerClass);
+		Player.Run("seconds 3");
+		Current.thisRigidbody.position = Level.enemyVessels[0].transform.position + new Vector3(0f, 0f, -1100f);
+		Player.Run("seconds 2");
+		Assert.True(GameManager.manager.levelFailedScreenGO.activeSelf);
+		Assert.Equal("The convoy has escaped!", GameManager.manager.notificationText.text);
 	}
 
 	// A defended oil well is won once its enemies are sunk, and the level runs on after the win without an error.

@@ -276,8 +276,8 @@ public class TutorialTests : PlayerStage
 		NoErrors();
 	}
 
-	// Mission 10 (the oil well's defence): its well's pillars moved to another layer, then silent running switched on by its button ends its
-	// step, and the pillars come back once the enemy ships are slow.
+	// Mission 10 (the oil well's defence): detected before its step, it is lost and keeps saying so; played again, its well's pillars moved
+	// to another layer, then silent running switched on by its button ends its step, and the pillars come back once the enemy ships are slow.
 	[Fact]
 	public void TheTenthStoryMissionRunsSilentAtItsStep()
 	{
@@ -285,6 +285,11 @@ public class TutorialTests : PlayerStage
 		TapMap(StoryButton(10));
 		Run("click MissionBriefPlayButtonClick", "seconds 4");
 		Assert.Equal(10, Level.levelIndex);
+		Level.enemyVessels[0].thisRigidbody.position = Level.playerVessels[0].transform.position + Vector3.forward * 300f;
+		Run("seconds 3");
+		Assert.True(Hud.levelFailedScreenGO.activeSelf);
+		Assert.Equal("You have been detected!", Hud.notificationText.text);
+		Run("click RestartButtonClicked", "seconds 4");
 		Assert.Equal(11, GameObject.Find("DrillingWell_Pillars").layer);
 		Run("seconds 8");
 		Assert.Equal(3, Step);
