@@ -352,6 +352,16 @@ public static class MissionScenes
 		foreach (CheckPoint cp in gpm.GetComponentsInChildren<CheckPoint>(true)) Message(cp, CheckPointMessageType.SlidingMessage, "");
 		// The fled commander's checkpoint holds the message the code writes into it.
 		gpm.playerFledBattleFieldCP.hasCheckPointMessage = true;
+		// The match's notices: its start, the oil well taken and lost by either side, and its results.
+		Message(gpm.mpLevelStartCP, CheckPointMessageType.SlidingMessage, "Hold the oil well or sink the enemy fleet!");
+		Message(gpm.mpOilWellControlTakenCP, CheckPointMessageType.SlidingMessage, "You have taken the oil well!");
+		Message(gpm.mpOilWellControlEnemyTakenCP, CheckPointMessageType.SlidingMessage, "The enemy has taken the oil well!");
+		Message(gpm.mpOilWellControlLostCP, CheckPointMessageType.SlidingMessage, "You have lost the oil well!");
+		Message(gpm.mpOilWellControlEnemyLostCP, CheckPointMessageType.SlidingMessage, "The enemy has lost the oil well!");
+		Message(gpm.mpOilWellControlVictoryCP, CheckPointMessageType.FullScreenMessage, "Victory! The oil well is yours!");
+		Message(gpm.mpOilWellControlDefeatCP, CheckPointMessageType.FullScreenMessage, "Defeat! The enemy holds the oil well!");
+		Message(gpm.mpVictoryByEnemyFleetSunkCP, CheckPointMessageType.FullScreenMessage, "Victory! The enemy fleet has been sunk!");
+		Message(gpm.mpDefeatByFleetSunkCP, CheckPointMessageType.FullScreenMessage, "Defeat! Your fleet has been sunk!");
 		// The info shown a second after an enemy first goes after the player's fleet.
 		gpm.infoEnemyClosingIn.checkPointType = CheckPointType.TimeTrigger;
 		gpm.infoEnemyClosingIn.triggerTime = 1f;

@@ -445,8 +445,10 @@ public class MultiplayerTests : PlayerStage
 		ShipFollowsTheSunkSubmarine(bob, view, mine);
 		bob.LeaveRoom();
 		Run("frames 3");
-		// The fled commander is named (the victory that follows keeps the notice); this player is the master now and judges the match alone.
-		Assert.Equal("ONE OF THE ENEMY COMMANDER Bob HAS FLED THE BATTLEFIELD", GameManager.manager.notificationText.text);
+		// The fled commander is named, and in the same frame the victory of the player left alone takes the notice; this player is the master
+		// now and judges the match alone.
+		Assert.Equal("ONE OF THE ENEMY COMMANDER Bob HAS FLED THE BATTLEFIELD", Battle.playerFledBattleFieldCP.checkPointStartMessage);
+		Assert.Equal("Victory! The enemy fleet has been sunk!", GameManager.manager.notificationText.text);
 		Assert.True(PhotonNetwork.isMasterClient);
 		Run("seconds 6");
 		Assert.True(his.destroyed);
@@ -467,7 +469,13 @@ public class MultiplayerTests : PlayerStage
 		bob.RaiseEvent(2, 0.5f);
 		Run("frames 3");
 		Assert.Equal(-0.5f, Battle.GetOilWellControlValue());
+		// The host's taking of the well and his victory there are told to this player as the enemy's.
+		bob.RaiseEvent(3, 1);
+		Run("frames 3");
+		Assert.Equal("The enemy has taken the oil well!", GameManager.manager.notificationText.text);
 		bob.RaiseEvent(1, 2);
+		Run("frames 3");
+		Assert.Equal("Defeat! The enemy holds the oil well!", GameManager.manager.notificationText.text);
 		Run("seconds 6");
 		Assert.True(UnityEngine.Object.FindObjectOfType<GameManager>().levelFailedScreenGO.activeInHierarchy);
 		NoErrors();
@@ -480,14 +488,19 @@ public class MultiplayerTests : PlayerStage
 		Run("click DeployMPShip", "seconds 1");
 		BobDeploys(bob);
 		Run("frames 3");
-		// This player's ship at the well, Bob's far from it.
+		Assert.Equal("Hold the oil well or sink the enemy fleet!", GameManager.manager.notificationText.text);
+		// This player's ship at the well, Bob's far from it: the taking is told here and reaches Bob.
 		NavalVesselControl mine = NavalVesselControl.currentNavalVessel;
 		Vector3 well = Battle.multiplayerOilWellTransform.position;
 		mine.thisRigidbody.position = mine.transform.position = new Vector3(well.x, mine.transform.position.y, well.z + 50f);
 		Run("seconds 1");
+		Assert.Equal("You have taken the oil well!", GameManager.manager.notificationText.text);
+		Assert.Contains(bob.Events, e => e.Code == 3 && (int)e.Content == 1);
 		Assert.True(Battle.GetOilWellControlValue() > 0f);
 		Assert.Contains(bob.Events, e => e.Code == 2 && (float)e.Content > 0f);
 		RunUntil(() => Battle.GetOilWellControlValue() == 1f);
+		Run("frames 3");
+		Assert.Equal("Victory! The oil well is yours!", GameManager.manager.notificationText.text);
 		Run("seconds 6");
 		Assert.True(UnityEngine.Object.FindObjectOfType<GameManager>().levelCompletedScreenGO.activeInHierarchy);
 		// The victory reaches Bob once.
