@@ -140,6 +140,9 @@ public static class MenuScene
 		// The tutorial's point at progress 10 (the camera goes there, the focus says "tap here"): amid the story missions 10-14 on the map.
 		mmc.Tute2Trans.SetParent(mmc.levelButtonContainer, false);
 		mmc.Tute2Trans.localPosition = new Vector3(0f, -8.5f, 0f);
+		// The progress-15 tip's point ("tap here" to start the next mission): on story mission 15's button.
+		mmc.FocusOn15Trans.SetParent(mmc.levelButtonContainer, false);
+		mmc.FocusOn15Trans.localPosition = mmc.storyMissionParameters[14].storyMissionLoctionOnMap;
 		// No map target is set in the scene: the map camera goes to the player's last location or next story mission.
 		mmc.mapTargetTrans = null;
 		// The fleet's holders in the vessel section (a tier-3 mission asks for four vessels), each with its repair button.

@@ -75,11 +75,12 @@ public class TutorialTests : PlayerStage
 	public void AtFifteenTheFirstFleetIsChosenWithTheBuyButtonHidden()
 	{
 		StartAtProgress(15);
-		Assert.Equal("Tap here to buy a new vessel.", FocusOnPointTute.fucosOnPointTute.msg.text);
+		Assert.Equal("Tap here to start your next mission.", FocusOnPointTute.fucosOnPointTute.msg.text);
 		ButtonScript mission = StoryButton();
 		Assert.Equal(15, mission.thisButtonLevelData.variant);
 		Assert.Equal(1, mission.thisButtonLevelData.stratLocId);
-		TapMap(mission);
+		// The tip's point is the mission's button: a tap there opens its briefing.
+		TapMap(Menu.FocusOn15Trans);
 		Assert.True(Menu.PopUpMissonBriefing.activeInHierarchy);
 		Assert.Equal("Conquer Strategic Location", Menu.headingOfMisson.text);
 		Assert.False(Menu.missionBriefPlayButton.activeInHierarchy);
@@ -177,7 +178,7 @@ public class TutorialTests : PlayerStage
 		Run("seconds 2");
 		Assert.Equal(5, Step);
 		Assert.False(Hud.tutorialObjects[14].activeSelf);
-		// The last step, the objective: the four enemy ships come in; sunk, the part goes on by itself to the next, the progress saved.
+		// The last step, the objective: the four enemy ships come in; sunk, the part goes on by itself to the next.
 		Run("seconds 12");
 		Assert.Equal(8, Step);
 		Assert.All(Level.enemyVessels, e => Assert.True(e.gameObject.activeSelf));

@@ -17,7 +17,6 @@ namespace UnityEngine.EventSystems
 		static readonly List<EventSystem> systems = new List<EventSystem>();
 
 		public static EventSystem current { get { return systems.Count > 0 ? systems[0] : null; } set { systems.Remove(value); if (value != null) systems.Insert(0, value); } }
-		// The host's pointer never rests over a uGUI object: its clicks go by name.
 
 		protected virtual void OnEnable() { if (!systems.Contains(this)) systems.Add(this); }
 		protected virtual void OnDisable() { systems.Remove(this); }
@@ -25,8 +24,7 @@ namespace UnityEngine.EventSystems
 
 	public partial class BaseEventData
 	{
-		readonly EventSystem eventSystem;
-		public BaseEventData(EventSystem eventSystem) { this.eventSystem = eventSystem; }
+		public BaseEventData(EventSystem eventSystem) { }
 	}
 
 	public partial class PointerEventData : BaseEventData

@@ -1,4 +1,4 @@
-// Engine stand-in: the uGUI components the scripts use (Text, Button, Dropdown); values set through the API fire their events as Unity's do.
+// Engine stand-in: the uGUI components the scripts use (Text, Button, Dropdown): a pointer click invokes a Button's onClick, a Dropdown shows its option's text.
 using System;
 using System.Collections.Generic;
 using UnityEngine.Events;
