@@ -164,9 +164,15 @@ public partial class GameManager
 		return true;
 	}
 
-	// The loading scene loads the level playerData.currentlyPlayingLevel names (the next story part after a variant++).
+	// The loading scene loads the level playerData.currentlyPlayingLevel names (the next story part after a variant++);
+	// a match can't be restarted alone, so a lost one goes back to the lobby as a won one does.
 	public void RestartButtonClicked()
 	{
+		if (isMultiplayerGame)
+		{
+			ContinueButtonClicked();
+			return;
+		}
 		Time.timeScale = 1f;
 		SceneManager.LoadScene("loadingScene");
 	}
@@ -177,7 +183,7 @@ public partial class GameManager
 		Time.timeScale = 1f;
 		if (isMultiplayerGame)
 		{
-			PhotonNetwork.LeaveRoom();
+			MultiplayerManager.manager.LeaveRoom();
 			StaticMenuData.returnToMultiplayerLobby = true;
 			SceneManager.LoadScene("Menu");
 			return;

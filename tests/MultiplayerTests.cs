@@ -414,6 +414,14 @@ public class MultiplayerTests : PlayerStage
 		GameManager hud = UnityEngine.Object.FindObjectOfType<GameManager>();
 		Assert.True(hud.levelFailedScreenGO.activeInHierarchy);
 		Assert.False(hud.levelCompletedScreenGO.activeInHierarchy);
+		// A lost match leads back to the lobby, out of the room: Bob is dealt no new match.
+		int deals = bob.Events.Count(e => e.Code == 0);
+		Run("click RestartButtonClicked", "seconds 6");
+		Assert.True(Menu.lobbyPopup.activeInHierarchy);
+		Assert.False(PhotonNetwork.inRoom);
+		Assert.Equal(VesselClass.TenchClass, Menu.playerDataMultiplayer.chosenSubmarine);
+		Assert.Equal(deals, bob.Events.Count(e => e.Code == 0));
+		Assert.Equal(new[] { bob.ID }, bob.ActorsInRoom);
 		NoErrors();
 	}
 
@@ -478,6 +486,11 @@ public class MultiplayerTests : PlayerStage
 		Assert.Equal("Defeat! The enemy holds the oil well!", GameManager.manager.notificationText.text);
 		Run("seconds 6");
 		Assert.True(UnityEngine.Object.FindObjectOfType<GameManager>().levelFailedScreenGO.activeInHierarchy);
+		// Its button leaves Bob's room for the lobby.
+		Run("click RestartButtonClicked", "seconds 6");
+		Assert.True(Menu.lobbyPopup.activeInHierarchy);
+		Assert.False(PhotonNetwork.inRoom);
+		Assert.Equal(new[] { bob.ID }, bob.ActorsInRoom);
 		NoErrors();
 	}
 
