@@ -39,16 +39,16 @@ public class AQUAS_BubbleMorph : MonoBehaviour {
 			this.skin.SetBlendShapeWeight(1,Mathf.Lerp (50, 0, t/(tTarget/2)));
 		} 
 		else if(t>=(tTarget/2) && t<tTarget){
-			this.skin.SetBlendShapeWeight(0,Mathf.Lerp (50, 100, t/(tTarget)));
-			this.skin.SetBlendShapeWeight(1,Mathf.Lerp (0, 50, t/(tTarget)));
+			this.skin.SetBlendShapeWeight(0,Mathf.Lerp (50, 100, (t-tTarget/2)/(tTarget/2)));
+			this.skin.SetBlendShapeWeight(1,Mathf.Lerp (0, 50, (t-tTarget/2)/(tTarget/2)));
 		} 
 		else if(t>=tTarget && t<tTarget*1.5f){
-			this.skin.SetBlendShapeWeight(0,Mathf.Lerp (100, 50, t/(tTarget*1.5f)));
-			this.skin.SetBlendShapeWeight(1,Mathf.Lerp (50, 100, t/(tTarget*1.5f)));
+			this.skin.SetBlendShapeWeight(0,Mathf.Lerp (100, 50, (t-tTarget)/(tTarget/2)));
+			this.skin.SetBlendShapeWeight(1,Mathf.Lerp (50, 100, (t-tTarget)/(tTarget/2)));
 		} 
 		else if(t>=tTarget*1.5f && t<tTarget*2f){
-			this.skin.SetBlendShapeWeight(0,Mathf.Lerp (50, 0, t/(tTarget*2)));
-			this.skin.SetBlendShapeWeight(1,Mathf.Lerp (100, 50, t/(tTarget*2)));
+			this.skin.SetBlendShapeWeight(0,Mathf.Lerp (50, 0, (t-tTarget*1.5f)/(tTarget/2)));
+			this.skin.SetBlendShapeWeight(1,Mathf.Lerp (100, 50, (t-tTarget*1.5f)/(tTarget/2)));
 		} 
 		else {
 			// Resetting here sets no weights, so the previous frame's weights hold for one frame.
