@@ -243,9 +243,9 @@ public class AQUAS_LensEffects : MonoBehaviour
             {
                 if (fogEffect.enabled)
                 {
-                    // Turning off restores the above-water fog density and colour but disables
-                    // RenderSettings.fog.
-                    RenderSettings.fog = false;
+                    // Turning off restores the above-water fog density and colour and the scene
+                    // fog state saved in Start.
+                    RenderSettings.fog = regularFog;
                     RenderSettings.fogDensity = aboveWaterParameters.fogDensity;
                     RenderSettings.fogColor = aboveWaterParameters.fogColor;
                     fogEffect.enabled = false;
@@ -403,8 +403,9 @@ public class AQUAS_LensEffects : MonoBehaviour
                 Mathf.Pow(gameObjects.waterPlanes[i].GetComponent<Renderer>().bounds.extents.x, 2)
                   )
                 {
-                    // The caustic projectors are looked up from the previous waterPlaneIndex,
-                    // before i is assigned, so they follow the plane matched on the earlier call.
+                    // waterPlaneIndex is set to i before the caustic projectors are looked up, so
+                    // they follow the plane matched on this call.
+                    waterPlaneIndex = i;
                     if (waterPlaneIndex != previousWaterPlaneIndex)
                     {
                         if (gameObjects.waterPlanes[waterPlaneIndex].transform.FindChild("PrimaryCausticsProjector") != null)
@@ -444,6 +445,7 @@ public class AQUAS_LensEffects : MonoBehaviour
                     if (Mathf.Abs(transform.position.z - gameObjects.waterPlanes[i].transform.position.z) <
                         gameObjects.waterPlanes[i].GetComponent<Renderer>().bounds.extents.z)
                     {
+                        waterPlaneIndex = i;
                         if (waterPlaneIndex != previousWaterPlaneIndex)
                         {
                             if (gameObjects.waterPlanes[waterPlaneIndex].transform.FindChild("PrimaryCausticsProjector") != null)
@@ -465,9 +467,9 @@ public class AQUAS_LensEffects : MonoBehaviour
                         waterPlaneIndex = i;
                         if (transform.position.y < gameObjects.waterPlanes[i].transform.position.y)
                         {
-                            // In the square-plane branch the material is always taken from plane
-                            // 0, whatever index matched.
-                            waterPlaneMaterial = gameObjects.waterPlanes[0].GetComponent<Renderer>().material;
+                            // In the square-plane branch the material is taken from the plane
+                            // whose index matched.
+                            waterPlaneMaterial = gameObjects.waterPlanes[i].GetComponent<Renderer>().material;
                             waterPlaneIndex = i;
                             return true;
                         }
