@@ -111,9 +111,9 @@ public class AQUAS_TriggerWaterEffect : MonoBehaviour
         //Check if the system wants to use directions to detect when underwater
         if (useDirectionalSwim)
         {
-            // The component is dereferenced here before the null check further down, so a tagged
-            // object without AQUAS_LensEffects fails at this line.
-            if (other.transform.tag == "MainCamera" || other.transform.tag == "Boat")
+            // Tagged objects without AQUAS_LensEffects are skipped before the component is
+            // dereferenced below.
+            if ((other.transform.tag == "MainCamera" || other.transform.tag == "Boat") && other.transform.GetComponent<AQUAS_LensEffects>() != null)
             {
                 // Calculate the object's direction of movement:
                 Vector3 velocity = other.transform.position - other.transform.GetComponent<AQUAS_LensEffects>().gameObjects.oceanHolder.transform.position;
