@@ -14,7 +14,7 @@ public class AtlasLoader : MonoBehaviour
 	private ResourceRequest request;
 	private UIAtlas atlas;
 	private int i;
-	private float lastEnabled;
+	private float lastEnabled = float.NegativeInfinity;
 
 	IEnumerator LoadAtlas()
 	{
