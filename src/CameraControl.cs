@@ -887,7 +887,7 @@ public class CameraControl : MonoBehaviour {
 			Physics.Raycast (cameraTransform.position + ONHIHDEFEDL.FOHHJLDAPOI * cameraCollisionCheckDistance, -ONHIHDEFEDL.FOHHJLDAPOI, out hitTerrain, Mathf.Infinity, ONHIHDEFEDL.ELEGGLBLJCG.value);
 			// Collision handling runs when terrain is at or above the camera or the camera's
 			// sphere overlaps a collision layer.
-			if (hitTerrain.point.y >= cameraTransform.position.y || Physics.CheckSphere (cameraTransform.position, halfthisCamera, cameraCollisionLayers.value)) {
+			if (collisionHit.collider != null && (hitTerrain.point.y >= cameraTransform.position.y || Physics.CheckSphere (cameraTransform.position, halfthisCamera, cameraCollisionLayers.value))) {
 
 				// Layer 9 lifts the camera above terrain. The sphere cast sets the lift: the check
 				// distance minus the hit distance.
