@@ -142,7 +142,7 @@ public class ClickDetector : MonoBehaviour
             {
                 if (unityCAdsAllEditor != gameObject)
                 {
-                    if (unityCAdsAllEditor.name.Equals(". Client should be in a room. Current connectionStateDetailed: ", (StringComparison)7))
+                    if (unityCAdsAllEditor.name.Equals(". Client should be in a room. Current connectionStateDetailed: ", StringComparison.Ordinal))
                     {
                         PhotonView motionEnvironmentalEffectsCategory;
                         motionEnvironmentalEffectsCategory = unityCAdsAllEditor.transform.root.GetComponent<PhotonView>();
@@ -440,7 +440,7 @@ public class ClickDetector : MonoBehaviour
             {
                 if (unbiddenImpulse != gameObject)
                 {
-                    if (unbiddenImpulse.name.Equals("https://", (StringComparison)6))
+                    if (unbiddenImpulse.name.Equals("https://", StringComparison.Ordinal))
                     {
                         PhotonView photon;
                         photon = unbiddenImpulse.transform.root.GetComponent<PhotonView>();
@@ -575,7 +575,7 @@ public class ClickDetector : MonoBehaviour
             {
                 if (hitObject != gameObject)
                 {
-                    if (hitObject.name.Equals("playing", (StringComparison)7))
+                    if (hitObject.name.Equals("playing", StringComparison.Ordinal))
                     {
                         PhotonView hitView;
                         hitView = hitObject.transform.root.GetComponent<PhotonView>();
