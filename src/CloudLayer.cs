@@ -206,7 +206,7 @@ public class CloudLayer : MonoBehaviour
             cloudsOnMap[i].startingPoint = cloudsOnMap[i].cloudTrans.localPosition;
             cloudsOnMap[i].speed = Random.Range(speedOfCloudMin, speedOfCloudMax);
             cloudsOnMap[i].ferqunecy = Random.Range(minFrequnecy, maxFrequnecy);
-            cloudsOnMap[i].amplitude = Random.Range(minAmplitude, minAmplitude);
+            cloudsOnMap[i].amplitude = Random.Range(minAmplitude, maxAmplitude);
             cloudsOnMap[i].resetingPos = GetResetPosition(cloudsOnMap[i].cloudTrans);
             cloudsOnMap[i].randomOffeset = Random.Range(0, 1f);
         }
@@ -239,7 +239,7 @@ public class CloudLayer : MonoBehaviour
                 cloud.startingPoint = cloudObject.localPosition;
                 cloud.speed = Random.Range(speedOfCloudMin, speedOfCloudMax);
                 cloud.ferqunecy = Random.Range(minFrequnecy, maxFrequnecy);
-                cloud.amplitude = Random.Range(minAmplitude, minAmplitude);
+                cloud.amplitude = Random.Range(minAmplitude, maxAmplitude);
                 cloud.resetingPos = GetResetPosition(cloudObject);
                 cloud.randomOffeset = Random.Range(0, 1f);
                 cloudsOnMap.Add(cloud);
