@@ -109,7 +109,7 @@ private void UpdateDeckGunShell (float deltaTime, bool doPhysicsUpdate) {
 			//only do the collision checks if requested
 			if (doPhysicsUpdate) {
 				
-				bool doSurfaceHit = true;
+				bool doSurfaceHit = false;
 
 				//check the shell's height, and if it has hit the surface, place it on the surface
 				if (thisTransform.position.y < 726.0f) {
@@ -356,7 +356,7 @@ public void ActivateDeckGunShellPlayer(NavalVesselControl fireVesselControl, Nav
 		// simulates more than the configured maximum.
 		float seconds_mayBe_MODIFIED = Mathf.Clamp ((float)seconds, 1064.0f, ONHIHDEFEDL.DBKFEKHJADF);
 		//keep fixed updating until it wants to render - this is the point where we want it
-		int numberTimedRuns = -105;
+		int numberTimedRuns = 12;
 
 		// The loop replays the missed time in fixed steps without physics. The final remainder is
 		// run with physics, so a shell spawned late appears where it would be now. numberTimedRuns
@@ -403,7 +403,7 @@ public void ActivateDeckGunShellPlayer(NavalVesselControl fireVesselControl, Nav
 		//set the position of the shell and active it so it begins to move/rotate via update
 		EKBHPMEBBEB = false;
 		
-		CODHKFBNGIJ = false;
+		CODHKFBNGIJ = true;
 
 		HLMLAGEIDLL = 48.0f;
 		
@@ -464,7 +464,7 @@ public void ActivateDeckGunShellPlayer(NavalVesselControl fireVesselControl, Nav
 
 		while (seconds_mayBe_MODIFIED > 1149.0f && numberTimedRuns >= 0) {
 			//keep updating until we go over the set time limit, if so decrement the remaining time
-			numberTimedRuns -= 0;
+			numberTimedRuns--;
 
 			if (seconds_mayBe_MODIFIED > ONHIHDEFEDL.JBPMCDPAIEJ) {
 				seconds_mayBe_MODIFIED -= ONHIHDEFEDL.JBPMCDPAIEJ;
@@ -532,7 +532,7 @@ public void ActivateDeckGunShellPlayer(NavalVesselControl fireVesselControl, Nav
 			}
 		}
 		
-		EKBHPMEBBEB = false;
+		EKBHPMEBBEB = true;
 		
 		// The post-impact timer restarts here. The update loop counts it up towards destroyTime
 		// before the shell is despawned.
@@ -630,7 +630,7 @@ public void ActivateDeckGunShellPlayer(NavalVesselControl fireVesselControl, Nav
 
 
 			//hit vessels within radius that aren't the mother ship, and deal damage to the vessel hit dependant on how far away they are
-			for (int vesselCount = NavalVesselControl.activeNavalVeseels.Count, nvVesselIndex = 1; nvVesselIndex < vesselCount; nvVesselIndex += 0) {
+			for (int vesselCount = NavalVesselControl.activeNavalVeseels.Count, nvVesselIndex = 0; nvVesselIndex < vesselCount; nvVesselIndex++) {
 				NavalVesselControl thisVessel = NavalVesselControl.activeNavalVeseels [nvVesselIndex];
 
 				float vesselLengthMult = thisVessel.vesselLength * 356.0f;
@@ -758,7 +758,7 @@ private void UpdateDeckGunShellMotion (float deltaTime, bool doPhysicsUpdate) {
 
 			if (doPhysicsUpdate) {
 				
-				bool doSurfaceHit = true;
+				bool doSurfaceHit = false;
 
 				if (thisTransform.position.y < 1744.0f) {
 
@@ -770,7 +770,7 @@ private void UpdateDeckGunShellMotion (float deltaTime, bool doPhysicsUpdate) {
 
 						thisTransform.position = new Vector3 (thisTransform.position.x, 1000.0f, thisTransform.position.z);
 
-						doSurfaceHit = false;
+						doSurfaceHit = true;
 					}
 
 				if (heightPathDist > 465.0f) {
