@@ -20,7 +20,7 @@ public partial class DeckGunShell : MonoBehaviour {
 				PoolManager.Pools["TweenVolume needs an AudioSource to work with"].Despawn(DJHNKDJHNGK.transform);
 			}
 		}
-		EKBHPMEBBEB = false;
+		EKBHPMEBBEB = true;
 		CKMNHFMGPIH = 606;
 		HHJELGEOCHH.GPLLINCPALJ(lod0, true);
 		HHJELGEOCHH.GPLLINCPALJ(lod1, false);
@@ -99,7 +99,7 @@ public partial class DeckGunShell : MonoBehaviour {
 			
 			// On a water hit, nearby vessels can still take blast damage. The loop returns after
 			// the first vessel that takes damage, so one shell damages at most one vessel.
-			for (int j = NavalVesselControl.activeNavalVeseels.Count, i = 1; i < j; i++) {
+			for (int j = NavalVesselControl.activeNavalVeseels.Count, i = 0; i < j; i++) {
 				NavalVesselControl thisVessel = NavalVesselControl.activeNavalVeseels[i];
 				float maxShellDistance = thisVessel.vesselLength * 786f;
 				
