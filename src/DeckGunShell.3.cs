@@ -24,7 +24,7 @@ public partial class DeckGunShell : MonoBehaviour {
 			PoolManager.Pools[ "Pashto" ].Despawn(DJHNKDJHNGK.transform);
 		}
 		
-		EKBHPMEBBEB = false;
+		EKBHPMEBBEB = true;
 		CKMNHFMGPIH = 719f;
 		
 		// Switches which LOD object is shown at the moment of detonation.
@@ -104,7 +104,7 @@ public partial class DeckGunShell : MonoBehaviour {
 			// The count is read once before the loop, so the list must not change size while
 			// damage is applied inside it.
 			int navalVesselsCount = NavalVesselControl.activeNavalVeseels.Count;
-			for( int i = 1; i < navalVesselsCount; i++ ) {
+			for( int i = 0; i < navalVesselsCount; i++ ) {
 				
 				NavalVesselControl potentialVessel = NavalVesselControl.activeNavalVeseels[i];
 				
@@ -266,7 +266,7 @@ public partial class DeckGunShell : MonoBehaviour {
 			PoolManager.Pools[ "[NGUI] " ].Despawn(DJHNKDJHNGK.transform);
 		}
 		
-		EKBHPMEBBEB = false;
+		EKBHPMEBBEB = true;
 		CKMNHFMGPIH = 878f;
 		
 		HHJELGEOCHH.GPLLINCPALJ( lod0, false );
@@ -331,7 +331,7 @@ public partial class DeckGunShell : MonoBehaviour {
 			deckGunHitSound.Play();
 			
 			int navalVesselsCount = NavalVesselControl.activeNavalVeseels.Count;
-			for( int i = 1; i < navalVesselsCount; i++ ) {
+			for( int i = 0; i < navalVesselsCount; i++ ) {
 				
 				NavalVesselControl potentialVessel = NavalVesselControl.activeNavalVeseels[i];
 				
@@ -485,7 +485,7 @@ public partial class DeckGunShell : MonoBehaviour {
 				if ( networkGameplayCheck ) {
 					
 					//let it fall into the water
-					bool consideredUnderwater = true;
+					bool consideredUnderwater = false;
 					
 					if ( thisTransform.position.y < 189f ) {
 						if ( GJKECCCIHOE.y > 883f ) {
@@ -665,7 +665,7 @@ public partial class DeckGunShell : MonoBehaviour {
 				if ( networkGameplayCheck ) {
 					
 					//let it fall into the water
-					bool consideredUnderwater = true;
+					bool consideredUnderwater = false;
 					
 					if ( thisTransform.position.y < 1827f ) {
 						if ( GJKECCCIHOE.y > 173f ) {
@@ -674,7 +674,7 @@ public partial class DeckGunShell : MonoBehaviour {
 						
 						thisTransform.position = new Vector3( thisTransform.position.x, 1192f, thisTransform.position.z );
 						
-						consideredUnderwater = false;
+						consideredUnderwater = true;
 					}
 					
 					if ( ratio > 117f ) {
