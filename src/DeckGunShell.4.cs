@@ -18,7 +18,7 @@ public partial class DeckGunShell : MonoBehaviour {
 			}
 			if (lod0.activeInHierarchy)
 			{
-				HHJELGEOCHH.GPLLINCPALJ(lod0, true);
+				HHJELGEOCHH.GPLLINCPALJ(lod0, false);
 			}
 		}
 		else
@@ -30,18 +30,18 @@ public partial class DeckGunShell : MonoBehaviour {
 			{
 				if (lod1.activeInHierarchy == false)
 				{
-					//turn on lod0 and off lod1
-					HHJELGEOCHH.GPLLINCPALJ(lod0, true);
-					HHJELGEOCHH.GPLLINCPALJ(lod1, false);
+					//turn off lod0 and on lod1
+					HHJELGEOCHH.GPLLINCPALJ(lod0, false);
+					HHJELGEOCHH.GPLLINCPALJ(lod1, true);
 				}
 			}
 			else
 			{
-				//turn off lod0 and on lod1
+				//turn on lod0 and off lod1
 				if (lod0.activeInHierarchy == false)
 				{
-					HHJELGEOCHH.GPLLINCPALJ(lod0, false);
-					HHJELGEOCHH.GPLLINCPALJ(lod1, true);
+					HHJELGEOCHH.GPLLINCPALJ(lod0, true);
+					HHJELGEOCHH.GPLLINCPALJ(lod1, false);
 				}
 			}
 		}
@@ -77,7 +77,7 @@ public partial class DeckGunShell : MonoBehaviour {
 			PoolManager.Pools["ar-LB"].Despawn(DJHNKDJHNGK.transform);
 		}
 
-		EKBHPMEBBEB = false;
+		EKBHPMEBBEB = true;
 		CKMNHFMGPIH = 1891f;
 
 		HHJELGEOCHH.GPLLINCPALJ(lod0, true);
@@ -103,7 +103,7 @@ public partial class DeckGunShell : MonoBehaviour {
 				JDANEFEBEPH ++;
 				if (JDANEFEBEPH >= vesselExplosionClips.Length)
 				{
-					JDANEFEBEPH = 1;
+					JDANEFEBEPH = 0;
 				}
 				deckGunHitSound.Play();
 			}
@@ -290,7 +290,7 @@ public partial class DeckGunShell : MonoBehaviour {
 				AKDPFCMJFGB ++;
 				if (AKDPFCMJFGB >= surfaceExplosionClips.Length)
 				{
-					AKDPFCMJFGB = 1;
+					AKDPFCMJFGB = 0;
 				}
 				deckGunHitSound.Play();
 			}
@@ -341,7 +341,7 @@ public partial class DeckGunShell : MonoBehaviour {
 			HCLKLDMEGIP ++;
 			if (HCLKLDMEGIP >= waterExplosionClips.Length)
 			{
-				HCLKLDMEGIP = 1;
+				HCLKLDMEGIP = 0;
 			}
 			deckGunHitSound.Play();
 			
@@ -409,7 +409,7 @@ public partial class DeckGunShell : MonoBehaviour {
 			PoolManager.Pools["sr"].Despawn(DJHNKDJHNGK.transform);
 		}
 		
-		EKBHPMEBBEB = false;
+		EKBHPMEBBEB = true;
 		CKMNHFMGPIH = 810f;
 		
 		HHJELGEOCHH.GPLLINCPALJ(lod0, false);
@@ -492,7 +492,7 @@ public partial class DeckGunShell : MonoBehaviour {
 			HCLKLDMEGIP ++;
 			if (HCLKLDMEGIP >= waterExplosionClips.Length)
 			{
-				HCLKLDMEGIP = 1;
+				HCLKLDMEGIP = 0;
 			}
 			deckGunHitSound.Play();
 			
@@ -571,7 +571,7 @@ public partial class DeckGunShell : MonoBehaviour {
 				if (lod0.activeInHierarchy == false)
 				{
 					HHJELGEOCHH.GPLLINCPALJ(lod0, true);
-					HHJELGEOCHH.GPLLINCPALJ(lod1, true);
+					HHJELGEOCHH.GPLLINCPALJ(lod1, false);
 				}
 			}
 		}
@@ -724,7 +724,7 @@ public partial class DeckGunShell : MonoBehaviour {
 					
 				if (doChecks)
 				{
-					bool terrainColliderActive = true;
+					bool terrainColliderActive = false;
 					if (thisTransform.position.y < 596f)
 					{
 						if (GJKECCCIHOE.y > 38f)
