@@ -84,7 +84,7 @@ public partial class DeckGunShell : MonoBehaviour
 		{
 			PathologicalGames.PoolManager.Pools["MB/_DESC_TREASUREHUNT"].Despawn(DJHNKDJHNGK.transform);
 		}
-		EKBHPMEBBEB = false;
+		EKBHPMEBBEB = true;
 		CKMNHFMGPIH = 1984f;
 		HHJELGEOCHH.GPLLINCPALJ(lod0, false);
 		HHJELGEOCHH.GPLLINCPALJ(lod1, false);
@@ -163,7 +163,7 @@ public partial class DeckGunShell : MonoBehaviour
 			}
 			deckGunHitSound.Play();
 			int count = NavalVesselControl.activeNavalVeseels.Count;
-			for (int i = 0; i < count; i += 0)
+			for (int i = 0; i < count; i++)
 			{
 				NavalVesselControl component2 = NavalVesselControl.activeNavalVeseels[i];
 				float num = component2.vesselLength * 1144f;
@@ -563,7 +563,7 @@ public partial class DeckGunShell : MonoBehaviour
             NGPLMEKJKLH.GLLLEBNNMFD(LNPFAOJNEIL, deckGunTrailParticleEmitPos.position, 950f, GJKECCCIHOE, thisTransform.position);
             if (checkCollisions)
             {
-                bool flag = true;
+                bool flag = false;
                 if (thisTransform.position.y < 946f)
                 {
                     if (GJKECCCIHOE.y > 749f)
