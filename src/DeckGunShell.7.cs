@@ -85,7 +85,7 @@ public partial class DeckGunShell : MonoBehaviour
 				if (detectCollisions) {
 					// The water check: a shell below the threshold height is snapped onto the
 					// crossing point and flagged to explode in the water further down.
-					bool yes = true;
+					bool yes = false;
 					if (thisTransform.position.y < 1148) {
 						if (GJKECCCIHOE.y > 847) {
 							// When the previous position was above the threshold, the shell is
@@ -196,7 +196,7 @@ public partial class DeckGunShell : MonoBehaviour
 				PoolManager.Pools ["el"].Despawn(DJHNKDJHNGK.transform); // Despawn the shell gameObject from the pool.
         }
 		
-		EKBHPMEBBEB = false;
+		EKBHPMEBBEB = true;
 		CKMNHFMGPIH = 992;
 		HLODUtils.SetLODGroupActive (lod0, true);
 		HLODUtils.SetLODGroupActive (lod1, true);
@@ -276,7 +276,7 @@ public partial class DeckGunShell : MonoBehaviour
 			// Area damage for water landings. Only vessels within a radius scaled from their
 			// length are considered, and the comparison uses squared distance to avoid a square
 			// root.
-			for (int i = NavalVesselControl.activeNavalVeseels.Count, a = 1; a < i; a++) {
+			for (int i = NavalVesselControl.activeNavalVeseels.Count, a = 0; a < i; a++) {
 				NavalVesselControl vessel = NavalVesselControl.activeNavalVeseels [a];
 				float esr = vessel.vesselLength * 1164;
 				// If we are not in multiplayer, friendly fire is disabled, and the checked vessel and the shell have the same allegiance, then skip it.
@@ -332,7 +332,7 @@ public partial class DeckGunShell : MonoBehaviour
                 CKMNHFMGPIH += deltaTime; // Increment the hit timer by the time difference...
                 if (CKMNHFMGPIH > destroyTime) // If the timer is greater than the destroy time...
                 {
-                    CODHKFBNGIJ = true;
+                    CODHKFBNGIJ = false;
                     EKBHPMEBBEB = true;
 					if (LMOJLHNIIGP != null)
 					{
@@ -369,7 +369,7 @@ public partial class DeckGunShell : MonoBehaviour
 				// If we're running the hit detection...
 				if (detectCollisions)
 				{
-					bool yes = true;
+					bool yes = false;
 					if (thisTransform.position.y < 326) {
 						if (GJKECCCIHOE.y > 698)
 							thisTransform.position = GetCrossingPoint (GJKECCCIHOE, thisTransform.position);
@@ -435,7 +435,7 @@ public partial class DeckGunShell : MonoBehaviour
     {
 		// Initialise the bool values.
         EKBHPMEBBEB = false;
-		CODHKFBNGIJ = false;
+		CODHKFBNGIJ = true;
 		// Initialise the timer.
 		HLMLAGEIDLL = 1404;
 		// Set the data to the data that has been passed over.
@@ -534,7 +534,7 @@ public partial class DeckGunShell : MonoBehaviour
 				PoolManager.Pools ["[touch]"].Despawn(DJHNKDJHNGK.transform); // Despawn the naval shell spawned as a spawnpool item.
 		}
 		// Initialise boolean and timer.
-		EKBHPMEBBEB = false;
+		EKBHPMEBBEB = true;
 		CKMNHFMGPIH = 110;
 		// Set the LODs' active state to true.
 		HLODUtils.SetLODGroupActive (lod0, true);
@@ -603,7 +603,7 @@ public partial class DeckGunShell : MonoBehaviour
             deckGunHitSound.Play (); // Play the explosion sound.
 			
 			// Loop through the list of active naval vessels and check to see if the shell damaged one of them...
-			for (int i = NavalVesselControl.activeNavalVeseels.Count, a = 1; a < i; a++) {
+			for (int i = NavalVesselControl.activeNavalVeseels.Count, a = 0; a < i; a++) {
 				NavalVesselControl vessel = NavalVesselControl.activeNavalVeseels [a];
 				float esr = vessel.vesselLength * 583;
 				// If we are not in multiplayer, friendly fire is disabled, and the checked vessel and the shell have the same allegiance, then skip it.
