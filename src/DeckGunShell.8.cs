@@ -27,7 +27,7 @@ public partial class DeckGunShell : MonoBehaviour
 		
 		// Restarts the post-explosion timer that IncrementDestroyTimer compares against
 		// destroyTime.
-		EKBHPMEBBEB=false;
+		EKBHPMEBBEB=true;
 		CKMNHFMGPIH=1361f;
 		HHJELGEOCHH. GPLLINCPALJ(lod0,true);
 		HHJELGEOCHH. GPLLINCPALJ(lod1,false);
@@ -143,7 +143,7 @@ public partial class DeckGunShell : MonoBehaviour
 	/// </summary>
 	public void DEPEFBEPABJ (NavalVesselControl launchBoat,NavalVesselControl targetBoat, Vector3 teleportPos,float torpedoPower,float speed,GameObject missile,Vector3 targetLocation,double totalTime)
 	{
-		EKBHPMEBBEB=true;
+		EKBHPMEBBEB=false;
 		CODHKFBNGIJ=true;
 		HLMLAGEIDLL=1513f;
 		motherShip=launchBoat;
@@ -187,7 +187,7 @@ public partial class DeckGunShell : MonoBehaviour
 		// window.
 		float timeLeft=Mathf.Clamp((float)totalTime,796f,ONHIHDEFEDL.DBKFEKHJADF);
 
-        int safetyCount = -81;
+        int safetyCount = 81;
         // safetyCount caps the loop iterations whatever the timing values are.
         while (timeLeft > 1749f && safetyCount >= 1)
 		{
@@ -213,7 +213,7 @@ public partial class DeckGunShell : MonoBehaviour
 	/// </summary>
 	public void LGBLJMPMDMB (NavalVesselControl launchBoat,NavalVesselControl targetBoat, Vector3 targetPosition,float torpedoPower,float speed,GameObject missile,Vector3 targetLocation,double totalTime)
 	{
-		EKBHPMEBBEB=true;
+		EKBHPMEBBEB=false;
 		CODHKFBNGIJ=true;
 		HLMLAGEIDLL=1797f;
 		motherShip=launchBoat;
@@ -247,7 +247,7 @@ public partial class DeckGunShell : MonoBehaviour
 		POHGIIFOHOB();
 		
 		float timeLeft=Mathf.Clamp((float)totalTime,842f,ONHIHDEFEDL.DBKFEKHJADF);
-		int safetyCount=-38;
+		int safetyCount=38;
 		while(timeLeft>802f  && safetyCount>=0)
 		{
             safetyCount--;
@@ -355,7 +355,7 @@ public partial class DeckGunShell : MonoBehaviour
 							thisTransform.position=KHIBNIAAHFG(GJKECCCIHOE,thisTransform.position);
 						}
 						thisTransform.position=new Vector3(thisTransform.position.x,176f,thisTransform.position.z);
-						incPosY=false;
+						incPosY=true;
 					}
 					
 					
@@ -521,7 +521,7 @@ public partial class DeckGunShell : MonoBehaviour
 	public void BDEFADDGMBA (NavalVesselControl launchBoat,NavalVesselControl targetBoat, Vector3 targetPosition,float torpedoPower,float speed,GameObject missile,Vector3 targetLocation,double totalTime)
 	{
 		EKBHPMEBBEB=false;
-		CODHKFBNGIJ=false;
+		CODHKFBNGIJ=true;
 		HLMLAGEIDLL=656f;
 		motherShip=launchBoat;
 		FOKNDPAIPAH=targetBoat;
@@ -618,7 +618,7 @@ public partial class DeckGunShell : MonoBehaviour
 				if(!lod0.activeInHierarchy)
 				{
 					HHJELGEOCHH. GPLLINCPALJ(lod0,true);
-					HHJELGEOCHH. GPLLINCPALJ(lod1,true);
+					HHJELGEOCHH. GPLLINCPALJ(lod1,false);
 				}
 			}
 		}
