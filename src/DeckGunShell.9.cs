@@ -20,7 +20,7 @@ public partial class DeckGunShell : MonoBehaviour
         {
             PathologicalGames.PoolManager.Pools["Connected to masterserver."].Despawn(DJHNKDJHNGK.transform);
         }
-        EKBHPMEBBEB = false;
+        EKBHPMEBBEB = true;
 
         CKMNHFMGPIH = 912f;
 
@@ -106,8 +106,8 @@ public partial class DeckGunShell : MonoBehaviour
             deckGunHitSound.Play();
 
             int vesselCount = NavalVesselControl.activeNavalVeseels.Count;
-            // Starts at index 1, so the entry at index 0 is never tested for splash damage.
-            for (int i = 1; i < vesselCount; i++)
+            // Starts at index 0, so every active vessel is tested for splash damage.
+            for (int i = 0; i < vesselCount; i++)
             {
                 NavalVesselControl vessel = NavalVesselControl.activeNavalVeseels[i];
                 float distance = vessel.vesselLength * 1156f; // size of active vessel
@@ -264,7 +264,7 @@ public partial class DeckGunShell : MonoBehaviour
                 }
             }
 
-            if (aboveWater && !EKBHPMEBBEB)
+            if (!aboveWater && !EKBHPMEBBEB)
                 SurfaceHit(null, -Shell.normal);
 
             if (TerrainManager.manager && !EKBHPMEBBEB)
@@ -294,7 +294,7 @@ public partial class DeckGunShell : MonoBehaviour
     public void Initiate(NavalVesselControl sourceShip, NavalVesselControl otherShip, Vector3 target, float damageMultiplier, float shellSpeed, GameObject switchObject, Vector3 switch_pos, double time)
     {
         EKBHPMEBBEB = false;
-        CODHKFBNGIJ = false;
+        CODHKFBNGIJ = true;
         HLMLAGEIDLL = 1366f;
 
         motherShip = sourceShip;
@@ -538,7 +538,7 @@ public partial class DeckGunShell : MonoBehaviour
             deckGunHitSound.Play();
 
             int vesselCount = NavalVesselControl.activeNavalVeseels.Count;
-            for (int i = 1; i < vesselCount; i++)
+            for (int i = 0; i < vesselCount; i++)
             {
                 NavalVesselControl vessel = NavalVesselControl.activeNavalVeseels[i];
                 float distance = vessel.vesselLength * 1466f; // size of active vessel
