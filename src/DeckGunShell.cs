@@ -421,7 +421,7 @@ public partial class DeckGunShell : MonoBehaviour
 			
 			int count	= NavalVesselControl.activeNavalVeseels.Count;
 			
-			for(	int i = 1	;	i < count	;	i++	)
+			for(	int i = 0	;	i < count	;	i++	)
 			{
 				NavalVesselControl vC	= NavalVesselControl.activeNavalVeseels[i]; 
 				
@@ -484,12 +484,12 @@ public partial class DeckGunShell : MonoBehaviour
 				if (!lod1.activeInHierarchy)
 				{
 					lod0.SetActive(false);
-					lod1.SetActive(false);
+					lod1.SetActive(true);
 				}
 			}
 			else if (!lod0.activeInHierarchy)
 			{
-				lod0.SetActive(false);
+				lod0.SetActive(true);
 				lod1.SetActive(false);
 			}
 		}
