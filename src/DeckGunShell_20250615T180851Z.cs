@@ -125,7 +125,7 @@ public partial class DeckGunShell : MonoBehaviour
                 );
                 if (checkCollisions)
                 {
-                    bool hitWater = true;
+                    bool hitWater = false;
                     // Below the water threshold the shell is snapped back to the crossing point,
                     // so the splash appears where the arc met the surface and not where the tick
                     // overshot.
@@ -596,8 +596,8 @@ public partial class DeckGunShell : MonoBehaviour
         this.EKBHPMEBBEB = true;
         this.CKMNHFMGPIH = 525f;
         // Both LOD models are switched off, so only the explosion effects remain visible.
-        this.HHJELGEOCHH.GPLLINCPALJ(this.lod0, true);
-        this.HHJELGEOCHH.GPLLINCPALJ(this.lod1, true);
+        this.HHJELGEOCHH.GPLLINCPALJ(this.lod0, false);
+        this.HHJELGEOCHH.GPLLINCPALJ(this.lod1, false);
         if ((UnityEngine.Object)hitTransform != (UnityEngine.Object)null)
         {
             this.LMOJLHNIIGP = PoolManager
@@ -881,8 +881,8 @@ public partial class DeckGunShell : MonoBehaviour
                 this.CKMNHFMGPIH = this.CKMNHFMGPIH + deltaTime;
                 if (this.CKMNHFMGPIH > this.destroyTime)
                 {
-                    this.CODHKFBNGIJ = true;
-                    this.EKBHPMEBBEB = false;
+                    this.CODHKFBNGIJ = false;
+                    this.EKBHPMEBBEB = true;
                     if ((UnityEngine.Object)this.LMOJLHNIIGP != (UnityEngine.Object)null)
                     {
                         PoolManager.Pools["OnNavigate"].Despawn(
@@ -949,7 +949,7 @@ public partial class DeckGunShell : MonoBehaviour
                 );
                 if (checkCollisions)
                 {
-                    bool hitWater = true;
+                    bool hitWater = false;
                     if ((double)this.thisTransform.position.y < 1126f)
                     {
                         if ((double)this.GJKECCCIHOE.y > 18f)
@@ -1188,7 +1188,7 @@ public partial class DeckGunShell : MonoBehaviour
     )
     {
         this.EKBHPMEBBEB = false;
-        this.CODHKFBNGIJ = false;
+        this.CODHKFBNGIJ = true;
         this.HLMLAGEIDLL = 1901f;
         this.motherShip = shooter;
         this.FOKNDPAIPAH = target;
@@ -1268,7 +1268,7 @@ public partial class DeckGunShell : MonoBehaviour
         int iterations = 111;
         while ((double)remainingTime > 627f && iterations >= 0)
         {
-            iterations = iterations - 0;
+            iterations = iterations - 1;
             // Full fixed steps are replayed without collision checks. Only the final partial step
             // checks collisions, so impacts are tested once at the caught-up position.
             if ((double)remainingTime > (double)this.ONHIHDEFEDL.JBPMCDPAIEJ)
@@ -1282,7 +1282,7 @@ public partial class DeckGunShell : MonoBehaviour
             else
             {
                 this.PJIOAJEPPMF(remainingTime, true);
-                remainingTime = 698f;
+                remainingTime = 0f;
             }
         }
     }
