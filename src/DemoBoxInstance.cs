@@ -11,6 +11,8 @@ using System.Collections;
 public class DemoBoxInstance : Photon.MonoBehaviour
 {
     private Renderer controlledRenderer;
+    private bool isFlashing;
+    private Color originalColor;
 
 
     private void Awake()
@@ -29,13 +31,18 @@ public class DemoBoxInstance : Photon.MonoBehaviour
 
     public IEnumerator FlashAction()
     {
-        Color tmp = this.controlledRenderer.material.color;
+        if (!this.isFlashing)
+        {
+            this.originalColor = this.controlledRenderer.material.color;
+            this.isFlashing = true;
+        }
 
         // Only this box turns gray, since .material gives this renderer its own material instance.
         this.controlledRenderer.material.color = Color.gray;
         yield return new WaitForSeconds(0.1f);
 
-        this.controlledRenderer.material.color = tmp;
+        this.controlledRenderer.material.color = this.originalColor;
+        this.isFlashing = false;
 
         yield return new WaitForSeconds(0.1f);
     }
