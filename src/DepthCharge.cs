@@ -2028,14 +2028,14 @@ public class DepthCharge : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Distance helper through a SqrtHelper routine, otherwise through Vector3DistanceC.
+	/// Distance helper through a SqrtHelper routine, otherwise through Vector3.Distance.
 	/// </summary>
 	public static float Vector3DistanceD(Vector3 vectorP1, Vector3 vectorP2)
 	{
 		if (SqrtHelper.helper)
 			return SqrtHelper.helper.GLKCNEPLILJ (vectorP2, vectorP1);
 		else
-			return Vector3DistanceC (vectorP2, vectorP1);
+			return Vector3.Distance (vectorP2, vectorP1);
 	}
 
 	void UpdateLOD3 () {
@@ -3005,14 +3005,14 @@ public class DepthCharge : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Distance helper through a SqrtHelper routine, otherwise through Vector3DistanceG.
+	/// Distance helper through a SqrtHelper routine, otherwise through Vector3.Distance.
 	/// </summary>
 	public static float Vector3DistanceJ(Vector3 vectorP1, Vector3 vectorP2)
 	{
 		if (SqrtHelper.helper)
 			return SqrtHelper.helper.OBHFIBJAGJB (vectorP2, vectorP1);
 		else
-			return Vector3DistanceG (vectorP2, vectorP1);
+			return Vector3.Distance (vectorP2, vectorP1);
 	}
 
 	public void CreateDepthChargeAlt12(NavalVesselControl mother, Vector3 _direction, double explosionDamage) {
