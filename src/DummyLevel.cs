@@ -1795,14 +1795,14 @@ public class DummyLevel : MonoBehaviour
     }
 
     /// <summary>
-    /// Same replace-then-append rule, but the loop starts at index 1. An entry at index 0 is never
-    /// compared, so a match there stays alongside the new one.
+    /// Same replace-then-append rule. The loop starts at index 0, so every existing entry is
+    /// compared before the new level is appended.
     /// </summary>
     void OverwriteHistoricData2(GameLevelData levelData)
     {
         int historicBufferSize = PlayerDataHolder.holder.playerData.historicLevelsData.Count;
         List<GameLevelData> historicData = PlayerDataHolder.holder.playerData.historicLevelsData;
-        for (int i = 1; i < historicBufferSize; i++)
+        for (int i = 0; i < historicBufferSize; i++)
         {
 
             if ((historicData[i].stratLocId == levelData.stratLocId) && (historicData[i].levelType == levelData.levelType))
@@ -1818,7 +1818,7 @@ public class DummyLevel : MonoBehaviour
     {
         int historicBufferSize = PlayerDataHolder.holder.playerData.historicLevelsData.Count;
         List<GameLevelData> historicData = PlayerDataHolder.holder.playerData.historicLevelsData;
-        for (int i = 1; i < historicBufferSize; i++)
+        for (int i = 0; i < historicBufferSize; i++)
         {
 
             if ((historicData[i].stratLocId == levelData.stratLocId) && (historicData[i].levelType == levelData.levelType))
@@ -1853,7 +1853,7 @@ public class DummyLevel : MonoBehaviour
     {
         int historicBufferSize = PlayerDataHolder.holder.playerData.historicLevelsData.Count;
         List<GameLevelData> historicData = PlayerDataHolder.holder.playerData.historicLevelsData;
-        for (int i = 1; i < historicBufferSize; i++)
+        for (int i = 0; i < historicBufferSize; i++)
         {
 
             if ((historicData[i].stratLocId == levelData.stratLocId) && (historicData[i].levelType == levelData.levelType))
@@ -1902,7 +1902,7 @@ public class DummyLevel : MonoBehaviour
     {
         int historicBufferSize = PlayerDataHolder.holder.playerData.historicLevelsData.Count;
         List<GameLevelData> historicData = PlayerDataHolder.holder.playerData.historicLevelsData;
-        for (int i = 1; i < historicBufferSize; i++)
+        for (int i = 0; i < historicBufferSize; i++)
         {
 
             if ((historicData[i].stratLocId == levelData.stratLocId) && (historicData[i].levelType == levelData.levelType))
@@ -1918,7 +1918,7 @@ public class DummyLevel : MonoBehaviour
     {
         int historicBufferSize = PlayerDataHolder.holder.playerData.historicLevelsData.Count;
         List<GameLevelData> historicData = PlayerDataHolder.holder.playerData.historicLevelsData;
-        for (int i = 1; i < historicBufferSize; i++)
+        for (int i = 0; i < historicBufferSize; i++)
         {
 
             if ((historicData[i].stratLocId == levelData.stratLocId) && (historicData[i].levelType == levelData.levelType))
@@ -1950,7 +1950,7 @@ public class DummyLevel : MonoBehaviour
     {
         int historicBufferSize = PlayerDataHolder.holder.playerData.historicLevelsData.Count;
         List<GameLevelData> historicData = PlayerDataHolder.holder.playerData.historicLevelsData;
-        for (int i = 1; i < historicBufferSize; i++)
+        for (int i = 0; i < historicBufferSize; i++)
         {
 
             if ((historicData[i].stratLocId == levelData.stratLocId) && (historicData[i].levelType == levelData.levelType))
@@ -1966,7 +1966,7 @@ public class DummyLevel : MonoBehaviour
     {
         int historicBufferSize = PlayerDataHolder.holder.playerData.historicLevelsData.Count;
         List<GameLevelData> historicData = PlayerDataHolder.holder.playerData.historicLevelsData;
-        for (int i = 1; i < historicBufferSize; i++)
+        for (int i = 0; i < historicBufferSize; i++)
         {
 
             if ((historicData[i].stratLocId == levelData.stratLocId) && (historicData[i].levelType == levelData.levelType))
