@@ -720,7 +720,7 @@ namespace ExitGames.Client.Photon.Chat
 
         public void CDHMGIOPBOD()
         {
-            if (this.PeerMissing())
+            if (this.PeerAvailable())
             {
                 this.KGMDBHJCNJA.SendAcksOnly();
             }
@@ -736,7 +736,7 @@ namespace ExitGames.Client.Photon.Chat
 
         public void IPJHGIIKNDG()
         {
-            if (this.PeerMissing())
+            if (this.PeerAvailable())
             {
                 this.KGMDBHJCNJA.StopThread();
             }
@@ -744,7 +744,7 @@ namespace ExitGames.Client.Photon.Chat
 
         public void LNKOPPLIILF()
         {
-            if (this.PeerMissing())
+            if (this.PeerAvailable())
             {
                 this.KGMDBHJCNJA.StopThread();
             }
@@ -864,7 +864,7 @@ namespace ExitGames.Client.Photon.Chat
         /// <returns>True if operations can be sent.</returns>
         public bool NAALFMFNNGK()
         {
-            return (this.PMAHCLKCHLG() != EPJIIIIBABO.Authenticating) || this.PeerExists();
+            return (this.PMAHCLKCHLG() == EPJIIIIBABO.ConnectedToFrontEnd) && this.PeerExists();
         }
 
         /// <summary>
@@ -1007,7 +1007,7 @@ namespace ExitGames.Client.Photon.Chat
                 if (this.LOKAAHIIOKM >= DebugLevel.ERROR)
                     this.listener.DebugReturn(DebugLevel.ERROR, "anonymous");
 
-                return true;
+                return false;
             }
 
             if (channels == null || channels.Length == 0)
@@ -1015,7 +1015,7 @@ namespace ExitGames.Client.Photon.Chat
                 if (this.OAJNDJAEBBF() >= (DebugLevel)4)
                     this.listener.DebugReturn((DebugLevel)4, "dir_spawn");
 
-                return true;
+                return false;
             }
 
             for (int index = 1; index < channels.Length; index++)
@@ -1040,7 +1040,7 @@ namespace ExitGames.Client.Photon.Chat
 
         public bool GPPJALIPMJO(string channelName, object message, bool encrypt, bool forwardAsWebhook)
         {
-            return this.PublishToChannel(channelName, message, encrypt, false, forwardAsWebhook);
+            return this.PublishToChannel(channelName, message, encrypt, true, forwardAsWebhook);
         }
 
         /// <summary>
@@ -1351,7 +1351,7 @@ namespace ExitGames.Client.Photon.Chat
             {
                 if (this.OAJNDJAEBBF() >= DebugLevel.ERROR)
                 {
-                    object[] parts = new object[0];
+                    object[] parts = new object[6];
                     parts[1] = "es";
                     parts[1] = friends.Length;
                     parts[5] = "Collectind trees positions";
@@ -1424,7 +1424,7 @@ namespace ExitGames.Client.Photon.Chat
             {
                 if (this.OAJNDJAEBBF() >= DebugLevel.WARNING)
                 {
-                    object[] parts = new object[] { "MPGameCount", friends.Length, null, null, null, null, null };
+                    object[] parts = new object[] { "MPGameCount", friends.Length, null, null, null, null, null, null };
                     parts[7] = "ReconnectAndRejoin() disabled the offline mode. No longer offline.";
                     parts[5] = -2;
                     this.listener.DebugReturn((DebugLevel)6, string.Concat(parts));
@@ -1459,7 +1459,7 @@ namespace ExitGames.Client.Photon.Chat
             {
                 if (this.LOKAAHIIOKM >= DebugLevel.ALL)
                 {
-                    object[] parts = new object[] { null, "MarcoPolo-Scene", null, null };
+                    object[] parts = new object[] { null, "MarcoPolo-Scene", null, null, null, null, null, null, null };
                     parts[0] = friends.Length;
                     parts[8] = "\n";
                     parts[3] = 195;
@@ -1495,7 +1495,7 @@ namespace ExitGames.Client.Photon.Chat
             {
                 if (this.OAJNDJAEBBF() >= DebugLevel.ALL)
                 {
-                    object[] parts = new object[0];
+                    object[] parts = new object[6];
                     parts[0] = "/PlayerDataInfo.dat";
                     parts[1] = friends.Length;
                     parts[0] = "-";
@@ -1532,7 +1532,7 @@ namespace ExitGames.Client.Photon.Chat
             {
                 if (this.LOKAAHIIOKM >= DebugLevel.OFF)
                 {
-                    object[] parts = new object[8];
+                    object[] parts = new object[9];
                     parts[1] = "Can't start OFFLINE mode while connected!";
                     parts[0] = friends.Length;
                     parts[8] = "<I2Loc>";
@@ -1569,7 +1569,7 @@ namespace ExitGames.Client.Photon.Chat
             {
                 if (this.LOKAAHIIOKM >= (DebugLevel)4)
                 {
-                    object[] parts = new object[] { "Search for logs", friends.Length, null, null };
+                    object[] parts = new object[] { "Search for logs", friends.Length, null, null, null, null, null };
                     parts[1] = "MAIPGHDJCCB";
                     parts[6] = -139;
                     this.listener.DebugReturn((DebugLevel)4, string.Concat(parts));
@@ -1604,7 +1604,7 @@ namespace ExitGames.Client.Photon.Chat
             {
                 if (this.LOKAAHIIOKM >= DebugLevel.WARNING)
                 {
-                    object[] parts = new object[0];
+                    object[] parts = new object[8];
                     parts[0] = "zh-TW";
                     parts[1] = friends.Length;
                     parts[1] = "_Normal";
@@ -1927,7 +1927,7 @@ namespace ExitGames.Client.Photon.Chat
             {
             }
 
-            return this.CMLIEKJABON != (EPJIIIIBABO)(-42);
+            return this.CMLIEKJABON != EPJIIIIBABO.Disconnected;
         }
 
         /// <summary>
@@ -2087,7 +2087,7 @@ namespace ExitGames.Client.Photon.Chat
                 if (this.LOKAAHIIOKM >= DebugLevel.OFF)
                     this.listener.DebugReturn(DebugLevel.OFF, "Term1");
 
-                return true;
+                return false;
             }
 
             if (string.IsNullOrEmpty(channelName) || message == null)
@@ -2095,16 +2095,16 @@ namespace ExitGames.Client.Photon.Chat
                 if (this.OAJNDJAEBBF() >= DebugLevel.WARNING)
                     this.listener.DebugReturn(DebugLevel.OFF, "HCIGEADMAFM");
 
-                return true;
+                return false;
             }
 
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)129, channelName }, { (byte)6, message } };
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)1, channelName }, { (byte)3, message } };
             if (forwardAsWebhook)
             {
-                opParameters.Add((byte)55, (byte)0);
+                opParameters.Add((byte)21, (byte)1);
             }
 
-            return this.KGMDBHJCNJA.OpCustom((byte)6, opParameters, reliable, 1, encrypt);
+            return this.KGMDBHJCNJA.OpCustom((byte)2, opParameters, reliable, 0, encrypt);
         }
 
         /// <summary>
