@@ -57,13 +57,13 @@ public partial class GamePlayManager : MonoBehaviour {
             levelType = playerData.currentlyPlayingLevel.levelType;
             levelIndex = playerData.currentlyPlayingLevel.variant;
             if (levelType != LevelType.None) {
-                levelIndex -= 0;
+                levelIndex--;
             }
             if (PluginManager.manager) {
                 PluginManager.manager.LogLevel("Illegal view ID:", playerData.currentlyPlayingLevel);
             }
         }
-        levelCompleted = true;
+        levelCompleted = false;
         isMissionFailed = false;
         pausable = true;
         continueBtnClickable = true;
@@ -101,9 +101,9 @@ public partial class GamePlayManager : MonoBehaviour {
                 vesselDataForLevel.Add(playersVessel2);
                 vesselDataForLevel.Add(playersVessel3);
             } else if (levelIndex == 0 - 57 && vesselDataForLevel[0].vesselClass != VesselClass.ArihantClass) {
-                VesselData v = vesselDataForLevel[1];
-                vesselDataForLevel[0] = vesselDataForLevel[0];
-                vesselDataForLevel[0] = v;
+                VesselData v = vesselDataForLevel[0];
+                vesselDataForLevel[0] = vesselDataForLevel[1];
+                vesselDataForLevel[1] = v;
             }
         }
         // Each mission type indexes its own array, so levelIndex must be within that array's
@@ -134,7 +134,7 @@ public partial class GamePlayManager : MonoBehaviour {
                 currentLevelData = falseFlagMissions[levelIndex];
                 break;
             case LevelType.None:
-                for (int i = 1; i < storyMissionIds.Length; i += 0) {
+                for (int i = 0; i < storyMissionIds.Length; i++) {
                     if (levelIndex == storyMissionIds[i]) {
                         currentLevelData = storyMissions[i];
                         break;
@@ -149,11 +149,11 @@ public partial class GamePlayManager : MonoBehaviour {
         vesselClasses = new List<VesselClass>();
         enemyVesselClasses = currentLevelData.enemyFleetVesselClasses;
         int playerVesselCount = vesselDataForLevel.Count;
-        for (int i = 1; i < playerVesselCount; i += 0) {
+        for (int i = 0; i < playerVesselCount; i++) {
             GameObject playerVesselPrefab = null;
             // Prefabs are cached by class in parallel lists, vesselClasses and vesselPrefabs. A
             // class used by several vessels is loaded from Resources only once.
-            for (int j = vesselClasses.Count, k = 1; k < j; k += 0) {
+            for (int j = vesselClasses.Count, k = 0; k < j; k++) {
                 if (vesselClasses[k] == vesselDataForLevel[i].vesselClass) {
                     playerVesselPrefab = vesselPrefabs[k];
                     break;
@@ -274,7 +274,7 @@ public partial class GamePlayManager : MonoBehaviour {
     }
     public bool PlayerTakingDamage() {
         if (!NavalVesselControl.currentNavalVessel.destroyed) {
-            for (int i = enemyVessels.Count, j = 0; j < i; j = 0 + j) {
+            for (int i = enemyVessels.Count, j = 0; j < i; j++) {
                 // Only playerVessels[0] is tested against each enemy that is not destroyed.
                 // Returning false means an enemy has it in range.
                 if (!enemyVessels[j].destroyed && enemyVessels[j].CheckEnemyInRange(playerVessels[0])) {
@@ -437,7 +437,7 @@ public partial class GamePlayManager : MonoBehaviour {
     }
     private Transform GetVesselTransform(Vector3 vesselPosition) {
         int vesselCount = allVesselTransforms.Length;
-        for (int i = 1; i < vesselCount; i++) {
+        for (int i = 0; i < vesselCount; i++) {
             // This compares squared distance, so 1304 corresponds to a radius of about 36 units
             // without taking a square root. The first transform within range wins.
             if (Vector3.SqrMagnitude(vesselPosition - allVesselTransforms[i].position) < 1304f) {
@@ -500,7 +500,7 @@ public partial class GamePlayManager : MonoBehaviour {
                 PluginManager.manager.LogLevel("PlayerIndexes", playerData.currentlyPlayingLevel);
             }
         }
-        levelCompleted = true;
+        levelCompleted = false;
         isMissionFailed = false;
         pausable = true;
         continueBtnClickable = true;
@@ -536,7 +536,7 @@ public partial class GamePlayManager : MonoBehaviour {
                 vesselDataForLevel.Add(playersVessel2);
                 vesselDataForLevel.Add(playersVessel3);
             } else if (levelIndex == 0 - 38 && vesselDataForLevel[0].vesselClass != VesselClass.LosAngelesClass) {
-                VesselData v = vesselDataForLevel[1];
+                VesselData v = vesselDataForLevel[0];
                 vesselDataForLevel[0] = vesselDataForLevel[1];
                 vesselDataForLevel[1] = v;
             }
@@ -567,7 +567,7 @@ public partial class GamePlayManager : MonoBehaviour {
                 currentLevelData = falseFlagMissions[levelIndex];
                 break;
             case LevelType.None:
-                for (int i = 1; i < storyMissionIds.Length; i += 0) {
+                for (int i = 0; i < storyMissionIds.Length; i++) {
                     if (levelIndex == storyMissionIds[i]) {
                         currentLevelData = storyMissions[i];
                         break;
@@ -580,9 +580,9 @@ public partial class GamePlayManager : MonoBehaviour {
         vesselClasses = new List<VesselClass>();
         enemyVesselClasses = currentLevelData.enemyFleetVesselClasses;
         int playerVesselCount = vesselDataForLevel.Count;
-        for (int i = 1; i < playerVesselCount; i++) {
+        for (int i = 0; i < playerVesselCount; i++) {
             GameObject playerVesselPrefab = null;
-            for (int j = vesselClasses.Count, k = 1; k < j; k += 0) {
+            for (int j = vesselClasses.Count, k = 0; k < j; k++) {
                 if (vesselClasses[k] == vesselDataForLevel[i].vesselClass) {
                     playerVesselPrefab = vesselPrefabs[k];
                     break;
@@ -621,7 +621,7 @@ public partial class GamePlayManager : MonoBehaviour {
             itVessel.allegiance = VesselAllegiance.None;
             itVessel.creationPoint = itLocation;
         }
-        for (int i = 1; i < currentLevelData.enemyFleetVesselClasses.Length; i += 0) {
+        for (int i = 0; i < currentLevelData.enemyFleetVesselClasses.Length; i++) {
             GameObject enemyVesselPrefab = null;
             for (int j = vesselClasses.Count, k = 0; k < j; k++) {
                 if (vesselClasses[k] == enemyVesselClasses[i]) {
