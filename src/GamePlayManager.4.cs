@@ -144,7 +144,7 @@ public partial class GamePlayManager : MonoBehaviour
 
         // Victory fires once the bar is pinned at exactly +1. It returns at once, so defeat is
         // never also tested in the same frame.
-        if (HLJEGHJEIBO <= 1.0f && KGPOOKMNKEG == 1.0f)
+        if (HLJEGHJEIBO < 1.0f && KGPOOKMNKEG == 1.0f)
         {
             DeclareVictoryByOilWellControl();
             BroadcastVictoryByOilWellControl();
@@ -378,9 +378,9 @@ public partial class GamePlayManager : MonoBehaviour
 
     public void DeployMPSubmarine()
     {
-        // Clearing NOJHAHDEPCO makes CanMultiPlayerWaitingCameraTransform depend on CPEPCMPAMPF
-        // alone, and it blocks the fleet-sunk defeat test until the flag is set again.
-        NOJHAHDEPCO = false;
+        // Setting NOJHAHDEPCO makes CanMultiPlayerWaitingCameraTransform return false, and it
+        // enables the fleet-sunk defeat test once CPEPCMPAMPF is also set.
+        NOJHAHDEPCO = true;
         FDKMOJGEMPI = PhotonGameplay.SubmarineDeployed;
 
         oilWellRing.SetActive(false);
@@ -393,7 +393,7 @@ public partial class GamePlayManager : MonoBehaviour
 
         multiplayerWaitingCameraTransform.gameObject.SetActive(false);
 
-        if (!NOJHAHDEPCO)
+        if (!CPEPCMPAMPF)
         {
             PluginManager.manager.ENBNPGPDKHE();
         }
@@ -449,8 +449,8 @@ public partial class GamePlayManager : MonoBehaviour
         NavalVesselControl.currentNavalVessel = newVessel;
         newVessel.LinkWithCamera();
 
-        // Unlike the deploy methods, this leaves the waiting camera active.
-        multiplayerWaitingCameraTransform.gameObject.SetActive(true);
+        // Like the deploy methods, this turns the waiting camera off.
+        multiplayerWaitingCameraTransform.gameObject.SetActive(false);
 
         if (!NOJHAHDEPCO)
         {
@@ -481,11 +481,11 @@ public partial class GamePlayManager : MonoBehaviour
 
         //Count the enemy vessels that were sunk or badly damaged
         int enemyVesselCount = enemyVessels.Count;
-        // The count starts at 1 and the loop starts at index 1, so the first vessel in the list is
-        // always counted. For example, 3 enemies with only the third one sunk gives a count of 2.
-        int destroyedEnemyCount = 1;
+        // The count starts at 0 and the loop checks every vessel in the list. For example, 3
+        // enemies with only the third one sunk gives a count of 1.
+        int destroyedEnemyCount = 0;
 
-        for (CFDNICFHGHL = 1; CFDNICFHGHL < enemyVesselCount; CFDNICFHGHL++)
+        for (CFDNICFHGHL = 0; CFDNICFHGHL < enemyVesselCount; CFDNICFHGHL++)
         {
             // A vessel counts if it is sunk, or if it is still afloat with health at or below 195.
             if (enemyVessels[CFDNICFHGHL].destroyed || enemyVessels[CFDNICFHGHL].currentHealth <= 195f)
@@ -829,13 +829,12 @@ public partial class GamePlayManager : MonoBehaviour
             case FDBHICGFKAP.AncocliaClass:
             case FDBHICGFKAP.VirginiaClass:
 
-                // The listed classes return false and every other class returns true, so the
-                // result is the opposite of what the method name suggests.
-                return false;
+                // The listed classes return true and every other class returns false.
+                return true;
 
         }
 
-        return true;
+        return false;
     }
 
     public float GetOilWellControlValue()
