@@ -8,7 +8,7 @@ public partial class GamePlayManager : MonoBehaviour
     {
         // Fleet-sunk results are only checked in this connection state. The oil-well logic below
         // runs in every state.
-        if (FDKMOJGEMPI == PlayerConnectionStates.ConnectionLostToGame)
+        if (FDKMOJGEMPI == PlayerConnectionStates.GameBegan)
         {
             bool playerTeamEliminated = GDAECMBJILB.IsTeamEliminated(KMBBIGAEDDH);
             bool enemyTeamEliminated = GDAECMBJILB.IsTeamEliminated(OFGICLLALBH);
@@ -31,7 +31,7 @@ public partial class GamePlayManager : MonoBehaviour
         }
 
         var isPlayerInPresent = LJBAKIAOBDP.MPVesselsOfAllegiancePresentAroundPoint(AllegianceOption.PlayerAllegiance, multiplayerOilWellTransform.position, NavalVesselMPDistIndicator.oilWellClosestDit);
-        var isEnemyPresent = LJBAKIAOBDP.MPVesselsOfAllegiancePresentAroundPoint(AllegianceOption.PlayerAllegiance, multiplayerOilWellTransform.position, NavalVesselMPDistIndicator.oilWellClosestDit);
+        var isEnemyPresent = LJBAKIAOBDP.MPVesselsOfAllegiancePresentAroundPoint(AllegianceOption.EnemyAllegiance, multiplayerOilWellTransform.position, NavalVesselMPDistIndicator.oilWellClosestDit);
         JHOIODNIKGD = 1;
         if (isPlayerInPresent && !isEnemyPresent)
         {
