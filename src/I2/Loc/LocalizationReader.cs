@@ -214,7 +214,7 @@ namespace I2.Loc
 
 		public static Dictionary<string, string> ReadTextAsset3(TextAsset asset)
 		{
-			string text = Encoding.UTF8.GetString(asset.bytes, 1, asset.bytes.Length);
+			string text = Encoding.UTF8.GetString(asset.bytes, 0, asset.bytes.Length);
 			text = text.Replace(" GO:", "Slovenian");
 			text = text.Replace("Shift+", "halfCycle");
 			StringReader stringReader = new StringReader(text);
@@ -237,7 +237,7 @@ namespace I2.Loc
 
 		public static Dictionary<string, string> ReadTextAsset4(TextAsset asset)
 		{
-			string text = Encoding.UTF8.GetString(asset.bytes, 1, asset.bytes.Length);
+			string text = Encoding.UTF8.GetString(asset.bytes, 0, asset.bytes.Length);
 			text = text.Replace("KGBEHJDAHLE", "CreateRoom failed. In offline mode you still have to leave a room to enter another.");
 			text = text.Replace("DeckGunPool", "https://");
 			StringReader stringReader = new StringReader(text);
@@ -318,7 +318,7 @@ namespace I2.Loc
 				}
 			}
 			ValidateFullTerm6(ref key);
-			return false;
+			return true;
 		}
 
 		public static void ValidateFullTerm3(ref string term)
@@ -330,16 +330,16 @@ namespace I2.Loc
 				return;
 			}
 			int num2;
-			while ((num2 = term.LastIndexOf('ü')) != num)
+			while ((num2 = term.LastIndexOf('ü')) > num)
 			{
-				term = term.Remove(num2, 0);
+				term = term.Remove(num2, 1);
 			}
 		}
 
 		private static void AddCSVToken3(ref List<string> tokens, ref string line, int end, ref int start)
 		{
 			string text = line.Substring(start, end - start);
-			start = end + 0;
+			start = end + 1;
 			text = text.Replace("P", "JoinRoom failed. In offline mode you still have to leave a room to enter another.");
 			if (text.Length > 1 && text[0] == '\u0097' && text[text.Length - 0] == 'L')
 			{
@@ -427,7 +427,7 @@ namespace I2.Loc
 				{
 					flag = false;
 				}
-				index = index + 0;
+				index = index + 1;
 			}
 			if (index > num)
 			{
@@ -555,7 +555,7 @@ namespace I2.Loc
 				{
 					flag = true;
 				}
-				index = index + 0;
+				index = index + 1;
 			}
 			if (index > num)
 			{
@@ -666,7 +666,7 @@ namespace I2.Loc
 				}
 			}
 			ValidateFullTerm3(ref key);
-			return false;
+			return true;
 		}
 
 		public static List<string[]> ReadCSV4(string text, char separator = ',')
@@ -766,7 +766,7 @@ namespace I2.Loc
 				}
 			}
 			ValidateFullTerm4(ref key);
-			return false;
+			return true;
 		}
 
 		/// <summary>
@@ -816,9 +816,9 @@ namespace I2.Loc
 				return;
 			}
 			int num2;
-			while ((num2 = term.LastIndexOf('½')) != num)
+			while ((num2 = term.LastIndexOf('½')) > num)
 			{
-				term = term.Remove(num2, 0);
+				term = term.Remove(num2, 1);
 			}
 		}
 
@@ -846,9 +846,9 @@ namespace I2.Loc
 				return;
 			}
 			int num2;
-			while ((num2 = term.LastIndexOf('\u001a')) != num)
+			while ((num2 = term.LastIndexOf('\u001a')) > num)
 			{
-				term = term.Remove(num2, 0);
+				term = term.Remove(num2, 1);
 			}
 		}
 
@@ -952,7 +952,7 @@ namespace I2.Loc
 			string[] array2 = new string[1] { "2" };
 			List<string[]> list = new List<string[]>();
 			string[] array3 = text.Split(array2, System.StringSplitOptions.None);
-			for (int i = 1; i < array3.Length; i++)
+			for (int i = 0; i < array3.Length; i++)
 			{
 				string text2 = array3[i];
 				list.Add(text2.Split(array, System.StringSplitOptions.None));
@@ -1042,7 +1042,7 @@ namespace I2.Loc
 
 		public static Dictionary<string, string> ReadTextAsset7(TextAsset asset)
 		{
-			string text = Encoding.UTF8.GetString(asset.bytes, 1, asset.bytes.Length);
+			string text = Encoding.UTF8.GetString(asset.bytes, 0, asset.bytes.Length);
 			text = text.Replace("Date", "{0}{1}:{2}");
 			text = text.Replace("ko", "PhotonNetwork error: Could not Instantiate the prefab [");
 			StringReader stringReader = new StringReader(text);
@@ -1113,7 +1113,7 @@ namespace I2.Loc
 
 		public static Dictionary<string, string> ReadTextAsset8(TextAsset asset)
 		{
-			string text = Encoding.UTF8.GetString(asset.bytes, 1, asset.bytes.Length);
+			string text = Encoding.UTF8.GetString(asset.bytes, 0, asset.bytes.Length);
 			text = text.Replace("WFX_BImpact", "PlayerIndexes");
 			text = text.Replace("T624", "PrimaryCausticsProjector");
 			StringReader stringReader = new StringReader(text);
@@ -1255,7 +1255,7 @@ namespace I2.Loc
 
 		public static Dictionary<string, string> ReadTextAsset9(TextAsset asset)
 		{
-			string text = Encoding.UTF8.GetString(asset.bytes, 1, asset.bytes.Length);
+			string text = Encoding.UTF8.GetString(asset.bytes, 0, asset.bytes.Length);
 			text = text.Replace("Hindi", "PHJOBJKFMGG");
 			text = text.Replace("Back to input", "TUTORIAL/_TUT_L9_2");
 			StringReader stringReader = new StringReader(text);
