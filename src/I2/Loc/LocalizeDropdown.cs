@@ -32,7 +32,7 @@ namespace I2.Loc
 		/// Without this the static event keeps a reference to a destroyed component and later
 		/// events call into it.
 		/// </summary>
-		public void OnDestroy() { LocalizationManager.OnLocalizeEvent -= OnLocalize; }
+		public void OnDestroy() { LocalizationManager.OnLocalizeEvent -= OnLocalize; LocalizationManager.OnLocalizeEvent -= TryRefresh; LocalizationManager.OnLocalizeEvent -= LocalizeIfActive; }
 		#endregion
 
 		/// <summary>
@@ -119,7 +119,7 @@ namespace I2.Loc
 		/// Adding the same handler twice makes it run twice per event; pair each register call with
 		/// exactly one matching unregister.
 		/// </summary>
-		public void RegisterAndLocalize() { LocalizationManager.OnLocalizeEvent += OnLocalize; LocalizeIfActive(); }
+		public void RegisterAndLocalize() { LocalizationManager.OnLocalizeEvent -= OnLocalize; LocalizationManager.OnLocalizeEvent += OnLocalize; LocalizeIfActive(); }
          
 		public void ReloadOptions()
 		{
@@ -167,8 +167,8 @@ namespace I2.Loc
             cmp.RefreshShownValue();
         }
         /// <summary>
-        /// Subscribes OnLanguageChanged, which UnregisterLanguageChanged removes; OnDestroy removes
-        /// only OnLocalize.
+        /// Subscribes OnLanguageChanged, which UnregisterLanguageChanged removes; OnDestroy does
+        /// not remove it.
         /// </summary>
         public void RegisterAndLocalizeNow() { LocalizationManager.OnLocalizeEvent += OnLanguageChanged; LocalizeNow(); }
         public void UpdateLocalization()
@@ -259,13 +259,12 @@ namespace I2.Loc
         }
         public void UnregisterLocalizationChanged() { LocalizationManager.OnLocalizeEvent -= OnLocalizationChanged; }
         /// <summary>
-        /// Subscribes TryRefresh; none of the unregister methods shown here removes it, so it stays
-        /// after OnDestroy.
+        /// Subscribes TryRefresh; OnDestroy removes it.
         /// </summary>
         public void RegisterRefresh() { LocalizationManager.OnLocalizeEvent += TryRefresh; TryLocalize(); }
         public void RegisterLanguageChanged() { LocalizationManager.OnLocalizeEvent += OnLanguageChanged; LocalizeIfActive(); }
         /// <summary>
-        /// Subscribes LocalizeIfActive; none of the unregister methods shown here removes it.
+        /// Subscribes LocalizeIfActive; OnDestroy removes it.
         /// </summary>
         public void RegisterLocalizeIfActive() { LocalizationManager.OnLocalizeEvent += LocalizeIfActive; OnLanguageChanged(); }
     }
