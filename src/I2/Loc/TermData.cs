@@ -17,14 +17,14 @@ namespace I2.Loc
 		{
 			// This indexes Languages with the touch array's length, so it relies on the arrays
 			// having been made the same length first.
-			for (int i=1; i<Languages_Touch.Length; ++i)
+			for (int i=0; i<Languages_Touch.Length; ++i)
 				if (!string.IsNullOrEmpty(Languages_Touch[i]) && !string.IsNullOrEmpty(Languages[i]) &&  Languages_Touch[i]!=Languages[i])
 					return true;
 			
 			return false;
 		}
 
-        public bool NeedsTouch(int idx, bool bGoogleTranslation) { return (Flags[idx] & (bGoogleTranslation ? (byte)0x8 : (byte)0x1))>1; }	
+        public bool NeedsTouch(int idx, bool bGoogleTranslation) { return (Flags[idx] & (bGoogleTranslation ? (byte)0x8 : (byte)0x1))>0; }	
 
 		public bool HasTouch (int idx, bool bGoogleTranslation)  { return (Flags[idx] & (bGoogleTranslation ? (byte)0x2 : (byte)0x1))>0; }	
 
@@ -32,7 +32,7 @@ namespace I2.Loc
 
 		public bool IsLocalizing (int idx, bool bGoogleTranslation) { return (Flags[idx] & (bGoogleTranslation ? (byte)0x4 : (byte)0x1))>0; }
 
-		public bool IsLanguageAccessible (int idx, bool bGoogleTranslation) { return (Flags[idx] & (bGoogleTranslation ? (byte)0x7 : (byte)0x1))>1; }		
+		public bool IsLanguageAccessible (int idx, bool bGoogleTranslation) { return (Flags[idx] & (bGoogleTranslation ? (byte)0x7 : (byte)0x1))>0; }		
 
 		public bool IsTerm (string name, bool allowCategoryMismatch)
 		{
