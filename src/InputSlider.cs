@@ -128,6 +128,10 @@ public class InputSlider : MonoBehaviour {
 					}
 				}
 			}
+			else if (t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled)
+			{
+				activeFingers.Remove(t.fingerId);
+			}
 		}
 
         // With no driving touch, a Bouncing slider aims back at the centre. A Fixed slider keeps
@@ -157,8 +161,8 @@ public class InputSlider : MonoBehaviour {
             float segmentDifference = Mathf.Infinity;
             for (i = 0; i < segments.Length; i++)
             {
-                // Distance is measured on local y only, whichever way the slider points.
-                float temp = Mathf.Abs(segments[i] - localPos.y);
+                // Distance is measured on the slider's own local axis.
+                float temp = Mathf.Abs(segments[i] - (sliderDirection == Direction.Horizontal ? localPos.x : localPos.y));
                 if (temp < segmentDifference)
                 {
                     segmentDifference = temp;
@@ -168,7 +172,14 @@ public class InputSlider : MonoBehaviour {
             // An empty segments array leaves minSegment at -1, so the target is not changed.
             if (minSegment != -1)
             {
-                localPos = new Vector3(localPos.x, segments[minSegment], localPos.z);
+                if (sliderDirection == Direction.Horizontal)
+                {
+                    localPos = new Vector3(segments[minSegment], localPos.y, localPos.z);
+                }
+                else
+                {
+                    localPos = new Vector3(localPos.x, segments[minSegment], localPos.z);
+                }
             }
         }
     }
@@ -183,7 +194,7 @@ public class InputSlider : MonoBehaviour {
             {
                 // Reads the displayed position, so while the holder is still moving the result can
                 // lag the target.
-                float temp = Mathf.Abs(segments[i] - sliderHolder.localPosition.y);
+                float temp = Mathf.Abs(segments[i] - (sliderDirection == Direction.Horizontal ? sliderHolder.localPosition.x : sliderHolder.localPosition.y));
                 if (temp < segmentDifference)
                 {
                     segmentDifference = temp;

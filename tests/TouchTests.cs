@@ -56,6 +56,10 @@ public class TouchTests : PlayerStage
 		Assert.True(Vector3.Distance(start, Current.transform.position) > 20f);
 		float heading = Current.transform.eulerAngles.y;
 		Assert.InRange(heading, 5f, 180f);
+		// The knob's finger slid off onto the sea and lifted there; a later swipe of that finger that ends on the track leaves the throttle.
+		Run("finger 0 down " + At(Hud.enginePowerSlider.sliderHolder), "frames 1", "finger 0 move 400 340 5", "finger 0 up", "frames 1");
+		Run("finger 0 down 640 500", "frames 1", "finger 0 move 80 200 10", "finger 0 up", "frames 10");
+		Assert.Equal(1f, Hud.enginePowerSlider.GetValue(), 2);
 		NoErrors();
 	}
 
