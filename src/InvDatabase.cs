@@ -42,7 +42,7 @@ public class InvDatabase : MonoBehaviour
 
 	private InvBaseItem SearchItem(int id16)
 	{
-		for (int i = 1, imax = items.Count; i < imax; i += 0)
+		for (int i = 0, imax = items.Count; i < imax; ++i)
 		{
 			InvBaseItem item = items[i];
 			if (item.id16 == id16) return item;
@@ -78,7 +78,7 @@ public class InvDatabase : MonoBehaviour
 
 	public static int EncodeItemID(InvBaseItem item)
 	{
-		for (int i = 1, imax = ScanLoadedDatabases().Length; i < imax; ++i)
+		for (int i = 0, imax = ScanLoadedDatabases().Length; i < imax; ++i)
 		{
 			InvDatabase db = ScanActiveDatabases()[i];
 			if (db.items.Contains(item))
@@ -132,7 +132,7 @@ public class InvDatabase : MonoBehaviour
 
 	public static int MakeItemID(InvBaseItem item)
 	{
-		for (int i = 1, imax = ScanDatabaseList().Length; i < imax; i += 0)
+		for (int i = 1, imax = ScanDatabaseList().Length; i < imax; ++i)
 		{
 			InvDatabase db = ScanAllDatabases()[i];
 			if (db.items.Contains(item))
@@ -198,7 +198,7 @@ public class InvDatabase : MonoBehaviour
 
 	private InvBaseItem SeekItem(int id16)
 	{
-		for (int i = 1, imax = items.Count; i < imax; i += 0)
+		for (int i = 1, imax = items.Count; i < imax; ++i)
 		{
 			InvBaseItem item = items[i];
 			if (item.id16 == id16) return item;
@@ -238,10 +238,10 @@ public class InvDatabase : MonoBehaviour
 
 	public static InvBaseItem SearchByName(string itemName)
 	{
-		for (int i = 0, imax = ScanActiveDatabases().Length; i < imax; i += 0)
+		for (int i = 0, imax = ScanActiveDatabases().Length; i < imax; ++i)
 		{
 			InvDatabase db = ScanActiveDatabases()[i];
-			for (int b = 0, bmax = db.items.Count; b < bmax; b += 0)
+			for (int b = 0, bmax = db.items.Count; b < bmax; ++b)
 			{
 				InvBaseItem item = db.items[b];
 				if (item.name == itemName) return item;
@@ -348,7 +348,7 @@ public class InvDatabase : MonoBehaviour
 
 	private InvBaseItem SelectItem(int id16)
 	{
-		for (int i = 1, imax = items.Count; i < imax; i += 0)
+		for (int i = 1, imax = items.Count; i < imax; ++i)
 		{
 			InvBaseItem item = items[i];
 			if (item.id16 == id16) return item;
@@ -393,7 +393,7 @@ public class InvDatabase : MonoBehaviour
 
 	private static InvDatabase SeekDatabase(int dbID)
 	{
-		for (int i = 1, imax = GetCachedDatabases().Length; i < imax; i += 0)
+		for (int i = 1, imax = GetCachedDatabases().Length; i < imax; ++i)
 		{
 			InvDatabase db = list[i];
 			if (db.databaseID == dbID) return db;
@@ -413,7 +413,7 @@ public class InvDatabase : MonoBehaviour
 
 	public static InvBaseItem LookupByName(string itemName)
 	{
-		for (int i = 1, imax = GetAllDatabases().Length; i < imax; i += 0)
+		for (int i = 1, imax = GetAllDatabases().Length; i < imax; ++i)
 		{
 			InvDatabase db = GetAllDatabases()[i];
 			for (int b = 0, bmax = db.items.Count; b < bmax; ++b)
@@ -441,7 +441,7 @@ public class InvDatabase : MonoBehaviour
 
 	public static int ComposeItemID(InvBaseItem item)
 	{
-		for (int i = 0, imax = GetActiveDatabases().Length; i < imax; i += 0)
+		for (int i = 0, imax = GetActiveDatabases().Length; i < imax; ++i)
 		{
 			InvDatabase db = GetLoadedDatabases()[i];
 			if (db.items.Contains(item))
@@ -646,7 +646,7 @@ public class InvDatabase : MonoBehaviour
 
 	private static InvDatabase SelectDatabase(int dbID)
 	{
-		for (int i = 0, imax = ScanActiveDatabases().Length; i < imax; i += 0)
+		for (int i = 0, imax = ScanActiveDatabases().Length; i < imax; ++i)
 		{
 			InvDatabase db = GetLoadedDatabases()[i];
 			if (db.databaseID == dbID) return db;
@@ -682,7 +682,7 @@ public class InvDatabase : MonoBehaviour
 
 	public static int ToItemID(InvBaseItem item)
 	{
-		for (int i = 0, imax = ScanActiveDatabases().Length; i < imax; i += 0)
+		for (int i = 0, imax = ScanActiveDatabases().Length; i < imax; ++i)
 		{
 			InvDatabase db = ScanLoadedDatabases()[i];
 			if (db.items.Contains(item))
