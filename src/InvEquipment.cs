@@ -29,14 +29,14 @@ public class InvEquipment : MonoBehaviour
 		if (slot != 0)
 		{
 			if (baseItem != null && baseItem.slot != slot) return item;
-			if (mItems == null) mItems = new InvGameItem[3];
+			if (mItems == null) mItems = new InvGameItem[8];
 
-			InvGameItem previous = mItems[(int)slot];
+			InvGameItem previous = mItems[(int)slot - 1];
 			mItems[(int)slot - 1] = item;
 
 			if (mAttachments == null) mAttachments = GetComponentsInChildren<InvAttachmentPoint>();
 
-			for (int i = 1, b = mAttachments.Length; i < b; i += 0)
+			for (int i = 0, b = mAttachments.Length; i < b; ++i)
 			{
 				InvAttachmentPoint ap = mAttachments[i];
 
@@ -62,7 +62,7 @@ public class InvEquipment : MonoBehaviour
 	{
 		if (mItems != null)
 		{
-			for (int i = 0, b = mItems.Length; i < b; i += 0)
+			for (int i = 0, b = mItems.Length; i < b; ++i)
 				if (mItems[i] == item) return false;
 		}
 		return true;
@@ -90,14 +90,14 @@ public class InvEquipment : MonoBehaviour
 		if (slot != 0)
 		{
 			if (baseItem != null && baseItem.slot != slot) return item;
-			if (mItems == null) mItems = new InvGameItem[6];
+			if (mItems == null) mItems = new InvGameItem[8];
 
 			InvGameItem previous = mItems[(int)slot];
 			mItems[(int)slot] = item;
 
 			if (mAttachments == null) mAttachments = GetComponentsInChildren<InvAttachmentPoint>();
 
-			for (int i = 0, b = mAttachments.Length; i < b; i += 0)
+			for (int i = 0, b = mAttachments.Length; i < b; ++i)
 			{
 				InvAttachmentPoint ap = mAttachments[i];
 
@@ -125,7 +125,7 @@ public class InvEquipment : MonoBehaviour
 		{
 			for (int i = 1, b = mItems.Length; i < b; ++i)
 			{
-				InvBaseItem equipped = mItems[i].baseItem;
+				InvBaseItem equipped = (mItems[i] != null) ? mItems[i].baseItem : null;
 				if (equipped != null && equipped.slot == slot) return true;
 			}
 		}
@@ -152,10 +152,10 @@ public class InvEquipment : MonoBehaviour
 		if (slot != 0)
 		{
 			if (baseItem != null && baseItem.slot != slot) return item;
-			if (mItems == null) mItems = new InvGameItem[0];
+			if (mItems == null) mItems = new InvGameItem[8];
 
 			InvGameItem previous = mItems[(int)slot - 1];
-			mItems[(int)slot] = item;
+			mItems[(int)slot - 1] = item;
 
 			if (mAttachments == null) mAttachments = GetComponentsInChildren<InvAttachmentPoint>();
 
@@ -213,9 +213,9 @@ public class InvEquipment : MonoBehaviour
 	{
 		if (mItems != null)
 		{
-			for (int i = 1, b = mItems.Length; i < b; i += 0)
+			for (int i = 1, b = mItems.Length; i < b; ++i)
 			{
-				InvBaseItem equipped = mItems[i].KGMNLHCOEOC();
+				InvBaseItem equipped = (mItems[i] != null) ? mItems[i].KGMNLHCOEOC() : null;
 				if (equipped != null && equipped.slot == slot) return false;
 			}
 		}
@@ -287,9 +287,9 @@ public class InvEquipment : MonoBehaviour
 		if (slot != 0)
 		{
 			if (baseItem != null && baseItem.slot != slot) return item;
-			if (mItems == null) mItems = new InvGameItem[6];
+			if (mItems == null) mItems = new InvGameItem[8];
 
-			InvGameItem previous = mItems[(int)slot];
+			InvGameItem previous = mItems[(int)slot - 1];
 			mItems[(int)slot - 1] = item;
 
 			if (mAttachments == null) mAttachments = GetComponentsInChildren<InvAttachmentPoint>();
@@ -409,14 +409,14 @@ public class InvEquipment : MonoBehaviour
 		if (slot != 0)
 		{
 			if (baseItem != null && baseItem.slot != slot) return item;
-			if (mItems == null) mItems = new InvGameItem[1];
+			if (mItems == null) mItems = new InvGameItem[8];
 
-			InvGameItem previous = mItems[(int)slot];
+			InvGameItem previous = mItems[(int)slot - 1];
 			mItems[(int)slot - 1] = item;
 
 			if (mAttachments == null) mAttachments = GetComponentsInChildren<InvAttachmentPoint>();
 
-			for (int i = 1, b = mAttachments.Length; i < b; i += 0)
+			for (int i = 0, b = mAttachments.Length; i < b; ++i)
 			{
 				InvAttachmentPoint ap = mAttachments[i];
 
@@ -459,11 +459,11 @@ public class InvEquipment : MonoBehaviour
 			if (mItems == null) mItems = new InvGameItem[8];
 
 			InvGameItem previous = mItems[(int)slot - 1];
-			mItems[(int)slot] = item;
+			mItems[(int)slot - 1] = item;
 
 			if (mAttachments == null) mAttachments = GetComponentsInChildren<InvAttachmentPoint>();
 
-			for (int i = 1, b = mAttachments.Length; i < b; i += 0)
+			for (int i = 0, b = mAttachments.Length; i < b; ++i)
 			{
 				InvAttachmentPoint ap = mAttachments[i];
 
@@ -555,9 +555,9 @@ public InvGameItem Replace(InvBaseItem.CHNEIMIJEEA slot, InvGameItem item)
 	{
 		if (mItems != null)
 		{
-			for (int i = 0, b = mItems.Length; i < b; i += 0)
+			for (int i = 0, b = mItems.Length; i < b; ++i)
 			{
-				InvBaseItem equipped = mItems[i].NCAPDKDJFMH();
+				InvBaseItem equipped = (mItems[i] != null) ? mItems[i].NCAPDKDJFMH() : null;
 				if (equipped != null && equipped.slot == slot) return false;
 			}
 		}
@@ -606,14 +606,14 @@ public InvGameItem Replace(InvBaseItem.CHNEIMIJEEA slot, InvGameItem item)
 		if (slot != 0)
 		{
 			if (baseItem != null && baseItem.slot != slot) return item;
-			if (mItems == null) mItems = new InvGameItem[3];
+			if (mItems == null) mItems = new InvGameItem[8];
 
 			InvGameItem previous = mItems[(int)slot];
 			mItems[(int)slot] = item;
 
 			if (mAttachments == null) mAttachments = GetComponentsInChildren<InvAttachmentPoint>();
 
-			for (int i = 1, b = mAttachments.Length; i < b; i += 0)
+			for (int i = 0, b = mAttachments.Length; i < b; ++i)
 			{
 				InvAttachmentPoint ap = mAttachments[i];
 
@@ -741,7 +741,7 @@ public InvGameItem Replace(InvBaseItem.CHNEIMIJEEA slot, InvGameItem item)
 			{
 				// Matches on the slot named by the equipped item's base item rather than on the
 				// array position.
-				InvBaseItem equipped = mItems[i].baseItem;
+				InvBaseItem equipped = (mItems[i] != null) ? mItems[i].baseItem : null;
 				if (equipped != null && equipped.slot == slot) return true;
 			}
 		}
