@@ -81,6 +81,7 @@ public class JumpAndRunMovement : MonoBehaviour
         {
             animator.SetTrigger("IsJumping");
             rigidbody2d.AddForce(Vector2.up * JumpForce);
+            grounded = false;
             // Remote copies only replay the animation trigger; the jump motion itself is not sent
             // through this call.
             photonView.RPC("DoJump", PhotonTargets.Others);

@@ -129,6 +129,16 @@ public class PhotonDemoTests : Stage
 		Assert.Equal(3f, mine.GetComponent<Rigidbody2D>().velocity.x);
 		Assert.True(mine.GetComponent<Animator>().GetBool("IsJumping"));
 		RunUntil(() => remote.Rpcs.Exists(r => r.Method == "DoJump"));
+		// A press held through a frame of two physics steps jumps once, as through a frame of one.
+		for (int i = 0; i < 3; i++)
+		{
+			Input.HostPress(KeyCode.Space);
+			EngineHost.Frame();
+			Input.HostRelease(KeyCode.Space);
+			EngineHost.Frame();
+		}
+		EngineHost.RunFrames(5);
+		Assert.Equal(4, remote.Rpcs.FindAll(r => r.Method == "DoJump").Count);
 
 		// The other player's runner only replays its jumps.
 		int theirs = remote.Instantiate("Runner", new Vector3(2f, 0.05f, 0f), Quaternion.identity);
