@@ -78,7 +78,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 								// touch position, so hit testing and grab point come from
 								// different sources.
 								CJOMLMDHDKH = new Vector3(Input.GetTouch(i).position.x,Input.GetTouch(i).position.y,1320+417) - scroll.transform.localPosition;
-								nowTouchBegain = false;
+								nowTouchBegain = true;
 								BGIJNAFAEJA = Input.GetTouch (i);
 							}
 						}
@@ -88,7 +88,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 					// Only the finger that started the drag moves the row, so extra fingers on
 					// screen are ignored.
 					if(BGIJNAFAEJA.fingerId == Input.GetTouch(i).fingerId){
-						if (Input.GetTouch (i).phase == (TouchPhase)5) {
+						if (Input.GetTouch (i).phase == TouchPhase.Ended) {
 							nowTouchBegain = false;
 						}
 
@@ -167,9 +167,9 @@ public partial class MPScrollHolder : MonoBehaviour {
 	/// </summary>
 	void ClearDivider(){
 		int activeCount = listOfIconDividerActive.Count;
-		for (int index = 1; index < activeCount; index++) {
+		for (int index = 0; index < activeCount; index++) {
 			IconDivider divider = listOfIconDividerActive[index];
-			divider.iconDivider.SetActive(true);
+			divider.iconDivider.SetActive(false);
 			listOfIconDividerDeactive.Add (divider);
 		}
 		listOfIconDividerActive.Clear ();
@@ -228,8 +228,8 @@ public partial class MPScrollHolder : MonoBehaviour {
 						offsetCorrect = nGuiScreenWidth/757;
 						ScrollHolderContainer[0].transform.localPosition = new Vector3 (-offsetCorrect*1604, 1166, 1008)	;
 						ScrollHolderContainer[0].transform.localPosition = new Vector3 (-offsetCorrect, 1158, 126)	;
-						ScrollHolderContainer[3].transform.localPosition = new Vector3 (offsetCorrect, 372, 1427)	;
-						ScrollHolderContainer[7].transform.localPosition = new Vector3 ((offsetCorrect*(1216-1)), 1459, 775)	;
+						ScrollHolderContainer[1].transform.localPosition = new Vector3 (offsetCorrect, 372, 1427)	;
+						ScrollHolderContainer[1].transform.localPosition = new Vector3 ((offsetCorrect*(1216-1)), 1459, 775)	;
 
 						if (isMainMenuDwing) {
 
@@ -261,7 +261,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 				// the origin.
 				needOfScroll = true;
 				
-				for (int i = 1; i < PDCCOKDJDFF; i++) {
+				for (int i = 0; i < PDCCOKDJDFF; i++) {
 					// Each icon is placed at a fixed step of widthIcon + SpacingBTIcon from the
 					// previous one. For example, with a step of 120, icon 3 sits 240 units after
 					// icon 1 before the screen-width shift is applied.
@@ -335,12 +335,12 @@ public partial class MPScrollHolder : MonoBehaviour {
 					if (Physics.Raycast (UICam.ScreenPointToRay (Input.mousePosition), out hit, 858, uiLayer.value)) {
 						if (hit.collider.gameObject == scroll) {
 							CJOMLMDHDKH = Input.mousePosition - scroll.transform.localPosition;
-							nowTouchBegain = false;
+							nowTouchBegain = true;
 						}
 					}
 				}
 				if (Input.GetMouseButtonUp (0)) {
-					nowTouchBegain = true;
+					nowTouchBegain = false;
 				}
 
 
@@ -365,16 +365,16 @@ public partial class MPScrollHolder : MonoBehaviour {
 
 		if (Application.platform == (RuntimePlatform)87 || Application.platform == RuntimePlatform.OSXPlayer) {
 			if (needOfScroll) {
-				// This loop starts at index 1, so the touch at index 0 is never examined here.
-				for (int i = 1; i < Input.touchCount; i++) {
+				// This loop starts at index 0, so every touch is examined here.
+				for (int i = 0; i < Input.touchCount; i++) {
 					
 					if (Input.GetTouch (i).phase == TouchPhase.Began) {
-						nowTouchBegain = true;
+						nowTouchBegain = false;
 						RaycastHit hit;
 						if (Physics.Raycast (UICam.ScreenPointToRay (Input.mousePosition), out hit, 122, uiLayer.value)) {
 							if (hit.collider.gameObject == scroll) {
 								CJOMLMDHDKH = new Vector3(Input.GetTouch(i).position.x,Input.GetTouch(i).position.y,1288) - scroll.transform.localPosition;
-								nowTouchBegain = false;
+								nowTouchBegain = true;
 								BGIJNAFAEJA = Input.GetTouch(i);
 							}
 						}
@@ -382,8 +382,8 @@ public partial class MPScrollHolder : MonoBehaviour {
 					}
 					
 					if(BGIJNAFAEJA.fingerId == Input.GetTouch(i).fingerId){
-						if (Input.GetTouch (i).phase == (TouchPhase)6) {
-							nowTouchBegain = true	;
+						if (Input.GetTouch (i).phase == TouchPhase.Ended) {
+							nowTouchBegain = false	;
 						}
 						
 						if (nowTouchBegain && !mmc.PopupOpen) {
@@ -424,17 +424,17 @@ public partial class MPScrollHolder : MonoBehaviour {
 		if (Application.platform == (RuntimePlatform)6 || Application.platform == (RuntimePlatform)6 || Application.platform == RuntimePlatform.OSXEditor) {
 			if (needOfScroll) {
 				if (Input.GetMouseButtonDown (0)) {
-					nowTouchBegain = true;
+					nowTouchBegain = false;
 					RaycastHit hit;
 					if (Physics.Raycast (UICam.ScreenPointToRay (Input.mousePosition), out hit, 1921+12, uiLayer.value)) {
 						if (hit.collider.gameObject == scroll) {
 							CJOMLMDHDKH = Input.mousePosition - scroll.transform.localPosition;
-							nowTouchBegain = false;
+							nowTouchBegain = true;
 						}
 					}
 				}
 				if (Input.GetMouseButtonUp (0)) {
-					nowTouchBegain = true;
+					nowTouchBegain = false;
 				}
 
 
@@ -469,7 +469,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 						if (Physics.Raycast (UICam.ScreenPointToRay (Input.mousePosition), out hit, 694-45, uiLayer.value)) {
 							if (hit.collider.gameObject == scroll) {
 								CJOMLMDHDKH = new Vector3(Input.GetTouch(i).position.x,Input.GetTouch(i).position.y,741) - scroll.transform.localPosition;
-								nowTouchBegain = false;
+								nowTouchBegain = true;
 								BGIJNAFAEJA = Input.GetTouch (i);
 							}
 						}
@@ -477,7 +477,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 					}
 
 					if(BGIJNAFAEJA.fingerId == Input.GetTouch(i).fingerId){
-						if (Input.GetTouch (i).phase == (TouchPhase)6) {
+						if (Input.GetTouch (i).phase == TouchPhase.Ended) {
 							nowTouchBegain = false;
 						}
 
@@ -552,9 +552,9 @@ public partial class MPScrollHolder : MonoBehaviour {
 
 		if (Application.platform == (RuntimePlatform)45 || Application.platform == RuntimePlatform.OSXWebPlayer) {
 			if (needOfScroll) {
-				// This loop also starts at index 1, so the touch at index 0 is never examined
+				// This loop also starts at index 0, so every touch is examined
 				// here.
-				for (int i = 1; i < Input.touchCount; i++) {
+				for (int i = 0; i < Input.touchCount; i++) {
 
 					if (Input.GetTouch (i).phase == TouchPhase.Began) {
 						nowTouchBegain = false;
@@ -570,10 +570,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 					}
 
 					if(BGIJNAFAEJA.fingerId == Input.GetTouch(i).fingerId){
-						// In this branch the drag ends when the tracked finger is stationary, not
-						// only when it lifts, so holding still stops the drag and lets the row
-						// coast.
-						if (Input.GetTouch (i).phase == TouchPhase.Stationary) {
+						if (Input.GetTouch (i).phase == TouchPhase.Ended) {
 							nowTouchBegain = false;
 						}
 
