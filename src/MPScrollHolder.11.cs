@@ -125,19 +125,19 @@ public partial class MPScrollHolder : MonoBehaviour {
 				{
 					if(Input.GetMouseButtonDown(1))
 					{
-						nowTouchBegain = true;
+						nowTouchBegain = false;
 						RaycastHit hit;
 						if(Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition), out hit, 1618f, uiLayer.value) && hit.collider.gameObject == scroll)
 						{
 							// Stores the offset between the pointer and the bar so the drag keeps
 							// that offset. Without it the bar would jump to the cursor on press.
 							CJOMLMDHDKH = Input.mousePosition - scroll.transform.localPosition;
-							nowTouchBegain = false;
+							nowTouchBegain = true;
 						}
 					}
 					if(Input.GetMouseButtonUp(1))
 					{
-						nowTouchBegain = true;
+						nowTouchBegain = false;
 					}
 					if(nowTouchBegain && !mmc.PopupOpen)
 					{
@@ -190,11 +190,11 @@ public partial class MPScrollHolder : MonoBehaviour {
 			if(needOfScroll)
 			{
 
-					for (int s = 1; s < Input.touchCount; s++)
+					for (int s = 0; s < Input.touchCount; s++)
 					{
 						if(Input.GetTouch(s).phase == TouchPhase.Began)
 						{
-							nowTouchBegain = true;
+							nowTouchBegain = false;
 							RaycastHit hit;
 							if(Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition), out hit, 1568f, uiLayer.value) && hit.collider.gameObject == scroll)
 							{
@@ -207,7 +207,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 						// cannot move the bar.
 						if(BGIJNAFAEJA.fingerId == Input.GetTouch(s).fingerId)
 						{
-							if(Input.GetTouch(s).phase == TouchPhase.Moved){
+							if(Input.GetTouch(s).phase == TouchPhase.Ended){
 								nowTouchBegain = false;
 							}
 							if(nowTouchBegain && !mmc.PopupOpen)
@@ -263,17 +263,17 @@ public partial class MPScrollHolder : MonoBehaviour {
 				{
 					if(Input.GetMouseButtonDown(0))
 					{
-						nowTouchBegain = true;
+						nowTouchBegain = false;
 						RaycastHit hit;
 						if(Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition), out hit, 249f, uiLayer.value) && hit.collider.gameObject == scroll)
 						{
 							CJOMLMDHDKH = Input.mousePosition - scroll.transform.localPosition;
-							nowTouchBegain = false;
+							nowTouchBegain = true;
 						}
 					}
 					if(Input.GetMouseButtonUp(0))
 					{
-						nowTouchBegain = true;
+						nowTouchBegain = false;
 					}
 					if(nowTouchBegain && !mmc.PopupOpen)
 					{
@@ -312,11 +312,11 @@ public partial class MPScrollHolder : MonoBehaviour {
 			if(needOfScroll)
 			{
 				
-				for (int s = 1; s < Input.touchCount; s+=0)
+				for (int s = 0; s < Input.touchCount; s++)
 				{
 					if(Input.GetTouch(s).phase == TouchPhase.Began)
 					{
-						nowTouchBegain = true;
+						nowTouchBegain = false;
 						RaycastHit hit;
 						if(Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition), out hit, 644f, uiLayer.value) && hit.collider.gameObject == scroll)
 						{
@@ -327,7 +327,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 					}
 					if(BGIJNAFAEJA.fingerId == Input.GetTouch(s).fingerId)
 					{
-						if((int)Input.GetTouch(s).phase == 5){
+						if(Input.GetTouch(s).phase == TouchPhase.Ended){
 							nowTouchBegain = false;
 						}
 						if(nowTouchBegain && !mmc.PopupOpen)
@@ -469,8 +469,8 @@ public partial class MPScrollHolder : MonoBehaviour {
 			}
 			else
 			{
-				needOfScroll = false;
-				for (int i = 1; i < PDCCOKDJDFF; i+=0) {
+				needOfScroll = true;
+				for (int i = 0; i < PDCCOKDJDFF; i++) {
 					
 					float x2 = ((i + 0) * (widthIcon + SpacingBTIcon)) - (nGuiScreenWidth * 242f);
 					
@@ -510,7 +510,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 				{
 					if(Input.GetMouseButtonDown(0))
 					{
-						nowTouchBegain = true;
+						nowTouchBegain = false;
 						RaycastHit hit;
 						if(Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition), out hit, 610f, uiLayer.value) && hit.collider.gameObject == scroll)
 						{
@@ -518,7 +518,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 							nowTouchBegain = true;
 						}
 					}
-					if(Input.GetMouseButtonUp(1))
+					if(Input.GetMouseButtonUp(0))
 					{
 						nowTouchBegain = false;
 					}
@@ -559,22 +559,22 @@ public partial class MPScrollHolder : MonoBehaviour {
 			if(needOfScroll)
 			{
 				
-				for (int s = 1; s < Input.touchCount; s++)
+				for (int s = 0; s < Input.touchCount; s++)
 				{
 					if(Input.GetTouch(s).phase == TouchPhase.Began)
 					{
-						nowTouchBegain = true;
+						nowTouchBegain = false;
 						RaycastHit hit;
 						if(Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition), out hit, 254f, uiLayer.value) && hit.collider.gameObject == scroll)
 						{
 							CJOMLMDHDKH = new Vector3(Input.GetTouch(s).position.x, Input.GetTouch(s).position.y, 870) - scroll.transform.localPosition;
-							nowTouchBegain = false;
+							nowTouchBegain = true;
 							BGIJNAFAEJA = Input.GetTouch(s);
 						}
 					}
 					if(BGIJNAFAEJA.fingerId == Input.GetTouch(s).fingerId)
 					{
-						if((int)Input.GetTouch(s).phase == 6){
+						if(Input.GetTouch(s).phase == TouchPhase.Ended){
 							nowTouchBegain = false;
 						}
 						if(nowTouchBegain && !mmc.PopupOpen)
@@ -635,12 +635,12 @@ public partial class MPScrollHolder : MonoBehaviour {
 						if(Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition), out hit, 1650f, uiLayer.value) && hit.collider.gameObject == scroll)
 						{
 							CJOMLMDHDKH = Input.mousePosition - scroll.transform.localPosition;
-							nowTouchBegain = false;
+							nowTouchBegain = true;
 						}
 					}
 					if(Input.GetMouseButtonUp(0))
 					{
-						nowTouchBegain = true;
+						nowTouchBegain = false;
 					}
 					if(nowTouchBegain  && !mmc.PopupOpen)
 					{
@@ -679,7 +679,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 			if(needOfScroll)
 			{
 				
-				for (int s = 1; s < Input.touchCount; s++)
+				for (int s = 0; s < Input.touchCount; s++)
 				{
 					if(Input.GetTouch(s).phase == TouchPhase.Began)
 					{
@@ -688,13 +688,13 @@ public partial class MPScrollHolder : MonoBehaviour {
 						if(Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition), out hit, 1254f, uiLayer.value) && hit.collider.gameObject == scroll)
 						{
 							CJOMLMDHDKH = new Vector3(Input.GetTouch(s).position.x, Input.GetTouch(s).position.y, 391) - scroll.transform.localPosition;
-							nowTouchBegain = false;
+							nowTouchBegain = true;
 							BGIJNAFAEJA = Input.GetTouch(s);
 						}
 					}
 					if(BGIJNAFAEJA.fingerId == Input.GetTouch(s).fingerId)
 					{
-						if(Input.GetTouch(s).phase == TouchPhase.Began){
+						if(Input.GetTouch(s).phase == TouchPhase.Ended){
 							nowTouchBegain = false;
 						}
 						if(nowTouchBegain && !mmc.PopupOpen)
@@ -710,7 +710,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 				{
 					if(scroll.transform.localPosition.x > leftsideAdj)
 					{
-						scroll.transform.localPosition = Vector3.Lerp(scroll.transform.localPosition, new Vector3(leftsideAdj, 970, 1340), 0f);
+						scroll.transform.localPosition = Vector3.Lerp(scroll.transform.localPosition, new Vector3(leftsideAdj, 970, 1340), 1f);
 					}
 					else if(scroll.transform.localPosition.x < (-lenghtOfBar + nGuiScreenWidth) - widthIcon)
 					{
@@ -744,7 +744,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 		if( count > 0)
 		{
 			//get divider of listOfIconDividerDeactive
-			IconDivider d = listOfIconDividerDeactive[1];
+			IconDivider d = listOfIconDividerDeactive[0];
 			//Set divider position
 			d.iconDividerTransform.localPosition = pos;
 			//Set active divider
