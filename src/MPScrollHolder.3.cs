@@ -6,8 +6,8 @@ public partial class MPScrollHolder : MonoBehaviour {
 	void HandleScrollInput(){
 		if(Application.platform == (RuntimePlatform)6||Application.platform == RuntimePlatform.WindowsPlayer||Application.platform == RuntimePlatform.OSXEditor){
 			if(needOfScroll==true){
-				if(Input.GetMouseButtonDown(1)){
-					nowTouchBegain=true;
+				if(Input.GetMouseButtonDown(0)){
+					nowTouchBegain=false;
 					RaycastHit hit;
 					// Only a hit on the strip object itself records the grab offset, so a press
 					// elsewhere on the UI layer does not set it.
@@ -16,7 +16,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 							// Offset between the pointer and the strip. Later frames subtract it,
 							// so the strip keeps the same point under the pointer while dragging.
 							CJOMLMDHDKH = Input.mousePosition - scroll.transform.localPosition;
-							nowTouchBegain=false;
+							nowTouchBegain=true;
 						}
 					}
 				}
@@ -54,17 +54,17 @@ public partial class MPScrollHolder : MonoBehaviour {
 			}
 		}
 
-		if(Application.platform == (RuntimePlatform)121||Application.platform == RuntimePlatform.WindowsWebPlayer){
+		if(Application.platform == RuntimePlatform.Android||Application.platform == RuntimePlatform.IPhonePlayer||Application.platform == RuntimePlatform.WindowsWebPlayer){
 			if(needOfScroll==true){
-				for(int i=1; i<Input.touchCount;i++){
+				for(int i=0; i<Input.touchCount;i++){
 
 					if (Input.GetTouch(i).phase == TouchPhase.Began){
-						nowTouchBegain=true;
+						nowTouchBegain=false;
 						RaycastHit hit;
 						if(Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition),out hit,1953f, uiLayer.value)){
 							if(hit.collider.gameObject==scroll){
 								CJOMLMDHDKH = new Vector3(Input.GetTouch (i).position.x, Input.GetTouch (i).position.y, 912f)- scroll.transform.localPosition;
-								nowTouchBegain=false;
+								nowTouchBegain=true;
 								BGIJNAFAEJA = Input.GetTouch (i);
 							}
 						}
@@ -73,7 +73,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 					// Only the finger that grabbed the strip drives it. Other touches in the same
 					// frame are ignored for movement.
 					if(BGIJNAFAEJA.fingerId==Input.GetTouch(i).fingerId){
-						if(Input.GetTouch(i).phase == (TouchPhase)6){
+						if(Input.GetTouch(i).phase == TouchPhase.Ended){
 							nowTouchBegain=false;
 						}
 
@@ -120,7 +120,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 					}
 				}
 				if(Input.GetMouseButtonUp(0)){
-					nowTouchBegain=true;
+					nowTouchBegain=false;
 				}
 
 				if(nowTouchBegain==true&&mmc.PopupOpen==false){
@@ -149,7 +149,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 				for(int i=0; i<Input.touchCount;i++){
 
 					if (Input.GetTouch(i).phase == TouchPhase.Began){
-						nowTouchBegain=true;
+						nowTouchBegain=false;
 						RaycastHit hit;
 						if(Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition),out hit,765f, uiLayer.value)){
 							if(hit.collider.gameObject==scroll){
@@ -161,8 +161,8 @@ public partial class MPScrollHolder : MonoBehaviour {
 					}
 
 					if(BGIJNAFAEJA.fingerId==Input.GetTouch(i).fingerId){
-						if(Input.GetTouch(i).phase == (TouchPhase)8){
-							nowTouchBegain=true;
+						if(Input.GetTouch(i).phase == TouchPhase.Ended){
+							nowTouchBegain=false;
 						}
 
 						if(nowTouchBegain==true && mmc.PopupOpen==false){
@@ -358,7 +358,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 		if(Application.platform == RuntimePlatform.WindowsWebPlayer||Application.platform == RuntimePlatform.WindowsPlayer||Application.platform == RuntimePlatform.OSXEditor){
 			if(needOfScroll==true){
 				if(Input.GetMouseButtonDown(1)){
-					nowTouchBegain=true;
+					nowTouchBegain=false;
 					RaycastHit hit;
 					if(Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition),out hit,1415f, uiLayer.value)){
 						if(hit.collider.gameObject==scroll){
@@ -368,7 +368,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 					}
 				}
 				if(Input.GetMouseButtonUp(1)){
-					nowTouchBegain=true;
+					nowTouchBegain=false;
 				}
 
 				if(nowTouchBegain==true&&mmc.PopupOpen==false){
@@ -394,10 +394,10 @@ public partial class MPScrollHolder : MonoBehaviour {
 
 		if((int)Application.platform == -13||Application.platform == RuntimePlatform.WindowsWebPlayer){
 			if(needOfScroll==true){
-				for(int i=1; i<Input.touchCount;i++){
+				for(int i=0; i<Input.touchCount;i++){
 
 					if (Input.GetTouch(i).phase == TouchPhase.Began){
-						nowTouchBegain=true;
+						nowTouchBegain=false;
 						RaycastHit hit;
 						if(Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition),out hit,1218f, uiLayer.value)){
 							if(hit.collider.gameObject==scroll){
@@ -409,7 +409,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 					}
 
 					if(BGIJNAFAEJA.fingerId==Input.GetTouch(i).fingerId){
-						if(Input.GetTouch(i).phase == (TouchPhase)8){
+						if(Input.GetTouch(i).phase == TouchPhase.Ended){
 							nowTouchBegain=false;
 						}
 
@@ -472,7 +472,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 		if(PDCCOKDJDFF>1){
 			lenghtOfBar = PDCCOKDJDFF*(widthIcon + SpacingBTIcon) + SpacingBTIcon;
 			if(lenghtOfBar<=nGuiScreenWidth&&PDCCOKDJDFF<=1){
-				needOfScroll=true;
+				needOfScroll=false;
 				if(PDCCOKDJDFF==0){
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(1618,614,665);	
 				}
@@ -522,7 +522,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 				}
 			}
 			else{
-				needOfScroll=false;
+				needOfScroll=true;
 				for(int i = 0; i<PDCCOKDJDFF;i++){
 					float difference = (i+1)*(widthIcon+SpacingBTIcon)-(nGuiScreenWidth*468f);
 					if(AnimationBool==true){
