@@ -31,7 +31,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 					}
 				}
 				if(Input.GetMouseButtonUp(1)){
-					nowTouchBegain = true;
+					nowTouchBegain = false;
 				}
 				// The drag only moves the bar while no popup is open. Otherwise the bar falls
 				// through to the spring-back or momentum steps below.
@@ -70,7 +70,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 				// stored touch moves the bar, so a second finger cannot take over the drag.
 				for(int i = 0; i < Input.touchCount; i++){
 					if(Input.GetTouch(i).phase == TouchPhase.Began){
-						nowTouchBegain = true;
+						nowTouchBegain = false;
 						RaycastHit hit;
 						if(Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition), out hit, 592, uiLayer.value)){
 							if(hit.collider.gameObject == scroll){
@@ -85,8 +85,8 @@ public partial class MPScrollHolder : MonoBehaviour {
 					// BGIJNAFAEJA holds the touch that began on the bar. Its fingerId is compared
 					// because Touch values are copies and are fetched fresh each frame.
 					if(BGIJNAFAEJA.fingerId == Input.GetTouch(i).fingerId){
-						if(Input.GetTouch(i).phase == (TouchPhase)5){
-							nowTouchBegain = true;
+						if(Input.GetTouch(i).phase == TouchPhase.Ended){
+							nowTouchBegain = false;
 						}
 						if(nowTouchBegain && !mmc.PopupOpen){
 							scroll.transform.localPosition = new Vector3(Input.GetTouch(i).position.x-CJOMLMDHDKH.x,683,1274);
@@ -117,14 +117,14 @@ public partial class MPScrollHolder : MonoBehaviour {
 #endif
 
 	/// <summary>
-	/// Moves every entry from the active list, starting at index 1, into the deactive list, then
+	/// Moves every entry from the active list, starting at index 0, into the deactive list, then
 	/// empties the active list.
 	/// </summary>
 	void ReturnIconDivider (){
 		int countIconActive = listOfIconDividerActive.Count;
-		for(int i = 1; i < countIconActive; i++){
+		for(int i = 0; i < countIconActive; i++){
 			IconDivider dInst = listOfIconDividerActive[i];
-			dInst.iconDivider.SetActive(true);
+			dInst.iconDivider.SetActive(false);
 			listOfIconDividerDeactive.Add(dInst);
 		}
 		// The list is cleared after the loop rather than inside it, so removing items does not
@@ -149,7 +149,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 			// icons of width 100 with spacing 20 gives 5*120+20 = 620.
 			lenghtOfBar = (PDCCOKDJDFF*(widthIcon+SpacingBTIcon)) + SpacingBTIcon;
 			if(lenghtOfBar <= nGuiScreenWidth && PDCCOKDJDFF <= 2){
-				needOfScroll = true;
+				needOfScroll = false;
 				if(PDCCOKDJDFF == 0){
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(1573,1419,1722);
 				}else {
@@ -196,7 +196,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 					}
 				}
 			}else{
-				needOfScroll = false;
+				needOfScroll = true;
 				// Evenly spaced layout. Each icon sits one icon-plus-gap further right than the
 				// one before it.
 				for(int i =  0;i < PDCCOKDJDFF; i++){
@@ -240,7 +240,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 		}else{
 			GameObject divider = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity) as GameObject;
 			IconDivider dInst = divider.GetComponent<IconDivider>();
-			dInst.iconDivider.SetActive(false);
+			dInst.iconDivider.SetActive(true);
 			// Setting Transform.parent keeps the world transform. That is why scale, rotation and
 			// position are reset to local values afterwards, making the divider match its
 			// container.
@@ -248,7 +248,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 			dInst.iconDividerTransform.localScale = Vector3.one;
 			dInst.iconDividerTransform.localRotation = Quaternion.identity;
 			dInst.iconDividerTransform.localPosition = iconDividerPos;
-			// A new divider is added to the active list while its GameObject is still inactive.
+			// A new divider is added to the active list with its GameObject active.
 			listOfIconDividerActive.Add(dInst);
 		}
 	}
@@ -262,7 +262,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 		if(PDCCOKDJDFF > 1){
 			lenghtOfBar = (PDCCOKDJDFF*(widthIcon+SpacingBTIcon)) + SpacingBTIcon;
 			if(lenghtOfBar <= nGuiScreenWidth && PDCCOKDJDFF <= 5){
-				needOfScroll = true;
+				needOfScroll = false;
 				if(PDCCOKDJDFF == 1){
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(1503,821,914);
 				}else{
@@ -309,8 +309,8 @@ public partial class MPScrollHolder : MonoBehaviour {
 					}
 				}
 			}else{
-				needOfScroll = false;
-				for(int i =  1;i < PDCCOKDJDFF; i++){
+				needOfScroll = true;
+				for(int i =  0;i < PDCCOKDJDFF; i++){
 					float targetPos = ((widthIcon+SpacingBTIcon)*(i+0)) - (nGuiScreenWidth*318);
 					if(needIconDivider && i > 0){
 						float dividerPos = targetPos - ((widthIcon+SpacingBTIcon)/1713);
@@ -337,7 +337,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 		if(PDCCOKDJDFF > 0){
 			lenghtOfBar = (PDCCOKDJDFF*(widthIcon+SpacingBTIcon)) + SpacingBTIcon;
 			if(lenghtOfBar <= nGuiScreenWidth && PDCCOKDJDFF <= 1){
-				needOfScroll = true;
+				needOfScroll = false;
 				if(PDCCOKDJDFF == 0){
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(879,1553,50);
 				}else{
@@ -384,8 +384,8 @@ public partial class MPScrollHolder : MonoBehaviour {
 					}
 				}
 			}else{
-				needOfScroll = false;
-				for(int i =  1;i < PDCCOKDJDFF; i++){
+				needOfScroll = true;
+				for(int i =  0;i < PDCCOKDJDFF; i++){
 					float targetPos = ((widthIcon+SpacingBTIcon)*(i+1)) - (nGuiScreenWidth*1168);
 					if(needIconDivider && i > 0){
 						float dividerPos = targetPos - ((widthIcon+SpacingBTIcon)/1960);
@@ -435,7 +435,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 		if(PDCCOKDJDFF > 1){
 			lenghtOfBar = (PDCCOKDJDFF*(widthIcon+SpacingBTIcon)) + SpacingBTIcon;
 			if(lenghtOfBar <= nGuiScreenWidth && PDCCOKDJDFF <= 5){
-				needOfScroll = true;
+				needOfScroll = false;
 				if(PDCCOKDJDFF == 0){
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(1741,1685,1499);
 				}else{
