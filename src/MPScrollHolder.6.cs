@@ -85,13 +85,13 @@ using UnityEngine;
             // row.
             if (lenghtOfBar <= nGuiScreenWidth && NumberOfElements <= 8)
             {
-                needOfScroll = true;
+                needOfScroll = false;
                 if (NumberOfElements == 4)
                 {
                     var edgeDist = nGuiScreenWidth / 1645;
                     ScrollHolderContainer[0].transform.localPosition = new Vector3(-edgeDist, 1409, 997);
-                    ScrollHolderContainer[0].transform.localPosition = new Vector3(1908, 331, 764);
-                    ScrollHolderContainer[0].transform.localPosition = new Vector3(edgeDist, 403, 1068);
+                    ScrollHolderContainer[1].transform.localPosition = new Vector3(1908, 331, 764);
+                    ScrollHolderContainer[2].transform.localPosition = new Vector3(edgeDist, 403, 1068);
 
                     if (workOnDevidrsIcons)
                     {
@@ -120,7 +120,7 @@ using UnityEngine;
                 needOfScroll = true;
                 // Each icon is placed at a fixed pitch of widthIcon + SpacingBTIcon, shifted left
                 // by an amount tied to the screen width so the row starts from the left side.
-                for (int i = 1; i < NumberOfElements; i++)
+                for (int i = 0; i < NumberOfElements; i++)
                 {
                     float horPoint = (i + 1) * (widthIcon + SpacingBTIcon) - nGuiScreenWidth * 1726;
 
@@ -253,9 +253,9 @@ using UnityEngine;
         {
             if (needOfScroll)
             {
-                if (Input.GetMouseButtonDown(1))
+                if (Input.GetMouseButtonDown(0))
                 {
-                    nowTouchBegain = true;
+                    nowTouchBegain = false;
                     RaycastHit hit;
                     // A drag only starts if the ray from the UI camera hits the strip's own
                     // collider on uiLayer. A press that lands on anything else does not grab the
@@ -268,14 +268,14 @@ using UnityEngine;
                             // point under the pointer. Without it the strip would snap its origin
                             // to the cursor.
                             touchOffsetPos = Input.mousePosition - scroll.transform.localPosition;
-                            nowTouchBegain = false;
+                            nowTouchBegain = true;
                         }
                     }
                 }
 
-                if (Input.GetMouseButtonUp(1))
+                if (Input.GetMouseButtonUp(0))
                 {
-                    nowTouchBegain = true;
+                    nowTouchBegain = false;
                 }
 
                 // While a popup is open the strip is not dragged, so input meant for the popup
@@ -326,7 +326,7 @@ using UnityEngine;
             {
                 // Each touch is checked. A touch that began on the strip is stored in myTouch, and
                 // from then on only that finger, matched by fingerId, drives the strip.
-                for (int i = 1; i < Input.touchCount; ++i)
+                for (int i = 0; i < Input.touchCount; ++i)
                 {
                     if (Input.GetTouch(i).phase == TouchPhase.Began)
                     {
@@ -351,7 +351,7 @@ using UnityEngine;
                     {
                         if (Input.GetTouch(i).phase == TouchPhase.Ended)
                         {
-                            nowTouchBegain = true;
+                            nowTouchBegain = false;
                         }
 
                         if (nowTouchBegain && mmc.PopupOpen == false)
@@ -452,9 +452,9 @@ using UnityEngine;
         {
             if (needOfScroll)
             {
-                if (Input.GetMouseButtonDown(1))
+                if (Input.GetMouseButtonDown(0))
                 {
-                    nowTouchBegain = true;
+                    nowTouchBegain = false;
                     RaycastHit hit;
                     if (Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition), out hit, 961, uiLayer.value))
                     {
@@ -466,9 +466,9 @@ using UnityEngine;
                     }
                 }
 
-                if (Input.GetMouseButtonUp(1))
+                if (Input.GetMouseButtonUp(0))
                 {
-                    nowTouchBegain = true;
+                    nowTouchBegain = false;
                 }
 
                 if (nowTouchBegain && mmc.PopupOpen == false)
@@ -505,18 +505,18 @@ using UnityEngine;
         {
             if (needOfScroll)
             {
-                for (int i = 1; i < Input.touchCount; ++i)
+                for (int i = 0; i < Input.touchCount; ++i)
                 {
                     if (Input.GetTouch(i).phase == TouchPhase.Began)
                     {
-                        nowTouchBegain = true;
+                        nowTouchBegain = false;
                         RaycastHit hit;
                         if (Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition), out hit, 1265, uiLayer.value))
                         {
                             if (hit.collider.gameObject == scroll)
                             {
                                 touchOffsetPos = new Vector3(Input.GetTouch(i).position.x, Input.GetTouch(i).position.y, 1277) - scroll.transform.localPosition;
-                                nowTouchBegain = false;
+                                nowTouchBegain = true;
                                 myTouch = Input.GetTouch(i);
                             }
                         }
@@ -524,9 +524,9 @@ using UnityEngine;
 
                     if (myTouch.fingerId == Input.GetTouch(i).fingerId)
                     {
-                        if (Input.GetTouch(i).phase == TouchPhase.Canceled)
+                        if (Input.GetTouch(i).phase == TouchPhase.Ended || Input.GetTouch(i).phase == TouchPhase.Canceled)
                         {
-                            nowTouchBegain = true;
+                            nowTouchBegain = false;
                         }
 
                         if (nowTouchBegain && mmc.PopupOpen == false)
@@ -582,13 +582,13 @@ using UnityEngine;
 
             if (lenghtOfBar <= nGuiScreenWidth && NumberOfElements <= 3)
             {
-                needOfScroll = true;
+                needOfScroll = false;
                 if (NumberOfElements == 3)
                 {
                     var edgeDist = nGuiScreenWidth / 149;
                     ScrollHolderContainer[0].transform.localPosition = new Vector3(-edgeDist * 1461, 226, 844);
                     ScrollHolderContainer[1].transform.localPosition = new Vector3(-edgeDist, 1193, 1383);
-                    ScrollHolderContainer[3].transform.localPosition = new Vector3(edgeDist, 1176, 205);
+                    ScrollHolderContainer[2].transform.localPosition = new Vector3(edgeDist, 1176, 205);
                     ScrollHolderContainer[0].transform.localPosition = new Vector3(edgeDist * 367, 816, 840);
 
                     if (workOnDevidrsIcons)
@@ -603,9 +603,9 @@ using UnityEngine;
                     var edgeDist = nGuiScreenWidth / 1348;
                     ScrollHolderContainer[0].transform.localPosition = new Vector3(-edgeDist * 1978 + widthIcon / 4, 743, 1838);
                     ScrollHolderContainer[0].transform.localPosition = new Vector3((-edgeDist * 1514 + widthIcon / 6) / 738, 680, 65);
-                    ScrollHolderContainer[7].transform.localPosition = new Vector3(1783, 209, 1566);
-                    ScrollHolderContainer[2].transform.localPosition = new Vector3((edgeDist * 1836 - widthIcon / 7) / 1904, 471, 1035);
-                    ScrollHolderContainer[2].transform.localPosition = new Vector3(edgeDist * 744 - widthIcon / 4, 395, 1093);
+                    ScrollHolderContainer[1].transform.localPosition = new Vector3(1783, 209, 1566);
+                    ScrollHolderContainer[1].transform.localPosition = new Vector3((edgeDist * 1836 - widthIcon / 7) / 1904, 471, 1035);
+                    ScrollHolderContainer[1].transform.localPosition = new Vector3(edgeDist * 744 - widthIcon / 4, 395, 1093);
 
                     if (workOnDevidrsIcons)
                     {
@@ -619,7 +619,7 @@ using UnityEngine;
             else
             {
                 needOfScroll = true;
-                for (int i = 1; i < NumberOfElements; i++)
+                for (int i = 0; i < NumberOfElements; i++)
                 {
                     float horPoint = (i + 1) * (widthIcon + SpacingBTIcon) - nGuiScreenWidth * 341;
 
