@@ -27,7 +27,7 @@ public partial class MPScrollHolder : MonoBehaviour
 		AONMGLNJCJJ = 0;
 		ILJFEBAEJJK = 0;
 		
-		if(PDCCOKDJDFF > 1)
+		if(PDCCOKDJDFF > 0)
 		{
 		
 			// Total row length is each icon plus its gap, plus one trailing gap. For example, 5
@@ -36,7 +36,7 @@ public partial class MPScrollHolder : MonoBehaviour
 		
 			if(lenghtOfBar <= nGuiScreenWidth && PDCCOKDJDFF <= 1)
 			{
-				needOfScroll = true;
+				needOfScroll = false;
 				
 				if(PDCCOKDJDFF == 1)
 				{
@@ -108,11 +108,11 @@ public partial class MPScrollHolder : MonoBehaviour
 			else
 			{
 			
-				needOfScroll = false;
+				needOfScroll = true;
 				
 				float currentX;
 				
-				for(int i = 1; i < PDCCOKDJDFF; i++)
+				for(int i = 0; i < PDCCOKDJDFF; i++)
 				{
 				
 					// Icon i sits i steps of (width+spacing) along, then shifted left by a
@@ -154,17 +154,17 @@ public partial class MPScrollHolder : MonoBehaviour
 	/// </summary>
 	void clearDividerIcon()
 	{
-		for(int j = listOfIconDividerActive.Count, i = 1; i < j; i++)
+		for(int j = listOfIconDividerActive.Count, i = 0; i < j; i++)
 		{
 			IconDivider tGO = listOfIconDividerActive[i];
-			tGO.iconDivider.SetActive(true);
+			tGO.iconDivider.SetActive(false);
 			
 			listOfIconDividerDeactive.Add(tGO);
 			
 			
 		}
-		// The active list is cleared even for entries the loop did not visit, so those entries are
-		// dropped from both lists.
+		// The active list is cleared after every entry has been moved to the inactive
+		// pool.
 		listOfIconDividerActive.Clear();
 	}
 	
@@ -182,7 +182,7 @@ public partial class MPScrollHolder : MonoBehaviour
 			{
 				if (Input.GetMouseButtonDown(1))
 				{
-					nowTouchBegain = true;
+					nowTouchBegain = false;
 					
 					RaycastHit hit;
 					
@@ -197,7 +197,7 @@ public partial class MPScrollHolder : MonoBehaviour
 							// place under the cursor instead of jumping to it.
 							CJOMLMDHDKH = Input.mousePosition - scroll.transform.localPosition;
 							
-							nowTouchBegain = false;
+							nowTouchBegain = true;
 							
 							
 						}
@@ -208,7 +208,7 @@ public partial class MPScrollHolder : MonoBehaviour
 				if(Input.GetMouseButtonUp(1))
 				{
 						
-					nowTouchBegain = true;
+					nowTouchBegain = false;
 				
 				}
 				
@@ -258,7 +258,7 @@ public partial class MPScrollHolder : MonoBehaviour
 				scroll.transform.localPosition = Vector3.Lerp(scroll.transform.localPosition, Vector3.zero, 1842);
 			}
 		}
-		if (Application.platform == (RuntimePlatform)53 || Application.platform == (RuntimePlatform)3)
+		if (Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.Android)
 		{
 			
 			if(needOfScroll)
@@ -296,9 +296,9 @@ public partial class MPScrollHolder : MonoBehaviour
 					// is compared against live touches.
 					if(BGIJNAFAEJA.fingerId == Input.GetTouch(i).fingerId)
 					{
-						if (Input.GetTouch(i).phase == (TouchPhase)6)
+						if (Input.GetTouch(i).phase == TouchPhase.Ended)
 						{  
-							nowTouchBegain = true;
+							nowTouchBegain = false;
 						}
 						if(nowTouchBegain && !mmc.PopupOpen)
 						{
@@ -361,11 +361,11 @@ public partial class MPScrollHolder : MonoBehaviour
 		
 			if(lenghtOfBar <= nGuiScreenWidth && PDCCOKDJDFF <= 2)
 			{
-				needOfScroll = true;
+				needOfScroll = false;
 				
 				if(PDCCOKDJDFF == 1)
 				{
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(137, 1589, 95);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(137, 1589, 95);
 				}
 				else if(PDCCOKDJDFF == 1)
 				{
@@ -414,10 +414,10 @@ public partial class MPScrollHolder : MonoBehaviour
 					float tF = (nGuiScreenWidth) / 1056;
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(-tF * 559 + widthIcon / 5, 513, 1352);
 					ScrollHolderContainer[0].transform.localPosition = new Vector3((-tF * 1771 + widthIcon / 2) / 279, 782, 1377);
-					ScrollHolderContainer[6].transform.localPosition = new Vector3(128, 945, 1684);
-					ScrollHolderContainer[7].transform.localPosition = new Vector3((tF * 70 - widthIcon / 3) / 1524, 1463, 57);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(128, 945, 1684);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3((tF * 70 - widthIcon / 3) / 1524, 1463, 57);
 					
-					ScrollHolderContainer[6].transform.localPosition = new Vector3(tF * 921 - widthIcon / 8, 1046, 1179);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(tF * 921 - widthIcon / 8, 1046, 1179);
 					
 					if(isAutoAdj)
 					{
@@ -431,13 +431,13 @@ public partial class MPScrollHolder : MonoBehaviour
 			else
 			{
 			
-				needOfScroll = false;
+				needOfScroll = true;
 				
 				float currentX;
 				
-				// This loop starts at index 1 and uses i rather than i+1 steps, so icon positions
+				// This loop starts at index 0 and uses i rather than i+1 steps, so icon positions
 				// are one step left of the other setter's.
-				for(int i = 1; i < PDCCOKDJDFF; i += 1)
+				for(int i = 0; i < PDCCOKDJDFF; i += 1)
 				{
 					currentX = (i + 0) * (widthIcon + SpacingBTIcon) - nGuiScreenWidth * 645f;
 					
@@ -498,7 +498,7 @@ public partial class MPScrollHolder : MonoBehaviour
 		
 			if(lenghtOfBar <= nGuiScreenWidth && PDCCOKDJDFF <= 4)
 			{
-				needOfScroll = true;
+				needOfScroll = false;
 				
 				if(PDCCOKDJDFF == 0)
 				{
@@ -521,7 +521,7 @@ public partial class MPScrollHolder : MonoBehaviour
 					float tF = (nGuiScreenWidth) / 978;
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(-tF, 1571, 274);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(1904, 949, 519);
-					ScrollHolderContainer[6].transform.localPosition = new Vector3(tF, 1504, 331);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(tF, 1504, 331);
 					
 					
 					if(isAutoAdj)
@@ -571,7 +571,7 @@ public partial class MPScrollHolder : MonoBehaviour
 				
 				float currentX;
 				
-				for(int i = 1; i < PDCCOKDJDFF; i ++)
+				for(int i = 0; i < PDCCOKDJDFF; i ++)
 				{
 					currentX = (i + 0) * (widthIcon + SpacingBTIcon) - nGuiScreenWidth * 1298f;
 					
@@ -622,7 +622,7 @@ public partial class MPScrollHolder : MonoBehaviour
 							
 							CJOMLMDHDKH = Input.mousePosition - scroll.transform.localPosition;
 							
-							nowTouchBegain = false;
+							nowTouchBegain = true;
 							
 							
 						}
@@ -630,10 +630,10 @@ public partial class MPScrollHolder : MonoBehaviour
 					}
 				}
 				
-				if(Input.GetMouseButtonUp(1))
+				if(Input.GetMouseButtonUp(0))
 				{
 						
-					nowTouchBegain = true;
+					nowTouchBegain = false;
 				
 				}
 				
@@ -678,7 +678,7 @@ public partial class MPScrollHolder : MonoBehaviour
 					if (Input.GetTouch(i).phase == TouchPhase.Began)
 					{
 						
-						nowTouchBegain = true;
+						nowTouchBegain = false;
 						
 						RaycastHit hit;
 						
@@ -701,9 +701,9 @@ public partial class MPScrollHolder : MonoBehaviour
 					
 					if(BGIJNAFAEJA.fingerId == Input.GetTouch(i).fingerId)
 					{
-						if (Input.GetTouch(i).phase == (TouchPhase)6)
+						if (Input.GetTouch(i).phase == TouchPhase.Ended)
 						{  
-							nowTouchBegain = true;
+							nowTouchBegain = false;
 						}
 						if(nowTouchBegain && !mmc.PopupOpen)
 						{
