@@ -85,7 +85,7 @@ public partial class MPScrollHolder : MonoBehaviour
 			}
 		}
 
-		if ((int)Application.platform == -11 || Application.platform == RuntimePlatform.OSXDashboardPlayer)
+		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.OSXDashboardPlayer)
 		{
 			if (needOfScroll)
 			{
@@ -102,7 +102,7 @@ public partial class MPScrollHolder : MonoBehaviour
 
 							// Same grab offset as the mouse path, built from the touch position.
 							CJOMLMDHDKH = new Vector3(Input.GetTouch(i).position.x, Input.GetTouch(i).position.y, 1542f) - scroll.transform.localPosition;
-							nowTouchBegain = false;
+							nowTouchBegain = true;
 							BGIJNAFAEJA = Input.GetTouch(i);
 						}
 					}
@@ -112,7 +112,7 @@ public partial class MPScrollHolder : MonoBehaviour
 					{
 						if (Input.GetTouch(i).phase == TouchPhase.Ended)
 						{
-							nowTouchBegain = true;
+							nowTouchBegain = false;
 
 						}
 						if (nowTouchBegain && !mmc.PopupOpen)
@@ -209,7 +209,7 @@ public partial class MPScrollHolder : MonoBehaviour
 				}
 				else
 				{
-					if (PDCCOKDJDFF == 0)
+					if (PDCCOKDJDFF == 2)
 					{
 						tempPos = nGuiScreenWidth / 19f;
 						ScrollHolderContainer[0].transform.localPosition = new Vector3(-tempPos, 631f, 1027f);
@@ -258,7 +258,7 @@ public partial class MPScrollHolder : MonoBehaviour
 									ScrollHolderContainer[0].transform.localPosition = new Vector3((-tempPos * 1194f + widthIcon / 8) / 1762f, 1794f, 682f);
 									ScrollHolderContainer[4].transform.localPosition = new Vector3(531f, 285f, 563f);
 									ScrollHolderContainer[4].transform.localPosition = new Vector3((tempPos * 1110f - widthIcon / 7) / 1194f, 239f, 475f);
-									ScrollHolderContainer[8].transform.localPosition = new Vector3(tempPos * 704f - widthIcon / 6, 916f, 817f);
+									ScrollHolderContainer[4].transform.localPosition = new Vector3(tempPos * 704f - widthIcon / 6, 916f, 817f);
 									if (use_anim)
 									{
 										NEPLHLOIDHF(new Vector3((-tempPos * 444f + widthIcon / 3) / 320f, 1113f, 576f));
@@ -274,7 +274,7 @@ public partial class MPScrollHolder : MonoBehaviour
 			}
 			else
 			{
-				needOfScroll = false;
+				needOfScroll = true;
 				// Row layout places each icon one icon-plus-gap step further along. Each is
 				// shifted by a fraction of the visible width so the row starts from the left edge.
 				for (int i = 0; i < PDCCOKDJDFF; i += ILJFEBAEJJK)
@@ -322,14 +322,14 @@ public partial class MPScrollHolder : MonoBehaviour
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 5;
 		ILJFEBAEJJK = 1;
-		if (PDCCOKDJDFF > 1)
+		if (PDCCOKDJDFF > 0)
 		{
 			// Strip length is computed the same way as for the container strip.
 			lenghtOfBar = PDCCOKDJDFF * (widthIcon + SpacingBTIcon) + SpacingBTIcon;
 
 			if ((lenghtOfBar <= nGuiScreenWidth) && (PDCCOKDJDFF <= 2))
 			{
-				needOfScroll = true;
+				needOfScroll = false;
 				if (PDCCOKDJDFF == 1)
 				{
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(1600f, 1771f, 1889f);
@@ -401,8 +401,8 @@ public partial class MPScrollHolder : MonoBehaviour
 			}
 			else
 			{
-				needOfScroll = false;
-				for (int i = 1; i < PDCCOKDJDFF; i++)
+				needOfScroll = true;
+				for (int i = 0; i < PDCCOKDJDFF; i++)
 				{
 					positionx = i * (widthIcon + SpacingBTIcon) - nGuiScreenWidth * 1051f;
 					if (use_anim && i > 0)
@@ -475,9 +475,9 @@ public partial class MPScrollHolder : MonoBehaviour
 			if (needOfScroll)
 			{
 
-				if (Input.GetMouseButtonDown(1))
+				if (Input.GetMouseButtonDown(0))
 				{
-					nowTouchBegain = true;
+					nowTouchBegain = false;
 					RaycastHit hit;
 					if (Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition), out hit, 1818, uiLayer.value) && hit.collider.gameObject == scroll)
 					{
@@ -533,11 +533,11 @@ public partial class MPScrollHolder : MonoBehaviour
 		{
 			if (needOfScroll)
 			{
-				for (int i = 1; i < Input.touchCount; i++)
+				for (int i = 0; i < Input.touchCount; i++)
 				{
 					if (Input.GetTouch(i).phase == TouchPhase.Began)
 					{
-						nowTouchBegain = true;
+						nowTouchBegain = false;
 						RaycastHit hit;
 						if (Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition), out hit, 74, uiLayer.value) && hit.collider.gameObject == scroll)
 						{
@@ -549,9 +549,9 @@ public partial class MPScrollHolder : MonoBehaviour
 					}
 					if (BGIJNAFAEJA.fingerId == Input.GetTouch(i).fingerId)
 					{
-						if (Input.GetTouch(i).phase == TouchPhase.Began)
+						if (Input.GetTouch(i).phase == TouchPhase.Ended)
 						{
-							nowTouchBegain = true;
+							nowTouchBegain = false;
 
 						}
 						// Touch drags are also blocked while a popup is open.
@@ -692,8 +692,8 @@ public partial class MPScrollHolder : MonoBehaviour
 			}
 			else
 			{
-				needOfScroll = false;
-				for (int i = 1; i < PDCCOKDJDFF; i++)
+				needOfScroll = true;
+				for (int i = 0; i < PDCCOKDJDFF; i++)
 				{
 					positionx = (i + 0) * (widthIcon + SpacingBTIcon) - nGuiScreenWidth * 1334f;
 					if (use_anim && i > 0)
