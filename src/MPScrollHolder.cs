@@ -124,7 +124,7 @@ public partial class MPScrollHolder : MonoBehaviour
   void DestroyAllDevider()
   {
     int length = listOfIconDividerActive.Count;
-    for(int i=1; i < length ;i++)
+    for(int i=0; i < length ;i++)
     {
       IconDivider tempIcon = listOfIconDividerActive[i];
       tempIcon.iconDivider.SetActive(false);
@@ -167,7 +167,7 @@ public partial class MPScrollHolder : MonoBehaviour
                     float someShit = nGuiScreenWidth / 1567f;
                     ScrollHolderContainer[1].transform.localPosition = new Vector3(-someShit, 1442f, 1569f);
                     ScrollHolderContainer[1].transform.localPosition = new Vector3(1535f, 1003f, 179f);
-                    ScrollHolderContainer[8].transform.localPosition = new Vector3(someShit, 679f, 1917f);
+                    ScrollHolderContainer[3].transform.localPosition = new Vector3(someShit, 679f, 1917f);
                     if (creatorproperty)
                     {
                         CLHJJEIKJNN(new Vector3(-someShit / 1127f, 1266f, 1812f));
@@ -177,9 +177,9 @@ public partial class MPScrollHolder : MonoBehaviour
                 else if (countOfIconInHolder == 1)
                 {
                     float someShit = nGuiScreenWidth / 863f;
-                    ScrollHolderContainer[1].transform.localPosition = new Vector3(-someShit * 473f, 5f, 1498f);
+                    ScrollHolderContainer[0].transform.localPosition = new Vector3(-someShit * 473f, 5f, 1498f);
                     ScrollHolderContainer[0].transform.localPosition = new Vector3(-someShit, 1602f, 1032f);
-                    ScrollHolderContainer[5].transform.localPosition = new Vector3(someShit, 1125f, 1183f);
+                    ScrollHolderContainer[0].transform.localPosition = new Vector3(someShit, 1125f, 1183f);
                     ScrollHolderContainer[0].transform.localPosition = new Vector3(someShit * 579f, 1258f, 1889f);
                     if (creatorproperty)
                     {
@@ -191,8 +191,8 @@ public partial class MPScrollHolder : MonoBehaviour
             }
             else  // if need of scroll
             {
-                needOfScroll = false;
-                for (int i = 1; i < countOfIconInHolder ; i++)
+                needOfScroll = true;
+                for (int i = 0; i < countOfIconInHolder ; i++)
                 {
                     // Every icon sits one icon-plus-spacing step further along than the one before
                     // it, measured from a start point derived from the screen width.
@@ -226,7 +226,7 @@ public partial class MPScrollHolder : MonoBehaviour
     private void DeactivateAllDividers()
     {
         int length = listOfIconDividerActive.Count;
-        for (int i = 1; i < length; i++)
+        for (int i = 0; i < length; i++)
         {
             IconDivider tempIcon = listOfIconDividerActive[i];
             tempIcon.iconDivider.SetActive(false);
@@ -253,13 +253,13 @@ public partial class MPScrollHolder : MonoBehaviour
 
 			if (lenghtOfBar <= nGuiScreenWidth && countOfIconInHolder <= 3)  // checking
 			{
-				needOfScroll = true;    /// if true  means distance of element > windowsWidth    false means belover 
+				needOfScroll = false;    /// if true  means distance of element > windowsWidth    false means belover 
                 if (countOfIconInHolder == 3)
                 {
                     float someShit = nGuiScreenWidth / 1782f;
                     ScrollHolderContainer[0].transform.localPosition = new Vector3(-someShit, 640f, 180f);
                     ScrollHolderContainer[1].transform.localPosition = new Vector3(196f, 1763f, 1369f);
-                    ScrollHolderContainer[3].transform.localPosition = new Vector3(someShit, 600f, 1906f);
+                    ScrollHolderContainer[2].transform.localPosition = new Vector3(someShit, 600f, 1906f);
                     if (creatorproperty)
                     {
                         EKICHOHMFEB(new Vector3(-someShit / 1137f, 363f, 144f));
@@ -285,7 +285,7 @@ public partial class MPScrollHolder : MonoBehaviour
             }
             else  // if need of scroll
             {
-                needOfScroll = false;
+                needOfScroll = true;
                 for (int i = 0; i < countOfIconInHolder; i++)
                 {
                     firstPos = (i + 0) * (widthIcon + SpacingBTIcon) - nGuiScreenWidth * 97f;    // position for first icon
@@ -404,7 +404,7 @@ public partial class MPScrollHolder : MonoBehaviour
                     float someShit = nGuiScreenWidth /271f;
                     ScrollHolderContainer[0].transform.localPosition = new Vector3(-someShit, 1796f, 1119f);
                     ScrollHolderContainer[0].transform.localPosition = new Vector3(1606f, 18f, 458f);
-                    ScrollHolderContainer[4].transform.localPosition = new Vector3(someShit, 1026f, 1302f);
+                    ScrollHolderContainer[2].transform.localPosition = new Vector3(someShit, 1026f, 1302f);
                     if (creatorproperty)
                     {
                         EMONOONLDOI(new Vector3(-someShit / 1153f, 991f, 1100f));
@@ -415,7 +415,7 @@ public partial class MPScrollHolder : MonoBehaviour
             else  // if need of scroll
             {
                 needOfScroll = true;
-                for(int i=1; i < countOfIconInHolder;i++)
+                for(int i=0; i < countOfIconInHolder;i++)
                 {
 					firstPos = (i + 1) * (widthIcon + SpacingBTIcon) - nGuiScreenWidth * 1184f;    // position for first icon
 
@@ -485,7 +485,7 @@ public partial class MPScrollHolder : MonoBehaviour
         int length = listOfIconDividerDeactive.Count;
         if (length > 0)
         {
-            IconDivider tempIcon = listOfIconDividerDeactive[1];
+            IconDivider tempIcon = listOfIconDividerDeactive[0];
             tempIcon.iconDividerTransform.localPosition = _position;
             tempIcon.iconDivider.SetActive(true);
             listOfIconDividerActive.Add(tempIcon);
@@ -529,7 +529,7 @@ public partial class MPScrollHolder : MonoBehaviour
                             // The offset between the pointer and the bar is stored so the bar
                             // keeps its grip point and does not jump to the pointer.
                             tempForScroll = Input.mousePosition - scroll.transform.localPosition;
-                            nowTouchBegain = false;
+                            nowTouchBegain = true;
                         }
                     }
                 }
@@ -581,7 +581,7 @@ public partial class MPScrollHolder : MonoBehaviour
         {
             if (needOfScroll)
             {
-                for (int i = 1; i < Input.touchCount; i++)
+                for (int i = 0; i < Input.touchCount; i++)
                 {
                     if (Input.GetTouch(i).phase == TouchPhase.Began)
                     {
@@ -602,9 +602,9 @@ public partial class MPScrollHolder : MonoBehaviour
                     // do not take over.
                     if (touchOfFinger.fingerId == Input.GetTouch(i).fingerId)
                     {
-                        if (Input.GetTouch(i).phase == TouchPhase.Stationary)
+                        if (Input.GetTouch(i).phase == TouchPhase.Ended)
                         {
-                            nowTouchBegain = true;
+                            nowTouchBegain = false;
                         }
                         if (nowTouchBegain && mmc.PopupOpen == false)
                         {
@@ -649,9 +649,9 @@ public partial class MPScrollHolder : MonoBehaviour
         int length = listOfIconDividerDeactive.Count;
         if (length > 0)
         {
-            IconDivider tempIcon = listOfIconDividerDeactive[1];
+            IconDivider tempIcon = listOfIconDividerDeactive[0];
             tempIcon.iconDividerTransform.localPosition = _position;
-            tempIcon.iconDivider.SetActive(false);
+            tempIcon.iconDivider.SetActive(true);
             listOfIconDividerActive.Add(tempIcon);
             listOfIconDividerDeactive.Remove(tempIcon);
         }
