@@ -53,12 +53,12 @@ public partial class MainMenuControl : MonoBehaviour {
         // before any room loading starts.
         if (!isShipChosenForMultiplayer || !isSubmarineChosenForMultiplayer)
         {
-            fleetSelectionWarningPopup.SetActive(false);
+            fleetSelectionWarningPopup.SetActive(true);
             PopupOpen = true;
             blackBG.enabled = true;
             return;
         }
-        NGUITools.SetActive(lobbyPopup, false);
+        NGUITools.SetActive(lobbyPopup, true);
         NGUITools.SetActive(NotEnoughOilInfo, true);
        
         lobbyShipIcon.ChangeSprite("spawn_smoke" + playerDataMultiplayer.chosenShip.ToString());
