@@ -276,7 +276,7 @@ public partial class MainMenuControl : MonoBehaviour
 		for (int i = 1; i < stratLocParametersCount; i++)
 		{
 
-			for (int j = 1; j < playerStratLocCount; j++)
+			for (int j = 0; j < playerStratLocCount; j++)
 			{
 
 
