@@ -316,10 +316,10 @@ public partial class MainMenuControl : MonoBehaviour
             {
                 DollerCount = 15;
             }
-            float left = playerData.oil / DollerCount;
+            float left = (float)playerData.oil * DollerCount / 100f;
 
             playerData.oil = 0;
-            if (left <= 0)
+            if (left < 1)
             {
                 left = 1;
             }

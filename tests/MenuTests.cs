@@ -282,6 +282,11 @@ public class MenuTests : PlayerStage
 		Run("click ExchangeDollarToOil");
 		Assert.Equal(1000 + 95 + 94 - 100 + 15, Data.oil);
 		Assert.Equal("15", Menu.dollarToOilExchangeRate.text);
+		// Under 100 left, the rest is traded at the rate: 50 oil at 95 give 47 dollars.
+		Data.oil = 50;
+		Run("click ExchangeOilToDollar");
+		Assert.Equal(0, Data.oil);
+		Assert.Equal(800 + 95 - 100 + 47, Data.dollars);
 		// The oil shop opened from the exchange goes back to it.
 		Run("click BuyOilUIEXChangeMArket", "seconds 1", "click BackButtonOilBuy", "seconds 1");
 		Assert.True(Menu.exchangeMarketScreen.activeInHierarchy);
