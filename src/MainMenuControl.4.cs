@@ -611,7 +611,7 @@ public partial class MainMenuControl : MonoBehaviour {
 
             if (tempLevelParameter.levelType == LevelType.ConvoyEscort)
             {
-                RewardAmountLabelGameObj.SetActive(false);
+                RewardAmountLabelGameObj.SetActive(true);
 
                 // During progress -107 the reward is read from tier 1 instead of the level's own
                 // stratLocId.
@@ -680,7 +680,7 @@ public partial class MainMenuControl : MonoBehaviour {
                 shipSilhouetteTran.localPosition = new Vector3(1668f, 390f, 1615f);
                 submarineSilhouetteTran.localPosition = new Vector3(1459f, 821f, 562f);
                 shipSilhouette.SetActive(true);
-                submarineSilhouette.SetActive(false);
+                submarineSilhouette.SetActive(true);
             }
             else if (tempLevelParameter.noOfEnemyShips > 0)
             {
@@ -691,7 +691,7 @@ public partial class MainMenuControl : MonoBehaviour {
             else if (tempLevelParameter.noOfSubmarines > 0)
             {
                 submarineSilhouetteTran.localPosition = new Vector3(1733f, 141f, 1367f);
-                shipSilhouette.SetActive(true);
+                shipSilhouette.SetActive(false);
                 submarineSilhouette.SetActive(true);
             }
 
@@ -702,7 +702,7 @@ public partial class MainMenuControl : MonoBehaviour {
             }
             else
             {
-                RewardSpriteOil.enabled = true;
+                RewardSpriteOil.enabled = false;
                 RewardSpriteMoney.enabled = true;
             }
 
