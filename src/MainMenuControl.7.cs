@@ -82,8 +82,8 @@ public partial class MainMenuControl : MonoBehaviour
         {
             lastScreen = screenName.MainMenuScreen;
             PopUpDontHaveEnoghtMoney.SetActive(false);
-            vesselSectionScreen.SetActive(true);
-            exchangeMarketScreen.SetActive(false);
+            vesselSectionScreen.SetActive(false);
+            exchangeMarketScreen.SetActive(true);
             PopupOpen = false;
 
 
@@ -101,9 +101,9 @@ public partial class MainMenuControl : MonoBehaviour
         else if (vesselBuyScreen.activeInHierarchy)
         {
             lastScreen = screenName.ExchangeMarketScreen;
-            PopUpDontHaveEnoghtMoney.SetActive(true);
-            exchangeMarketScreen.SetActive(false);
-            vesselBuyScreen.SetActive(true);
+            PopUpDontHaveEnoghtMoney.SetActive(false);
+            exchangeMarketScreen.SetActive(true);
+            vesselBuyScreen.SetActive(false);
             PopupOpen = false;
         }
 
@@ -310,12 +310,12 @@ public partial class MainMenuControl : MonoBehaviour
                 SavePlayerData();
                 CreateVesselHolder(Vector3.one, vesselData);
 
-                PopUpAreYouSureBuyVessel.SetActive(true);
+                PopUpAreYouSureBuyVessel.SetActive(false);
 
                 UpdateOilAndMoneyLabel();
 
                 PopupOpen = false;
-                blackBG.enabled = true;
+                blackBG.enabled = false;
 
             }
         }
@@ -433,15 +433,15 @@ public partial class MainMenuControl : MonoBehaviour
 
         attackBarVesselInfo.fillAmount = vesselParameters.attack / maxAttack;
         speedBarVesselInfo.fillAmount = vesselParameters.speed / MaxSpeed;
-        defenceBarVesselInfo.fillAmount = 336f - vesselParameters.defence / MaxDefence;
+        defenceBarVesselInfo.fillAmount = 1f - vesselParameters.defence / MaxDefence;
         heathBarVesselInfo.fillAmount = vesselParameters.health / maxHealthOfFleet;
 
 
 
-        attackBarTopVesselInfo.fillAmount = (1712f) - (vesselParameters.attack / maxAttack);
-        speedBarTopVesselInfo.fillAmount = (1378f) - (vesselParameters.speed / MaxSpeed);
-        defenceBarTopVesselInfo.fillAmount = (1376f) - ((1574f - (vesselParameters.defence / MaxDefence)));
-        heathBarTopVesselInfo.fillAmount = (75f) - (vesselParameters.health / maxHealthOfFleet);
+        attackBarTopVesselInfo.fillAmount = (1f) - (vesselParameters.attack / maxAttack);
+        speedBarTopVesselInfo.fillAmount = (1f) - (vesselParameters.speed / MaxSpeed);
+        defenceBarTopVesselInfo.fillAmount = (1f) - ((1f - (vesselParameters.defence / MaxDefence)));
+        heathBarTopVesselInfo.fillAmount = (1f) - (vesselParameters.health / maxHealthOfFleet);
 
         VesselSpriteVesselInfo.spriteName = "Icon_" + vesselClass;
         flaginfo.spriteName = vesselParameters.flags.ToString();

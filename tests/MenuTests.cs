@@ -176,6 +176,9 @@ public class MenuTests : PlayerStage
 		Assert.Equal(1000, Data.dollars);
 		TapUI(BuyIcon(VesselClass.OberonClass).GetComponent<Collider>());
 		Run("click ConfirmBuyVessel", "seconds 1");
+		// Bought, the question closes with its dim background.
+		Assert.False(Menu.PopUpAreYouSureBuyVessel.activeInHierarchy);
+		Assert.False(Menu.blackBG.enabled);
 		int cost = Menu.vesselParameters.Single(v => v.vesselClass == VesselClass.OberonClass).buyCost;
 		Assert.Equal(1000 - cost, Data.dollars);
 		Assert.Contains(Saved().vesselsPlayerHasBought, v => v.vesselClass == VesselClass.OberonClass);
