@@ -654,11 +654,10 @@ public partial class MainMenuControl : MonoBehaviour {
 				if(oilAmount<15){
 					oilAmount = 15;
 				}
-				float partialOil = playerData.dollars/oilAmount;
+				float partialOil = playerData.dollars*oilAmount/100f;
 				playerData.dollars = 0;
-				// Any nonzero leftover always yields at least 1 oil, even when the division gives
-				// nothing.
-				if(partialOil <=0.0f){
+				// Any nonzero leftover always yields at least 1 oil, even when its share is under 1.
+				if(partialOil <1.0f){
 					partialOil = 1.0f;
 				}
 				playerData.oil +=(int)partialOil;
@@ -690,8 +689,8 @@ public partial class MainMenuControl : MonoBehaviour {
 		PlayerData data = SharedData.playerData;
 		if(data!=null && data.playCount >=8 && Application.internetReachability != NetworkReachability.NotReachable && data.playerStratLocs.Count<5){
 			PopupOpen=true;
-			NGUITools.SetActive(rateUsPopup, false);
-			blackBG.enabled=false;
+			NGUITools.SetActive(rateUsPopup, true);
+			blackBG.enabled=true;
 			data.playCount=0;
 		}
 	}

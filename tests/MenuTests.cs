@@ -290,6 +290,10 @@ public class MenuTests : PlayerStage
 		Run("click ExchangeOilToDollar");
 		Assert.Equal(0, Data.oil);
 		Assert.Equal(800 + 95 - 100 + 47, Data.dollars);
+		// 50 dollars at 15 give 7 oil.
+		Data.dollars = 50;
+		Run("click ExchangeDollarToOil");
+		Assert.Equal(7, Data.oil);
 		// The oil shop opened from the exchange goes back to it.
 		Run("click BuyOilUIEXChangeMArket", "seconds 1", "click BackButtonOilBuy", "seconds 1");
 		Assert.True(Menu.exchangeMarketScreen.activeInHierarchy);
