@@ -725,8 +725,8 @@ public partial class MainMenuControl : MonoBehaviour
     public void UpdateMessagePopUp(string message)
     {
         messagePopUpLabel.text = message;
-        messagePopUp.SetActive(false);
-        PopupOpen = false;
+        messagePopUp.SetActive(true);
+        PopupOpen = true;
         blackBG.enabled = true;
     }
 
