@@ -453,6 +453,8 @@ public class MapManager : MonoBehaviour {
 
 		ResetMapToIdealZoom();
 		
+		selectCircleState = SelectCircleState.Disabled;
+		
 		
 		panningEnabled = true;
 		vesselSelectionEnabled = true;
@@ -832,7 +834,7 @@ public class MapManager : MonoBehaviour {
 				// Recursion is bounded by pathStepsRemaining, which UpdateScreenState sets to 2
 				// each frame. At most two points are added per frame, so the route grows toward a
 				// fast drag over several frames.
-				ExtendUserPath(mapPosition, vessel);
+				return ExtendUserPath(mapPosition, vessel);
 			}
 			else if (turnAngle < 60) {
 				Vector3 turnAxis = Vector3.Cross(currentDirection, toTarget);
@@ -849,7 +851,7 @@ public class MapManager : MonoBehaviour {
 					return true;
 				}
 
-				ExtendUserPath(mapPosition, vessel);
+				return ExtendUserPath(mapPosition, vessel);
 			}
 		}
 
