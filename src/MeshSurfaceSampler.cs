@@ -67,7 +67,7 @@ public class MeshSurfaceSampler
             float halfPerimeter = (sideA + sideB + sideC) / 2f;
             // Heron's formula on side lengths; for sides 3, 4, 5 the half-perimeter is 6 and the
             // area is sqrt(6*3*2*1) = 6.
-            this.triangleWeights[i] = UnityEngine.Mathf.Sqrt(halfPerimeter * (halfPerimeter - sideA) * (halfPerimeter - sideB) * (halfPerimeter - sideC));
+            this.triangleWeights[i] = UnityEngine.Mathf.Sqrt(UnityEngine.Mathf.Max(0f, halfPerimeter * (halfPerimeter - sideA) * (halfPerimeter - sideB) * (halfPerimeter - sideC)));
         }
     }
 
