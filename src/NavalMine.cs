@@ -117,10 +117,12 @@ public partial class NavalMine : MonoBehaviour {
 		if(playerVesselWithinMine)
 		{
 			Collider[] hitColliders = Physics.OverlapSphere (thisTransform.position, explosionRadius, Layers.vesselVisibilityLayers.value);
+			System.Collections.Generic.List<NavalVesselControl> damagedVessels = new System.Collections.Generic.List<NavalVesselControl>();
 			for (int i = 0; i < hitColliders.Length; i++) {
 				NavalVesselControl tempNVC = hitColliders[i].transform.root.GetComponent<NavalVesselControl>();
-				if(tempNVC != null)//If it is a vessel of some kind
+				if(tempNVC != null && !tempNVC.destroyed && !damagedVessels.Contains(tempNVC))//If it is a vessel of some kind
 				{
+					damagedVessels.Add(tempNVC);
 					Vector3 hitpoint = VectorOps.Deviation(tempNVC.thisTransform.position, tempNVC.thisTransform.forward, this.thisTransform.position);
 					float tempdist = Vector3Distance(hitpoint, thisTransform.position);
 					float tempdamage;
@@ -169,7 +171,6 @@ public partial class NavalMine : MonoBehaviour {
 					// Clearing isLocalMine ends all further Update work for this mine, so it
 					// neither bobs nor re-triggers.
 					isLocalMine = false;
-					isExploded = false;
 					if(surfaceExplosionTransform != null)
 					{PathologicalGames.PoolManager.Pools["AboveWaterExplosionEffect"].Despawn(surfaceExplosionTransform);
 						surfaceExplosionTransform = null;

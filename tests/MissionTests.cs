@@ -460,6 +460,11 @@ public class MissionTests : PlayerStage
 		float health = ship.currentHealth;
 		Player.Run("seconds 2");
 		Assert.Equal(health, ship.currentHealth);
+		// Once its effects are done it stays spent: a blast at its point later sets off nothing.
+		Player.Run("seconds 2");
+		NavalMine.CheckCollisionWithMine(mine.transform.position, 1f);
+		Player.Run("frames 3");
+		Assert.Equal(health, ship.currentHealth);
 		NoErrors();
 	}
 
