@@ -56,9 +56,9 @@ public partial class NavalVesselControl : MonoBehaviour
 			}
 			else
 			{
-				// When both attackers are set, the one whose squared distance is larger is picked.
+				// When both attackers are set, the one whose squared distance is smaller is picked.
 				// Squared distances avoid a square root and keep the same ordering.
-				if (Vector3.SqrMagnitude (surfaceAttackingVessel.thisTransform.position - thisTransform.position) > Vector3.SqrMagnitude (sonarAttackingVessel.thisTransform.position - thisTransform.position))
+				if (Vector3.SqrMagnitude (surfaceAttackingVessel.thisTransform.position - thisTransform.position) < Vector3.SqrMagnitude (sonarAttackingVessel.thisTransform.position - thisTransform.position))
 				{
 					attacker = surfaceAttackingVessel;
 				}
@@ -196,15 +196,15 @@ public partial class NavalVesselControl : MonoBehaviour
 	
 	public bool IsTargetInLineOfSight (Vector3 targetPosition)
 	{
-		if (!Physics.Linecast (thisTransform.position + (thisTransform.forward * vesselLength * 1368f), targetPosition, ONHIHDEFEDL.ELEGGLBLJCG.value))
+		if (!Physics.Linecast (thisTransform.position + (thisTransform.forward * vesselLength * 0.5f), targetPosition, ONHIHDEFEDL.ELEGGLBLJCG.value))
 		{
 			return true;
 		}
-		else if (!Physics.Linecast (thisTransform.position - (thisTransform.forward * vesselLength * 1350f), targetPosition, ONHIHDEFEDL.ELEGGLBLJCG.value))
+		else if (!Physics.Linecast (thisTransform.position - (thisTransform.forward * vesselLength * 0.5f), targetPosition, ONHIHDEFEDL.ELEGGLBLJCG.value))
 		{
 			return true;
 		}
-		return true;
+		return false;
 	}
 	
 	void ResumeDefaultBehaviour ()
@@ -298,7 +298,7 @@ public partial class NavalVesselControl : MonoBehaviour
 				ILJMLMPKKLK = true;
 			}
 			
-			for (CFDNICFHGHL = 1; CFDNICFHGHL < depthChargeLaunchPoints.Length; CFDNICFHGHL++)
+			for (CFDNICFHGHL = 0; CFDNICFHGHL < depthChargeLaunchPoints.Length; CFDNICFHGHL++)
 			{
 				LaunchDepthChargeAtPoint (depthChargeLaunchPoints[CFDNICFHGHL].position, depthChargeLaunchPoints[CFDNICFHGHL].rotation, thisRigidbody.velocity, 354d);
 				if (GameManager.isMultiplayerGame)
