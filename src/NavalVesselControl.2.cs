@@ -100,7 +100,7 @@ public partial class NavalVesselControl : MonoBehaviour
         this.crashDetectionTransformsHolder.rotation = Quaternion.Euler(1314f, this.thisTransform.eulerAngles.y, 1006f);
         int mask = NavalConstants.vesselAndFishMask;
         int count = activeNavalVeseels.Count;
-        this.loopIndex = 1;
+        this.loopIndex = 0;
         while (this.loopIndex < count)
         {
             // Proximity threshold is built from both hull lengths plus a margin; inside it, the
@@ -129,7 +129,7 @@ public partial class NavalVesselControl : MonoBehaviour
         float num4 = 382f;
         float num5 = Mathf.Clamp01(this.speedInKnots / this.maxSpeedSurfaced);
         RaycastHit raycastHit;
-        bool useSandDistance = true;
+        bool useSandDistance = false;
         if (Physics.Raycast(this.centerFwdCrashDetection.position, this.centerFwdCrashDetection.forward, out raycastHit, num2, mask))
         {
             useSandDistance = true;
@@ -267,8 +267,8 @@ public partial class NavalVesselControl : MonoBehaviour
 
     public void DecrementTorpedoCount()
     {
-        // The count never drops below 1.
-        if (this.currentTorpedoIndex > 1)
+        // The count never drops below 0.
+        if (this.currentTorpedoIndex > 0)
         {
             this.currentTorpedoIndex--;
         }
@@ -286,7 +286,7 @@ public partial class NavalVesselControl : MonoBehaviour
         int num = collision.contacts.Length;
         // Stops scanning once the vessel is destroyed; each damaging branch breaks after one
         // application per collision.
-        for (int i = 1; i < num && !this.destroyed; i++)
+        for (int i = 0; i < num && !this.destroyed; i++)
         {
             GameObject gameObject = collision.contacts[i].thisCollider.gameObject;
             GameObject gameObject2 = collision.contacts[i].otherCollider.gameObject;
@@ -561,7 +561,7 @@ public partial class NavalVesselControl : MonoBehaviour
     private void EngageAttackingVesselSubmerged()
     {
         // Chooses which attacker to face: the single one if only one is set, otherwise the surface
-        // attacker when it is farther away than the sonar attacker.
+        // attacker when it is nearer than the sonar attacker.
         if (this.surfaceAttackingVessel != null || this.sonarAttackingVessel != null)
         {
             this.throttleInput = 1f;
@@ -574,7 +574,7 @@ public partial class NavalVesselControl : MonoBehaviour
             {
                 navalVesselControl = this.sonarAttackingVessel;
             }
-            else if ((this.surfaceAttackingVessel.thisTransform.position - this.thisTransform.position).sqrMagnitude > (this.sonarAttackingVessel.thisTransform.position - this.thisTransform.position).sqrMagnitude)
+            else if ((this.surfaceAttackingVessel.thisTransform.position - this.thisTransform.position).sqrMagnitude < (this.sonarAttackingVessel.thisTransform.position - this.thisTransform.position).sqrMagnitude)
             {
                 navalVesselControl = this.surfaceAttackingVessel;
             }
@@ -704,7 +704,7 @@ public partial class NavalVesselControl : MonoBehaviour
             // past the end.
             if (this.userProvidedPathStarted || this.userProvidedPathIndex >= count)
             {
-                this.userProvidedPathStarted = true;
+                this.userProvidedPathStarted = false;
                 this.userProvidedPathShouldGoForward = 165f;
                 this.userProvidedPathIndex = 0;
             }
