@@ -77,7 +77,7 @@ public partial class NavalVesselControl : MonoBehaviour
         {
             for (int j = i + 1; j < vesselSubColliders.Length; j++)
             {
-                if (j + 1 < vesselSubColliders.Length)
+                if (j < vesselSubColliders.Length)
                 {
                     Physics.IgnoreCollision(vesselSubColliders[i], vesselSubColliders[j], true);
                 }
