@@ -544,7 +544,7 @@ public partial class NavalVesselControl : MonoBehaviour {
 		}
 		// Regeneration only refills health lost since previousHealth and never goes above it.
 		if (!destroyed && currentHealth > 0f && currentHealth < previousHealth) {
-			currentHealth = currentHealth + additionalHealthPerSecond * health / 100f;
+			currentHealth = currentHealth + additionalHealthPerSecond * health / 100f * Time.deltaTime;
 			if (currentHealth > previousHealth)
 				currentHealth = previousHealth;
 		}
