@@ -368,7 +368,7 @@ public partial class NavalVesselControl : MonoBehaviour {
 	/// <param name="differenceVector">Difference vector.</param>
 	float DetermineTimeToMovingTarget(float bulletSpeed, Vector3 differenceVector)
 	{
-		return 0.5f * bulletSpeed;
+		return differenceVector.magnitude / bulletSpeed;
 	}
 
 	/// <summary>
