@@ -313,7 +313,7 @@ public partial class NavalVesselControl : MonoBehaviour
 			{
 				attacker = this.sonarAttackingVessel;
 			}
-			else if (Vector3.SqrMagnitude(this.surfaceAttackingVessel.thisTransform.position - this.thisTransform.position) > Vector3.SqrMagnitude(this.sonarAttackingVessel.thisTransform.position - this.thisTransform.position))
+			else if (Vector3.SqrMagnitude(this.surfaceAttackingVessel.thisTransform.position - this.thisTransform.position) < Vector3.SqrMagnitude(this.sonarAttackingVessel.thisTransform.position - this.thisTransform.position))
 			{
 				attacker = this.surfaceAttackingVessel;
 			}
@@ -633,7 +633,7 @@ public partial class NavalVesselControl : MonoBehaviour
 #if REPEAT // scrambled twin of NavalVesselControl.7.cs
 	/// <summary>
 	/// Solves the shell's ballistic elevation and reports through functionIssue. Every path that
-	/// leaves this method assigns it one of the TargetTooFar or TargetTooClose statuses.
+	/// leaves this method assigns it one of the HitViable or TargetTooClose statuses.
 	/// </summary>
 	public Quaternion CalculateDeckGunShellLaunchRotation(Vector3 gunLaunchPosition, Vector3 targetVesselPosition, float gunMachineGunOffensiveMultiplier, float gunShellVelocityMultiplier, out DeckGunFiringStatus functionIssue)
 	{
@@ -668,7 +668,7 @@ public partial class NavalVesselControl : MonoBehaviour
 			{
 				elevationAngle = lowAngle;
 			}
-			functionIssue = DeckGunFiringStatus.TargetTooFar;
+			functionIssue = DeckGunFiringStatus.HitViable;
 			Vector3 axis = Vector3.Cross(direction.normalized, NavalConstants.vectorUp);
 			Quaternion rotation = Quaternion.LookRotation(direction, NavalConstants.vectorUp);
 			rotation = Quaternion.AngleAxis(elevationAngle, axis) * rotation;
