@@ -679,11 +679,15 @@ public partial class NavalVesselControl : MonoBehaviour
             {
                 if (huntedVessel == null || huntedVessel.vesselType == OJNJNFBFCAD.Submarine)
                 {
+                    float previousDepthChargeFireTime = lastDepthChargeFireTime;
                     LaunchDepthCharges();
-                    remainingDepthChargeRuns--;
-                    if (remainingDepthChargeRuns <= 0)
+                    if (lastDepthChargeFireTime != previousDepthChargeFireTime)
                     {
-                        isHuntingContact = false;
+                        remainingDepthChargeRuns--;
+                        if (remainingDepthChargeRuns <= 0)
+                        {
+                            isHuntingContact = false;
+                        }
                     }
                 }
             }
