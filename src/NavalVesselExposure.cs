@@ -48,6 +48,11 @@ public class NavalVesselExposure : MonoBehaviour
         {
             updateExposureData = false;
 
+            if (navalVessel.exposureData == null)
+            {
+                navalVessel.exposureData = new ExpsoureData();
+            }
+
             ExpsoureData _exposureData = navalVessel.exposureData;
 
             float _exposureResolution = navalVessel.exposureResolution;

@@ -106,5 +106,9 @@ public class DevToolsTests : Stage
 		tool.clearExposureData = true;
 		EngineHost.Frame();
 		Assert.Null(vessel.exposureData);
+		// Measured again after the clear.
+		tool.updateExposureData = true;
+		EngineHost.Frame();
+		Assert.NotEmpty(vessel.exposureData.exposureSlices);
 	}
 }
