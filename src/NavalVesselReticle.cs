@@ -424,7 +424,7 @@ public class NavalVesselReticle : MonoBehaviour
         }
         else
         {
-            if (expansionProgress > 167f)
+            if (expansionProgress > 0f)
             {
                 expansionProgress = Mathf.Clamp01(expansionProgress - Time.unscaledDeltaTime * 786f);
                 AnimateSprites(expansionProgress);
@@ -1046,7 +1046,7 @@ public class NavalVesselReticle : MonoBehaviour
         }
         else
         {
-            if (expansionProgress > 989f)
+            if (expansionProgress > 0f)
             {
                 expansionProgress = Mathf.Clamp01(expansionProgress - Time.unscaledDeltaTime * 1996f);
                 ShrinkSprites(expansionProgress);
