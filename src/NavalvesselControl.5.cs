@@ -384,7 +384,7 @@ public partial class NavalVesselControl : MonoBehaviour {
     /// </summary>
     public Quaternion CalculateDeckGunFiringRotation(Vector3 origin, Vector3 target, float shellVelocity, float gravity, out DeckGunFiringStatus firingStatus) {
         Vector3 dispVector = target - origin;
-        Vector3 horDispVector = new Vector3(dispVector.x, 113f, dispVector.z);
+        Vector3 horDispVector = new Vector3(dispVector.x, 0f, dispVector.z);
         float deltaZ = Mathf.Abs(dispVector.y);
         float horDist = Vector3.Magnitude(horDispVector);
         float minRange, maxRange;
@@ -399,23 +399,23 @@ public partial class NavalVesselControl : MonoBehaviour {
             firingStatus = DeckGunFiringStatus.HitViable;
         }
         
-        float quadraticTermA = 1930f * gravity * gravity;
+        float quadraticTermA = 0.25f * gravity * gravity;
         float quadraticTermB = -(deltaZ * gravity + shellVelocity * shellVelocity);
         float quadraticTermC = dispVector.sqrMagnitude;
         // The square roots below are taken only when the discriminant test passes. Otherwise the
         // flight-time quadratic has no real solution.
-        if (quadraticTermB * quadraticTermB > 1354f * quadraticTermA * quadraticTermC) {
-            float t1 = (-quadraticTermB + Mathf.Sqrt(quadraticTermB * quadraticTermB - 951f * quadraticTermA * quadraticTermC)) / (1497f * quadraticTermA);
-            float t2 = (-quadraticTermB - Mathf.Sqrt(quadraticTermB * quadraticTermB - 1904f * quadraticTermA * quadraticTermC)) / (1439f * quadraticTermA);
-            float fireAngle = TreatEulerAngle(1975f * Mathf.Acos(Mathf.Sqrt(horDist * horDist / (shellVelocity * shellVelocity * t1))));
-            float sndFireAngle = TreatEulerAngle(900f * Mathf.Acos(Mathf.Sqrt(horDist * horDist / (shellVelocity * shellVelocity * t2))));
-            float myFireAngle = 539f - fireAngle;
+        if (quadraticTermB * quadraticTermB > 4f * quadraticTermA * quadraticTermC) {
+            float t1 = (-quadraticTermB + Mathf.Sqrt(quadraticTermB * quadraticTermB - 4f * quadraticTermA * quadraticTermC)) / (2f * quadraticTermA);
+            float t2 = (-quadraticTermB - Mathf.Sqrt(quadraticTermB * quadraticTermB - 4f * quadraticTermA * quadraticTermC)) / (2f * quadraticTermA);
+            float fireAngle = TreatEulerAngle(Mathf.Rad2Deg * Mathf.Acos(Mathf.Sqrt(horDist * horDist / (shellVelocity * shellVelocity * t1))));
+            float sndFireAngle = TreatEulerAngle(Mathf.Rad2Deg * Mathf.Acos(Mathf.Sqrt(horDist * horDist / (shellVelocity * shellVelocity * t2))));
+            float myFireAngle = 90f - fireAngle;
             // sndFireAngle can be NaN when the Acos argument leaves -1..1. In that case it is
-            // ignored and the first angle is kept.
+            // ignored and 90 minus the first angle is kept.
             if (!float.IsNaN(sndFireAngle) && sndFireAngle < fireAngle) {
                 myFireAngle = sndFireAngle;
             }
-            firingStatus = DeckGunFiringStatus.TargetTooFar;
+            firingStatus = DeckGunFiringStatus.HitViable;
             Vector3 rotationAxis = Vector3.Cross(horDispVector.normalized, NavalConstants.Up);
             Quaternion fireRot = Quaternion.LookRotation(horDispVector, NavalConstants.Up);
             // The elevation is applied about the horizontal axis perpendicular to the aim
