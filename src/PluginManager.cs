@@ -441,6 +441,9 @@ public partial class PluginManager : MonoBehaviour {
 	/// Requests the banner ad.
 	/// </summary>
 	public void RequestBannerAd () {
+		if (bannerView != null) {
+			bannerView.Destroy ();
+		}
         bannerView = new BannerView (bannerAdKey, AdSize.SmartBanner, AdPosition.Bottom);
 		AdRequest request = new AdRequest.Builder ()
 			.AddTestDevice ("eabb79677598580661da3c16498282ff")
@@ -705,6 +708,7 @@ public partial class PluginManager : MonoBehaviour {
 		if (levelCompleteCounter >= 2) {
 			if (Time.unscaledTime < lastLevelCompleteAdTime + 120f || playerdata.playerProgress < 12) {
 				if (IsInterstitalAdReady ()) {
+					levelCompleteCounter = 0;
 					ShowInterstitialAd ();
 					lastLevelCompleteAdTime = Time.unscaledTime;
 					return;
@@ -906,10 +910,16 @@ public partial class PluginManager : MonoBehaviour {
 			RequestBannerAd ();
 
 			skipableVideoAdRequest = new AdRequest.Builder ().Build ();
+			if (skipableVideoAd != null) {
+				skipableVideoAd.Destroy ();
+			}
 			skipableVideoAd = new InterstitialAd (skipableVideoAdKey);
 			skipableVideoAd.OnAdClosed += HandleOnSkippableVideoAdClosed;
 			RequestSkipableVideoAd ();
 			interstitialAdRequest = new AdRequest.Builder ().Build ();
+			if (interstitialAd != null) {
+				interstitialAd.Destroy ();
+			}
 			interstitialAd = new InterstitialAd (interstitialAdKey);
 			interstitialAd.OnAdClosed += HandleOnInterstitialAdClosed;
 			RequestInterstitialAd ();
