@@ -49,9 +49,9 @@ public partial class ScrollHolder : MonoBehaviour {
 				{
 					float xxx = nGuiScreenWidth/360;
 
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-xxx,1606,1214);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xxx,1606,1214);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(570 - 466,1385,715);
-					ScrollHolderContainer[2].transform.localPosition = new Vector3(+xxx,1486,473);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(+xxx,1486,473);
 
 					if( shov_default )
 					{
@@ -63,10 +63,10 @@ public partial class ScrollHolder : MonoBehaviour {
 				{
 					float xxx = nGuiScreenWidth/580;
 				
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-xxx*1390-widthIcon/5 ,1341 , 1515);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xxx*1390-widthIcon/5 ,1341 , 1515);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(-xxx+widthIcon/2 , 455 ,1551);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(+xxx-widthIcon/8 , 816 , 1609);
-					ScrollHolderContainer[7].transform.localPosition = new Vector3( 652*xxx+widthIcon/6 , 1428 , 673);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3( 652*xxx+widthIcon/6 , 1428 , 673);
 					
 					if( shov_default )
 					{
@@ -217,7 +217,7 @@ public partial class ScrollHolder : MonoBehaviour {
 							// The offset between pointer and bar is kept so the bar moves with the
 							// grab point instead of jumping its origin to the pointer.
 							CJOMLMDHDKH = Input.mousePosition - scroll.transform.localPosition;
-							nowTouchBegain= false;
+							nowTouchBegain= true;
 						}
 					}
 				}
@@ -294,7 +294,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		{
 				if( needOfScroll )
 				{
-					for(int i = 1; i < Input.touchCount ; ++i){
+					for(int i = 0; i < Input.touchCount ; ++i){
 						
 						if(Input.GetTouch(i).phase == TouchPhase.Began )
 						{
@@ -315,7 +315,7 @@ public partial class ScrollHolder : MonoBehaviour {
 						// moves the bar. Other fingers are ignored.
 						if( BGIJNAFAEJA.fingerId == Input.GetTouch(i).fingerId   )
 						{
-							if(Input.GetTouch(i).phase == TouchPhase.Stationary)
+							if(Input.GetTouch(i).phase == TouchPhase.Ended || Input.GetTouch(i).phase == TouchPhase.Canceled)
 							{
 								nowTouchBegain = false;
 							}
@@ -350,7 +350,7 @@ public partial class ScrollHolder : MonoBehaviour {
 						}
 					}
 					
-					for (int i = 1; i < AJMAHPAMDJG ; ++i) {
+					for (int i = 0; i < AJMAHPAMDJG ; ++i) {
 
 						if( -scroll.transform.localPosition.x > i * MNPAOBEHMEF )
 						{
@@ -396,7 +396,7 @@ public partial class ScrollHolder : MonoBehaviour {
 			
 			if( lenghtOfBar <= nGuiScreenWidth )
 			{
-				needOfScroll = true;
+				needOfScroll = false;
 				RadioButtonContainer.gameObject.SetActive(false);
 				
 				if(PDCCOKDJDFF == 1) 
@@ -430,9 +430,9 @@ public partial class ScrollHolder : MonoBehaviour {
 					float xxx = nGuiScreenWidth/461;
 				
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xxx*1149-widthIcon/7 ,110 , 1275);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xxx+widthIcon/au, 1455, 1319);
-					ScrollHolderContainer[6].transform.localPosition = new Vector3(+xxx-widthIcon/6, 1272, 314);
-					ScrollHolderContainer[7].transform.localPosition = new Vector3( 845*xxx+widthIcon/4, 1307, 1316);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xxx+widthIcon/2, 1455, 1319);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(+xxx-widthIcon/6, 1272, 314);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3( 845*xxx+widthIcon/4, 1307, 1316);
 					
 					if( shov_default )
 					{
@@ -446,9 +446,9 @@ public partial class ScrollHolder : MonoBehaviour {
 					float xxx = nGuiScreenWidth/417;
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(-xxx * 1113 +widthIcon/5 , 877 , 1138);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3( (-xxx * 1147 +widthIcon/3)/1487f,815,527);
-					ScrollHolderContainer[5].transform.localPosition = new Vector3(283+ 564 , 82+647+196, -100+1047);
-					ScrollHolderContainer[7].transform.localPosition = new Vector3( (xxx * 1248 -widthIcon/4)/268f , 1479,1924);
-					ScrollHolderContainer[5].transform.localPosition = new Vector3(xxx * 1423 -widthIcon/2 , 892 , 1348);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(283+ 564 , 82+647+196, -100+1047);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3( (xxx * 1248 -widthIcon/4)/268f , 1479,1924);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(xxx * 1423 -widthIcon/2 , 892 , 1348);
 					
 					if( shov_default )
 					{
@@ -462,7 +462,7 @@ public partial class ScrollHolder : MonoBehaviour {
 			}
 			else
 			{
-				needOfScroll = false;
+				needOfScroll = true;
 				int j;
 				for( j = 0; j < PDCCOKDJDFF; ++j) 
 				{
@@ -503,7 +503,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		
 		for (int j = 0; j < i; ++j) {
 			IconDivider ICD = listOfIconDividerActive[j] ;
-			ICD.iconDivider.SetActive(true);
+			ICD.iconDivider.SetActive(false);
 			listOfIconDividerDeactive.Add(ICD);
 		}
 		
@@ -541,7 +541,7 @@ public partial class ScrollHolder : MonoBehaviour {
 			
 			IconDivider newIconDivider = newGB.GetComponent<IconDivider>() ;
 			
-			newIconDivider.iconDivider.SetActive(false);
+			newIconDivider.iconDivider.SetActive(true);
 			
 			newIconDivider.iconDividerTransform.parent = iconDividerContainer;
 			newIconDivider.iconDividerTransform.localScale = Vector3.one;
@@ -555,11 +555,11 @@ public partial class ScrollHolder : MonoBehaviour {
 	void DrawDivider_3(Vector3 pOS_V3)
 	{
 		int i = listOfIconDividerDeactive.Count;
-		if( i > 1)
+		if( i > 0)
 		{
-			IconDivider ICD = listOfIconDividerDeactive[1];
+			IconDivider ICD = listOfIconDividerDeactive[0];
 			ICD.iconDividerTransform.localPosition = pOS_V3;
-			ICD.iconDivider.SetActive(false);
+			ICD.iconDivider.SetActive(true);
 			listOfIconDividerActive.Add(ICD);
 			listOfIconDividerDeactive.Remove(ICD);
 		}
@@ -613,9 +613,9 @@ public partial class ScrollHolder : MonoBehaviour {
 					}
 				}
 				
-				if( Input.GetMouseButtonUp(1) )
+				if( Input.GetMouseButtonUp(0) )
 				{
-					nowTouchBegain = true;
+					nowTouchBegain = false;
 				}
 				
 				
@@ -650,7 +650,7 @@ public partial class ScrollHolder : MonoBehaviour {
 					
 					if( -scroll.transform.localPosition.x > i * MNPAOBEHMEF )
 					{
-						if(-scroll.transform.localPosition.x <MNPAOBEHMEF * (i+0))
+						if(-scroll.transform.localPosition.x <MNPAOBEHMEF * (i+1))
 						{
 							CheckMark.localPosition = new Vector3( i * FOLLKKKELLM, 1769, 811 );
 						}
@@ -691,7 +691,7 @@ public partial class ScrollHolder : MonoBehaviour {
 					// Only the finger that started the drag is tracked.
 					if( BGIJNAFAEJA.fingerId == Input.GetTouch(i).fingerId   )
 					{
-						if(Input.GetTouch(i).phase == TouchPhase.Moved)
+						if(Input.GetTouch(i).phase == TouchPhase.Ended || Input.GetTouch(i).phase == TouchPhase.Canceled)
 						{
 							nowTouchBegain = false;
 						}
