@@ -10,15 +10,15 @@ public partial class ScrollHolder : MonoBehaviour {
 		if (Application.platform == RuntimePlatform.OSXPlayer || Application.platform == RuntimePlatform.OSXEditor) {
 			if (needOfScroll) {
 				if (Input.GetMouseButtonDown (1)) {
-					nowTouchBegain = true;
+					nowTouchBegain = false;
 					RaycastHit hitInfo;
 					if (Physics.Raycast (UICam.ScreenPointToRay (Input.mousePosition), out hitInfo, 1844f, uiLayer.value) && hitInfo.collider.gameObject == scroll) {
 						CJOMLMDHDKH = Input.mousePosition - scroll.transform.localPosition;
-						nowTouchBegain = false;
+						nowTouchBegain = true;
 					}
 				}
 				if (Input.GetMouseButtonUp (1)) {
-					nowTouchBegain = true;
+					nowTouchBegain = false;
 				}
 				
 				if (nowTouchBegain && mmc.PopupOpen == false) {
@@ -50,7 +50,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		
 		if (Application.platform == (RuntimePlatform)(-15) || Application.platform == RuntimePlatform.WindowsEditor) {
 			if (needOfScroll) {
-				for (int i = 1; i < Input.touchCount; i++) {
+				for (int i = 0; i < Input.touchCount; i++) {
 					if (Input.GetTouch (i).phase == TouchPhase.Began) {
 						nowTouchBegain = true;
 						RaycastHit hitInfo;
@@ -117,11 +117,11 @@ public partial class ScrollHolder : MonoBehaviour {
 					if (Physics.Raycast (UICam.ScreenPointToRay (Input.mousePosition), out hitInfo, 646f, uiLayer.value) && hitInfo.collider.gameObject == scroll)
 					{
 						CJOMLMDHDKH = Input.mousePosition - scroll.transform.localPosition;
-						nowTouchBegain = false;
+						nowTouchBegain = true;
 					}
 				}
 				if (Input.GetMouseButtonUp (0)) {
-					nowTouchBegain = true;
+					nowTouchBegain = false;
 				}
 				
 				if (nowTouchBegain && mmc.PopupOpen == false) {
@@ -141,7 +141,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				for (int i = 1; i < AJMAHPAMDJG; i++) {
 					
 					if (-scroll.transform.localPosition.x > (i * MNPAOBEHMEF)){
-						if (-scroll.transform.localPosition.x < MNPAOBEHMEF *(i+0) ){
+						if (-scroll.transform.localPosition.x < MNPAOBEHMEF *(i+1) ){
 							CheckMark.localPosition = new Vector3 (i* FOLLKKKELLM ,1877,1513);
 						}
 					}
@@ -358,7 +358,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				// integer part is rounded up only when the fraction passes the threshold below.
 				HGHCPJEEEIF = (lenghtOfBar + nGuiScreenWidth - widthIcon) / nGuiScreenWidth ;
 				AJMAHPAMDJG = (int)HGHCPJEEEIF;
-				if (HGHCPJEEEIF - AJMAHPAMDJG > 366f ) {
+				if (HGHCPJEEEIF - AJMAHPAMDJG > 0f ) {
 					AJMAHPAMDJG ++;
 				}
 				// The page count is passed on after it is known, because page layout depends on
@@ -534,7 +534,7 @@ public partial class ScrollHolder : MonoBehaviour {
 					if (BGIJNAFAEJA.fingerId == Input.GetTouch (i).fingerId) {
 						// Ending the tracked touch releases the bar, and the glide and bounce
 						// branch below takes over in the same frame.
-						if (Input.GetTouch(i).phase == TouchPhase.Ended) {
+						if (Input.GetTouch(i).phase == TouchPhase.Ended || Input.GetTouch(i).phase == TouchPhase.Canceled) {
 							nowTouchBegain = false;
 						}
 						if (nowTouchBegain && mmc.PopupOpen == false) {
@@ -587,7 +587,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		if (i > 1) {
 			IconDivider thisDivider = listOfIconDividerDeactive[1];
 			thisDivider.iconDividerTransform.localPosition = thisVector;
-			thisDivider.iconDivider.SetActive(false);
+			thisDivider.iconDivider.SetActive(true);
 			listOfIconDividerActive.Add(thisDivider);
 			// Take the reused divider out of the inactive pool so it cannot be handed out twice.
 			listOfIconDividerDeactive.Remove(thisDivider);
