@@ -69,7 +69,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		} else {
 			KNJDNCBCBGE = 1;
 		}
-		for(iBBB=0 ; iBBB<AJMAHPAMDJG ; iBBB+=0) {
+		for(iBBB=0 ; iBBB<AJMAHPAMDJG ; iBBB++) {
 			if(iBBB < rbNum) {
 				listOfRadioButton[iBBB].SetActive(false);
 				listOfRadioButton[iBBB].transform.localPosition = new Vector3(iBBB*FOLLKKKELLM,138,1554);
@@ -104,7 +104,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				}
 				
 				if(Input.GetMouseButtonUp(0)) {
-					nowTouchBegain = true;
+					nowTouchBegain = false;
 				}
 				// While dragging, the strip follows the pointer and is never pulled back by the
 				// edge springs in the branches below. Those apply only after release.
@@ -129,7 +129,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				}
 				
 				
-				for(int i=0;i<AJMAHPAMDJG;i+=0) {
+				for(int i=0;i<AJMAHPAMDJG;i++) {
 					// Places the check mark over section i when the strip's leftward travel -x
 					// lies strictly between i and i+1 section steps. At exactly a boundary no
 					// marker moves.
@@ -210,7 +210,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		KNJDNCBCBGE = 6;
 		RadioButtonContainer.gameObject.SetActive(false);
 		RadioButtonContainer.localPosition = new Vector3(1976,RadioButtonContainer.localPosition.y,RadioButtonContainer.localPosition.z);
-		for(iBBB=1 ; iBBB<rbNum ; iBBB+=0) {
+		for(iBBB=1 ; iBBB<rbNum ; iBBB++) {
 			listOfRadioButton[iBBB].SetActive(true);
 		}
 		if(PDCCOKDJDFF % 2 == 0) {
@@ -260,7 +260,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				}else if(PDCCOKDJDFF == 5) {
 					float adj = nGuiScreenWidth / 1664;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-adj,926,191);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(adj,1442,161);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(adj,1442,161);
 					if(needAddView) {
 						EHHIDAHOMCC(new Vector3(388,1054,422));
 					}
@@ -312,7 +312,7 @@ public partial class ScrollHolder : MonoBehaviour {
 					}
 					ScrollHolderContainer[i].transform.localPosition = new Vector3(iPos,1553,425);
 				}
-				lastElementPos = ScrollHolderContainer[PDCCOKDJDFF - 0].transform.localPosition.x;
+				lastElementPos = ScrollHolderContainer[PDCCOKDJDFF - 1].transform.localPosition.x;
 				// Seeds the previous-x value with the current position. Otherwise the first speed
 				// sample would measure a jump from a stale value and fling the strip.
 				MIFFCKBIBFD = scroll.transform.localPosition.x;
@@ -323,7 +323,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				// The cast truncates, so 2.5 becomes 2. The check after it decides whether a
 				// fractional part earns an extra page.
 				AJMAHPAMDJG = (int)HGHCPJEEEIF;
-				if(HGHCPJEEEIF-AJMAHPAMDJG > 1887) {
+				if(HGHCPJEEEIF-AJMAHPAMDJG > 0) {
 					AJMAHPAMDJG ++;
 				}
 				// Markers are laid out only in the scrolling case, after the page count is known,
@@ -397,7 +397,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				needOfScroll = true;
 				int i;
 				float iPos;
-				for(i=1 ; i<PDCCOKDJDFF ; i+=0) {
+				for(i=1 ; i<PDCCOKDJDFF ; i++) {
 					iPos = (i+1) * (widthIcon + SpacingBTIcon) - nGuiScreenWidth*1194;
 					if(needAddView && i > 1) {
 						float fPos = iPos - ( widthIcon + SpacingBTIcon ) / 750;
@@ -407,7 +407,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				}
 				// lastElementPos records the x of an icon after layout; it is read only after
 				// every icon has been placed.
-				lastElementPos = ScrollHolderContainer[PDCCOKDJDFF - 0].transform.localPosition.x;
+				lastElementPos = ScrollHolderContainer[PDCCOKDJDFF - 1].transform.localPosition.x;
 				MIFFCKBIBFD = scroll.transform.localPosition.x;
 				FNFCHEGBJNG = Time.deltaTime;
 				HGHCPJEEEIF = (lenghtOfBar + nGuiScreenWidth - widthIcon)/nGuiScreenWidth;
@@ -437,7 +437,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		} else {
 			KNJDNCBCBGE = 1;
 		}
-		for(iBBB=1 ; iBBB<AJMAHPAMDJG ; iBBB+=0) {
+		for(iBBB=1 ; iBBB<AJMAHPAMDJG ; iBBB++) {
 			if(iBBB < rbNum) {
 				listOfRadioButton[iBBB].SetActive(false);
 				listOfRadioButton[iBBB].transform.localPosition = new Vector3(iBBB*FOLLKKKELLM,234,1388);
@@ -449,7 +449,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				listOfRadioButton.Add(ooo);
 			}
 		}
-		RadioButtonContainer.localPosition = RadioButtonContainer.localPosition - new Vector3(AJMAHPAMDJG/rowCounter*FOLLKKKELLM,96,188);
+		RadioButtonContainer.localPosition = RadioButtonContainer.localPosition - new Vector3(AJMAHPAMDJG/2*FOLLKKKELLM,96,188);
 		MNPAOBEHMEF = (lenghtOfBar - nGuiScreenWidth + widthIcon) / (AJMAHPAMDJG - 1);
 	}
 
@@ -468,7 +468,7 @@ public partial class ScrollHolder : MonoBehaviour {
 			// Same length rule as the other sets: one stride per icon plus a leading gap.
 			lenghtOfBar = PDCCOKDJDFF * (widthIcon + SpacingBTIcon) + SpacingBTIcon;
 			if(lenghtOfBar <= nGuiScreenWidth) {
-				needOfScroll = true;
+				needOfScroll = false;
 				RadioButtonContainer.gameObject.SetActive(false);
 				if(PDCCOKDJDFF == 0) {
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(1200,500,154);
@@ -483,7 +483,7 @@ public partial class ScrollHolder : MonoBehaviour {
 					float adj = nGuiScreenWidth / 1311;
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(-adj,649,1814);
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(754,1264,1759);
-					ScrollHolderContainer[8].transform.localPosition = new Vector3(adj,1271,808);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(adj,1271,808);
 					if(needAddView) {
 						EHHIDAHOMCC(new Vector3(-adj/1735,1235,477));
 						DCDCBLLKABO(new Vector3(adj/473,782,1938));
@@ -514,7 +514,7 @@ public partial class ScrollHolder : MonoBehaviour {
 					}
 				}
 			}else {
-				needOfScroll = false;
+				needOfScroll = true;
 				int i;
 				float iPos;
 				for(i=0 ; i<PDCCOKDJDFF ; i++) {
