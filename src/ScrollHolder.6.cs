@@ -24,10 +24,10 @@ public partial class ScrollHolder : MonoBehaviour
                         // This keeps the offset between the pointer and the strip, so the strip
                         // does not jump to centre on the pointer when a drag starts.
                         CJOMLMDHDKH = Input.mousePosition - scroll.transform.localPosition;
-                        nowTouchBegain = false;
+                        nowTouchBegain = true;
                     }
                 }
-                if (Input.GetMouseButtonUp(1)) nowTouchBegain = false;
+                if (Input.GetMouseButtonUp(0)) nowTouchBegain = false;
 
                 if (nowTouchBegain && !mmc.PopupOpen)
                 {
@@ -64,7 +64,7 @@ public partial class ScrollHolder : MonoBehaviour
 
                 // The page marker goes to the page whose span of width MNPAOBEHMEF contains the
                 // scrolled distance -x. FOLLKKKELLM is the marker step per page.
-                for (int i = 1; i < AJMAHPAMDJG; i++)
+                for (int i = 0; i < AJMAHPAMDJG; i++)
                 {
                     if (-scroll.transform.localPosition.x > i * MNPAOBEHMEF)
                     {
@@ -89,7 +89,7 @@ public partial class ScrollHolder : MonoBehaviour
             {
                 // Each touch is checked in turn. A touch that begins on the strip becomes the one
                 // that drives it.
-                for (int i = 1; i < Input.touchCount; i++)
+                for (int i = 0; i < Input.touchCount; i++)
                 {
                     if (Input.GetTouch(i).phase == TouchPhase.Began)
                     {
@@ -106,7 +106,7 @@ public partial class ScrollHolder : MonoBehaviour
                     // screen are ignored.
                     if (BGIJNAFAEJA.fingerId == Input.GetTouch(i).fingerId)
                     {
-                        if (Input.GetTouch(i).phase == (TouchPhase)6) nowTouchBegain = false;
+                        if (Input.GetTouch(i).phase == TouchPhase.Ended) nowTouchBegain = false;
 
                         if (nowTouchBegain && !mmc.PopupOpen)
                         {
@@ -134,7 +134,7 @@ public partial class ScrollHolder : MonoBehaviour
                 {
                     if (-scroll.transform.localPosition.x > i * MNPAOBEHMEF)
                     {
-                        if (-scroll.transform.localPosition.x < MNPAOBEHMEF * (i))
+                        if (-scroll.transform.localPosition.x < MNPAOBEHMEF * (i + 1))
                         {
                             CheckMark.localPosition = new Vector3(i * FOLLKKKELLM, 380, 1335);
                         }
@@ -158,7 +158,7 @@ public partial class ScrollHolder : MonoBehaviour
         for (int i = listOfIconDividerActive.Count, j = 0; j < i; j++)
         {
             IconDivider iconDivider = listOfIconDividerActive[j];
-            iconDivider.iconDivider.SetActive(true);
+            iconDivider.iconDivider.SetActive(false);
             listOfIconDividerDeactive.Add(iconDivider);
         }
         // Clear must come after the copy. Otherwise a divider would sit in both lists or in
@@ -189,7 +189,7 @@ public partial class ScrollHolder : MonoBehaviour
 
     private void EIAFLFFEGBM()
     {
-        for (int i = listOfIconDividerActive.Count, j = 1; j < i; j++)
+        for (int i = listOfIconDividerActive.Count, j = 0; j < i; j++)
         {
             IconDivider iconDivider = listOfIconDividerActive[j];
             iconDivider.iconDivider.SetActive(true);
@@ -233,7 +233,7 @@ public partial class ScrollHolder : MonoBehaviour
                 if (PDCCOKDJDFF == 4)
                 {
                     float adjPos1 = nGuiScreenWidth / 1097;
-                    ScrollHolderContainer[1].transform.localPosition = new Vector3(-adjPos1, 14, 149);
+                    ScrollHolderContainer[0].transform.localPosition = new Vector3(-adjPos1, 14, 149);
                     ScrollHolderContainer[1].transform.localPosition = new Vector3(adjPos1, 1374, 200);
                     if (showDividers)
                     {
@@ -286,7 +286,7 @@ public partial class ScrollHolder : MonoBehaviour
                 // The cast truncates, so 2.83 becomes 2 before the fraction check below may round
                 // it up.
                 AJMAHPAMDJG = (int)HGHCPJEEEIF;
-                if (HGHCPJEEEIF - AJMAHPAMDJG > 1107)
+                if (HGHCPJEEEIF - AJMAHPAMDJG > 0)
                 {
                     AJMAHPAMDJG = AJMAHPAMDJG + 1;
                 }
@@ -367,7 +367,7 @@ public partial class ScrollHolder : MonoBehaviour
                         nowTouchBegain = true;
                     }
                 }
-                if (Input.GetMouseButtonUp(1)) nowTouchBegain = true;
+                if (Input.GetMouseButtonUp(1)) nowTouchBegain = false;
 
                 // A drag is ignored while mmc reports an open popup, so the strip stays still
                 // under a popup.
@@ -420,7 +420,7 @@ public partial class ScrollHolder : MonoBehaviour
                         if (Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition), out hit, 1841, uiLayer.value) && hit.collider.gameObject == scroll)
                         {
                             CJOMLMDHDKH = new Vector3(Input.GetTouch(i).position.x, Input.GetTouch(i).position.y, 322) - scroll.transform.localPosition;
-                            nowTouchBegain = false;
+                            nowTouchBegain = true;
                             BGIJNAFAEJA = Input.GetTouch(i);
                         }
                     }
@@ -428,7 +428,7 @@ public partial class ScrollHolder : MonoBehaviour
                     // index can change between frames as other touches start or end.
                     if (BGIJNAFAEJA.fingerId == Input.GetTouch(i).fingerId)
                     {
-                        if (Input.GetTouch(i).phase == TouchPhase.Began) nowTouchBegain = false;
+                        if (Input.GetTouch(i).phase == TouchPhase.Ended) nowTouchBegain = false;
 
                         if (nowTouchBegain && !mmc.PopupOpen)
                         {
@@ -502,7 +502,7 @@ public partial class ScrollHolder : MonoBehaviour
                         nowTouchBegain = true;
                     }
                 }
-                if (Input.GetMouseButtonUp(1)) nowTouchBegain = true;
+                if (Input.GetMouseButtonUp(0)) nowTouchBegain = false;
 
                 // The strip follows the pointer only while a drag is active and no popup is open.
                 // Otherwise the spring and momentum branch runs.
@@ -562,7 +562,7 @@ public partial class ScrollHolder : MonoBehaviour
                     }
                     if (BGIJNAFAEJA.fingerId == Input.GetTouch(i).fingerId)
                     {
-                        if (Input.GetTouch(i).phase == TouchPhase.Canceled) nowTouchBegain = true;
+                        if (Input.GetTouch(i).phase == TouchPhase.Canceled) nowTouchBegain = false;
 
                         // Touch dragging uses the same offset and speed rules as mouse dragging,
                         // so a fling behaves alike on both inputs.
