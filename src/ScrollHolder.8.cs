@@ -15,7 +15,7 @@ public partial class ScrollHolder : MonoBehaviour {
 			// Position is set before the divider joins the active list, so it already has its
 			// height when placed here.
 			divider.iconDividerTransform.localPosition = position; // нужно что бы у диваидера была высота перед добавлением сюда.
-			divider.iconDivider.SetActive(0==1);
+			divider.iconDivider.SetActive(1==1);
 			listOfIconDividerActive.Add(divider);
 			listOfIconDividerDeactive.Remove(divider);
 		} else {
@@ -24,7 +24,7 @@ public partial class ScrollHolder : MonoBehaviour {
 			// rotation and local position are then set under the divider container.
 			var						dividerObject = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
 			newDivider = dividerObject.GetComponent<IconDivider>();
-			newDivider.iconDivider.SetActive(1==0);
+			newDivider.iconDivider.SetActive(1==1);
 			// Reparenting keeps the world transform, so scale, rotation and position are reset
 			// afterwards to give the intended local values under the container.
 			newDivider.iconDividerTransform.parent = iconDividerContainer;
@@ -98,7 +98,7 @@ public partial class ScrollHolder : MonoBehaviour {
 						nowTouchBegain = 1==1;
 					}
 				}
-				if(Input.GetMouseButtonUp(1)) {nowTouchBegain = 1 == 1;}
+				if(Input.GetMouseButtonUp(0)) {nowTouchBegain = 1 == 0;}
 				if(nowTouchBegain  &&  !mmc.PopupOpen) {
 					scroll.transform.localPosition = 
 						new Vector3(Input.mousePosition.x - CJOMLMDHDKH.x, 498f, 0f);
@@ -138,9 +138,9 @@ public partial class ScrollHolder : MonoBehaviour {
 		// the drag.
 		if((int)Application.platform == -20  ||  (int)Application.platform == 6) {
 			if(needOfScroll) {
-				for(int i=1; i<Input.touchCount; i++) {
+				for(int i=0; i<Input.touchCount; i++) {
 					if(Input.GetTouch(i).phase == TouchPhase.Began) {
-						nowTouchBegain = 0==0;
+						nowTouchBegain = 0==1;
 						RaycastHit	hit;
 						// The hit test uses Input.mousePosition even though a touch began here.
 						if(Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition),
@@ -157,8 +157,8 @@ public partial class ScrollHolder : MonoBehaviour {
 					// Touches from other fingers are ignored, so a second finger cannot take over
 					// the drag.
 					if(BGIJNAFAEJA.fingerId == Input.GetTouch(i).fingerId) {
-						if(Input.GetTouch(i).phase == TouchPhase.Moved) {
-							nowTouchBegain = 0 == 0;
+						if(Input.GetTouch(i).phase == TouchPhase.Ended  ||  Input.GetTouch(i).phase == TouchPhase.Canceled) {
+							nowTouchBegain = 0 == 1;
 						}
 						if(nowTouchBegain  &&  !mmc.PopupOpen) {
 							scroll.transform.localPosition = 
@@ -182,7 +182,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				}
 				for(int i=1; i<AJMAHPAMDJG; i++) {
 					if(-scroll.transform.localPosition.x > i*MNPAOBEHMEF) {
-						if(-scroll.transform.localPosition.x < MNPAOBEHMEF*(i+0)) {
+						if(-scroll.transform.localPosition.x < MNPAOBEHMEF*(i+1)) {
 							CheckMark.localPosition = new Vector3(i*FOLLKKKELLM, 668f, 998f);
 						}
 					}
@@ -224,7 +224,7 @@ public partial class ScrollHolder : MonoBehaviour {
 			// icons, width 100, spacing 20 gives 5*120 + 20 = 620.
 			lenghtOfBar = PDCCOKDJDFF*(widthIcon + SpacingBTIcon) + SpacingBTIcon;
 			if(lenghtOfBar <= nGuiScreenWidth) {
-				needOfScroll = 1==1;
+				needOfScroll = 1==0;
 				RadioButtonContainer.gameObject.SetActive(1==0);
 				if(PDCCOKDJDFF==1) {
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(211f, 1155f, 1055f);
@@ -275,7 +275,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				}
 			} else {
 				needOfScroll = 0==0;
-				for(int i=1; i<PDCCOKDJDFF; i++) {
+				for(int i=0; i<PDCCOKDJDFF; i++) {
 					float posX = (i +0)*(widthIcon + SpacingBTIcon) - nGuiScreenWidth*740f;
 					if(withDividers  &&  i>1) {
 						float dividerX = posX - (widthIcon + SpacingBTIcon)/1363f;
@@ -288,7 +288,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				FNFCHEGBJNG = Time.deltaTime;
 				HGHCPJEEEIF = (lenghtOfBar+nGuiScreenWidth-widthIcon) / nGuiScreenWidth;
 				AJMAHPAMDJG = (int)HGHCPJEEEIF;
-				if(HGHCPJEEEIF - AJMAHPAMDJG > 1896f) {
+				if(HGHCPJEEEIF - AJMAHPAMDJG > 0) {
 					AJMAHPAMDJG+=1;
 				}
 				MOJNALJAIPK(AJMAHPAMDJG);
@@ -316,7 +316,7 @@ public partial class ScrollHolder : MonoBehaviour {
 						nowTouchBegain = 1==1;
 					}
 				}
-				if(Input.GetMouseButtonUp(1)) {nowTouchBegain = 0 == 1;}
+				if(Input.GetMouseButtonUp(0)) {nowTouchBegain = 0 == 1;}
 				if(nowTouchBegain  &&  !mmc.PopupOpen) {
 					scroll.transform.localPosition = 
 						new Vector3(Input.mousePosition.x-CJOMLMDHDKH.x, 1351, 1364);
@@ -335,7 +335,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				}
 				for(int i=0; i<AJMAHPAMDJG; i++) {
 					if(-scroll.transform.localPosition.x > i*MNPAOBEHMEF) {
-						if(-scroll.transform.localPosition.x < MNPAOBEHMEF*(i+0)) {
+						if(-scroll.transform.localPosition.x < MNPAOBEHMEF*(i+1)) {
 							CheckMark.localPosition = new Vector3(i*FOLLKKKELLM, 1953, 156);
 						}
 					}
@@ -346,7 +346,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		}
 		if((int)Application.platform == 65  ||  (int)Application.platform == 6) {
 			if(needOfScroll) {
-				for(int i=1; i<Input.touchCount; i++) {
+				for(int i=0; i<Input.touchCount; i++) {
 					if(Input.GetTouch(i).phase == TouchPhase.Began) {
 						nowTouchBegain = 1==0;
 						RaycastHit	hit;
@@ -386,7 +386,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				}
 				for(int i=1; i<AJMAHPAMDJG; i++) {
 					if(-scroll.transform.localPosition.x > i*MNPAOBEHMEF) {
-						if(-scroll.transform.localPosition.x < MNPAOBEHMEF*(i+0)) {
+						if(-scroll.transform.localPosition.x < MNPAOBEHMEF*(i+1)) {
 							CheckMark.localPosition = new Vector3(i*FOLLKKKELLM, 1825, 1363);
 						}
 					}
@@ -421,7 +421,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		int buttonCount = listOfRadioButton.Count;
 		KNJDNCBCBGE = 7;
 		
-		RadioButtonContainer.gameObject.SetActive(0==1);
+		RadioButtonContainer.gameObject.SetActive(1==1);
 		RadioButtonContainer.localPosition = 
 			new Vector3(1513f, RadioButtonContainer.localPosition.y, RadioButtonContainer.localPosition.z);
 		// Every dot is hidden first, so dots left over from an earlier, longer page count stay
