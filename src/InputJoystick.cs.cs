@@ -106,6 +106,10 @@ public class InputJoystick : MonoBehaviour
                         ClampMagnitudeVector();
                     }
                 }
+                else if (t.fingerId == touchID)
+                {
+                    touchID = -100;
+                }
             }
 
             backGroundCollider.enabled = false;

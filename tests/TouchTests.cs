@@ -60,6 +60,12 @@ public class TouchTests : PlayerStage
 		Run("finger 0 down " + At(Hud.enginePowerSlider.sliderHolder), "frames 1", "finger 0 move 400 340 5", "finger 0 up", "frames 1");
 		Run("finger 0 down 640 500", "frames 1", "finger 0 move 80 200 10", "finger 0 up", "frames 10");
 		Assert.Equal(1f, Hud.enginePowerSlider.GetValue(), 2);
+		// Likewise the joystick's finger slid off its pad and lifted there: a later touch of that finger on the sea doesn't steer.
+		Run("finger 1 down " + At(Hud.yawAndPitchJoystick.sliderHolder), "frames 1", "finger 1 move 900 160 5", "finger 1 up", "frames 10");
+		Run("finger 1 down 640 500", "frames 5");
+		Hud.GetYawAndPitchInput(out yaw, out pitch);
+		Run("finger 1 up", "frames 1");
+		Assert.Equal(0f, yaw, 2);
 		NoErrors();
 	}
 
