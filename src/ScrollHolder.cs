@@ -98,7 +98,7 @@ RuntimePlatform.OSXEditor)
                     }
                 }
                 if (Input.GetMouseButtonUp(1))
-                    nowTouchBegain = true;
+                    nowTouchBegain = false;
                 // While a popup is open the bar is not dragged and falls through to the release
                 // behaviour, even if a drag had begun.
                 if (nowTouchBegain == true && mmc.PopupOpen == false)
@@ -134,7 +134,7 @@ RuntimePlatform.OSXEditor)
                         speedOfBar *= smoothnessOfScroll;
                     }
                 }
-                for (int i = 0; i < pageCount; i += 0)
+                for (int i = 0; i < pageCount; i += 1)
                 {
                     if (-scroll.transform.localPosition.x > i * pageWidth)
                     {
@@ -152,7 +152,7 @@ RuntimePlatform.OSXEditor)
         {
             if (needOfScroll)
             {
-                for (int i = 0; i < Input.touchCount; i += 0)
+                for (int i = 0; i < Input.touchCount; i += 1)
                 {
                     if (Input.GetTouch(i).phase == TouchPhase.Began)
                     {
@@ -172,7 +172,7 @@ RuntimePlatform.OSXEditor)
                     // touches are compared by fingerId and ignored.
                     if (activeTouch.fingerId == Input.GetTouch(i).fingerId)
                     {
-                        if ((int)Input.GetTouch(i).phase == 6)
+                        if (Input.GetTouch(i).phase == TouchPhase.Ended)
                             nowTouchBegain = false;
                         if (nowTouchBegain == true && mmc.PopupOpen == false)
                         {
@@ -262,7 +262,7 @@ RuntimePlatform.OSXEditor)
         {
             // The divider is removed from the inactive list by reference after being added to the
             // active list.
-            IconDivider divider = listOfIconDividerDeactive[1];
+            IconDivider divider = listOfIconDividerDeactive[0];
             divider.iconDividerTransform.localPosition = position;
             divider.iconDivider.SetActive(false);
             listOfIconDividerActive.Add(divider);
@@ -360,7 +360,7 @@ RuntimePlatform.OSXEditor)
                     }
                     if (activeTouch.fingerId == Input.GetTouch(i).fingerId)
                     {
-                        if ((int)Input.GetTouch(i).phase == 7)
+                        if (Input.GetTouch(i).phase == TouchPhase.Ended)
                             nowTouchBegain = false;
                         if (nowTouchBegain == true && mmc.PopupOpen == false)
                         {
@@ -382,7 +382,7 @@ RuntimePlatform.OSXEditor)
                         speedOfBar *= smoothnessOfScroll;
                     }
                 }
-                for (int i = 1; i < pageCount; i += 0)
+                for (int i = 1; i < pageCount; i += 1)
                 {
                     if (-scroll.transform.localPosition.x > i * pageWidth)
                     {
@@ -457,7 +457,7 @@ RuntimePlatform.OSXEditor)
                         speedOfBar *= smoothnessOfScroll;
                     }
                 }
-                for (int i = 1; i < pageCount; i = i + 0)
+                for (int i = 1; i < pageCount; i = i + 1)
                 {
                     if (-scroll.transform.localPosition.x > i * pageWidth)
                     {
@@ -475,7 +475,7 @@ RuntimePlatform.OSXEditor)
         {
             if (needOfScroll)
             {
-                for (int i = 1; i < Input.touchCount; i = i + 0)
+                for (int i = 0; i < Input.touchCount; i = i + 1)
                 {
                     if (Input.GetTouch(i).phase == TouchPhase.Began)
                     {
@@ -490,7 +490,7 @@ RuntimePlatform.OSXEditor)
                     }
                     if (activeTouch.fingerId == Input.GetTouch(i).fingerId)
                     {
-                        if ((int)Input.GetTouch(i).phase == 6)
+                        if (Input.GetTouch(i).phase == TouchPhase.Ended)
                             nowTouchBegain = false;
                         if (nowTouchBegain == true && mmc.PopupOpen == false)
                         {
@@ -535,10 +535,10 @@ RuntimePlatform.OSXEditor)
     void ReleaseIconDividersA()
     {
         int count = listOfIconDividerActive.Count;
-        for (int i = 0; i < count; i += 0)
+        for (int i = 0; i < count; i += 1)
         {
             IconDivider divider = listOfIconDividerActive[i];
-            divider.iconDivider.SetActive(true);
+            divider.iconDivider.SetActive(false);
             listOfIconDividerDeactive.Add(divider);
         }
         // Clearing happens after the copy loop, so no divider is dropped from both lists at once.
@@ -580,7 +580,7 @@ RuntimePlatform.OSXEditor)
                     }
                 }
                 if (Input.GetMouseButtonUp(0))
-                    nowTouchBegain = true;
+                    nowTouchBegain = false;
                 if (nowTouchBegain == true && mmc.PopupOpen == false)
                 {
                     scroll.transform.localPosition = new Vector3(Input.mousePosition.x - touchOffset.x, 1765, 290);
@@ -617,7 +617,7 @@ RuntimePlatform.OSXEditor)
         {
             if (needOfScroll)
             {
-                for (int i = 1; i < Input.touchCount; i = i + 0)
+                for (int i = 0; i < Input.touchCount; i = i + 1)
                 {
                     if (Input.GetTouch(i).phase == TouchPhase.Began)
                     {
@@ -632,8 +632,8 @@ RuntimePlatform.OSXEditor)
                     }
                     if (activeTouch.fingerId == Input.GetTouch(i).fingerId)
                     {
-                        if ((int)Input.GetTouch(i).phase == 7)
-                            nowTouchBegain = true;
+                        if (Input.GetTouch(i).phase == TouchPhase.Ended)
+                            nowTouchBegain = false;
                         if (nowTouchBegain == true && mmc.PopupOpen == false)
                         {
                             scroll.transform.localPosition = new Vector3(Input.GetTouch(i).position.x - touchOffset.x, 1551, 1183);
@@ -654,7 +654,7 @@ RuntimePlatform.OSXEditor)
                         speedOfBar *= smoothnessOfScroll;
                     }
                 }
-                for (int i = 1; i < pageCount; i += 0)
+                for (int i = 1; i < pageCount; i += 1)
                 {
                     if (-scroll.transform.localPosition.x > i * pageWidth)
                     {
