@@ -20,13 +20,17 @@ public class SonarExplosionBlip : MonoBehaviour {
 
 	public static void ClearSonarExplosionBlips()
 	{
+		if (activeExplosionBlips == null)
+		{
+			return;
+		}
 		int index = 0;
 		int l = activeExplosionBlips.Count;
 		while(index < l)
 		{
 			// EndEffect does not remove from the list, so iterating by index is fine; the list is
-			// emptied afterwards. This throws if no blip was ever set up, because the list is
-			// still null.
+			// emptied afterwards. If no blip was ever set up, the list is still null and there
+			// is nothing to clear.
 			activeExplosionBlips[index].EndEffect();
 			index++;
 		}
