@@ -65,11 +65,11 @@ public class TerrainManager : MonoBehaviour
     void Start ()
     {
         manager = this;
-        // InverseLerp clamps the quality to 5000..20000, so quality at or below 5000 gives the max
-        // pixel error and at or above 20000 gives the min. For example, 12500 gives the midpoint
+        // InverseLerp clamps the quality to 0..1, so quality at or below 0 gives the max
+        // pixel error and at or above 1 gives the min. For example, 0.5 gives the midpoint
         // of the two.
         int terrainPixelError = Mathf.RoundToInt(Mathf.Lerp(terrainMaxPixelError, terrainMinPixelError, 
-            Mathf.InverseLerp(5000, 20000, GraphicsManager.settings.terrainQuality)));
+            Mathf.InverseLerp(0f, 1f, GraphicsManager.settings.terrainQuality)));
         gameTerrain.heightmapPixelError = terrainPixelError;
 
         if(GraphicsManager.settings.terrainQuality < 0.5f)

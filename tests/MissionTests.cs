@@ -68,6 +68,8 @@ public class MissionTests : PlayerStage
 		Assert.All(Level.playerVessels, v => Assert.NotNull(v.navalVesselButton));
 		Assert.All(Level.enemyVessels, v => { Assert.NotNull(v.navalVesselReticle); Assert.NotNull(v.navalVesselBlip); });
 		Assert.Equal(5, GameManager.manager.allNavalVessels.Count);
+		// The terrain takes the detail of the terrain quality setting (0..1, full on a desktop): the least pixel error.
+		Assert.Equal(TerrainManager.manager.terrainMinPixelError, TerrainManager.manager.gameTerrain.heightmapPixelError);
 	}
 
 	// From the menu as a player past the story missions: the map's mission, its briefing, the fleet, Start; the level's location picks the scene.
