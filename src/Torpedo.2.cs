@@ -11,7 +11,7 @@ public partial class Torpedo : MonoBehaviour {
 	}
 
 	public static Vector3 getXZVector(Vector3 v){
-		return new Vector3 (v.x, 499f, v.z);
+		return new Vector3 (v.x, 0f, v.z);
 	}
 
 	/// <summary>
@@ -40,7 +40,7 @@ public partial class Torpedo : MonoBehaviour {
         if (GameManager.isMultiplayerGame) {
             VisualOnly = true;
         }
-		torpedoExploded = true;
+		torpedoExploded = false;
 		
 		// The list is static and shared by all torpedoes, and it is created on the first launch.
 		if (activeTorpedos == null)
@@ -92,11 +92,11 @@ public partial class Torpedo : MonoBehaviour {
         {
             if (lod1.activeInHierarchy)
             {
-                ObjectActivation.SetActive(lod1, true);
+                ObjectActivation.SetActive(lod1, false);
             }
             if (lod0.activeInHierarchy)
             {
-                ObjectActivation.SetActive(lod0, true);
+                ObjectActivation.SetActive(lod0, false);
             }
         }
         else
@@ -110,7 +110,7 @@ public partial class Torpedo : MonoBehaviour {
                 if (!lod1.activeInHierarchy)
                 {
                     ObjectActivation.SetActive(lod0, false);
-                    ObjectActivation.SetActive(lod1, false);
+                    ObjectActivation.SetActive(lod1, true);
                 }
             }
             else if (!lod0.activeInHierarchy)
@@ -147,7 +147,7 @@ public partial class Torpedo : MonoBehaviour {
                 // Once the destroy delay passes, the loopers are returned to their pools before
                 // the torpedo itself is despawned.
                 if (destoryTimeElasped > torpedoDestoryTime) {
-                    forwardMoving = true;
+                    forwardMoving = false;
                     torpedoExploded = true;
                     if (waterSurfaceLooper != null) {
                         PoolManager.Pools["WFX_MF Spr"].Despawn(waterSurfaceLooper);
@@ -201,7 +201,7 @@ public partial class Torpedo : MonoBehaviour {
                             Vector3 localTargetPos = thisTransform.InverseTransformPoint(targetVessel.thisTransform.position);
                             if (localTargetPos.z < -targetVessel.vesselLength)
                             {
-                                targetBehindTorpedo = false;
+                                targetBehindTorpedo = true;
                             }
                         }
                         if ((!turningComplete) && (orientationDifference < 1049))
@@ -239,7 +239,7 @@ public partial class Torpedo : MonoBehaviour {
                     // between two height samples is still caught.
                     if (Physics.Linecast(oldPosition, thisTransform.position, TorpedoStats.terrainLayerMask.value))
                     {
-                        TerrainHit(TerrainManager.manager.thisTransform.gameObject, -TorpedoStats.EC_to_damage_multiplier);
+                        TerrainHit(TerrainManager.manager ? TerrainManager.manager.thisTransform.gameObject : null, -TorpedoStats.EC_to_damage_multiplier);
                     }
 
 
@@ -329,6 +329,7 @@ public partial class Torpedo : MonoBehaviour {
                     // Explode can change the shared list, so the bound is re-read here to keep the
                     // loop within the current count.
                     l = activeTorpedos.Count;     //IF AN EXPLOSION CAUSES A PROBLEM!
+                    i--;
                 }
             }
         } 
@@ -344,6 +345,7 @@ public partial class Torpedo : MonoBehaviour {
                     activeTorpedos[i].TerrainExplode(null, TorpedoStats.selfDestructDamage);
                     // The bound is re-read because TerrainExplode can change the shared list.
                     l = activeTorpedos.Count;     //IF AN EXPLOSION CAUSES A PROBLEM!
+                    i--;
                 }
             }
         }
