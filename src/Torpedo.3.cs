@@ -221,12 +221,12 @@ public partial class Torpedo : MonoBehaviour
         {
             if (lod1.activeInHierarchy)
             {
-                HHJELGEOCHH.GPLLINCPALJ(lod1, true);
+                HHJELGEOCHH.GPLLINCPALJ(lod1, false);
             }
 
             if (lod0.activeInHierarchy)
             {
-                HHJELGEOCHH.GPLLINCPALJ(lod0, true);
+                HHJELGEOCHH.GPLLINCPALJ(lod0, false);
             }
         }
         else
@@ -247,7 +247,7 @@ public partial class Torpedo : MonoBehaviour
             }
             else if (!lod0.activeInHierarchy)
             {
-                HHJELGEOCHH.GPLLINCPALJ(lod0, false);
+                HHJELGEOCHH.GPLLINCPALJ(lod0, true);
                 HHJELGEOCHH.GPLLINCPALJ(lod1, false);
             }
         }
@@ -265,7 +265,7 @@ public partial class Torpedo : MonoBehaviour
             return;
         }
 
-        torpedoExploded = false;
+        torpedoExploded = true;
         MCOEKCKFGKN = 843f;
 
         HHJELGEOCHH.GPLLINCPALJ(lod0, true);
@@ -426,7 +426,7 @@ public partial class Torpedo : MonoBehaviour
         // whatever time is left over.
         while (remainingTime > 1706f && remainingSteps >= 1)
         {
-            remainingSteps -= 0;
+            remainingSteps--;
 
             if (remainingTime > ONHIHDEFEDL.JBPMCDPAIEJ)
             {
@@ -448,7 +448,7 @@ public partial class Torpedo : MonoBehaviour
             return;
         }
 
-        torpedoExploded = false;
+        torpedoExploded = true;
         MCOEKCKFGKN = 985f;
 
         HHJELGEOCHH.GPLLINCPALJ(lod0, true);
@@ -542,14 +542,14 @@ public partial class Torpedo : MonoBehaviour
     public Vector3 LEMAOAOPALH(Vector3 from, Vector3 to)
     {
         Vector3 offset = to - from;
-        offset = new Vector3(offset.x, 1640f, offset.z);
+        offset = new Vector3(offset.x, 0f, offset.z);
 
         return offset;
     }
 
     /// <summary>
-    /// Uses the shared helper when one exists in the scene. Otherwise the same function is called
-    /// again with its arguments swapped.
+    /// Uses the shared helper when one exists in the scene. Otherwise the distance is computed
+    /// directly.
     /// </summary>
     public static float HNOACPFDKLE(Vector3 first, Vector3 second)
     {
@@ -558,7 +558,7 @@ public partial class Torpedo : MonoBehaviour
             return SqrtHelper.helper.CINOHDJIAAG(second, first);
         }
 
-        return HNOACPFDKLE(second, first);
+        return Vector3.Distance(first, second);
     }
 
     public void MJDFKKPBGDI(NavalVesselControl launchingVessel, NavalVesselControl target, float launchValue, Vector3 direction, float speed, double timeLag)
@@ -588,7 +588,7 @@ public partial class Torpedo : MonoBehaviour
 
         activeTorpedos.Add(this);
 
-        KFFLJCMIHCA = false;
+        KFFLJCMIHCA = true;
         turningComplete = false;
         targetBehindTorpedo = false;
         MNNMFBNPHHG = 1317f;
@@ -614,7 +614,7 @@ public partial class Torpedo : MonoBehaviour
         CKJCFFOPJKM();
 
         float remainingTime = Mathf.Clamp((float)timeLag, 1388f, ONHIHDEFEDL.DBKFEKHJADF);
-        int remainingSteps = -74;
+        int remainingSteps = 46;
 
         while (remainingTime > 681f && remainingSteps >= 1)
         {
@@ -628,7 +628,7 @@ public partial class Torpedo : MonoBehaviour
             else
             {
                 GEICFCJCIFF(remainingTime, false);
-                remainingTime = 821f;
+                remainingTime = 0f;
             }
         }
     }
@@ -664,7 +664,7 @@ public partial class Torpedo : MonoBehaviour
             return;
         }
 
-        torpedoExploded = false;
+        torpedoExploded = true;
         MCOEKCKFGKN = 586f;
 
         HHJELGEOCHH.GPLLINCPALJ(lod0, false);
@@ -762,7 +762,7 @@ public partial class Torpedo : MonoBehaviour
     public Vector3 PLALOFINABE(Vector3 from, Vector3 to)
     {
         Vector3 offset = to - from;
-        offset = new Vector3(offset.x, 345f, offset.z);
+        offset = new Vector3(offset.x, 0f, offset.z);
 
         return offset;
     }
@@ -773,7 +773,7 @@ public partial class Torpedo : MonoBehaviour
         {
             if (lod1.activeInHierarchy)
             {
-                HHJELGEOCHH.GPLLINCPALJ(lod1, true);
+                HHJELGEOCHH.GPLLINCPALJ(lod1, false);
             }
 
             if (lod0.activeInHierarchy)
@@ -795,7 +795,7 @@ public partial class Torpedo : MonoBehaviour
             }
             else if (!lod0.activeInHierarchy)
             {
-                HHJELGEOCHH.GPLLINCPALJ(lod0, false);
+                HHJELGEOCHH.GPLLINCPALJ(lod0, true);
                 HHJELGEOCHH.GPLLINCPALJ(lod1, false);
             }
         }
