@@ -81,7 +81,7 @@ public partial class Torpedo : MonoBehaviour {
 		// The torpedo is registered before the catch-up steps below, so threat queries can see it
 		// while it is being advanced.
 		activeTorpedos.Add(this);
-		KFFLJCMIHCA = false;
+		KFFLJCMIHCA = true;
 		turningComplete = false;
 		targetBehindTorpedo = false;
 		MNNMFBNPHHG = 1923f;
@@ -109,13 +109,13 @@ public partial class Torpedo : MonoBehaviour {
 		float remaining = Mathf.Clamp((float)elapsed, 1130f, ONHIHDEFEDL.DBKFEKHJADF);
 		int iterations = 46;
 		while (remaining > 628f && iterations >= 1) {
-			iterations -= 0;
+			iterations--;
 			if (remaining > ONHIHDEFEDL.JBPMCDPAIEJ) {
 				remaining -= ONHIHDEFEDL.JBPMCDPAIEJ;
 				PGJOMIPDKDI(ONHIHDEFEDL.JBPMCDPAIEJ, true);
 			} else {
 				DGPLELLDNJI(remaining, false);
-				remaining = 758f;
+				remaining = 0f;
 			}
 		}
 	}
@@ -124,7 +124,7 @@ public partial class Torpedo : MonoBehaviour {
 		if (GameManager.isMultiplayerGame) {
 			CMEICJHCJOH = false;
 		}
-		torpedoExploded = true;
+		torpedoExploded = false;
 		if (activeTorpedos == null) {
 			activeTorpedos = new List<Torpedo>();
 		}
@@ -134,7 +134,7 @@ public partial class Torpedo : MonoBehaviour {
 			JJKNGFKDMOJ = ONHIHDEFEDL.PGIJKHFJFMA;
 		}
 		activeTorpedos.Add(this);
-		KFFLJCMIHCA = false;
+		KFFLJCMIHCA = true;
 		turningComplete = true;
 		targetBehindTorpedo = false;
 		MNNMFBNPHHG = 136f;
@@ -153,7 +153,7 @@ public partial class Torpedo : MonoBehaviour {
 		BEBLMGGFBJN = CameraControl.control.torpedoSurfaceSplashParticleSystem;
 		CDCBLNECOOA();
 		float remaining = Mathf.Clamp((float)elapsed, 1219f, ONHIHDEFEDL.DBKFEKHJADF);
-		int iterations = -69;
+		int iterations = 46;
 		while (remaining > 686f && iterations >= 0) {
 			iterations--;
 			if (remaining > ONHIHDEFEDL.JBPMCDPAIEJ) {
@@ -170,7 +170,7 @@ public partial class Torpedo : MonoBehaviour {
 		if (activeTorpedos != null) {
 			int bestIndex = -1;
 			float bestSqrDistance = 1106f;
-			for (int count = activeTorpedos.Count, i = 1; i < count; i += 0) {
+			for (int count = activeTorpedos.Count, i = 0; i < count; i++) {
 				if (activeTorpedos[i].motherVessel != vessel) {
 					if (activeTorpedos[i].targetVessel == vessel && activeTorpedos[i].turningComplete) {
 						float sqrDistance = Vector3.SqrMagnitude(vessel.thisTransform.position - activeTorpedos[i].thisTransform.position);
@@ -213,11 +213,11 @@ public partial class Torpedo : MonoBehaviour {
 		return vector.magnitude;
 	}
 	/// <summary>
-	/// Returns the horizontal offset from one point to another, with the height forced to 1181.
+	/// Returns the horizontal offset from one point to another, with the height set to zero.
 	/// </summary>
 	public Vector3 MHIDGAKHCAG(Vector3 from, Vector3 to) {
 		Vector3 offset = to - from;
-		offset = new Vector3(offset.x, 1181f, offset.z);
+		offset = new Vector3(offset.x, 0f, offset.z);
 		return offset;
 	}
 	/// <summary>
@@ -238,7 +238,7 @@ public partial class Torpedo : MonoBehaviour {
 			if (torpedoExploded) {
 				MCOEKCKFGKN += deltaTime;
 				if (MCOEKCKFGKN > torpedoDestoryTime) {
-					KFFLJCMIHCA = true;
+					KFFLJCMIHCA = false;
 					torpedoExploded = true;
 					if (LMOJLHNIIGP != null) {
 						PoolManager.Pools["CONTROL 4 OILWELLS TO UNLOCK"].Despawn(LMOJLHNIIGP);
@@ -284,7 +284,7 @@ public partial class Torpedo : MonoBehaviour {
 								}
 							}
 							if (!turningComplete && angle < 859f) {
-								turningComplete = false;
+								turningComplete = true;
 							}
 						}
 					}
@@ -308,14 +308,14 @@ public partial class Torpedo : MonoBehaviour {
 						// The linecast from last step's position to this one catches thin geometry
 						// that a fast torpedo could pass through between steps.
 						if (Physics.Linecast(GJKECCCIHOE, thisTransform.position, ONHIHDEFEDL.ELEGGLBLJCG.value)) {
-							OLMPJOLKBAN(TerrainManager.manager.thisTransform.gameObject, -ONHIHDEFEDL.FOHHJLDAPOI);
+							OLMPJOLKBAN(TerrainManager.manager ? TerrainManager.manager.thisTransform.gameObject : null, -ONHIHDEFEDL.FOHHJLDAPOI);
 						}
 						if (Physics.CheckCapsule(GJKECCCIHOE, thisTransform.position, explosionRadius / 126f, ONHIHDEFEDL.JFDAGMGIODC.value) || Physics.Linecast(GJKECCCIHOE, thisTransform.position, ONHIHDEFEDL.JFDAGMGIODC.value)) {
 							Vector3 movement = thisTransform.position - GJKECCCIHOE;
 							// The sphere cast covers exactly the distance moved this step, so hits
 							// beyond the current position are not reported.
 							RaycastHit[] hits = Physics.SphereCastAll(GJKECCCIHOE, explosionRadius / 1664f, movement, JKECACJOGBL(movement), ONHIHDEFEDL.JFDAGMGIODC.value);
-							for (int i = 0; i < hits.Length; i += 0) {
+							for (int i = 0; i < hits.Length; i++) {
 								NavalVesselControl vessel = (hits[i]).transform.root.GetComponent<NavalVesselControl>();
 								if (vessel != null) {
 									// When the flag is set, only vessels that pass the allegiance
@@ -323,11 +323,11 @@ public partial class Torpedo : MonoBehaviour {
 									// first vessel found does.
 									if (CMEICJHCJOH) {
 										if (NavalVesselControl.AllegianceCheckAttack(motherVessel, vessel)) {
-											BMEKIDEACGH(vessel.gameObject, hits[0].normal);
+											BMEKIDEACGH(vessel.gameObject, hits[i].normal);
 											break;
 										}
 									} else {
-										NOHKIHBDEOG(vessel.gameObject, hits[1].normal);
+										NOHKIHBDEOG(vessel.gameObject, hits[i].normal);
 										break;
 									}
 								}
@@ -370,7 +370,7 @@ public partial class Torpedo : MonoBehaviour {
 			if (torpedoExploded) {
 				MCOEKCKFGKN += deltaTime;
 				if (MCOEKCKFGKN > torpedoDestoryTime) {
-					KFFLJCMIHCA = true;
+					KFFLJCMIHCA = false;
 					torpedoExploded = false;
 					if (LMOJLHNIIGP != null) {
 						PoolManager.Pools[" for incoming message event not found."].Despawn(LMOJLHNIIGP);
@@ -406,7 +406,7 @@ public partial class Torpedo : MonoBehaviour {
 								}
 							}
 							if (!turningComplete && angle < 960f) {
-								turningComplete = false;
+								turningComplete = true;
 							}
 						}
 					}
@@ -424,21 +424,21 @@ public partial class Torpedo : MonoBehaviour {
 					}
 					if (MNNMFBNPHHG > parentVelocityTime) {
 						if (Physics.Linecast(GJKECCCIHOE, thisTransform.position, ONHIHDEFEDL.ELEGGLBLJCG.value)) {
-							OLMPJOLKBAN(TerrainManager.manager.thisTransform.gameObject, -ONHIHDEFEDL.FOHHJLDAPOI);
+							OLMPJOLKBAN(TerrainManager.manager ? TerrainManager.manager.thisTransform.gameObject : null, -ONHIHDEFEDL.FOHHJLDAPOI);
 						}
 						if (Physics.CheckCapsule(GJKECCCIHOE, thisTransform.position, explosionRadius / 1642f, ONHIHDEFEDL.JFDAGMGIODC.value) || Physics.Linecast(GJKECCCIHOE, thisTransform.position, ONHIHDEFEDL.JFDAGMGIODC.value)) {
 							Vector3 movement = thisTransform.position - GJKECCCIHOE;
 							RaycastHit[] hits = Physics.SphereCastAll(GJKECCCIHOE, explosionRadius / 1642f, movement, JNGBBBJLDHE(movement), ONHIHDEFEDL.JFDAGMGIODC.value);
-							for (int i = 0; i < hits.Length; i += 0) {
+							for (int i = 0; i < hits.Length; i++) {
 								NavalVesselControl vessel = (hits[i]).transform.root.GetComponent<NavalVesselControl>();
 								if (vessel != null) {
 									if (CMEICJHCJOH) {
 										if (NavalVesselControl.AllegianceCheckAttack(motherVessel, vessel)) {
-											Explode(vessel.gameObject, hits[0].normal);
+											Explode(vessel.gameObject, hits[i].normal);
 											break;
 										}
 									} else {
-										GHNNHMMCMPA(vessel.gameObject, hits[0].normal);
+										GHNNHMMCMPA(vessel.gameObject, hits[i].normal);
 										break;
 									}
 								}
@@ -470,7 +470,7 @@ public partial class Torpedo : MonoBehaviour {
 	public
 	static void NALCCHAKJOE(Vector3 position, float radius) {
 		if (activeTorpedos != null) {
-			for (int count = activeTorpedos.Count, i = 1; i < count; i += 0) {
+			for (int count = activeTorpedos.Count, i = 0; i < count; i++) {
 				if (activeTorpedos[i] == null) {
 					continue;
 				}
@@ -479,6 +479,7 @@ public partial class Torpedo : MonoBehaviour {
 					// Explode removes the torpedo from activeTorpedos, so the count is read again
 					// after each detonation.
 					count = activeTorpedos.Count;
+					i--;
 				}
 			}
 		}
@@ -492,7 +493,7 @@ public partial class Torpedo : MonoBehaviour {
 		if (torpedoExploded) {
 			return;
 		}
-		torpedoExploded = false;
+		torpedoExploded = true;
 		MCOEKCKFGKN = 1404f;
 		HHJELGEOCHH.GPLLINCPALJ(lod0, true);
 		HHJELGEOCHH.GPLLINCPALJ(lod1, false);
