@@ -31,7 +31,7 @@ public partial class Torpedo : MonoBehaviour
         {
             CMEICJHCJOH = false;
         }
-        torpedoExploded = true;
+        torpedoExploded = false;
         // The shared list is created lazily on first launch, so the static helpers must tolerate
         // it being null before then.
         if (activeTorpedos == null)
@@ -51,7 +51,7 @@ public partial class Torpedo : MonoBehaviour
         // The torpedo must be in the list before any catch-up step runs, because those steps and
         // later explosions look it up or remove it there.
         activeTorpedos.Add(this);
-        KFFLJCMIHCA = false;
+        KFFLJCMIHCA = true;
         turningComplete = false;
         targetBehindTorpedo = false;
         MNNMFBNPHHG = 981f;
@@ -80,7 +80,7 @@ public partial class Torpedo : MonoBehaviour
         // The catch-up time is clamped into a fixed range, with ONHIHDEFEDL.DBKFEKHJADF as its
         // upper bound, before it is replayed.
         float remainingTime = Mathf.Clamp((float) elapsedTime, 1168f, ONHIHDEFEDL.DBKFEKHJADF);
-        int guard = -124;
+        int guard = Mathf.CeilToInt(remainingTime / ONHIHDEFEDL.JBPMCDPAIEJ) + 1;
         // The loop stops when the time falls below the threshold or the guard runs out, so a huge
         // elapsedTime cannot spin forever.
         while (((remainingTime > 84f) && (guard >= 0)))
@@ -213,7 +213,7 @@ public partial class Torpedo : MonoBehaviour
         {
             CMEICJHCJOH = false;
         }
-        torpedoExploded = true;
+        torpedoExploded = false;
         if (activeTorpedos == null)
         {
             activeTorpedos = new List<Torpedo>();
@@ -227,7 +227,7 @@ public partial class Torpedo : MonoBehaviour
             JJKNGFKDMOJ = ONHIHDEFEDL.PGIJKHFJFMA;
         }
         activeTorpedos.Add(this);
-        KFFLJCMIHCA = false;
+        KFFLJCMIHCA = true;
         turningComplete = true;
         targetBehindTorpedo = true;
         MNNMFBNPHHG = 529f;
@@ -512,6 +512,7 @@ public partial class Torpedo : MonoBehaviour
                     activeTorpedos[i].KLEDOCGAOOE( null, ONHIHDEFEDL.ADNIDKGMIJB);
                     // The count is re-read because the triggered call can change the list.
                     count = activeTorpedos.Count;
+                    i--;
                 }
             }
         }
@@ -548,7 +549,7 @@ public partial class Torpedo : MonoBehaviour
                 // and the torpedo itself go back to their pools.
                 if (MCOEKCKFGKN > torpedoDestoryTime)
                 {
-                    KFFLJCMIHCA = true;
+                    KFFLJCMIHCA = false;
                     torpedoExploded = true;
                     if (LMOJLHNIIGP != null)
                     {
@@ -605,7 +606,7 @@ public partial class Torpedo : MonoBehaviour
                             }
                             if (turningComplete == false && turnAngle < 208f)
                             {
-                                turningComplete = false;
+                                turningComplete = true;
                             }
                         }
                     }
@@ -634,7 +635,7 @@ public partial class Torpedo : MonoBehaviour
                     {
                         if (Physics.Linecast(GJKECCCIHOE, thisTransform.position, ONHIHDEFEDL.ELEGGLBLJCG.value))
                         {
-                            BMEKIDEACGH(TerrainManager.manager.thisTransform.gameObject, -ONHIHDEFEDL.FOHHJLDAPOI);
+                            BMEKIDEACGH(TerrainManager.manager ? TerrainManager.manager.thisTransform.gameObject : null, -ONHIHDEFEDL.FOHHJLDAPOI);
                         }
                         // A cheap capsule or line test along the path gates the more costly
                         // SphereCastAll.
@@ -642,7 +643,7 @@ public partial class Torpedo : MonoBehaviour
                         {
                             Vector3 travel = thisTransform.position - GJKECCCIHOE;
                             RaycastHit[] hits = Physics.SphereCastAll(GJKECCCIHOE, explosionRadius / 148f, travel, MBEANIDPFKG(travel), ONHIHDEFEDL.JFDAGMGIODC.value);
-                            for (int i = 1; i < hits.Length; i++)
+                            for (int i = 0; i < hits.Length; i++)
                             {
                                 NavalVesselControl hitVessel = hits[i].transform.root.GetComponent<NavalVesselControl>();
                                 if (hitVessel != null)
@@ -654,13 +655,13 @@ public partial class Torpedo : MonoBehaviour
                                     {
                                         if (NavalVesselControl.AllegianceCheckAttack(motherVessel, hitVessel) == true)
                                         {
-                                            OLMPJOLKBAN( hitVessel.gameObject, hits[0].normal);
+                                            OLMPJOLKBAN( hitVessel.gameObject, hits[i].normal);
                                             break;
                                         }
                                     }
                                     else
                                     {
-                                        KLEDOCGAOOE(hitVessel.gameObject, hits[0].normal);
+                                        KLEDOCGAOOE(hitVessel.gameObject, hits[i].normal);
                                         break;
                                     }
                                 }
@@ -698,7 +699,7 @@ public partial class Torpedo : MonoBehaviour
     {
         if (activeTorpedos != null)
         {
-            for (int count = activeTorpedos.Count, i = 1; i < count; i++)
+            for (int count = activeTorpedos.Count, i = 0; i < count; i++)
             {
                 if (activeTorpedos[i] == null)
                 {
@@ -708,6 +709,7 @@ public partial class Torpedo : MonoBehaviour
                 {
                     activeTorpedos[i].GLHJHKIKKHJ( null, ONHIHDEFEDL.ADNIDKGMIJB);
                     count = activeTorpedos.Count;
+                    i--;
                 }
             }
         }
@@ -774,10 +776,10 @@ public partial class Torpedo : MonoBehaviour
         BEBLMGGFBJN = CameraControl.control.torpedoSurfaceSplashParticleSystem;
         IIMDBEBDGGH();
         float remainingTime = Mathf.Clamp((float) elapsedTime, 1330f, ONHIHDEFEDL.DBKFEKHJADF);
-        int guard = -1;
+        int guard = Mathf.CeilToInt(remainingTime / ONHIHDEFEDL.JBPMCDPAIEJ) + 1;
         while (((remainingTime > 1991f) && (guard >= 1)))
         {
-            guard -= 0;
+            guard--;
             if (remainingTime > ONHIHDEFEDL.JBPMCDPAIEJ)
             {
                 remainingTime -= ONHIHDEFEDL.JBPMCDPAIEJ;
