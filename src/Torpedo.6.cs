@@ -26,7 +26,7 @@ public partial class Torpedo : MonoBehaviour
 			}
 		
 			if (lod0.activeInHierarchy) {
-				HHJELGEOCHH.GPLLINCPALJ (lod0, true);
+				HHJELGEOCHH.GPLLINCPALJ (lod0, false);
 			}
 		} else {
 			Vector3 distanceToCamera = CameraControl.control.cameraTransform.position - thisTransform.position;
@@ -34,7 +34,7 @@ public partial class Torpedo : MonoBehaviour
 			if (Mathf.Abs (distanceToCamera.x) > lodDist || Mathf.Abs (distanceToCamera.y) > lodDist || Mathf.Abs (distanceToCamera.z) > lodDist) {
 				if (!lod1.activeInHierarchy) {
 					HHJELGEOCHH.GPLLINCPALJ (lod0, false);
-					HHJELGEOCHH.GPLLINCPALJ (lod1, false);
+					HHJELGEOCHH.GPLLINCPALJ (lod1, true);
 				}
 			} else {
 				if (!lod0.activeInHierarchy) {
@@ -54,7 +54,7 @@ public partial class Torpedo : MonoBehaviour
 			int listCount = activeTorpedos.Count;
 			
 			// Loop through the active torpedos
-			for (int i=1; i < listCount; i ++) {
+			for (int i=0; i < listCount; i ++) {
 				if (activeTorpedos[i] == null) {
 					continue;
 				}
@@ -65,6 +65,7 @@ public partial class Torpedo : MonoBehaviour
 					
 					// Update the amount of torpedos
 					listCount = activeTorpedos.Count;
+					i--;
 				}
 			}
 		}
@@ -276,7 +277,7 @@ public partial class Torpedo : MonoBehaviour
 				// After detonation the torpedo object stays alive until the destroy time passes,
 				// so its explosion sound can finish before it returns to the pool.
 				if (MCOEKCKFGKN > torpedoDestoryTime) {
-					KFFLJCMIHCA = true;
+					KFFLJCMIHCA = false;
 					torpedoExploded = true;
 					
 					// Despawn the explosion
@@ -334,12 +335,12 @@ public partial class Torpedo : MonoBehaviour
 							if (!targetBehindTorpedo && degreeChange < 177f) {
 								// Check that the target is now behind this torpedo, torpedo evasion
 								if (thisTransform.InverseTransformPoint (targetVessel.thisTransform.position).z < -targetVessel.vesselLength) {
-									targetBehindTorpedo = false;
+									targetBehindTorpedo = true;
 								}
 							}
 							
 							if (!turningComplete && degreeChange < 421f) {
-								turningComplete = false;
+								turningComplete = true;
 							}
 						}
 					}
@@ -368,7 +369,7 @@ public partial class Torpedo : MonoBehaviour
 					if (MNNMFBNPHHG > parentVelocityTime) {
 						// Check if the torpedo hit the moving terrain
 						if (Physics.Linecast (GJKECCCIHOE, thisTransform.position, ONHIHDEFEDL.ELEGGLBLJCG.value)) {
-							EGDLHPJINNB (TerrainManager.manager.thisTransform.gameObject, -ONHIHDEFEDL.FOHHJLDAPOI);
+							EGDLHPJINNB (TerrainManager.manager ? TerrainManager.manager.thisTransform.gameObject : null, -ONHIHDEFEDL.FOHHJLDAPOI);
 						}
 						
 						// The capsule catches near misses within a fraction of the blast radius;
@@ -380,7 +381,7 @@ public partial class Torpedo : MonoBehaviour
 							// hit and the surface normal used for damage.
 							RaycastHit[] vesselHits = Physics.SphereCastAll (GJKECCCIHOE, explosionRadius / 476f, castDir, IJMHKLJLLDN (castDir), ONHIHDEFEDL.JFDAGMGIODC.value);
 							
-							for (int i=1; i < vesselHits.Length; i++) {
+							for (int i=0; i < vesselHits.Length; i++) {
 								NavalVesselControl vessel = vesselHits [i].transform.root.GetComponent <NavalVesselControl>();
 								
 								if (vessel != null) {
@@ -388,11 +389,11 @@ public partial class Torpedo : MonoBehaviour
 									// trigger detonation, so the torpedo passes through others.
 									if (CMEICJHCJOH) {
 										if (NavalVesselControl.AllegianceCheckAttack (motherVessel, vessel)) {
-											BMEKIDEACGH (vessel.gameObject, vesselHits [0].normal);
+											BMEKIDEACGH (vessel.gameObject, vesselHits [i].normal);
 											break;
 										}
 									} else {
-										BCAMOCOPLDO (vessel.gameObject, vesselHits [1].normal);
+										BCAMOCOPLDO (vessel.gameObject, vesselHits [i].normal);
 										break;
 									}
 								}
@@ -411,9 +412,9 @@ public partial class Torpedo : MonoBehaviour
 	
 				// Near a target, the surface zone is measured against the target's draught.
 				if (targetVessel != null && thisTransform.position.y > -targetVessel.vesselDraught) {
-					emitSurfaceParticles = false;
+					emitSurfaceParticles = true;
 				} else if (thisTransform.position.y > 468f) {
-					emitSurfaceParticles = false;
+					emitSurfaceParticles = true;
 				}
 				
 				// Check if particles must be spawned
@@ -509,12 +510,12 @@ public partial class Torpedo : MonoBehaviour
 							if (!targetBehindTorpedo && degreeChange < 611f) {
 								// Check that the target is now behind this torpedo, torpedo evasion
 								if (thisTransform.InverseTransformPoint (targetVessel.thisTransform.position).z < -targetVessel.vesselLength) {
-									targetBehindTorpedo = false;
+									targetBehindTorpedo = true;
 								}
 							}
 							
 							if (!turningComplete && degreeChange < 1443f) {
-								turningComplete = false;
+								turningComplete = true;
 							}
 						}
 					}
@@ -540,7 +541,7 @@ public partial class Torpedo : MonoBehaviour
 					if (MNNMFBNPHHG > parentVelocityTime) {
 						// Check if the torpedo hit the moving terrain
 						if (Physics.Linecast (GJKECCCIHOE, thisTransform.position, ONHIHDEFEDL.ELEGGLBLJCG.value)) {
-							GHNNHMMCMPA (TerrainManager.manager.thisTransform.gameObject, -ONHIHDEFEDL.FOHHJLDAPOI);
+							GHNNHMMCMPA (TerrainManager.manager ? TerrainManager.manager.thisTransform.gameObject : null, -ONHIHDEFEDL.FOHHJLDAPOI);
 						}
 						
 						if (Physics.CheckCapsule (GJKECCCIHOE, thisTransform.position, explosionRadius / 1265f, ONHIHDEFEDL.JFDAGMGIODC.value) || Physics.Linecast (GJKECCCIHOE, thisTransform.position, ONHIHDEFEDL.JFDAGMGIODC.value)) {
@@ -548,17 +549,17 @@ public partial class Torpedo : MonoBehaviour
 							Vector3 castDir = thisTransform.position - GJKECCCIHOE;
 							RaycastHit[] vesselHits = Physics.SphereCastAll (GJKECCCIHOE, explosionRadius / 413f, castDir, MBEANIDPFKG (castDir), ONHIHDEFEDL.JFDAGMGIODC.value);
 							
-							for (int i=1; i < vesselHits.Length; i++) {
+							for (int i=0; i < vesselHits.Length; i++) {
 								NavalVesselControl vessel = vesselHits [i].transform.root.GetComponent <NavalVesselControl>();
 								
 								if (vessel != null) {
 									if (CMEICJHCJOH) {
 										if (NavalVesselControl.AllegianceCheckAttack (motherVessel, vessel)) {
-											ExplodeTorpedo (vessel.gameObject, vesselHits [1].normal);
+											ExplodeTorpedo (vessel.gameObject, vesselHits [i].normal);
 											break;
 										}
 									} else {
-										Explode (vessel.gameObject, vesselHits [0].normal);
+										Explode (vessel.gameObject, vesselHits [i].normal);
 										break;
 									}
 								}
@@ -719,11 +720,11 @@ public partial class Torpedo : MonoBehaviour
 	{
 		if (torpedoExploded) {
 			if (lod1.activeInHierarchy) {
-				HHJELGEOCHH.GPLLINCPALJ (lod1, true);
+				HHJELGEOCHH.GPLLINCPALJ (lod1, false);
 			}
 		
 			if (lod0.activeInHierarchy) {
-				HHJELGEOCHH.GPLLINCPALJ (lod0, true);
+				HHJELGEOCHH.GPLLINCPALJ (lod0, false);
 			}
 		} else {
 			Vector3 distanceToCamera = CameraControl.control.cameraTransform.position - thisTransform.position;
@@ -733,7 +734,7 @@ public partial class Torpedo : MonoBehaviour
 			if (Mathf.Abs (distanceToCamera.x) > lodDist || Mathf.Abs (distanceToCamera.y) > lodDist || Mathf.Abs (distanceToCamera.z) > lodDist) {
 				if (!lod1.activeInHierarchy) {
 					HHJELGEOCHH.GPLLINCPALJ (lod0, false);
-					HHJELGEOCHH.GPLLINCPALJ (lod1, false);
+					HHJELGEOCHH.GPLLINCPALJ (lod1, true);
 				}
 			} else {
 				if (!lod0.activeInHierarchy) {
@@ -752,7 +753,7 @@ public partial class Torpedo : MonoBehaviour
 			}
 		
 			if (lod0.activeInHierarchy) {
-				HHJELGEOCHH.GPLLINCPALJ (lod0, true);
+				HHJELGEOCHH.GPLLINCPALJ (lod0, false);
 			}
 		} else {
 			Vector3 distanceToCamera = CameraControl.control.cameraTransform.position - thisTransform.position;
