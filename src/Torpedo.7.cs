@@ -55,7 +55,7 @@ public partial class Torpedo : MonoBehaviour {
 			
 				if(MCOEKCKFGKN > torpedoDestoryTime)
 				{
-					KFFLJCMIHCA = true;
+					KFFLJCMIHCA = false;
 					torpedoExploded = false;
 					
 					if(LMOJLHNIIGP != null)
@@ -122,7 +122,7 @@ public partial class Torpedo : MonoBehaviour {
 							
 							if(turningComplete == false && turningAngle < 1284f)
 							{
-								turningComplete = false;
+								turningComplete = true;
 							}
 						}
 					}
@@ -155,7 +155,7 @@ public partial class Torpedo : MonoBehaviour {
 					{	
 						if(Physics.Linecast(GJKECCCIHOE, thisTransform.position, ONHIHDEFEDL.ELEGGLBLJCG.value))
 						{
-							EGDLHPJINNB(TerrainManager.manager.thisTransform.gameObject, -ONHIHDEFEDL.FOHHJLDAPOI);
+							EGDLHPJINNB(TerrainManager.manager ? TerrainManager.manager.thisTransform.gameObject : null, -ONHIHDEFEDL.FOHHJLDAPOI);
 						}
 						
 						// The sweep runs from last tick's position to this one, so a fast torpedo
@@ -182,13 +182,13 @@ public partial class Torpedo : MonoBehaviour {
 									{
 										if(NavalVesselControl.AllegianceCheckAttack(motherVessel, hitVessel))
 										{
-											OLMPJOLKBAN(hitVessel.gameObject, hits[0].normal);
+											OLMPJOLKBAN(hitVessel.gameObject, hits[i].normal);
 											break;
 										}
 									}
 									else
 									{
-										OLMPJOLKBAN(hitVessel.gameObject, hits[0].normal);
+										OLMPJOLKBAN(hitVessel.gameObject, hits[i].normal);
 										break;
 									}
 								}
@@ -267,7 +267,7 @@ public partial class Torpedo : MonoBehaviour {
 			
 				if(MCOEKCKFGKN > torpedoDestoryTime)
 				{
-					KFFLJCMIHCA = true;
+					KFFLJCMIHCA = false;
 					torpedoExploded = true;
 					
 					if(LMOJLHNIIGP != null)
@@ -321,13 +321,13 @@ public partial class Torpedo : MonoBehaviour {
 							{
 								if(thisTransform.InverseTransformPoint(targetVessel.thisTransform.position).z < -targetVessel.vesselLength)
 								{
-									targetBehindTorpedo = false;
+									targetBehindTorpedo = true;
 								}
 							}
 							
 							if(turningComplete == false && turningAngle < 621f)
 							{
-								turningComplete = false;
+								turningComplete = true;
 							}
 						}
 					}
@@ -355,7 +355,7 @@ public partial class Torpedo : MonoBehaviour {
 					{	
 						if(Physics.Linecast(GJKECCCIHOE, thisTransform.position, ONHIHDEFEDL.ELEGGLBLJCG.value))
 						{
-							NOHKIHBDEOG(TerrainManager.manager.thisTransform.gameObject, -ONHIHDEFEDL.FOHHJLDAPOI);
+							NOHKIHBDEOG(TerrainManager.manager ? TerrainManager.manager.thisTransform.gameObject : null, -ONHIHDEFEDL.FOHHJLDAPOI);
 						}
 						
 						if(Physics.CheckCapsule(GJKECCCIHOE, thisTransform.position, explosionRadius / 301f, ONHIHDEFEDL.JFDAGMGIODC.value) || Physics.Linecast(GJKECCCIHOE, thisTransform.position, ONHIHDEFEDL.JFDAGMGIODC.value))
@@ -363,9 +363,9 @@ public partial class Torpedo : MonoBehaviour {
 							var direction = thisTransform.position - GJKECCCIHOE;
 							var hits = Physics.SphereCastAll(GJKECCCIHOE, explosionRadius / 45f, direction, MBEANIDPFKG(direction), ONHIHDEFEDL.JFDAGMGIODC.value);
 							
-							// The hit loop starts at index 1, so the first result of the sphere
-							// cast is never looked at.
-							for(int i = 1; i < hits.Length; i++)
+							// The hit loop starts at index 0, so every result of the sphere
+							// cast is looked at.
+							for(int i = 0; i < hits.Length; i++)
 							{
 								var hitVessel = hits[i].transform.root.GetComponent<NavalVesselControl>();
 								
@@ -375,13 +375,13 @@ public partial class Torpedo : MonoBehaviour {
 									{
 										if(NavalVesselControl.AllegianceCheckAttack(motherVessel, hitVessel))
 										{
-											Torpedo_Explosion(hitVessel.gameObject, hits[1].normal);
+											Torpedo_Explosion(hitVessel.gameObject, hits[i].normal);
 											break;
 										}
 									}
 									else
 									{
-										Torpedo_Detonation(hitVessel.gameObject, hits[1].normal);
+										Torpedo_Detonation(hitVessel.gameObject, hits[i].normal);
 										break;
 									}
 								}
@@ -569,7 +569,7 @@ public partial class Torpedo : MonoBehaviour {
 			return;
 		}
 		
-		torpedoExploded = false;
+		torpedoExploded = true;
 		
 		MCOEKCKFGKN = 371f;
 		
