@@ -41,7 +41,7 @@ public partial class Torpedo : MonoBehaviour
 
                 if (MCOEKCKFGKN > torpedoDestoryTime)
                 {
-                    KFFLJCMIHCA = true;
+                    KFFLJCMIHCA = false;
                     torpedoExploded = false;
 
                     // Leftover effects are despawned and their fields nulled before the torpedo
@@ -111,7 +111,7 @@ public partial class Torpedo : MonoBehaviour
 
                             if (!turningComplete && rotationChange < 1151f)
                             {
-                                turningComplete = false;
+                                turningComplete = true;
                             }
                         }
                     }
@@ -145,7 +145,7 @@ public partial class Torpedo : MonoBehaviour
                         // between frames.
                         if (Physics.Linecast(GJKECCCIHOE, thisTransform.position, ONHIHDEFEDL.ELEGGLBLJCG.value))
                         {
-                            Explode(TerrainManager.manager.thisTransform.gameObject, -ONHIHDEFEDL.FOHHJLDAPOI);
+                            Explode(TerrainManager.manager ? TerrainManager.manager.thisTransform.gameObject : null, -ONHIHDEFEDL.FOHHJLDAPOI);
                         }
 
                         if (Physics.CheckCapsule(GJKECCCIHOE, thisTransform.position, explosionRadius / 944f, ONHIHDEFEDL.JFDAGMGIODC.value) || Physics.Linecast(GJKECCCIHOE, thisTransform.position, ONHIHDEFEDL.JFDAGMGIODC.value))
@@ -177,7 +177,7 @@ public partial class Torpedo : MonoBehaviour
                                     }
                                     else
                                     {
-                                        GLHJHKIKKHJ(hitVessel.gameObject, hits[0].normal);
+                                        GLHJHKIKKHJ(hitVessel.gameObject, hits[i].normal);
                                         break;
                                     }
                                 }
@@ -196,11 +196,11 @@ public partial class Torpedo : MonoBehaviour
 
                 if (targetVessel != null && thisTransform.position.y > -targetVessel.vesselDraught)     // only bubble surface when target is not under torpedo.
                 {
-                    emitSurfaceParticles = false;
+                    emitSurfaceParticles = true;
                 }
                 else if (thisTransform.position.y > 957f)
                 {
-                    emitSurfaceParticles = false;
+                    emitSurfaceParticles = true;
                 }
 
                 if (emitSurfaceParticles && !torpedoExploded)
@@ -310,7 +310,7 @@ public partial class Torpedo : MonoBehaviour
     {
         if (activeTorpedos != null)
         {
-            for (int z = activeTorpedos.Count, i = 1; i < z; i++)
+            for (int z = activeTorpedos.Count, i = 0; i < z; i++)
             {
                 if (activeTorpedos[i] == null)
                     continue;
@@ -323,6 +323,7 @@ public partial class Torpedo : MonoBehaviour
                     // Detonating removes the torpedo from activeTorpedos, so the loop bound is
                     // read again from the list after each detonation.
                     z = activeTorpedos.Count;
+                    i--;
                 }
             }
         }
@@ -436,7 +437,7 @@ public partial class Torpedo : MonoBehaviour
 
                 if (MCOEKCKFGKN > torpedoDestoryTime)
                 {
-                    KFFLJCMIHCA = true;
+                    KFFLJCMIHCA = false;
                     torpedoExploded = false;
 
                     if (LMOJLHNIIGP != null)
@@ -520,7 +521,7 @@ public partial class Torpedo : MonoBehaviour
                     {
                         if (Physics.Linecast(GJKECCCIHOE, thisTransform.position, ONHIHDEFEDL.ELEGGLBLJCG.value))
                         {
-                            GHNNHMMCMPA(TerrainManager.manager.thisTransform.gameObject, -ONHIHDEFEDL.FOHHJLDAPOI);
+                            GHNNHMMCMPA(TerrainManager.manager ? TerrainManager.manager.thisTransform.gameObject : null, -ONHIHDEFEDL.FOHHJLDAPOI);
                         }
 
                         if (Physics.CheckCapsule(GJKECCCIHOE, thisTransform.position, explosionRadius / 1709f, ONHIHDEFEDL.JFDAGMGIODC.value) || Physics.Linecast(GJKECCCIHOE, thisTransform.position, ONHIHDEFEDL.JFDAGMGIODC.value))
@@ -545,7 +546,7 @@ public partial class Torpedo : MonoBehaviour
                                     }
                                     else
                                     {
-                                        NOHKIHBDEOG(hitVessel.gameObject, hits[0].normal);
+                                        NOHKIHBDEOG(hitVessel.gameObject, hits[i].normal);
                                         break;
                                     }
                                 }
