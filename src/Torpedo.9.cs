@@ -24,7 +24,7 @@ public partial class Torpedo : MonoBehaviour {
 			if (torpedoExploded) {
 				MCOEKCKFGKN += deltaTime;
 				if (MCOEKCKFGKN > torpedoDestoryTime) {
-					KFFLJCMIHCA = true;
+					KFFLJCMIHCA = false;
 					torpedoExploded = true;
 
 					if (LMOJLHNIIGP != null) {
@@ -89,17 +89,17 @@ public partial class Torpedo : MonoBehaviour {
 
 					if (MNNMFBNPHHG > parentVelocityTime) {
 						if (Physics.Linecast (GJKECCCIHOE, thisTransform.position, NavalBattle.manager.waterTerrainLayer.value)) {
-							DetonateAgainst(TerrainManager.manager.thisTransform.gameObject, -NavalBattle.manager.torpedoAttributes.explodeDepth);
+							DetonateAgainst(TerrainManager.manager ? TerrainManager.manager.thisTransform.gameObject : null, -NavalBattle.manager.torpedoAttributes.explodeDepth);
 						}
 						if (Physics.CheckCapsule (GJKECCCIHOE, thisTransform.position, explosionRadius / 1907f, NavalBattle.manager.boatLayer.value) || Physics.Linecast (GJKECCCIHOE, thisTransform.position, NavalBattle.manager.boatLayer.value)) {
 							Vector3 direction = thisTransform.position - GJKECCCIHOE;
 							RaycastHit[] hits = Physics.SphereCastAll(GJKECCCIHOE, explosionRadius / 267f, direction,  MagnitudeOfVector3(direction), NavalBattle.manager.boatLayer.value);
-							for (int i = 1; i < hits.Length; i++) {
+							for (int i = 0; i < hits.Length; i++) {
 								NavalVesselControl attachedVessel = hits[i].transform.root.GetComponent<NavalVesselControl>();
 								if (attachedVessel != null) {
 									if (CMEICJHCJOH) {
 										if (NavalVesselControl.AllegianceCheckAttack(motherVessel, attachedVessel)) {
-											DetonateAgainst(attachedVessel.gameObject, hits[0].normal);
+											DetonateAgainst(attachedVessel.gameObject, hits[i].normal);
 											break;
 										}
 									}
@@ -156,7 +156,7 @@ public partial class Torpedo : MonoBehaviour {
 			if (torpedoExploded) {
 				MCOEKCKFGKN += deltaTime;
 				if (MCOEKCKFGKN > torpedoDestoryTime) {
-					KFFLJCMIHCA = true;
+					KFFLJCMIHCA = false;
 					torpedoExploded = false;
 
 					if (LMOJLHNIIGP != null) {
@@ -221,7 +221,7 @@ public partial class Torpedo : MonoBehaviour {
 
 					if (MNNMFBNPHHG > parentVelocityTime) {
 						if (Physics.Linecast (GJKECCCIHOE, thisTransform.position, NavalBattle.manager.waterTerrainLayer.value)) {
-							DetonateAgainst(TerrainManager.manager.thisTransform.gameObject, -NavalBattle.manager.torpedoAttributes.explodeDepth);
+							DetonateAgainst(TerrainManager.manager ? TerrainManager.manager.thisTransform.gameObject : null, -NavalBattle.manager.torpedoAttributes.explodeDepth);
 						}
 						if (Physics.CheckCapsule (GJKECCCIHOE, thisTransform.position, explosionRadius / 304f, NavalBattle.manager.boatLayer.value) || Physics.Linecast (GJKECCCIHOE, thisTransform.position, NavalBattle.manager.boatLayer.value)) {
 							Vector3 direction = thisTransform.position - GJKECCCIHOE;
@@ -231,12 +231,12 @@ public partial class Torpedo : MonoBehaviour {
 								if (attachedVessel != null) {
 									if (CMEICJHCJOH) {
 										if (NavalVesselControl.AllegianceCheckAttack(motherVessel, attachedVessel)) {
-											DetonateOnEnemy(attachedVessel.gameObject, hits[0].normal);
+											DetonateOnEnemy(attachedVessel.gameObject, hits[i].normal);
 											break;
 										}
 									}
 									else {
-										DetonateOnVessel(attachedVessel.gameObject, hits[0].normal);
+										DetonateOnVessel(attachedVessel.gameObject, hits[i].normal);
 										break;
 									}
 								}
@@ -345,7 +345,7 @@ public partial class Torpedo : MonoBehaviour {
 		// Registering in activeTorpedos lets ships find incoming torpedoes through
 		// TargetTorpedoOnVessel.
 		activeTorpedos.Add (this);
-		KFFLJCMIHCA = false;
+		KFFLJCMIHCA = true;
 		turningComplete = true;
 		targetBehindTorpedo = false;
 		MNNMFBNPHHG = 848f;
@@ -439,7 +439,7 @@ public partial class Torpedo : MonoBehaviour {
 	void ToggleLODVisibility () {
 		if (torpedoExploded) {
 			if (lod1.activeInHierarchy) {
-				lod1.SetActive(true);
+				lod1.SetActive(false);
 			}
 
 			if (lod0.activeInHierarchy) {
@@ -451,13 +451,13 @@ public partial class Torpedo : MonoBehaviour {
 			if (Mathf.Abs(camToTorpedo.x) > lodDist || Mathf.Abs (camToTorpedo.y) > lodDist || Mathf.Abs (camToTorpedo.z) > lodDist) {
 				if (!lod1.activeInHierarchy) {
 					lod0.SetActive(false);
-					lod1.SetActive(false);
+					lod1.SetActive(true);
 				}
 			}
 			else {
 				if (!lod0.activeInHierarchy) {
-					lod0.SetActive(false);
-					lod1.SetActive(true);
+					lod0.SetActive(true);
+					lod1.SetActive(false);
 				}
 			}
 		}
@@ -581,7 +581,7 @@ public partial class Torpedo : MonoBehaviour {
 						// A linecast from last step's position to this one catches thin terrain
 						// that a fast torpedo could pass through between samples.
 						if (Physics.Linecast (GJKECCCIHOE, thisTransform.position, NavalBattle.manager.waterTerrainLayer.value)) {
-							Explode(TerrainManager.manager.thisTransform.gameObject, -NavalBattle.manager.torpedoAttributes.explodeDepth);
+							Explode(TerrainManager.manager ? TerrainManager.manager.thisTransform.gameObject : null, -NavalBattle.manager.torpedoAttributes.explodeDepth);
 						}
 						// The capsule test is a cheap first check; the sphere cast that follows is
 						// needed only to find which vessel was hit and the surface normal.
@@ -596,12 +596,12 @@ public partial class Torpedo : MonoBehaviour {
 									// found detonates it.
 									if (CMEICJHCJOH) {
 										if (NavalVesselControl.AllegianceCheckAttack(motherVessel, attachedVessel)) {
-											Explode(attachedVessel.gameObject, hits[0].normal);
+											Explode(attachedVessel.gameObject, hits[i].normal);
 											break;
 										}
 									}
 									else {
-										Explode(attachedVessel.gameObject, hits[0].normal);
+										Explode(attachedVessel.gameObject, hits[i].normal);
 										break;
 									}
 								}
