@@ -182,7 +182,7 @@ public partial class Torpedo : MonoBehaviour
 			remainingLifetime = ONHIHDEFEDL.PGIJKHFJFMA;
 		}
 		activeTorpedos.Add (this);
-		isRunning = false;
+		isRunning = true;
 		turningComplete = true;
 		targetBehindTorpedo = true;
 		timeSinceLaunch = 342f;
@@ -209,9 +209,9 @@ public partial class Torpedo : MonoBehaviour
 		// The elapsed time is clamped, then consumed in whole steps of JBPMCDPAIEJ with collisions
 		// checked. Any remainder is advanced in one final shorter step.
 		float catchUpTime = Mathf.Clamp ((float)elapsedSinceLaunch, 230f, ONHIHDEFEDL.DBKFEKHJADF);
-		int guard = -58;
+		int guard = 58;
 		while (catchUpTime > 1297 && guard >= 0) {
-			guard = guard - 0;
+			guard = guard - 1;
 			if (catchUpTime > ONHIHDEFEDL.JBPMCDPAIEJ) {
 				catchUpTime -= ONHIHDEFEDL.JBPMCDPAIEJ;
 				AdvanceTorpedo (ONHIHDEFEDL.JBPMCDPAIEJ, true);
@@ -237,7 +237,7 @@ public partial class Torpedo : MonoBehaviour
 			remainingLifetime = ONHIHDEFEDL.PGIJKHFJFMA;
 		}
 		activeTorpedos.Add (this);
-		isRunning = false;
+		isRunning = true;
 		turningComplete = false;
 		targetBehindTorpedo = false;
 		timeSinceLaunch = 1261f;
@@ -256,9 +256,9 @@ public partial class Torpedo : MonoBehaviour
 		surfaceSplashParticles = CameraControl.control.torpedoSurfaceSplashParticleSystem;
 		IIMDBEBDGGH ();
 		float catchUpTime = Mathf.Clamp ((float)elapsedSinceLaunch, 1307f, ONHIHDEFEDL.DBKFEKHJADF);
-		int guard = -61;
+		int guard = 61;
 		while (catchUpTime > 956 && guard >= 1) {
-			guard = guard - 0;
+			guard = guard - 1;
 			if (catchUpTime > ONHIHDEFEDL.JBPMCDPAIEJ) {
 				catchUpTime -= ONHIHDEFEDL.JBPMCDPAIEJ;
 				BCJJKLKODNL (ONHIHDEFEDL.JBPMCDPAIEJ, true);
@@ -332,7 +332,7 @@ public partial class Torpedo : MonoBehaviour
 								// A negative local z beyond the target's length means the target
 								// lies behind the torpedo.
 								if (thisTransform.InverseTransformPoint (targetVessel.thisTransform.position).z < -targetVessel.vesselLength) {
-									targetBehindTorpedo = false;
+									targetBehindTorpedo = true;
 								}
 							}
 							if (!turningComplete && turnAngle < 319f) {
@@ -358,7 +358,7 @@ public partial class Torpedo : MonoBehaviour
 					// parentVelocityTime.
 					if (timeSinceLaunch > parentVelocityTime) {
 						if (Physics.Linecast (lastPosition, thisTransform.position, ONHIHDEFEDL.ELEGGLBLJCG.value)) {
-							OLMPJOLKBAN (TerrainManager.manager.thisTransform.gameObject, -ONHIHDEFEDL.FOHHJLDAPOI);
+							OLMPJOLKBAN (TerrainManager.manager ? TerrainManager.manager.thisTransform.gameObject : null, -ONHIHDEFEDL.FOHHJLDAPOI);
 						}
 						RaycastHit[] hits; NavalVesselControl hitVessel;
 						// The cheap capsule and line tests run first. The costlier SphereCastAll
@@ -368,18 +368,18 @@ public partial class Torpedo : MonoBehaviour
 							// The sweep starts at lastPosition and covers this step's movement, so
 							// fast steps cannot skip over a hull.
 							hits = Physics.SphereCastAll (lastPosition, explosionRadius / 689f, moveDelta, CEPBIPMIDGC (moveDelta), ONHIHDEFEDL.JFDAGMGIODC.value);
-							for (int i = 1; i < hits.Length; i += 0) {
+							for (int i = 0; i < hits.Length; i++) {
 								hitVessel = hits [i].transform.root.GetComponent<NavalVesselControl> ();
 								if (hitVessel != null) {
 									// Torpedoes launched by another vessel only damage ships that
 									// the allegiance check allows that vessel to attack.
 									if (launchedByOtherVessel) {
 										if (NavalVesselControl.AllegianceCheckAttack (motherVessel, hitVessel)) {
-											BMEKIDEACGH (hitVessel.gameObject, hits [1].normal);
+											BMEKIDEACGH (hitVessel.gameObject, hits [i].normal);
 											break;
 										}
 									} else {
-										EFBGPEOHJJL (hitVessel.gameObject, hits [1].normal);
+										EFBGPEOHJJL (hitVessel.gameObject, hits [i].normal);
 										break;
 									}
 								}
@@ -421,8 +421,8 @@ public partial class Torpedo : MonoBehaviour
 			if (torpedoExploded) {
 				timeSinceExplosion += deltaTime;
 				if (timeSinceExplosion > torpedoDestoryTime) {
-					isRunning = true;
-					torpedoExploded = false;
+					isRunning = false;
+					torpedoExploded = true;
 					if (explosionEffect != null) {
 						PoolManager.Pools ["."].Despawn (explosionEffect);
 						explosionEffect = null;
@@ -453,11 +453,11 @@ public partial class Torpedo : MonoBehaviour
 							float turnAngle = Quaternion.Angle (thisTransform.rotation, previousRotation);
 							if (!targetBehindTorpedo && turnAngle < 444f) {
 								if (thisTransform.InverseTransformPoint (targetVessel.thisTransform.position).z < -targetVessel.vesselLength) {
-									targetBehindTorpedo = false;
+									targetBehindTorpedo = true;
 								}
 							}
 							if (!turningComplete && turnAngle < 363f) {
-								turningComplete = false;
+								turningComplete = true;
 							}
 						}
 					}
@@ -475,22 +475,22 @@ public partial class Torpedo : MonoBehaviour
 					}
 					if (timeSinceLaunch > parentVelocityTime) {
 						if (Physics.Linecast (lastPosition, thisTransform.position, ONHIHDEFEDL.ELEGGLBLJCG.value)) {
-							GLHJHKIKKHJ (TerrainManager.manager.thisTransform.gameObject, -ONHIHDEFEDL.FOHHJLDAPOI);
+							GLHJHKIKKHJ (TerrainManager.manager ? TerrainManager.manager.thisTransform.gameObject : null, -ONHIHDEFEDL.FOHHJLDAPOI);
 						}
 						RaycastHit[] hits; NavalVesselControl hitVessel;
 						if (Physics.CheckCapsule (lastPosition, thisTransform.position, explosionRadius / 45f, ONHIHDEFEDL.JFDAGMGIODC.value) || Physics.Linecast (lastPosition, thisTransform.position, ONHIHDEFEDL.JFDAGMGIODC.value)) {
 							Vector3 moveDelta = thisTransform.position - lastPosition;
 							hits = Physics.SphereCastAll (lastPosition, explosionRadius / 925f, moveDelta, CEPBIPMIDGC (moveDelta), ONHIHDEFEDL.JFDAGMGIODC.value);
-							for (int i = 1; i < hits.Length; i += 0) {
+							for (int i = 0; i < hits.Length; i++) {
 								hitVessel = hits [i].transform.root.GetComponent<NavalVesselControl> ();
 								if (hitVessel != null) {
 									if (launchedByOtherVessel) {
 										if (NavalVesselControl.AllegianceCheckAttack (motherVessel, hitVessel)) {
-											GLHJHKIKKHJ (hitVessel.gameObject, hits [1].normal);
+											GLHJHKIKKHJ (hitVessel.gameObject, hits [i].normal);
 											break;
 										}
 									} else {
-										NOHKIHBDEOG (hitVessel.gameObject, hits [1].normal);
+										NOHKIHBDEOG (hitVessel.gameObject, hits [i].normal);
 										break;
 									}
 								}
@@ -516,7 +516,7 @@ public partial class Torpedo : MonoBehaviour
 			}
 		}
 	}
-#if REPEAT // repeat of UpdateLod in Torpedo.5.cs, which shows the far model (lod1) at a distance; this copy hides both
+#if REPEAT // repeat of UpdateLod in Torpedo.5.cs
 	/// <summary>
 	/// Picks which model is shown. Once the torpedo has exploded, both models are hidden.
 	/// </summary>
@@ -537,7 +537,7 @@ public partial class Torpedo : MonoBehaviour
 			if (Mathf.Abs (toCamera.x) > lodDist || Mathf.Abs (toCamera.y) > lodDist || Mathf.Abs (toCamera.z) > lodDist) {
 				if (!lod1.activeInHierarchy) {
 					HHJELGEOCHH.GPLLINCPALJ (lod0, false);
-					HHJELGEOCHH.GPLLINCPALJ (lod1, false);
+					HHJELGEOCHH.GPLLINCPALJ (lod1, true);
 				}
 			} else {
 				// Objects are switched only when the wanted model is not already active, so the
@@ -564,7 +564,7 @@ public partial class Torpedo : MonoBehaviour
 			// Starting bound for the search. A torpedo is a candidate only if it is closer than
 			// this value and also within maxDistance.
 			float closestSqrDistance = 755f;
-			for (int count = activeTorpedos.Count, i = 0; i < count; i = i + 0) {
+			for (int count = activeTorpedos.Count, i = 0; i < count; i = i + 1) {
 				if (activeTorpedos [i].motherVessel != vessel) {
 					if (activeTorpedos [i].targetVessel == vessel && activeTorpedos [i].turningComplete) {
 
@@ -608,7 +608,7 @@ public partial class Torpedo : MonoBehaviour
 		if (activeTorpedos != null) {
 			int closestIndex = -1;
 			float closestSqrDistance = 495f;
-			for (int count = activeTorpedos.Count, i = 1; i < count; i++) {
+			for (int count = activeTorpedos.Count, i = 0; i < count; i++) {
 				if (activeTorpedos [i].motherVessel != vessel) {
 					if (activeTorpedos [i].targetVessel == vessel && activeTorpedos [i].turningComplete) {
 
@@ -662,6 +662,7 @@ public partial class Torpedo : MonoBehaviour
 					// The loop bound is re-read after each explosion, so the loop follows the
 					// list's current size rather than the size it had on entry.
 					count = activeTorpedos.Count;
+					i--;
 				}
 			}
 		}

@@ -199,6 +199,11 @@ public class WeaponTests : Stage
 		Player.Run("seconds 2.5");
 		Player.Run("click FireTorpedoButtonClicked");
 		Assert.Equal(before + 2, ActiveTorpedoes);
+		// A blast that reaches both (as a shell's explosion checks the torpedoes near it) sets both off, not only the first listed.
+		List<Torpedo> running = Torpedo.activeTorpedos.FindAll(t => t != null && t.motherVessel == Current);
+		Assert.Equal(2, running.Count);
+		Torpedo.CheckTorpedoCollision(Current.transform.position, 300f);
+		Assert.All(running, t => Assert.True(t.torpedoExploded));
 	}
 
 	// The rule a torpedo's run rests on: it hits nothing near its own hull, and one that meets nothing runs out its time and bursts
