@@ -142,8 +142,8 @@ public class TypewriterEffect : MonoBehaviour
                 scrollView.UpdatePosition();
         }
 
-        // If there is no text, do nothing
-        if (string.IsNullOrEmpty(mText)) return;
+        // If there is no text, finish right away
+        if (string.IsNullOrEmpty(mText)) { Finish(); return; }
 
         // Advance the printed offset
         while (mOffset < mText.Length && mNextChar <= RealTime.time)
@@ -223,7 +223,7 @@ public class TypewriterEffect : MonoBehaviour
        
         // Completion is two-phase: the first frame that sees the full text records the time, and
         // onFinished fires only once dealyAfterCompletion seconds of unscaled time have passed.
-        if (mOffset >= mText.Length)
+        if (mOffset >= mText.Length && mFade.size == 0)
         {
             if (_delayforOncompletion == true)
             {
