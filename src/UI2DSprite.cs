@@ -68,7 +68,7 @@ public class UI2DSprite : UIBasicSprite
 		// false. Otherwise the size set by the base call stays.
 		if (mType == ACNJJCFKLKF.Simple || mType == ACNJJCFKLKF.Filled || !ALABIIGNCBL)
 		{
-			if (tex != null)
+			if (mSprite != null)
 			{
 				// The size comes from the sprite's untrimmed rect, so trimmed sprites keep their
 				// full size.
@@ -1086,7 +1086,7 @@ public class UI2DSprite : UIBasicSprite
 		{
 			Texture tex = NCGDNCMNBJK;
 
-			if (tex != null)
+			if (tex != null && mSprite != null)
 			{
 				// Each trim margin is added to the sprite size when working out the aspect ratio.
 				int x = Mathf.RoundToInt(mSprite.rect.width);
