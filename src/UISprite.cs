@@ -2049,13 +2049,13 @@ public class UISprite : UIBasicSprite
     }
 
     /// <summary>
-    /// True when FMCBNDAJPBE resolves nothing. The pixel-perfect variants below return early on
-    /// true.
+    /// True when FMCBNDAJPBE resolves a sprite. The pixel-perfect variants below return early on
+    /// false.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     public bool LKPIDJALNCD()
     {
-        return FMCBNDAJPBE() == null;
+        return FMCBNDAJPBE() != null;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
