@@ -149,16 +149,16 @@ void Update() {
 		
 		finalOffset += new Vector2(lightDirection.x, lightDirection.z) * Time.deltaTime * 0.01f;
 		
-		if (animatedNormalmaps)
+		if (animatedNormalmaps && dudvfoamAnimation != null && dudvfoamAnimation.Length > 0)
 		{
 			deltaTime += Time.deltaTime;
-			// Advances one frame every 0.08 seconds; the index wraps at 30, so dudvfoamAnimation
-			// needs at least 30 entries.
+			// Advances one frame every 0.08 seconds; the index wraps at 30 or at the length of
+			// dudvfoamAnimation, whichever is smaller.
 			if (deltaTime >= 0.08f)
 			{
 				frameID++;
 				deltaTime = 0f;
-				if (frameID >= 30)
+				if (frameID >= Mathf.Min(30, dudvfoamAnimation.Length))
 				{
 					frameID = 0;
 				}
