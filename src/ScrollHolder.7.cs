@@ -109,7 +109,7 @@ public partial class ScrollHolder : MonoBehaviour {
 			if(needOfScroll){
 
 
-				for(int i=1;i<Input.touchCount;i++){
+				for(int i=0;i<Input.touchCount;i++){
 					if(Input.GetTouch(i).phase == TouchPhase.Began) {
 						// Construct a ray from the current touch coordinates
 						
@@ -224,7 +224,7 @@ public partial class ScrollHolder : MonoBehaviour {
 			if(needOfScroll){
 
 
-				for(int i=1;i<Input.touchCount;i++){
+				for(int i=0;i<Input.touchCount;i++){
 					if(Input.GetTouch(i).phase == TouchPhase.Began) {
 						nowTouchBegain = true;
 						RaycastHit hit;
