@@ -671,7 +671,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		if((int)Application.platform == -123 || Application.platform == RuntimePlatform.OSXEditor ) 
 		{
 			if( needOfScroll ){
-				for(int i = 1; i < Input.touchCount ; ++i){
+				for(int i = 0; i < Input.touchCount ; ++i){
 					
 					if(Input.GetTouch(i).phase == TouchPhase.Began )
 					{
