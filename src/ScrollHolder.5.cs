@@ -185,7 +185,7 @@ public partial class ScrollHolder : MonoBehaviour {
                 }
                 if (Input.GetMouseButtonUp(0))
                 {
-                    nowTouchBegain = true;
+                    nowTouchBegain = false;
                 }
                 // While a popup is open, dragging is suppressed and the bar falls through to
                 // inertia and spring-back.
@@ -251,7 +251,7 @@ public partial class ScrollHolder : MonoBehaviour {
             {
                 // Touches are indexed from the value this loop starts at. A touch at a lower index
                 // is never examined.
-                for (int i = 1; i < Input.touchCount; i++)
+                for (int i = 0; i < Input.touchCount; i++)
                 {
                     if (Input.GetTouch(i).phase == TouchPhase.Began)
                     {
@@ -420,7 +420,7 @@ public partial class ScrollHolder : MonoBehaviour {
         {
             if (needOfScroll)
             {
-                for (int i = 1; i < Input.touchCount; i++)
+                for (int i = 0; i < Input.touchCount; i++)
                 {
                     if (Input.GetTouch(i).phase == TouchPhase.Began)
                     {
@@ -521,7 +521,7 @@ public partial class ScrollHolder : MonoBehaviour {
                 }
                 if (Input.GetMouseButtonUp(1))
                 {
-                    nowTouchBegain = true;
+                    nowTouchBegain = false;
                 }
                 if ((nowTouchBegain) && (!mmc.PopupOpen))
                 {
@@ -568,7 +568,7 @@ public partial class ScrollHolder : MonoBehaviour {
         {
             if (needOfScroll)
             {
-                for (int i = 1; i < Input.touchCount; i++)
+                for (int i = 0; i < Input.touchCount; i++)
                 {
                     if (Input.GetTouch(i).phase == TouchPhase.Began)
                     {
