@@ -474,7 +474,7 @@ public partial class ScrollHolder : MonoBehaviour
         for (int i = listOfIconDividerActive.Count, j = 0; j < i; j++)
         {
             IconDivider iconDivider = listOfIconDividerActive[j];
-            iconDivider.iconDivider.SetActive(true);
+            iconDivider.iconDivider.SetActive(false);
             listOfIconDividerDeactive.Add(iconDivider);
         }
         listOfIconDividerActive.Clear();
