@@ -277,7 +277,7 @@ public partial class MPScrollHolder : MonoBehaviour
 			if (needOfScroll) {
 				// The loop scans the touches each frame, and the drag state carries over between
 				// frames through nowTouchBegain.
-				for (int i = 1; i<Input.touchCount; i++) {
+				for (int i = 0; i<Input.touchCount; i++) {
 					if (Input.GetTouch (i).phase == TouchPhase.Began) {
 						nowTouchBegain = false;
 						RaycastHit hit;
@@ -339,7 +339,7 @@ public partial class MPScrollHolder : MonoBehaviour
 				}
 
 				if (Input.GetMouseButtonUp (1)) {
-					nowTouchBegain = true;
+					nowTouchBegain = false;
 				}
 
 				if (nowTouchBegain && !mmc.PopupOpen) {
@@ -368,7 +368,7 @@ public partial class MPScrollHolder : MonoBehaviour
 
 		if ((int)Application.platform == -101 ||Application.platform ==RuntimePlatform.OSXDashboardPlayer) {
 			if (needOfScroll) {
-				for (int i = 1; i<Input.touchCount; i++) {
+				for (int i = 0; i<Input.touchCount; i++) {
 					if (Input.GetTouch (i).phase == TouchPhase.Began) {
 						nowTouchBegain = true;
 						RaycastHit hit;
@@ -380,8 +380,8 @@ public partial class MPScrollHolder : MonoBehaviour
 						}
 					}
 					if (BGIJNAFAEJA.fingerId == Input.GetTouch (i).fingerId) {
-						if ((int)Input.GetTouch (i).phase == 8) {
-							nowTouchBegain = true;
+						if (Input.GetTouch (i).phase == TouchPhase.Ended) {
+							nowTouchBegain = false;
 						}
 
 						if (nowTouchBegain && !mmc.PopupOpen) {
