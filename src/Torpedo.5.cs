@@ -102,7 +102,7 @@ public partial class Torpedo : MonoBehaviour
     }
 #endif
 
-#if REPEAT // repeats of Torpedo.2/.6.cs's advance, distance, targeting and launch methods under other names, calling names no file declares
+#if REPEAT // repeats of Torpedo.2.cs's and Torpedo.6.cs's advance, distance, targeting and launch methods under other names, calling names no file declares
     /// <summary>
     /// Per-frame advance using Unity's frame delta, with collision checks turned off.
     /// </summary>
