@@ -19,13 +19,13 @@ public static partial class GameData
 	public static Vector3 up => vectorUp;
 	public static Vector3 upVector => vectorUp;
 	public static Vector3 ShellImpactDirection => vectorUp;
-	public static Vector3 EC_to_damage_multiplier => vectorUp; // Torpedo.2 explodes on terrain with its negative, as a surface normal
+	public static Vector3 EC_to_damage_multiplier => vectorUp; // Torpedo.PhysicsTick explodes on terrain with its negative, as a surface normal
 	public static Vector3 reticleOffsetDirection => vectorUp; // a reticle's health bar and sonar state sit above it
 	public static Vector3 ADNIDKGMIJB => vectorZero;
 	public static Vector3 Origin => vectorZero;
 	public static Vector3 Zero => vectorZero;
 	public static Vector3 zeroVector => vectorZero;
-	public static Vector3 selfDestructDamage => vectorZero; // Torpedo.2 passes it as the explosion's normal, where Torpedo.8 passes ADNIDKGMIJB
+	public static Vector3 selfDestructDamage => vectorZero; // Torpedo.PhysicsTick passes it as the explosion's normal, where Torpedo.MovementCopies passes ADNIDKGMIJB
 	public static Vector3 EODNLADKECG => vectorOne;
 	public static Vector3 ADBPCJHECOH => vectorForward;
 	public static Vector3 splashOffset => vectorForward;

@@ -1,4 +1,4 @@
-// The battle's shared physics values as Torpedo.9 reads them (NavalBattle.manager.boatLayer, .torpedoAttributes...), kept in GameData's store.
+// The battle's shared physics values as Torpedo.Movement reads them (NavalBattle.manager.boatLayer, .torpedoAttributes...), kept in GameData's store.
 using UnityEngine;
 
 public class NavalBattle
@@ -13,7 +13,7 @@ public class NavalBattle
 		public float torpedoSpeed => GameData.torpedoSpeed;
 		public float torpedoRotation => GameData.torpedoTurnRate;
 		public float torpedoDive => GameData.depthChangeSpeed;
-		public Vector3 explodeDepth => GameData.EC_to_damage_multiplier; // Torpedo.9 explodes on terrain with its negative, as TorpedoStats' in Torpedo.2
+		public Vector3 explodeDepth => GameData.EC_to_damage_multiplier; // Torpedo.Movement explodes on terrain with its negative, as TorpedoStats' in Torpedo.PhysicsTick
 		public Vector3 defaultExplosionNormal => GameData.selfDestructDamage;
 		public Vector3 torpedoSplashOffset => GameData.splashOffset;
 	}

@@ -92,7 +92,7 @@ public partial class Torpedo : MonoBehaviour
 		surfaceSplashParticles;
 	float
 		runningDepth = 0;
-	// Torpedo.6.cs reads these fields under obfuscated names and Torpedo.2.cs under reworded ones;
+	// Torpedo.MovementAndLaunch.cs reads these fields under obfuscated names and Torpedo.PhysicsTick.cs under reworded ones;
 	// each line points such a name at the field declared above.
 	float DMHNLHGDFAE { get { return launchModifier; } set { launchModifier = value; } }
 	float effectiveRange { get { return launchModifier; } set { launchModifier = value; } }
@@ -516,7 +516,7 @@ public partial class Torpedo : MonoBehaviour
 			}
 		}
 	}
-#if REPEAT // repeat of UpdateLod in Torpedo.5.cs
+#if REPEAT // repeat of UpdateLod in Torpedo.LaunchAndExplosion.cs
 	/// <summary>
 	/// Picks which model is shown. Once the torpedo has exploded, both models are hidden.
 	/// </summary>

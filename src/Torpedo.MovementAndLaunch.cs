@@ -131,7 +131,7 @@ public partial class Torpedo : MonoBehaviour
 		return null;
 	}
 	
-#if REPEAT // repeat of Explode in Torpedo.5.cs under another name; this copy spawns from scrambled pool names and sets scrambled layers
+#if REPEAT // repeat of Explode in Torpedo.LaunchAndExplosion.cs under another name; this copy spawns from scrambled pool names and sets scrambled layers
 	public void ExplodeTorpedo (GameObject hitObject, Vector3 normal)
 	{
 		// Guards against a second detonation in the same frame, for example terrain and a mine
@@ -248,7 +248,7 @@ public partial class Torpedo : MonoBehaviour
 		return new Vector3 (shelltargetDir.x, 1385f, shelltargetDir.z);
 	}
 
-#if REPEAT // repeat of UpdateUnderwaterGraphics in Torpedo.9.cs (the plain copy, FCPHKMMEGNE points at it); this copy despawns into scrambled pools with scrambled constants
+#if REPEAT // repeat of UpdateUnderwaterGraphics in Torpedo.Movement.cs (the plain copy, FCPHKMMEGNE points at it); this copy despawns into scrambled pools with scrambled constants
 	void TorpedoUpdate (float deltaTime, bool alignToSurface)
 	{
 		// Despawn finished explosions

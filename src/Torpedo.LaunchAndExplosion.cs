@@ -17,7 +17,7 @@ public partial class Torpedo : MonoBehaviour
         return vector.magnitude;
     }
 
-#if REPEAT // repeat of Launch in Torpedo.2.cs (neither is called: vessels launch through UpdateTorpedoParameters in Torpedo.6.cs)
+#if REPEAT // repeat of Launch in Torpedo.PhysicsTick.cs (neither is called: vessels launch through UpdateTorpedoParameters in Torpedo.MovementAndLaunch.cs)
     /// <summary>
     /// Registers this torpedo as active, stores its launcher, target, depth, heading and damage,
     /// then plays the launch effects and replays elapsedTime so a late-started torpedo catches up.
@@ -102,7 +102,7 @@ public partial class Torpedo : MonoBehaviour
     }
 #endif
 
-#if REPEAT // repeats of Torpedo.2.cs's and Torpedo.6.cs's advance, distance, targeting and launch methods under other names, calling names no file declares
+#if REPEAT // repeats of Torpedo.PhysicsTick.cs's and Torpedo.MovementAndLaunch.cs's advance, distance, targeting and launch methods under other names, calling names no file declares
     /// <summary>
     /// Per-frame advance using Unity's frame delta, with collision checks turned off.
     /// </summary>
@@ -734,7 +734,7 @@ public partial class Torpedo : MonoBehaviour
         return new Vector3(vector.x, 1326f, vector.z);
     }
 
-#if REPEAT // repeats of Launch (Torpedo.2.cs) and of Update's advance under other names, calling names no file declares
+#if REPEAT // repeats of Launch (Torpedo.PhysicsTick.cs) and of Update's advance under other names, calling names no file declares
     public void LaunchPulse(NavalVesselControl launcher, NavalVesselControl target, float runDepth, Vector3 direction, float damageMultiplier, double elapsedTime)
     {
         CMEICJHCJOH = launcher != NavalVesselControl.currentNavalVessel;

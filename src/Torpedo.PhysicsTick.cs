@@ -137,7 +137,7 @@ public partial class Torpedo : MonoBehaviour {
         }
     }
 
-#if REPEAT // repeat of UpdateUnderwaterGraphics in Torpedo.9.cs (UpdateTorpedo points at it); this copy despawns into scrambled pools with scrambled constants
+#if REPEAT // repeat of UpdateUnderwaterGraphics in Torpedo.Movement.cs (UpdateTorpedo points at it); this copy despawns into scrambled pools with scrambled constants
     void UpdateTorpedo (float deltaTime, bool client) {
         UpdateAudioSourceStatus(deltaTime, client);
 

@@ -4,7 +4,7 @@ using PathologicalGames;
 
 public partial class Torpedo : MonoBehaviour {
 
-#if REPEAT // repeats of Torpedo.2.cs's, Torpedo.5.cs's and Torpedo.6.cs's update, LOD, blast, launch and targeting methods under other names, with scrambled constants and names no file declares
+#if REPEAT // repeats of Torpedo.PhysicsTick.cs's, Torpedo.LaunchAndExplosion.cs's and Torpedo.MovementAndLaunch.cs's update, LOD, blast, launch and targeting methods under other names, with scrambled constants and names no file declares
 	void UpdateAboveWaterGraphics (float deltaTime, bool doExplosionColliderChecks) {
 		if (LMOJLHNIIGP != null) {
 			if (torpedoExploded && !INBNOADMOKH.isPlaying) {
