@@ -86,7 +86,7 @@ public partial class DeckGunShell : MonoBehaviour
 	private		ParticleSystem		deckGunFireParticleSystemSpark;
 
 	private		float				elapsedTime;					//	how much time has elapsed in the shell's lifetime?
-	// DeckGunShell.3.cs and DeckGunShell.6.cs use obfuscated names for the private fields above;
+	// DeckGunShell.FlightAndExplosion.cs and DeckGunShell.Launch.cs use obfuscated names for the private fields above;
 	// each line points such a name at its field.
 	bool EKBHPMEBBEB { get { return exploded; } set { exploded = value; } }
 	bool CODHKFBNGIJ { get { return cleaningUp; } set { cleaningUp = value; } }
@@ -111,7 +111,7 @@ public partial class DeckGunShell : MonoBehaviour
 	static int AKDPFCMJFGB { get { return surfaceExplosionSoundIndex; } set { surfaceExplosionSoundIndex = value; } }
 	static int JDANEFEBEPH { get { return vesselExplosionSoundIndex; } set { vesselExplosionSoundIndex = value; } }
 	static int HCLKLDMEGIP { get { return waterSplashSoundIndex; } set { waterSplashSoundIndex = value; } }
-	// ...and the methods all parts call under other names, to the same-role method of the plain copies (DeckGunShell.2.cs, DeckGunShell.5.cs).
+	// ...and the methods all parts call under other names, to the same-role method of the plain copies (DeckGunShell.Explosion.cs, DeckGunShell.Flight.cs).
 	void FCPHKMMEGNE(float deltaTime, bool check) { DeckGunShellMove(deltaTime, check); }
 	void FLEJLDPDCDJ(float deltaTime, bool check) { DeckGunShellMove(deltaTime, check); }
 	void IPNNCNLHCEN(float deltaTime, bool check) { DeckGunShellMove(deltaTime, check); }
@@ -525,7 +525,7 @@ public partial class DeckGunShell : MonoBehaviour
 		UpdateShape (Time.deltaTime, true);
 	}
 
-#if REPEAT // repeat of Explode in DeckGunShell.2.cs, which spawns from the effects' pools; this copy spawns from scrambled pool names
+#if REPEAT // repeat of Explode in DeckGunShell.Explosion.cs, which spawns from the effects' pools; this copy spawns from scrambled pool names
 	public	void Explode (
 		
 		Transform collideeTransform, 

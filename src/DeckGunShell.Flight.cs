@@ -4,7 +4,7 @@ using PathologicalGames;
 public partial class DeckGunShell : MonoBehaviour
 {
 
-#if REPEAT // repeats of DeckGunShellMove (below) and of UpdateDeckGunShellParameters (DeckGunShell.6.cs) under other names, with scrambled pool names and names no file declares
+#if REPEAT // repeats of DeckGunShellMove (below) and of UpdateDeckGunShellParameters (DeckGunShell.Launch.cs) under other names, with scrambled pool names and names no file declares
 	/// <summary>
 	/// Per-tick update with the same structure as DeckGunShellMove: free the finished effects,
 	/// count down to despawn after exploding, or advance one flight step.

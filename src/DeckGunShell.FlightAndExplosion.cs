@@ -3,7 +3,7 @@ using PathologicalGames;
 
 public partial class DeckGunShell : MonoBehaviour {
 
-#if REPEAT // repeat of Explode in DeckGunShell.2.cs (the plain copy; DeckGunShellExplode points at it); this copy spawns from scrambled pool names
+#if REPEAT // repeat of Explode in DeckGunShell.Explosion.cs (the plain copy; DeckGunShellExplode points at it); this copy spawns from scrambled pool names
 	/// <summary>
 	/// Does nothing while EKBHPMEBBEB is set, so a shell that has already been handled ignores
 	/// further explode calls.
@@ -188,7 +188,7 @@ public partial class DeckGunShell : MonoBehaviour {
 		}
 	}
 
-#if REPEAT // repeat of VisibilityCulling in DeckGunShell.2.cs; this copy shows the models the wrong way round
+#if REPEAT // repeat of VisibilityCulling in DeckGunShell.Explosion.cs; this copy shows the models the wrong way round
 	/// <summary>
 	/// Chooses between lod0 and lod1 by comparing the camera offset with lodDist.
 	/// </summary>
@@ -390,7 +390,7 @@ public partial class DeckGunShell : MonoBehaviour {
 		return Vector3.Lerp(pos1, pos2, pos1.y / (pos1.y - pos2.y));
 	}
 	
-#if REPEAT // repeat of DeckGunShellMove in DeckGunShell.5.cs (the plain copy, FCPHKMMEGNE points at it); this copy spawns into scrambled pools with scrambled constants
+#if REPEAT // repeat of DeckGunShellMove in DeckGunShell.Flight.cs (the plain copy, FCPHKMMEGNE points at it); this copy spawns into scrambled pools with scrambled constants
 	/// <summary>
 	/// Each frame this returns finished effects to their pools, counts the lifetime after impact,
 	/// or advances the flight while airborne.
@@ -564,7 +564,7 @@ public partial class DeckGunShell : MonoBehaviour {
 		return Vector3.Lerp(pos1, pos2, pos1.y / (pos1.y - pos2.y));
 	}
 
-#if REPEAT // repeat of SurfaceCrossingPoint in DeckGunShell.2.cs (the same body)
+#if REPEAT // repeat of SurfaceCrossingPoint in DeckGunShell.Explosion.cs (the same body)
 	private Vector3 SurfaceCrossingPoint( Vector3 pos1, Vector3 pos2 )
 	{
 		return Vector3.Lerp(pos1, pos2, pos1.y / (pos1.y - pos2.y));
