@@ -51,7 +51,7 @@ public partial class ScrollHolder : MonoBehaviour
     int KNJDNCBCBGE { get { return dividerCount; } set { dividerCount = value; } }
     int AONMGLNJCJJ { get { return firstIndex; } set { firstIndex = value; } }
     int ILJFEBAEJJK { get { return lastIndex; } set { lastIndex = value; } }
-    // ...and for the divider, page-dot and pool methods of ScrollHolder.8.cs.
+    // ...and for the divider, page-dot and pool methods of ScrollHolder.IconLayout.cs.
     void DCDCBLLKABO(Vector3 p) { PlaceIconDivider(p); }
     void LGPAGLNOCHG(Vector3 p) { PlaceIconDivider(p); }
     void FMOKBKKLEBA(Vector3 p) { PlaceIconDivider(p); }
