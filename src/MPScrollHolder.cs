@@ -80,7 +80,7 @@ public partial class MPScrollHolder : MonoBehaviour
     float HGHCPJEEEIF { get { return scrollRatio; } set { scrollRatio = value; } }
     Vector3 CJOMLMDHDKH { get { return tempForScroll; } set { tempForScroll = value; } }
     Touch BGIJNAFAEJA { get { return touchOfFinger; } set { touchOfFinger = value; } }
-    // ...and for the divider, clear and arrange methods of MPScrollHolder.3.cs.
+    // ...and for the divider, clear and arrange methods of MPScrollHolder.ScrollAndArrange.cs.
     void CELJDKKOCDP(Vector3 p) { CreateIconDivider(p); }
     void CFOKEPBICHC(Vector3 p) { CreateIconDivider(p); }
     void CGAIMOJBLGH(Vector3 p) { CreateIconDivider(p); }
