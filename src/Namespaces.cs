@@ -1,4 +1,4 @@
-// Namespaces that MainMenuControl.5 imports and takes no type from.
+// Namespaces that MainMenuControl.VesselPicking imports and takes no type from.
 namespace FENDEVEL { }
 namespace IXSATOR { }
 namespace Dravivia { }

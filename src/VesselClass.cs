@@ -7,6 +7,6 @@ public enum VesselClass
 	AlliedFrigate, BernCruiser, CaracasioClass, CruiserClass, EscortFrigate, FrigateClass, GunBoat, HeavyCruiser, IvyClass, KirovClass, LightCruiser, PatrolBoat, SelenaFrigate, SovremenyClass, SupplyShip, FishingBoat1Class, FishingBoat2Class,
 	// submarines
 	TenchClass, ResearchSubClass, VirginiaClass, LosAngelesClass, KiloClass, FoxtrotClass, AkulaClass, Akula1Class, ArihantClass, OberonClass, YasenClass, DaphneClass, BarbelClass, BarracudaClass, SailfishClass, GatoClass, HalibutClass, OhioClass, SierraClass, VickersClass, VictorIIaClass,
-	// the menu's recommendation placeholders (MainMenuControl.6 compares them with a recommended class)
+	// the menu's recommendation placeholders (MainMenuControl.Missions compares them with a recommended class)
 	VesselA, VesselB, Ship, Submarine
 }

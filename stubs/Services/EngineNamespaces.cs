@@ -1,3 +1,3 @@
-// Engine stand-in: UnityEngine namespaces that MainMenuControl.3 and PluginManager import and whose types they do not use.
+// Engine stand-in: UnityEngine namespaces that MainMenuControl.MissionBriefing and PluginManager import and whose types they do not use.
 namespace UnityEngine.Networking { }
 namespace UnityEngine.SocialPlatforms { }

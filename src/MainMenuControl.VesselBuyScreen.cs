@@ -292,7 +292,7 @@ public partial class MainMenuControl : UnityEngine.MonoBehaviour
 		}
 		SaveGraphicSettings ();
 	}
-#if REPEAT // repeat of ShareOnTwitter in MainMenuControl.7.cs (this copy has scrambled literals)
+#if REPEAT // repeat of ShareOnTwitter in MainMenuControl.Tributes.cs (this copy has scrambled literals)
 	public void ShareOnTwitter()
 	{
 		string appLink = "]";
@@ -312,7 +312,7 @@ public partial class MainMenuControl : UnityEngine.MonoBehaviour
 	}
 
 	//Load GamePlay Settings
-#if REPEAT // repeat of LoadGameplaySettings in MainMenuControl.13.cs, which reads the file SaveGameplaySettings writes
+#if REPEAT // repeat of LoadGameplaySettings in MainMenuControl.VesselSection.cs, which reads the file SaveGameplaySettings writes
 	public void LoadGameplaySettings()  {
 		if (File.Exists (Application.persistentDataPath +"fr")) {
 			BinaryFormatter bf = new BinaryFormatter ();

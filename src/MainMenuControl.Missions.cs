@@ -610,7 +610,7 @@ public partial class MainMenuControl : MonoBehaviour
     }
 
 
-#if REPEAT // repeat of FacebookButtonClick in MainMenuControl.7.cs (this copy has scrambled literals)
+#if REPEAT // repeat of FacebookButtonClick in MainMenuControl.Tributes.cs (this copy has scrambled literals)
     public void FacebookButtonClick()
     {
         if (Application.internetReachability != NetworkReachability.NotReachable)

@@ -175,7 +175,7 @@ public partial class MainMenuControl : MonoBehaviour
         SaveGameplaySettings();
 
     }
-#if REPEAT // repeat of BuyTankerOfOil in MainMenuControl.3.cs (the same body)
+#if REPEAT // repeat of BuyTankerOfOil in MainMenuControl.MissionBriefing.cs (the same body)
     public void BuyTankerOfOil()
     {
         PluginManager.manager.BuyTankerOfOil();

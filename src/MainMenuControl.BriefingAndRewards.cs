@@ -178,7 +178,7 @@ public partial class MainMenuControl : MonoBehaviour {
         RateNeverButtonClick();
     }
 
-#if REPEAT // repeat of SaveGameplaySettings in MainMenuControl.10.cs, which writes the file LoadGameplaySettings (MainMenuControl.13.cs) reads
+#if REPEAT // repeat of SaveGameplaySettings in MainMenuControl.VesselBuyScreen.cs, which writes the file LoadGameplaySettings (MainMenuControl.VesselSection.cs) reads
     /// <summary>
     /// Writes gameplaySettingData with BinaryFormatter to a file under persistentDataPath. The
     /// reading side must use the same file name and a compatible serialized type.
