@@ -44,7 +44,7 @@ public static partial class GameData
 	public static Color KILFJLEONHF => enemyColor;
 	public static Color MAILEHGLJCI => neutralColor;
 
-	// ---- layers: vessels are on layer 8 and terrain on layer 9 (NavalVesselControl.9 and CameraControl tell them apart by these numbers)
+	// ---- layers: vessels are on layer 8 and terrain on layer 9 (NavalVesselControl.WeaponFire and CameraControl tell them apart by these numbers)
 	public static readonly LayerMask vesselLayerMask = 1 << 8;
 	public static readonly LayerMask terrainLayerMask = 1 << 9;
 	public static readonly LayerMask vesselAndTerrainLayerMask = (1 << 8) | (1 << 9);
@@ -100,7 +100,7 @@ public static partial class GameData
 	// ---- catching up a late network launch: replayed in physics steps, never more than a second
 	public static readonly float simulationTimeStep = 0.02f;
 
-	// ---- torpedoes: speed 30 and a vessel's vertical speed 2 are the values NavalVesselControl.9's comment works its example with; the others are the plainest
+	// ---- torpedoes: speed 30 and a vessel's vertical speed 2 are the values NavalVesselControl.WeaponFire's comment works its example with; the others are the plainest
 	public static readonly float torpedoSpeed = 30f;
 	public static readonly float torpedoTurnRate = 30f; // degrees per second
 	public static readonly float depthChangeSpeed = 5f;
@@ -121,7 +121,7 @@ public static partial class GameData
 	public static readonly float JBPMCDPAIEJ = 10f; // damage dealt per tick
 	public static readonly float NFBOHNICMGO = 1f; // sinking speed
 
-	// ---- the follow camera around a vessel, per unit of hull length: NavalVesselControl.8's inspector defaults (10, 2, 3, 30) for a 10-unit hull
+	// ---- the follow camera around a vessel, per unit of hull length: NavalVesselControl.Navigation's inspector defaults (10, 2, 3, 30) for a 10-unit hull
 	public static readonly float shipOrbitCameraZFactor = -1f; // astern: CameraControl places the camera along her heading by this and turns it to her heading
 	public static readonly float shipOrbitCameraYFactor = 0.2f;
 	public static readonly float shipOrbitBaseFactor = 0.3f;
@@ -139,7 +139,7 @@ public static partial class GameData
 	public static float submarineOrbitCameraBaseOffsetMultiplier => submarineOrbitBaseFactor;
 	public static float submarineOrbitCameraMaxHeightOffset => submarineMaxHeightFactor;
 
-	// ---- NavalVesselControl.7's reload-distance curve: neutral factors (the code shows none)
+	// ---- NavalVesselControl.StartAndUpdate's reload-distance curve: neutral factors (the code shows none)
 	public static readonly float relativeInputsApproxTimeMagnitude = 1f;
 	public static readonly float navalVesselCurvesTimeMagnitude = 1f;
 	public static readonly float timeBasedValuesModifier = 1f;

@@ -1,4 +1,4 @@
-// PatrolPath's other names for the patrol target a vessel steers to (NavalVesselControl.8 reads it as GetTargetPosition at the same step).
+// PatrolPath's other names for the patrol target a vessel steers to (NavalVesselControl.Navigation reads it as GetTargetPosition at the same step).
 using UnityEngine;
 
 public partial class PatrolPath {

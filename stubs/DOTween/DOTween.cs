@@ -1,2 +1,2 @@
-// DOTween stand-in: NavalVesselControl.2 imports its namespace and uses none of its types.
+// DOTween stand-in: NavalVesselControl.SteeringInputs imports its namespace and uses none of its types.
 namespace DG.Tweening { }

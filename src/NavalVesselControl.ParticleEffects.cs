@@ -499,7 +499,7 @@ public partial class NavalVesselControl : MonoBehaviour {
         hasDepthChargeBeenLaunched = false;
     }
 
-#if REPEAT // repeat of DrawEmissionGizmos in NavalVesselControl.10.cs (the same body)
+#if REPEAT // repeat of DrawEmissionGizmos in NavalVesselControl.PartAnimation.cs (the same body)
     void DrawEmissionGizmos() {
         // The loop starts at index 1, so the first propeller emission point gets no gizmo.
         for (int p = 1; p < propellerEmissionPoints.Length; p++) {

@@ -226,7 +226,7 @@ public partial class NavalVesselControl : MonoBehaviour
 		return CalculateSonarDetectionfactor(detectingVessel, targetVessel, num);
 	}
 
-#if REPEAT // scrambled twin of LaunchTorpedo in NavalVesselControl.9.cs (reload after 1093x the fire interval, catch-up times of 1359 s); FireTorpedo below points at it
+#if REPEAT // scrambled twin of LaunchTorpedo in NavalVesselControl.WeaponFire.cs (reload after 1093x the fire interval, catch-up times of 1359 s); FireTorpedo below points at it
 	public void FireTorpedo(NavalVesselControl targetVessel, float interceptFactor, bool manualFire)
 	{
 		if (this != currentNavalVessel && Time.time < CKDIKGBCOCJ + NBLIJBAIGPI)
@@ -566,7 +566,7 @@ public partial class NavalVesselControl : MonoBehaviour
 		return OKEFCAIPLLM(targetVessel.thisTransform.position);
 	}
 
-#if REPEAT // repeat of FireDeckGuns in NavalVesselControl.3.cs, the plain copy (declared fields and MPNavalVesselControl calls)
+#if REPEAT // repeat of FireDeckGuns in NavalVesselControl.Targeting.cs, the plain copy (declared fields and MPNavalVesselControl calls)
 	public void FireDeckGuns(float targetingFactor, NavalVesselControl targetVessel, bool manualFire)
 	{
 		if (skipOffensiveAction || isSinking || destroyed || Time.time <= CLPGGBHIOFM + deckGunFireInterval * (manualFire ? 1658f : 900f))

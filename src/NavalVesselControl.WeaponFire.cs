@@ -630,7 +630,7 @@ public partial class NavalVesselControl : MonoBehaviour
 		}
 	}
 
-#if REPEAT // scrambled twin of NavalVesselControl.7.cs
+#if REPEAT // scrambled twin of NavalVesselControl.StartAndUpdate.cs
 	/// <summary>
 	/// Solves the shell's ballistic elevation and reports through functionIssue. Every path that
 	/// leaves this method assigns it one of the HitViable or TargetTooClose statuses.
