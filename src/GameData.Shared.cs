@@ -32,7 +32,7 @@ public static partial class GameData
 	public static Vector3 HCBLEANPKHF => vectorRight;
 	public static Vector3 right => vectorRight;
 	public static Quaternion NoRotation => quaternionIdentity;
-	// A half turn in the UI plane (GamePlayManager.6 turns the same tutorial arrow about z with Euler(0, 0, -90) elsewhere).
+	// A half turn in the UI plane (GamePlayManager.StoryTutorials turns the same tutorial arrow about z with Euler(0, 0, -90) elsewhere).
 	public static readonly Quaternion one80 = Quaternion.Euler(0f, 0f, 180f);
 	public static Vector3 Flatten(Vector3 v) => FlattenPosition(v);
 

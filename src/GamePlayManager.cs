@@ -86,7 +86,7 @@ public partial class GamePlayManager : MonoBehaviour {
 	float infoEnemyClosingInStartTime = 0f;
 	CheckPoint secondPriority;
 
-	PlayerData pdata { get { return playerData; } set { playerData = value; } } // the same field as playerData (GamePlayManager.7.cs)
+	PlayerData pdata { get { return playerData; } set { playerData = value; } } // the same field as playerData (GamePlayManager.MultiplayerDeploy.cs)
 	VesselData vdata;
 	
 	NavalVesselControl convoyVessel;
@@ -127,7 +127,7 @@ public partial class GamePlayManager : MonoBehaviour {
 	bool instructionForDeployedShipControl = true;
 	bool setActiveSceneNextFrame = true;
 	// The other parts use obfuscated or reworded names for private members declared in this file
-	// and in GamePlayManager.7.cs; each line points such a name at its declared twin.
+	// and in GamePlayManager.MultiplayerDeploy.cs; each line points such a name at its declared twin.
 	PlayerData DCLGMKFOMCL { get { return playerData; } set { playerData = value; } }
 	GameManager LJBAKIAOBDP { get { return gameManager; } set { gameManager = value; } }
 	MultiplayerManager GDAECMBJILB { get { return mpManager; } set { mpManager = value; } }

@@ -33,9 +33,9 @@ public partial class MultiplayerManager
 	public void LFCAIGEPHOM(byte eventCode, int eventMessage) { BroadcastEvent(eventCode, eventMessage); }
 	public bool IsTeamEliminated(PunTeams.Team myTeam) { return IsThisTeamFullyLost(myTeam); }
 	public bool OMDPFNBJAIA(PunTeams.Team myTeam) { return IsThisTeamFullyLost(myTeam); }
-	// GamePlayManager.5 tests this where its twins (GamePlayManager.3, GamePlayManager.4) test IsThisPlayerTheOnlyPlayerInRoom, and logs that very value.
+	// GamePlayManager.AwakeSetup tests this where its twins (GamePlayManager.LevelCompletion, GamePlayManager.MultiplayerMatch) test IsThisPlayerTheOnlyPlayerInRoom, and logs that very value.
 	public bool AreOnlyWarshipDestroyerPTboatsAlive() { return IsThisPlayerTheOnlyPlayerInRoom(); }
-	// The level setup variants in GamePlayManager.2 set the level-loaded property under these names (Awake calls UpdateLevelLoadedPlayerCustomProperty there).
+	// The level setup variants in GamePlayManager.LevelSetup set the level-loaded property under these names (Awake calls UpdateLevelLoadedPlayerCustomProperty there).
 	public void DisableRigidBodySimulation(bool state) { UpdateLevelLoadedPlayerCustomProperty(state); }
 	public void ToggleRigidBodySimulation(bool state) { UpdateLevelLoadedPlayerCustomProperty(state); }
 }

@@ -302,7 +302,7 @@ public partial class GamePlayManager : MonoBehaviour {
             }
         }
     }
-#if REPEAT // repeat of GetOilWellControlValue in GamePlayManager.4.cs, which returns the value its UpdateOilWellControlValue writes
+#if REPEAT // repeat of GetOilWellControlValue in GamePlayManager.MultiplayerMatch.cs, which returns the value its UpdateOilWellControlValue writes
     public float GetOilWellControlValue() {
         return oilWellControlValue;
     }

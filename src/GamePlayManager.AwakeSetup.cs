@@ -129,7 +129,7 @@ public partial class GamePlayManager : MonoBehaviour
             return;
         }
     }
-#if REPEAT // repeat of DeclareMpOilWellControlLostCP in GamePlayManager.4.cs (the same body)
+#if REPEAT // repeat of DeclareMpOilWellControlLostCP in GamePlayManager.MultiplayerMatch.cs (the same body)
     /// <summary>
     /// Shows the notification locally. Broadcasting it to the other players is done separately by
     /// the caller.
