@@ -27,7 +27,7 @@ public partial class GamePlayManager : MonoBehaviour {
 	private Transform navalVesselSpawningPoint { get { return levelSpawnPointsTransform; } set { levelSpawnPointsTransform = value; } } // the same field as levelSpawnPointsTransform
 	private bool isMultiplayerRoomReady;
 	private bool mpSubDeployed { get { return subDeployed; } set { subDeployed = value; } } // the same field as subDeployed
-	// Where DeployMPShip (.4) sets shipDeployed and tests subDeployed, DeployMPSub sets this for its submarine and tests it for the ship.
+	// Where DeployMPShip (GamePlayManager.MultiplayerMatch.cs) sets shipDeployed and tests subDeployed, DeployMPSub sets this for its submarine and tests it for the ship.
 	private bool oilReservesRestored { get { return shipDeployed; } set { subDeployed = value; } }
 	private float oilAmountWorth;
 

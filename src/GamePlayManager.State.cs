@@ -50,7 +50,7 @@ public partial class GamePlayManager : MonoBehaviour {
 	int checkPointsReached { get { return checkPointIndex; } set { checkPointIndex = value; } }
 	int CFDNICFHGHL { get { return globalCounter; } set { globalCounter = value; } }
 	bool DFOEFAJKOGG { get { return levelCompleted; } set { levelCompleted = value; } }
-	// Awake (.5) sets these where PrepareLevelSetup (.2) sets isMissionFailed … showTutorialPopup, in the same order.
+	// Awake (.AwakeSetup) sets these where PrepareLevelSetup (.LevelSetup) sets isMissionFailed … showTutorialPopup, in the same order.
 	bool IIPNCDCEGCG { get { return isMissionFailed; } set { isMissionFailed = value; } }
 	bool AKEGDKELHEF { get { return pausable; } set { pausable = value; } }
 	bool DKAOCHOLNJK { get { return continueBtnClickable; } set { continueBtnClickable = value; } }
@@ -60,13 +60,13 @@ public partial class GamePlayManager : MonoBehaviour {
 	List<VesselClass> GIBNCIIIFMM { get { return vesselClasses; } set { vesselClasses = value; } }
 	GameManager levelManager { get { return gameManager; } set { gameManager = value; } }
 	GameState gameState { get { return multiplayerPhase; } set { multiplayerPhase = value; } }
-	// SetPlayerForMultiplayer (.2) is UpdatePlayerPositionArray (.3) under other names.
+	// SetPlayerForMultiplayer (.LevelSetup) is UpdatePlayerPositionArray (.LevelCompletion) under other names.
 	byte[] selectedClasses { get { return subMissileTargetPositions; } set { subMissileTargetPositions = value; } }
 	Transform playerVesselClass { get { return navalVesselSpawningPoint; } set { navalVesselSpawningPoint = value; } }
 	Transform FindVesselClassFromByteArray(byte[] teamsAndPositions) { return GetPlayerSpawnLocation(teamsAndPositions); }
 	bool IsVesselASubmarine(VesselClass vesselClass) { return IsSubmarineClass(vesselClass); }
 	bool IsVesselClassSubmarine(VesselClass vesselClass) { return IsSubmarineClass(vesselClass); }
-	// CommitLevelCompletion (.3) and OnLevelSuccess (.4) carry the fleet's damage back into the saved fleet before saving.
+	// CommitLevelCompletion (.LevelCompletion) and OnLevelSuccess (.MultiplayerMatch) carry the fleet's damage back into the saved fleet before saving.
 	void RefreshLevelsData() { UpdatePlayerVesselsHealthState(); }
 	void FBDNGGFMNLE() { UpdatePlayerVesselsHealthState(); }
 }
