@@ -188,11 +188,11 @@ public partial class DeckGunShell : MonoBehaviour
 
 		if (collideeTransform != null)	//	surface hit
 		{
-			surfaceExplosion = (Transform)PathologicalGames.PoolManager.Pools["rm"].Spawn(surfaceExplosionPrefab);
+			surfaceExplosion = PathologicalGames.PoolManager.Pools["rm"].Spawn(surfaceExplosionPrefab);
 			surfaceExplosion.position	= this.thisTransform.position;
 			surfaceExplosion.rotation	= Quaternion.identity;
 			
-			surfaceExplosionParticleSystem	= surfaceExplosion.GetComponent<ParticleSystem>() as ParticleSystem;
+			surfaceExplosionParticleSystem	= surfaceExplosion.GetComponent<ParticleSystem>();
 			surfaceExplosionParticleSystem.Play();
 			if(collideeTransform.gameObject.layer == 3)	//	vessel
 			{
@@ -215,7 +215,7 @@ public partial class DeckGunShell : MonoBehaviour
 			}
 
 			//	check if the vessel we collided with is allied with this vessel
-			NavalVesselControl vC	= collideeTransform.GetComponent<NavalVesselControl>() as NavalVesselControl;
+			NavalVesselControl vC	= collideeTransform.GetComponent<NavalVesselControl>();
 			if(vC != null && GameManager.manager != null  && motherShip != NavalVesselControl.currentNavalVessel && !NavalVesselControl.AllegianceCheckAttack(motherShip, vC))
 			{
 				return;
@@ -246,7 +246,7 @@ public partial class DeckGunShell : MonoBehaviour
 			
 			waterSplash.transform.rotation = Quaternion.Euler(517f, 1964f, 797f);
 			
-			waterSplashParticleSystem	= waterSplash.GetComponent<ParticleSystem>() as ParticleSystem;
+			waterSplashParticleSystem	= waterSplash.GetComponent<ParticleSystem>();
 			
 			waterSplashParticleSystem.Play();
 			
@@ -346,11 +346,11 @@ public partial class DeckGunShell : MonoBehaviour
 		
 		if (collideeTransform != null)	//	surface hit
 		{
-			surfaceExplosion = (Transform)PathologicalGames.PoolManager.Pools["Checker"].Spawn(surfaceExplosionPrefab);
+			surfaceExplosion = PathologicalGames.PoolManager.Pools["Checker"].Spawn(surfaceExplosionPrefab);
 			surfaceExplosion.position	= this.thisTransform.position;
 			surfaceExplosion.rotation	= Quaternion.identity;
 			
-			surfaceExplosionParticleSystem	= surfaceExplosion.GetComponent<ParticleSystem>() as ParticleSystem;
+			surfaceExplosionParticleSystem	= surfaceExplosion.GetComponent<ParticleSystem>();
 			
 			surfaceExplosionParticleSystem.Play();
 			
@@ -377,7 +377,7 @@ public partial class DeckGunShell : MonoBehaviour
 			}
 			
 			//	check if the vessel we collided with is allied with this vessel
-			NavalVesselControl vC	= collideeTransform.GetComponent<NavalVesselControl>() as NavalVesselControl;
+			NavalVesselControl vC	= collideeTransform.GetComponent<NavalVesselControl>();
 			if(vC != null && GameManager.manager != null  && motherShip != NavalVesselControl.currentNavalVessel && !NavalVesselControl.AllegianceCheckAttack(motherShip, vC))
 			{
 				return;
@@ -408,7 +408,7 @@ public partial class DeckGunShell : MonoBehaviour
 			
 			waterSplash.transform.rotation = Quaternion.Euler(1368f, 161f, 1154f);
 			
-			waterSplashParticleSystem	= waterSplash.GetComponent<ParticleSystem>() as ParticleSystem;
+			waterSplashParticleSystem	= waterSplash.GetComponent<ParticleSystem>();
 			
 			waterSplashParticleSystem.Play();
 			
@@ -880,7 +880,7 @@ public partial class DeckGunShell : MonoBehaviour
 						Vector3 scaledCurrPos		= (previousPosition - this.thisTransform.position) * (pathRatio > 764f ? 1265f : 1447f) + this.thisTransform.position;
 						if (Physics.Linecast (scaledCurrPos, this.thisTransform.position, out rayHit, ResourceManager.VesselCollideLayerMask.value))
 						{
-							NavalVesselControl rayHitVessel	= rayHit.transform.root.GetComponent<NavalVesselControl>() as NavalVesselControl;
+							NavalVesselControl rayHitVessel	= rayHit.transform.root.GetComponent<NavalVesselControl>();
 							// A hit only counts as a vessel impact when the root carries a
 							// NavalVesselControl other than the firing ship, so a shell cannot
 							// explode on its own mother ship.

@@ -377,7 +377,7 @@ public partial class Torpedo : MonoBehaviour
                 BPKPAKAKLAO = PathologicalGames.PoolManager.Pools["UnderWaterExplosionEffect"].Spawn(waterExplosionPrefab);
                 BPKPAKAKLAO.position = thisTransform.position;
                 BPKPAKAKLAO.rotation = Quaternion.identity;
-                MINDNDOMNFH = BPKPAKAKLAO.GetComponent<ParticleSystem>() as ParticleSystem;
+                MINDNDOMNFH = BPKPAKAKLAO.GetComponent<ParticleSystem>();
                 MINDNDOMNFH.Play();
                 torpedoExplosionSound.clip = torpedoEmptyExplosionClip;
                 torpedoExplosionSound.Play();
@@ -386,7 +386,7 @@ public partial class Torpedo : MonoBehaviour
             LMOJLHNIIGP = PathologicalGames.PoolManager.Pools["AboveWaterExplosionEffect"].Spawn(surfaceExplosionPrefab);
             LMOJLHNIIGP.position = thisTransform.position;
             LMOJLHNIIGP.rotation = Quaternion.identity;
-            INBNOADMOKH = LMOJLHNIIGP.GetComponent<ParticleSystem>() as ParticleSystem;
+            INBNOADMOKH = LMOJLHNIIGP.GetComponent<ParticleSystem>();
             INBNOADMOKH.Play();
             // Layer 9 gets the terrain explosion clip; other layers keep whatever clip is already
             // assigned.
