@@ -71,25 +71,25 @@ public class OperationResultInfo
   public OperationResultInfo(OperationResponse response)
   {
     object value;
-    response.Parameters.TryGetValue((byte) 208, out value);
+    response.Parameters.TryGetValue(208, out value);
     // The same out variable is reused for every lookup; TryGetValue resets it to null on a miss,
     // so a missing key never inherits the previous value.
     this.Data = value as Dictionary<string, object>;
 
-    response.Parameters.TryGetValue((byte) 209, out value);
+    response.Parameters.TryGetValue(209, out value);
     this.OperationName = value as string;
 
-    response.Parameters.TryGetValue((byte) 206, out value);
+    response.Parameters.TryGetValue(206, out value);
     this.Message = value as string;
 
-    response.Parameters.TryGetValue((byte) 207, out value);
+    response.Parameters.TryGetValue(207, out value);
     // A present result code is unboxed as byte, so a non-byte value throws InvalidCastException; a
     // missing code becomes -1.
-    this.ResultCode = value != null ? (short) ((byte) value) : -1;
+    this.ResultCode = value != null ? (byte) value : -1;
   }
 
   public string Describe()
   {
-    return string.Format("{0}={2}: {1} \"{3}\"", (object) this.OperationName, (object) SupportClass.DictionaryToString((System.Collections.IDictionary) this.Data), (object) this.ResultCode, (object) this.Message);
+    return string.Format("{0}={2}: {1} \"{3}\"", this.OperationName, SupportClass.DictionaryToString((System.Collections.IDictionary) this.Data), this.ResultCode, this.Message);
   }
 }

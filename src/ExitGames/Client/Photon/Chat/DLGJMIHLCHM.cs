@@ -1182,8 +1182,8 @@ namespace ExitGames.Client.Photon.Chat
 
             // Friend names go under parameter 11. Adding uses operation 6 and removing uses
             // operation 7, both sent reliably.
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)11, friends } };
-            return this.KGMDBHJCNJA.OpCustom((byte)6, opParameters, true);
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 11, friends } };
+            return this.KGMDBHJCNJA.OpCustom(6, opParameters, true);
         }
 
         /// <summary>
@@ -1215,8 +1215,8 @@ namespace ExitGames.Client.Photon.Chat
                 return false;
             }
 
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)11, friends } };
-            return this.KGMDBHJCNJA.OpCustom((byte)7, opParameters, true);
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 11, friends } };
+            return this.KGMDBHJCNJA.OpCustom(7, opParameters, true);
         }
 
         public bool FNOOFPAKBAG(string[] friends)
@@ -1252,8 +1252,8 @@ namespace ExitGames.Client.Photon.Chat
                 return false;
             }
 
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)192, friends } };
-            return this.KGMDBHJCNJA.OpCustom((byte)0, opParameters, false);
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 192, friends } };
+            return this.KGMDBHJCNJA.OpCustom(0, opParameters, false);
         }
 
         public bool HHBOBNNBGKA(string[] friends)
@@ -1288,8 +1288,8 @@ namespace ExitGames.Client.Photon.Chat
                 return false;
             }
 
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)76, friends } };
-            return this.KGMDBHJCNJA.OpCustom((byte)4, opParameters, true);
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 76, friends } };
+            return this.KGMDBHJCNJA.OpCustom(4, opParameters, true);
         }
 
         public bool NPNFBPMPAEC(string[] friends)
@@ -1325,8 +1325,8 @@ namespace ExitGames.Client.Photon.Chat
                 return false;
             }
 
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)250, friends } };
-            return this.KGMDBHJCNJA.OpCustom((byte)2, opParameters, true);
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 250, friends } };
+            return this.KGMDBHJCNJA.OpCustom(2, opParameters, true);
         }
 
         public bool JNINDJJKPLE(string[] friends)
@@ -1362,8 +1362,8 @@ namespace ExitGames.Client.Photon.Chat
                 return false;
             }
 
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)246, friends } };
-            return this.KGMDBHJCNJA.OpCustom((byte)7, opParameters, false);
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 246, friends } };
+            return this.KGMDBHJCNJA.OpCustom(7, opParameters, false);
         }
 
         public bool OCDLAFNJKII(string[] friends)
@@ -1398,8 +1398,8 @@ namespace ExitGames.Client.Photon.Chat
                 return true;
             }
 
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)225, friends } };
-            return this.KGMDBHJCNJA.OpCustom((byte)7, opParameters, false);
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 225, friends } };
+            return this.KGMDBHJCNJA.OpCustom(7, opParameters, false);
         }
 
         public bool JOPCOJLJHKA(string[] friends)
@@ -1433,8 +1433,8 @@ namespace ExitGames.Client.Photon.Chat
                 return true;
             }
 
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)160, friends } };
-            return this.KGMDBHJCNJA.OpCustom((byte)1, opParameters, true);
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 160, friends } };
+            return this.KGMDBHJCNJA.OpCustom(1, opParameters, true);
         }
 
         public bool AOHMAPIMOIE(string[] friends)
@@ -1469,8 +1469,8 @@ namespace ExitGames.Client.Photon.Chat
                 return false;
             }
 
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)61, friends } };
-            return this.KGMDBHJCNJA.OpCustom((byte)5, opParameters, true);
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 61, friends } };
+            return this.KGMDBHJCNJA.OpCustom(5, opParameters, true);
         }
 
         public bool JPLFAMLHCID(string[] friends)
@@ -1506,8 +1506,8 @@ namespace ExitGames.Client.Photon.Chat
                 return false;
             }
 
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)117, friends } };
-            return this.KGMDBHJCNJA.OpCustom((byte)3, opParameters, true);
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 117, friends } };
+            return this.KGMDBHJCNJA.OpCustom(3, opParameters, true);
         }
 
         public bool KKKOCGHBLDA(string[] friends)
@@ -1543,8 +1543,8 @@ namespace ExitGames.Client.Photon.Chat
                 return false;
             }
 
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)79, friends } };
-            return this.KGMDBHJCNJA.OpCustom((byte)8, opParameters, false);
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 79, friends } };
+            return this.KGMDBHJCNJA.OpCustom(8, opParameters, false);
         }
 
         public bool LGGOMOPHMJB(string[] friends)
@@ -1578,8 +1578,8 @@ namespace ExitGames.Client.Photon.Chat
                 return true;
             }
 
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)144, friends } };
-            return this.KGMDBHJCNJA.OpCustom((byte)3, opParameters, false);
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 144, friends } };
+            return this.KGMDBHJCNJA.OpCustom(3, opParameters, false);
         }
 
         public bool ACNIMCNNOPI(string[] friends)
@@ -1615,8 +1615,8 @@ namespace ExitGames.Client.Photon.Chat
                 return true;
             }
 
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)237, friends } };
-            return this.KGMDBHJCNJA.OpCustom((byte)6, opParameters, false);
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 237, friends } };
+            return this.KGMDBHJCNJA.OpCustom(6, opParameters, false);
         }
 
         #endregion
@@ -1832,7 +1832,7 @@ namespace ExitGames.Client.Photon.Chat
 
                 // Without a secret the client stays Authenticated on the name server and never
                 // reaches the front end; only an error is logged.
-                if (operationResponse.Parameters.ContainsKey((byte)221))
+                if (operationResponse.Parameters.ContainsKey(221))
                 {
                     if (this.AAFGENCPBOA == null)
                     {
@@ -1841,10 +1841,10 @@ namespace ExitGames.Client.Photon.Chat
 
                     // The secret from parameter 221 is kept in the authentication values because
                     // the front end accepts only this secret, not the original credentials.
-                    this.AAFGENCPBOA.PCBBEJEBCBP = operationResponse[(byte)221] as string;
+                    this.AAFGENCPBOA.PCBBEJEBCBP = operationResponse[221] as string;
                     // The front end address from parameter 230 must be stored before the
                     // disconnect below, since the Disconnect handler connects to it.
-                    this.JLFFMDAEFCI = (string)operationResponse[(byte)230];
+                    this.JLFFMDAEFCI = (string)operationResponse[230];
                     // Closing the name server link here is what moves the flow on: the Disconnect
                     // status arrives while the state is Authenticated, and that opens the front
                     // end connection.
@@ -1879,10 +1879,10 @@ namespace ExitGames.Client.Photon.Chat
                     return false;
                 }
 
-                Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)221, this.AAFGENCPBOA.PCBBEJEBCBP } };
+                Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 221, this.AAFGENCPBOA.PCBBEJEBCBP } };
                 // Operation 230 is the same authenticate code the response handler switches on,
                 // with the secret as the only parameter.
-                return this.KGMDBHJCNJA.OpCustom((byte)230, opParameters, true);
+                return this.KGMDBHJCNJA.OpCustom(230, opParameters, true);
             }
             else
             {
@@ -1936,12 +1936,12 @@ namespace ExitGames.Client.Photon.Chat
         /// </summary>
         private bool SendChannelOperation(string[] channels, byte operation, int historyLength)
         {
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)0, channels } };
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 0, channels } };
             // The history parameter is left out when it is 0, so the request carries only what
             // differs from the default.
             if (historyLength != 0)
             {
-                opParameters.Add((byte)14, historyLength);
+                opParameters.Add(14, historyLength);
             }
 
             return this.KGMDBHJCNJA.OpCustom(operation, opParameters, true);
@@ -1949,10 +1949,10 @@ namespace ExitGames.Client.Photon.Chat
 
         private bool SendChannelListOperation(string[] channels, byte operation, int historyLength)
         {
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)0, channels } };
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 0, channels } };
             if (historyLength != 0)
             {
-                opParameters.Add((byte)73, historyLength);
+                opParameters.Add(73, historyLength);
             }
 
             return this.KGMDBHJCNJA.OpCustom(operation, opParameters, true);
@@ -1982,13 +1982,13 @@ namespace ExitGames.Client.Photon.Chat
 
             // Channel name goes under key 1 and the message under key 3. The webhook flag (21) is
             // added only when requested.
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)1, channelName }, { (byte)3, message } };
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 1, channelName }, { 3, message } };
             if (forwardAsWebhook)
             {
-                opParameters.Add((byte)21, (byte)1);
+                opParameters.Add(21, (byte)1);
             }
 
-            return this.KGMDBHJCNJA.OpCustom((byte)2, opParameters, reliable);
+            return this.KGMDBHJCNJA.OpCustom(2, opParameters, reliable);
         }
 
         /// <summary>
@@ -2015,15 +2015,15 @@ namespace ExitGames.Client.Photon.Chat
 
             // The target user goes under key 225, the key the private message event uses for the
             // recipient of echoed messages.
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)225, target }, { (byte)3, message } };
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 225, target }, { 3, message } };
             if (forwardAsWebhook)
             {
-                opParameters.Add((byte)21, (byte)1);
+                opParameters.Add(21, (byte)1);
             }
 
             // Channel 0 is used, and encrypt is passed through to the peer, so private messages
             // can be encrypted per call.
-            return this.KGMDBHJCNJA.OpCustom((byte)3, opParameters, reliable, 0, encrypt);
+            return this.KGMDBHJCNJA.OpCustom(3, opParameters, reliable, 0, encrypt);
         }
 
         private bool SendUserMessageOperation(string target, object message, bool reliable, bool forwardAsWebhook = false)
@@ -2044,13 +2044,13 @@ namespace ExitGames.Client.Photon.Chat
                 return true;
             }
 
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)1, target }, { (byte)4, message } };
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 1, target }, { 4, message } };
             if (forwardAsWebhook)
             {
-                opParameters.Add((byte)212, (byte)0);
+                opParameters.Add(212, (byte)0);
             }
 
-            return this.KGMDBHJCNJA.OpCustom((byte)4, opParameters, reliable);
+            return this.KGMDBHJCNJA.OpCustom(4, opParameters, reliable);
         }
 
         private bool SendMessageOperation(string channelName, object message, bool encrypt, bool reliable, bool forwardAsWebhook = false)
@@ -2071,13 +2071,13 @@ namespace ExitGames.Client.Photon.Chat
                 return true;
             }
 
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)134, channelName }, { (byte)2, message } };
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 134, channelName }, { 2, message } };
             if (forwardAsWebhook)
             {
-                opParameters.Add((byte)121, (byte)1);
+                opParameters.Add(121, (byte)1);
             }
 
-            return this.KGMDBHJCNJA.OpCustom((byte)5, opParameters, reliable, 1, encrypt);
+            return this.KGMDBHJCNJA.OpCustom(5, opParameters, reliable, 1, encrypt);
         }
 
         private bool PublishToChannel(string channelName, object message, bool encrypt, bool reliable, bool forwardAsWebhook = false)
@@ -2098,13 +2098,13 @@ namespace ExitGames.Client.Photon.Chat
                 return false;
             }
 
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)1, channelName }, { (byte)3, message } };
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 1, channelName }, { 3, message } };
             if (forwardAsWebhook)
             {
-                opParameters.Add((byte)21, (byte)1);
+                opParameters.Add(21, (byte)1);
             }
 
-            return this.KGMDBHJCNJA.OpCustom((byte)2, opParameters, reliable, 0, encrypt);
+            return this.KGMDBHJCNJA.OpCustom(2, opParameters, reliable, 0, encrypt);
         }
 
         /// <summary>
@@ -2122,20 +2122,20 @@ namespace ExitGames.Client.Photon.Chat
                 return false;
             }
 
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)10, status } };
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 10, status } };
             // The skip flag (12) is only sent when true. Otherwise the custom message (3) is sent,
             // even when it is null, which clears a message set earlier.
             if (skipMessage)
             {
                 // Sent only when true, so a plain status change needs no extra parameter.
-                opParameters[(byte)12] = true;  // only setting this value when it's true (as it's rarely used)
+                opParameters[12] = true;  // only setting this value when it's true (as it's rarely used)
             }
             else
             {
-                opParameters[(byte)3] = message;    // message (custom)
+                opParameters[3] = message;    // message (custom)
             }
 
-            return this.KGMDBHJCNJA.OpCustom((byte)5, opParameters, true);
+            return this.KGMDBHJCNJA.OpCustom(5, opParameters, true);
         }
 
         private bool SendStatusOperation(int status, object message, bool skipMessage)
@@ -2148,17 +2148,17 @@ namespace ExitGames.Client.Photon.Chat
                 return false;
             }
 
-            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { (byte)236, status } };
+            Dictionary<byte, object> opParameters = new Dictionary<byte, object>() { { 236, status } };
             if (skipMessage)
             {
-                opParameters[(byte)202] = false;
+                opParameters[202] = false;
             }
             else
             {
-                opParameters[(byte)4] = message;
+                opParameters[4] = message;
             }
 
-            return this.KGMDBHJCNJA.OpCustom((byte)7, opParameters, false);
+            return this.KGMDBHJCNJA.OpCustom(7, opParameters, false);
         }
 
         /// <summary>
@@ -2168,9 +2168,9 @@ namespace ExitGames.Client.Photon.Chat
         {
             // The casts assume the server always sends these parameters, so a missing key or a
             // different type throws here.
-            object[] messages = (object[])eventData.Parameters[(byte)2];
-            string[] senders = (string[])eventData.Parameters[(byte)4];
-            string channelName = (string)eventData.Parameters[(byte)1];
+            object[] messages = (object[])eventData.Parameters[2];
+            string[] senders = (string[])eventData.Parameters[4];
+            string channelName = (string)eventData.Parameters[1];
 
             MPFJCPJFMDL channel;
             // Messages for a public channel that is not in the local list are dropped and the
@@ -2194,8 +2194,8 @@ namespace ExitGames.Client.Photon.Chat
         private void HandlePrivateMessageEvent(EventData eventData)
         {
             // Private message events carry the message under key 3 and the sender under key 5.
-            object message = eventData.Parameters[(byte)3];
-            string sender = (string)eventData.Parameters[(byte)5];
+            object message = eventData.Parameters[3];
+            string sender = (string)eventData.Parameters[5];
             string channelName;
             // When the sender is this user, the event is the server's echo of a message sent by
             // this client, so the channel is named after the recipient (225). Both directions of a
@@ -2203,7 +2203,7 @@ namespace ExitGames.Client.Photon.Chat
             if (this.DKLJKLJFKKP != null && this.DKLJKLJFKKP.Equals(sender))
             {
                 // this is a broadcasted message on your private user-channel.
-                string userName = (string)eventData.Parameters[(byte)225];
+                string userName = (string)eventData.Parameters[225];
                 channelName = this.OOICGGGKHAD(userName);
             }
             else
@@ -2234,8 +2234,8 @@ namespace ExitGames.Client.Photon.Chat
         {
             // Applies the server's subscribe result to the local public channel list before the
             // listener sees it.
-            string[] channelNames = (string[])eventData.Parameters[(byte)0];
-            bool[] results = (bool[])eventData.Parameters[(byte)15];
+            string[] channelNames = (string[])eventData.Parameters[0];
+            bool[] results = (bool[])eventData.Parameters[15];
 
             // The names and results arrays are parallel. Only successful entries create a channel,
             // and a channel already present is kept with its history.
@@ -2264,7 +2264,7 @@ namespace ExitGames.Client.Photon.Chat
         {
             // Runs when the server confirms an unsubscribe. Removing a channel that is not in the
             // list has no effect.
-            string[] channelNames = (string[])eventData[(byte)0];
+            string[] channelNames = (string[])eventData[0];
             for (int index = 0; index < channelNames.Length; index++)
             {
                 string channelName = channelNames[index];
@@ -2284,16 +2284,16 @@ namespace ExitGames.Client.Photon.Chat
         {
             // A status update from a friend is passed straight to the listener; no friend state is
             // kept locally.
-            string user = (string)eventData.Parameters[(byte)5];
-            int status = (int)eventData.Parameters[(byte)10];
+            string user = (string)eventData.Parameters[5];
+            int status = (int)eventData.Parameters[10];
 
             object message = null;
             // A status update may come without a message. gotMessage tells that apart from a
             // message that was sent as null.
-            bool gotMessage = eventData.Parameters.ContainsKey((byte)3);
+            bool gotMessage = eventData.Parameters.ContainsKey(3);
             if (gotMessage)
             {
-                message = eventData.Parameters[(byte)3];
+                message = eventData.Parameters[3];
             }
 
             this.listener.OnStatusUpdate(user, status, gotMessage, message);
