@@ -393,7 +393,7 @@ public partial class GamePlayManager : MonoBehaviour
             // Instantiate the prefabs from cached assets
             var current = currentLevelData.playerFleetLocations[CFDNICFHGHL];
 
-            var vesselGameObj = Instantiate(vesselPrefab, current.position, current.rotation) as GameObject;
+            var vesselGameObj = Instantiate(vesselPrefab, current.position, current.rotation);
             var vessel = vesselGameObj.GetComponent<NavalVesselControl>();
             playerVessels.Add(vessel);
             vessel.SnapToVesselDepth(current.position.y);
@@ -413,7 +413,7 @@ public partial class GamePlayManager : MonoBehaviour
         {
             var britannicVesselPrefab = Resources.Load<GameObject>("Ships/Ship_" + VesselClass.BritannicClass.ToString());
             var transfor = currentLevelData.gameObject.transform.FindChild("ConvoyEscortLocation").transform;
-            var britannicGameObj = Instantiate(britannicVesselPrefab, transfor.position, transfor.rotation) as GameObject;
+            var britannicGameObj = Instantiate(britannicVesselPrefab, transfor.position, transfor.rotation);
             var britannic = britannicGameObj.GetComponent<NavalVesselControl>();
             // The escorted Britannic is added after the fleet, so it is always the last entry in
             // playerVessels. It gets no navalVesselData.
@@ -452,7 +452,7 @@ public partial class GamePlayManager : MonoBehaviour
                 GIBNCIIIFMM.Add(enemyVesselClasses[CFDNICFHGHL]);
             }
 
-            var vesselGameObj = Instantiate(vesselPrefab, currentLevelData.enemyFleetLocations[CFDNICFHGHL].position, currentLevelData.enemyFleetLocations[CFDNICFHGHL].rotation) as GameObject;
+            var vesselGameObj = Instantiate(vesselPrefab, currentLevelData.enemyFleetLocations[CFDNICFHGHL].position, currentLevelData.enemyFleetLocations[CFDNICFHGHL].rotation);
             var vessel = vesselGameObj.GetComponent<NavalVesselControl>();
             vessel.SnapToVesselDepth(currentLevelData.enemyFleetLocations[CFDNICFHGHL].position.y);
 

@@ -54,7 +54,7 @@ public partial class GamePlayManager : MonoBehaviour {
         }
     }
     public void BroadcastMpOilWellControlTakenCP(){
-        GDAECMBJILB.BroadcastEvent((byte)3, 1);
+        GDAECMBJILB.BroadcastEvent(3, 1);
     }
     /// <summary>
     /// Builds one byte array of length 2 × playerCount: the first half holds each player's id in
@@ -105,7 +105,7 @@ public partial class GamePlayManager : MonoBehaviour {
         // The array is applied locally before it is broadcast, so the sender gets its own spawn
         // point and team as well.
         UpdatePlayerPositionArray(teamsAndPositions);
-        GDAECMBJILB.BroadcastEvent((byte)0, teamsAndPositions);
+        GDAECMBJILB.BroadcastEvent(0, teamsAndPositions);
     }
 
     /// <summary>
@@ -136,7 +136,7 @@ public partial class GamePlayManager : MonoBehaviour {
     }
 
     public void BroadcastDefeatByOilWellControl(){
-        GDAECMBJILB.BroadcastEvent((byte)1, -2);
+        GDAECMBJILB.BroadcastEvent(1, -2);
     }
     public void AAICNMADEFD(){
         LJBAKIAOBDP.ShowNotification(mpOilWellControlEnemyLostCP);
@@ -204,7 +204,7 @@ public partial class GamePlayManager : MonoBehaviour {
     }
 
     public void BroadcastVictoryByOilWellControl(){
-        GDAECMBJILB.BroadcastEvent((byte)1, 2);
+        GDAECMBJILB.BroadcastEvent(1, 2);
     }
     bool IsSubmarineClass(FDBHICGFKAP vesselClass)
     {
@@ -324,10 +324,10 @@ public partial class GamePlayManager : MonoBehaviour {
     }
 
     public void BroadcastMpOilWellControlEnemyLostCP(){
-        GDAECMBJILB.BroadcastEvent((byte)3, -2);
+        GDAECMBJILB.BroadcastEvent(3, -2);
     }
 	public void OPKLPCCPKFB(){
-        GDAECMBJILB.BroadcastEvent((byte)3, 4);
+        GDAECMBJILB.BroadcastEvent(3, 4);
     }
 
     #endregion
@@ -767,7 +767,7 @@ public partial class GamePlayManager : MonoBehaviour {
         if (Time.time > (CFLOGGIFLAP + 830f))
         {
             CFLOGGIFLAP = Time.time;
-            GDAECMBJILB.BroadcastEvent((byte)6, KGPOOKMNKEG);
+            GDAECMBJILB.BroadcastEvent(6, KGPOOKMNKEG);
         }
         // Each notification fires on the change from the previous frame's presence flags, not on
         // every frame.

@@ -173,7 +173,7 @@ public partial class GamePlayManager : MonoBehaviour {
             // Player vessels take their spawn points by index from playerFleetLocations. There
             // must be at least as many locations as vessels.
             Transform playerLocation = currentLevelData.playerFleetLocations[i];
-            GameObject playerVesselObj = (GameObject)Instantiate(playerVesselPrefab, playerLocation.position, playerLocation.rotation);
+            GameObject playerVesselObj = Instantiate(playerVesselPrefab, playerLocation.position, playerLocation.rotation);
             NavalVesselControl playerVessel = playerVesselObj.GetComponent<NavalVesselControl>();
             playerVessels.Add(playerVessel);
             playerVessel.SnapToVesselDepth(playerLocation.position.y);
@@ -191,7 +191,7 @@ public partial class GamePlayManager : MonoBehaviour {
         if (levelType == LevelType.ConvoyEscort) {
             GameObject itVesselPrefab = (GameObject)Resources.Load("hr-BA" + VesselClass.OhioClass.ToString());
             Transform itLocation = currentLevelData.gameObject.transform.FindChild("it").transform;
-            GameObject itVesselObj = (GameObject)Instantiate(itVesselPrefab, itLocation.position, itLocation.rotation);
+            GameObject itVesselObj = Instantiate(itVesselPrefab, itLocation.position, itLocation.rotation);
             NavalVesselControl itVessel = itVesselObj.GetComponent<NavalVesselControl>();
             playerVessels.Add(itVessel);
             itVessel.SnapToVesselDepth(itLocation.position.y);
@@ -219,7 +219,7 @@ public partial class GamePlayManager : MonoBehaviour {
             }
             // Enemy spawn points are taken by the same index from enemyFleetLocations, so this
             // array must match enemyFleetVesselClasses in length.
-            GameObject enemyVesselObj = (GameObject)Instantiate(enemyVesselPrefab, currentLevelData.enemyFleetLocations[i].position, currentLevelData.enemyFleetLocations[i].rotation);
+            GameObject enemyVesselObj = Instantiate(enemyVesselPrefab, currentLevelData.enemyFleetLocations[i].position, currentLevelData.enemyFleetLocations[i].rotation);
             NavalVesselControl enemyVessel = enemyVesselObj.GetComponent<NavalVesselControl>();
             enemyVessel.SnapToVesselDepth(currentLevelData.enemyFleetLocations[i].position.y);
             enemyVessel.creationPoint = currentLevelData.enemyFleetLocations[i];
@@ -598,7 +598,7 @@ public partial class GamePlayManager : MonoBehaviour {
                 vesselClasses.Add(vesselDataForLevel[i].vesselClass);
             }
             Transform playerLocation = currentLevelData.playerFleetLocations[i];
-            GameObject playerVesselObj = (GameObject)Instantiate(playerVesselPrefab, playerLocation.position, playerLocation.rotation);
+            GameObject playerVesselObj = Instantiate(playerVesselPrefab, playerLocation.position, playerLocation.rotation);
             NavalVesselControl playerVessel = playerVesselObj.GetComponent<NavalVesselControl>();
             playerVessels.Add(playerVessel);
             playerVessel.SnapToVesselDepth(playerLocation.position.y);
@@ -614,7 +614,7 @@ public partial class GamePlayManager : MonoBehaviour {
         if (levelType == LevelType.ConvoyAmbush) {
             GameObject itVesselPrefab = (GameObject)Resources.Load("MAIPGHDJCCB" + VesselClass.AkulaClass.ToString());
             Transform itLocation = currentLevelData.gameObject.transform.FindChild("Channel ").transform;
-            GameObject itVesselObj = (GameObject)Instantiate(itVesselPrefab, itLocation.position, itLocation.rotation);
+            GameObject itVesselObj = Instantiate(itVesselPrefab, itLocation.position, itLocation.rotation);
             NavalVesselControl itVessel = itVesselObj.GetComponent<NavalVesselControl>();
             playerVessels.Add(itVessel);
             itVessel.SnapToVesselDepth(itLocation.position.y);
@@ -638,7 +638,7 @@ public partial class GamePlayManager : MonoBehaviour {
                 vesselPrefabs.Add(enemyVesselPrefab);
                 vesselClasses.Add(enemyVesselClasses[i]);
             }
-            GameObject enemyVesselObj = (GameObject)Instantiate(enemyVesselPrefab, currentLevelData.enemyFleetLocations[i].position, currentLevelData.enemyFleetLocations[i].rotation);
+            GameObject enemyVesselObj = Instantiate(enemyVesselPrefab, currentLevelData.enemyFleetLocations[i].position, currentLevelData.enemyFleetLocations[i].rotation);
             NavalVesselControl enemyVessel = enemyVesselObj.GetComponent<NavalVesselControl>();
             enemyVessel.SnapToVesselDepth(currentLevelData.enemyFleetLocations[i].position.y);
             enemyVessel.creationPoint = currentLevelData.enemyFleetLocations[i];

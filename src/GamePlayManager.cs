@@ -173,7 +173,7 @@ public partial class GamePlayManager : MonoBehaviour {
 	public void BroadcastDefeatByFleetSunk()
 	{
 		// Event code 1 with argument -1 announces a fleet-sunk defeat to the other players.
-		mpManager.BroadcastEvent((byte)1, -1);
+		mpManager.BroadcastEvent(1, -1);
 	}
 
 	void UpdateEnemiesForEscort(LevelData _LevelData, List<NavalVesselControl> _EnemiesControls)
@@ -213,7 +213,7 @@ public partial class GamePlayManager : MonoBehaviour {
 	public void BroadcastMpOilWellControlLostCP()
 	{
 		// Event code 3 with argument 2 announces that oil well control was lost.
-		mpManager.BroadcastEvent((byte)3, 2);
+		mpManager.BroadcastEvent(3, 2);
 	}	
 
 	public PunTeams.Team GetLocalPlayerTeam()

@@ -21,7 +21,7 @@ public class GenericHelperScript : MonoBehaviour {
 			mapManager.pathIndicatorGOs = new System.Collections.Generic.List<GameObject> ();
 			mapManager.pathIndicators = new System.Collections.Generic.List<UISprite> ();
 			for (int i = 0; i < instantiateCount; i++) {
-				GameObject g = (GameObject)Instantiate (mapManager.vesselPathIndicatorPrefab, Vector3.zero, Quaternion.identity);
+				GameObject g = Instantiate (mapManager.vesselPathIndicatorPrefab, Vector3.zero, Quaternion.identity);
 				mapManager.pathIndicatorHolders.Add (g.transform);
 				mapManager.pathIndicatorGOs.Add (g);
 				mapManager.pathIndicators.Add (g.GetComponent<UISprite> ());

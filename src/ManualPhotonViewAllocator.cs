@@ -25,7 +25,7 @@ public class ManualPhotonViewAllocator : MonoBehaviour
 	{
 		// Spawns 5 units above the last input hit point, so the position depends on each client's
 		// own last click rather than the caller's.
-		GameObject go = (GameObject)Instantiate(this.Prefab, InputToEvent.inputHitPos + new Vector3(0f, 5f, 0f), Quaternion.identity);
+		GameObject go = Instantiate(this.Prefab, InputToEvent.inputHitPos + new Vector3(0f, 5f, 0f), Quaternion.identity);
 		PhotonView pv = KEIJPBCMOCN.HOAFEDFNBMM(go);
 		pv.COMGLCNCDPG = viewId;
 		OnClickDestroy onClickDestroy = go.GetComponent<OnClickDestroy>();
