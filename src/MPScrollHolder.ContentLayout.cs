@@ -238,7 +238,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 			// the instance stays referenced by a list throughout.
 			listOfIconDividerDeactive.Remove(dInst);
 		}else{
-			GameObject divider = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+			GameObject divider = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
 			IconDivider dInst = divider.GetComponent<IconDivider>();
 			dInst.iconDivider.SetActive(true);
 			// Setting Transform.parent keeps the world transform. That is why scale, rotation and

@@ -222,7 +222,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 		}
 		else{
 			IconDivider tempIcon;
-			var newObjectGameObject = GameObject.Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+			var newObjectGameObject = GameObject.Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
 			tempIcon = newObjectGameObject.GetComponent<IconDivider>();
 			tempIcon.iconDivider.SetActive(true);
 			// The parent is set before scale, rotation and position, so those values are applied

@@ -327,7 +327,7 @@ public partial class MPScrollHolder : MonoBehaviour
             GameObject clone;
             IconDivider tempIcon;
 
-            clone = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+            clone = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
             tempIcon = clone.GetComponent<IconDivider>();
             tempIcon.iconDivider.SetActive(true);
 
@@ -358,7 +358,7 @@ public partial class MPScrollHolder : MonoBehaviour
             GameObject clone;
             IconDivider tempIcon;
 
-            clone = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+            clone = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
             tempIcon = clone.GetComponent<IconDivider>();
 
 			tempIcon.iconDivider.SetActive(false);
@@ -451,7 +451,7 @@ public partial class MPScrollHolder : MonoBehaviour
             GameObject clone;
             IconDivider tempIcon;
 
-            clone = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+            clone = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
             tempIcon = clone.GetComponent<IconDivider>();
             tempIcon.iconDivider.SetActive(true);
 
@@ -496,7 +496,7 @@ public partial class MPScrollHolder : MonoBehaviour
             GameObject clone;
             IconDivider tempIcon;
 
-            clone = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+            clone = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
             tempIcon = clone.GetComponent<IconDivider>();
             tempIcon.iconDivider.SetActive(true);
 
@@ -660,7 +660,7 @@ public partial class MPScrollHolder : MonoBehaviour
             GameObject clone;
             IconDivider tempIcon;
 
-            clone = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+            clone = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
             tempIcon = clone.GetComponent<IconDivider>();
             tempIcon.iconDivider.SetActive(true);
 

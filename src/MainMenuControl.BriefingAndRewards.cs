@@ -391,7 +391,7 @@ public partial class MainMenuControl : MonoBehaviour {
                     else
                     {
                         // Or create
-                        GameObject go = Instantiate(mpRoomPrefab, Vector3.zero, Utility.oneEighty) as GameObject;
+                        GameObject go = Instantiate(mpRoomPrefab, Vector3.zero, Utility.oneEighty);
                         Transform goTransform = go.transform;
                         goTransform.SetParent(roomParent);
                         goTransform.localPosition = Vector3.zero;
@@ -411,7 +411,7 @@ public partial class MainMenuControl : MonoBehaviour {
         // and add create-button
         if (PEOLELANCGD == null)
         {
-            GameObject go = Instantiate(mpRoomPrefab, Vector3.zero, Utility.oneEighty) as GameObject;
+            GameObject go = Instantiate(mpRoomPrefab, Vector3.zero, Utility.oneEighty);
             Transform goTransform = go.transform;
             goTransform.SetParent(roomParent);
             goTransform.localPosition = Vector3.zero;

@@ -18,7 +18,7 @@ public partial class MainMenuControl : MonoBehaviour
             // during the loop are not visited.
             for (int i = playerData.currentLevelsData.Count, j = 0; j < i; j++)
             {
-                GameObject b = Instantiate(levelbuttonPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+                GameObject b = Instantiate(levelbuttonPrefab, Vector3.zero, Quaternion.identity);
 
                 // A button's map position is the offset for its level type plus the position of
                 // its strategic location. Missions of different types at the same location
@@ -278,7 +278,7 @@ public partial class MainMenuControl : MonoBehaviour
 
             if (!bInsideCurrentLevelAndThusFindOut)
             {
-                GameObject b = Instantiate(oilFieldPrefab, Vector3.zero, Quaternion.identity) as GameObject;//adding oilfields
+                GameObject b = Instantiate(oilFieldPrefab, Vector3.zero, Quaternion.identity);//adding oilfields
                 OilFieldIcon script = b.transform.GetComponent<OilFieldIcon>();
                 script.thisTransform.parent = oilFieldContainer;
                 stratParamPos = GetStratLocPosition(GetStratLocIdOfOilField(oilFieldsParameters[i].oilFieldId));
@@ -309,7 +309,7 @@ public partial class MainMenuControl : MonoBehaviour
         // oilFieldsParameters. It appears while its defend flag is set or before progress 9.
         if (playerData.tutedefendOilFiled || playerData.playerProgress < 9)
         {
-            GameObject TutorialAdmiralOil = Instantiate(oilFieldPrefab, Vector3.zero, Quaternion.identity) as GameObject;//adding oilfields
+            GameObject TutorialAdmiralOil = Instantiate(oilFieldPrefab, Vector3.zero, Quaternion.identity);//adding oilfields
             OilFieldIcon scriptTutorialAdmiralOil = TutorialAdmiralOil.GetComponent<OilFieldIcon>();
             scriptTutorialAdmiralOil.thisTransform.parent = oilFieldContainer;
             stratParamPos = TuteStratLocParameter.stratLocLocationOnMap;

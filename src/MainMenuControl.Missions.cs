@@ -297,7 +297,7 @@ public partial class MainMenuControl : MonoBehaviour
 
                 if (!isOilWellConquered(stratLocIndex) && isStratLocDOYU(stratlocId))
                 {
-                    GameObject obj = (GameObject)GameObject.Instantiate(levelbuttonPrefab, Vector3.zero, Quaternion.identity); ;
+                    GameObject obj = GameObject.Instantiate(levelbuttonPrefab, Vector3.zero, Quaternion.identity); ;
 
                     Vector3 newPositionForButton = getMissionPass(stratlocId, LevelType.ConquerOilWellLocation) + locationOnMapOfStratLoc(stratlocId);
 

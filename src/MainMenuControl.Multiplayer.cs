@@ -230,7 +230,7 @@ public partial class MainMenuControl : MonoBehaviour {
 				count++;
 			}
 			else{
-				GameObject tributeObject = Instantiate(dollerTribunePrefab,Vector3.zero,Quaternion.identity) as GameObject;
+				GameObject tributeObject = Instantiate(dollerTribunePrefab,Vector3.zero,Quaternion.identity);
 				DollarTribuneScript tributeIcon = tributeObject.GetComponent<DollarTribuneScript>();
 				tributeIcon.dollarTribuneTransform = tributeObject.transform ;
 				tributeIcon.dollarTribuneGameObject = tributeObject;

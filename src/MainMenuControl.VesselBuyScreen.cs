@@ -103,7 +103,7 @@ public partial class MainMenuControl : UnityEngine.MonoBehaviour
 				numberOfCurrentlyActiveVesselsPlayerCanBuy--;
 				vesselIndex++;
 			} else {
-				GameObject vesselIcon = (GameObject)Instantiate (vesselIconPlayerCanBuyPrefab, Vector3.zero, Quaternion.identity);
+				GameObject vesselIcon = Instantiate (vesselIconPlayerCanBuyPrefab, Vector3.zero, Quaternion.identity);
 				VesselCanBuyButtonScript vesselCanBuyScript = vesselIcon.GetComponent<VesselCanBuyButtonScript>();
 				vesselCanBuyScript.cost.text = GetVessel(playerData.vesselsPlayerCanBuy[i]).buyCost.ToString();
 				vesselCanBuyScript.vesselIcon.spriteName = "Icon_"+playerData.vesselsPlayerCanBuy[i];
@@ -160,7 +160,7 @@ public partial class MainMenuControl : UnityEngine.MonoBehaviour
 						numberOfCurrentlyActiveVesselsPlayerCanBuy--;
 						vesselIndex++;
 					} else {
-						GameObject vesselIcon = (GameObject)Instantiate (vesselIconPlayerCanBuyPrefab, Vector3.zero, Quaternion.identity);
+						GameObject vesselIcon = Instantiate (vesselIconPlayerCanBuyPrefab, Vector3.zero, Quaternion.identity);
 						VesselCanBuyButtonScript vesselCanBuyScript = vesselIcon.GetComponent<VesselCanBuyButtonScript> ();
 						// Icons made here get their own GameObject and sprite references set
 						// before use. Later reuse reads vesselCanBuyGameObject and vesselIcon from
@@ -219,7 +219,7 @@ public partial class MainMenuControl : UnityEngine.MonoBehaviour
 						numberOfCurrentlyActiveVesselsPlayerCanBuy--;
 						vesselIndex++;
 					} else {
-						GameObject vesselIcon = (GameObject)Instantiate (vesselIconPlayerCanBuyPrefab, Vector3.zero, Quaternion.identity);
+						GameObject vesselIcon = Instantiate (vesselIconPlayerCanBuyPrefab, Vector3.zero, Quaternion.identity);
 						VesselCanBuyButtonScript vesselCanBuyScript = vesselIcon.GetComponent<VesselCanBuyButtonScript>();
 						vesselCanBuyScript.vesselCanBuyGameObject = vesselIcon;
 						vesselCanBuyScript.vesselIcon = vesselIcon.transform.GetComponent<UISprite>();
@@ -566,7 +566,7 @@ public partial class MainMenuControl : UnityEngine.MonoBehaviour
 				numberOfCurrentlyActiveVesselsPlayerHasBought--;
 				numberOfCurrentlyActiveVesselsPlayerOwned++;
 			} else {
-				GameObject vesselIcon = (GameObject)Instantiate (VesseIconPlayerHasBoughtPrefab, Vector3.zero , Quaternion.identity);
+				GameObject vesselIcon = Instantiate (VesseIconPlayerHasBoughtPrefab, Vector3.zero , Quaternion.identity);
 				VesselHasBoughtScript vesselCanOwnScript = vesselIcon.GetComponent<VesselHasBoughtScript>();
 				vesselCanOwnScript.vesselHasBoughtGameObject  = vesselIcon;
 				vesselCanOwnScript.index = i;

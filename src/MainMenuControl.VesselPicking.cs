@@ -24,7 +24,7 @@ public partial class MainMenuControl : MonoBehaviour
 						CreateStoryMissionButtonsForMidProgress();
 						return;			
 					}
-					GameObject gameButton=Instantiate(levelbuttonPrefab,Vector3.zero,Quaternion.identity) as GameObject;
+					GameObject gameButton=Instantiate(levelbuttonPrefab,Vector3.zero,Quaternion.identity);
 					ButtonScript script=gameButton.transform.GetComponent<ButtonScript>(); 
 					GameLevelData levelDataForStoryMission=new GameLevelData();
 					levelDataForStoryMission.stratLocId=storyMissionParameters[i].connectedStratLocId;
@@ -69,7 +69,7 @@ public partial class MainMenuControl : MonoBehaviour
 					// id.
 					if(IsStrategicLocationUnlocked(storyMissionParameters[i].connectedStratLocId))
 					{
-						GameObject gameButton=Instantiate(levelbuttonPrefab,Vector3.zero,Quaternion.identity) as GameObject;
+						GameObject gameButton=Instantiate(levelbuttonPrefab,Vector3.zero,Quaternion.identity);
 						ButtonScript script=gameButton.transform.GetComponent<ButtonScript>();
 						GameLevelData levelDataForStoryMission=new GameLevelData();
 						levelDataForStoryMission.stratLocId=storyMissionParameters[i].connectedStratLocId;

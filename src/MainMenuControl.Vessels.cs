@@ -358,7 +358,7 @@ public partial class MainMenuControl : MonoBehaviour {
         if( playerData.tuteBreakOutMission==false && playerData.tuteConvoyAmbush ==true && playerData.tuteConvoyEscort == true && playerData.tutedefendOilFiled ==true  && playerData.tuteTreasureHuntMission == true)
         {
 
-            GameObject temp4 = (GameObject)Instantiate(levelbuttonPrefab, Vector3.zero, Quaternion.identity);
+            GameObject temp4 = Instantiate(levelbuttonPrefab, Vector3.zero, Quaternion.identity);
             ButtonScript btemp4 = temp4.transform.GetComponent<ButtonScript>();
             GameLevelData gtemp4 = new GameLevelData();
             gtemp4.stratLocId = storyMissionParameters[13].connectedStratLocId;
@@ -374,7 +374,7 @@ public partial class MainMenuControl : MonoBehaviour {
         if( playerData.tuteConvoyAmbush ==false)
         {
 
-            GameObject temp = (GameObject)Instantiate(levelbuttonPrefab, Vector3.zero, Quaternion.identity);
+            GameObject temp = Instantiate(levelbuttonPrefab, Vector3.zero, Quaternion.identity);
             ButtonScript btemp = temp.transform.GetComponent<ButtonScript>();
             GameLevelData gtemp = new GameLevelData();
             gtemp.stratLocId = storyMissionParameters[10].connectedStratLocId;
@@ -389,7 +389,7 @@ public partial class MainMenuControl : MonoBehaviour {
         if (playerData.tuteConvoyEscort == false)
         {
 
-            GameObject temp2 = (GameObject)Instantiate(levelbuttonPrefab, Vector3.zero, Quaternion.identity);
+            GameObject temp2 = Instantiate(levelbuttonPrefab, Vector3.zero, Quaternion.identity);
             ButtonScript btemp2 = temp2.transform.GetComponent<ButtonScript>();
             GameLevelData gtemp2 = new GameLevelData();
             gtemp2.stratLocId = storyMissionParameters[11].connectedStratLocId;
@@ -404,7 +404,7 @@ public partial class MainMenuControl : MonoBehaviour {
         if (playerData.tutedefendOilFiled == false)
         {
 
-            GameObject temp3 = (GameObject)Instantiate(levelbuttonPrefab, Vector3.zero, Quaternion.identity);
+            GameObject temp3 = Instantiate(levelbuttonPrefab, Vector3.zero, Quaternion.identity);
             ButtonScript btemp3 = temp3.transform.GetComponent<ButtonScript>();
             GameLevelData gtemp3 = new GameLevelData();
             gtemp3.stratLocId = storyMissionParameters[9].connectedStratLocId;
@@ -423,7 +423,7 @@ public partial class MainMenuControl : MonoBehaviour {
         if (playerData.tuteTreasureHuntMission == false)
         {
 
-            GameObject temp4 = (GameObject)Instantiate(levelbuttonPrefab, Vector3.zero, Quaternion.identity);
+            GameObject temp4 = Instantiate(levelbuttonPrefab, Vector3.zero, Quaternion.identity);
             ButtonScript btemp4 = temp4.transform.GetComponent<ButtonScript>();
             GameLevelData gtemp4 = new GameLevelData();
             gtemp4.stratLocId = storyMissionParameters[12].connectedStratLocId;

@@ -226,20 +226,20 @@ public partial class ScrollHolder : MonoBehaviour {
 		for (int j=0; j<AJMAHPAMDJG; j++){
 			if (j < i){
 				listOfRadioButton [j].SetActive (true);
-				listOfRadioButton [j].transform.localPosition = new Vector3 ((float)(j*FOLLKKKELLM),396,1395);
+				listOfRadioButton [j].transform.localPosition = new Vector3 (j*FOLLKKKELLM,396,1395);
 			} else {
-				GameObject newRadioButton = (GameObject)Instantiate (radioButton, Vector3.zero,Quaternion.identity);
+				GameObject newRadioButton = Instantiate (radioButton, Vector3.zero,Quaternion.identity);
 				// The new dot is parented first, so the scale and position set next are local to
 				// the container.
 				newRadioButton.transform.parent = RadioButtonContainer;
 				newRadioButton.transform.localScale = Vector3.one;
-				newRadioButton.transform.localPosition = new Vector3 ((float)(j*FOLLKKKELLM),750,648);
+				newRadioButton.transform.localPosition = new Vector3 (j*FOLLKKKELLM,750,648);
 				listOfRadioButton.Add (newRadioButton);
 			}
 		}
 		// Shift the dot container left by part of the dot run so the dots sit around the
 		// container's start x.
-		RadioButtonContainer.localPosition -= new Vector3 ((float)((AJMAHPAMDJG / 5)*FOLLKKKELLM),545,13);
+		RadioButtonContainer.localPosition -= new Vector3 ((AJMAHPAMDJG / 5)*FOLLKKKELLM,545,13);
 		// The page span is the scrollable range split into AJMAHPAMDJG - 1 steps. This needs at
 		// least two pages, or the division is by zero.
 		MNPAOBEHMEF = (lenghtOfBar - nGuiScreenWidth + widthIcon) /(AJMAHPAMDJG  - 1);
@@ -386,16 +386,16 @@ public partial class ScrollHolder : MonoBehaviour {
 		for (int j=0; j<AJMAHPAMDJG; j++){
 			if (j < i){
 				listOfRadioButton [j].SetActive (false);
-				listOfRadioButton [j].transform.localPosition = new Vector3 ((float)(j*FOLLKKKELLM),1009,1879);
+				listOfRadioButton [j].transform.localPosition = new Vector3 (j*FOLLKKKELLM,1009,1879);
 			} else {
-				GameObject newRadioButton = (GameObject)Instantiate (radioButton, Vector3.zero,Quaternion.identity);
+				GameObject newRadioButton = Instantiate (radioButton, Vector3.zero,Quaternion.identity);
 				newRadioButton.transform.parent = RadioButtonContainer;
 				newRadioButton.transform.localScale = Vector3.one;
-				newRadioButton.transform.localPosition = new Vector3 ((float)(j*FOLLKKKELLM),1126,56);
+				newRadioButton.transform.localPosition = new Vector3 (j*FOLLKKKELLM,1126,56);
 				listOfRadioButton.Add (newRadioButton);
 			}
 		}
-		RadioButtonContainer.localPosition -= new Vector3 ((float)((AJMAHPAMDJG / 4)*FOLLKKKELLM),483,1406);
+		RadioButtonContainer.localPosition -= new Vector3 ((AJMAHPAMDJG / 4)*FOLLKKKELLM,483,1406);
 		MNPAOBEHMEF = (lenghtOfBar - nGuiScreenWidth + widthIcon) /(AJMAHPAMDJG  - 0);
 	}
 	/// <summary>
@@ -432,16 +432,16 @@ public partial class ScrollHolder : MonoBehaviour {
 		for (int j=1; j<AJMAHPAMDJG; j++){
 			if (j < i){
 				listOfRadioButton [j].SetActive (true);
-				listOfRadioButton [j].transform.localPosition = new Vector3 ((float)(j*FOLLKKKELLM),855,99);
+				listOfRadioButton [j].transform.localPosition = new Vector3 (j*FOLLKKKELLM,855,99);
 			} else {
-				GameObject newRadioButton = (GameObject)Instantiate (radioButton, Vector3.zero,Quaternion.identity);
+				GameObject newRadioButton = Instantiate (radioButton, Vector3.zero,Quaternion.identity);
 				newRadioButton.transform.parent = RadioButtonContainer;
 				newRadioButton.transform.localScale = Vector3.one;
-				newRadioButton.transform.localPosition = new Vector3 ((float)(j*FOLLKKKELLM),1629,322);
+				newRadioButton.transform.localPosition = new Vector3 (j*FOLLKKKELLM,1629,322);
 				listOfRadioButton.Add (newRadioButton);
 			}
 		}
-		RadioButtonContainer.localPosition -= new Vector3 ((float)((AJMAHPAMDJG / 6)*FOLLKKKELLM),208,1922);
+		RadioButtonContainer.localPosition -= new Vector3 ((AJMAHPAMDJG / 6)*FOLLKKKELLM,208,1922);
 		MNPAOBEHMEF = (lenghtOfBar - nGuiScreenWidth + widthIcon) /(AJMAHPAMDJG  - 1);
 	}
 	/// <summary>
@@ -593,7 +593,7 @@ public partial class ScrollHolder : MonoBehaviour {
 			listOfIconDividerDeactive.Remove(thisDivider);
 		} else {
 			IconDivider thisDivider;
-			GameObject newDivider = (GameObject)Instantiate(DividerPrefab,Vector3.zero,Quaternion.identity);
+			GameObject newDivider = Instantiate(DividerPrefab,Vector3.zero,Quaternion.identity);
 			// The prefab must carry an IconDivider component, or this lookup returns null and the
 			// next line fails.
 			thisDivider = newDivider.GetComponent<IconDivider>();

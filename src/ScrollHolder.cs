@@ -242,7 +242,7 @@ RuntimePlatform.OSXEditor)
         {
             // Vector3.zero and Quaternion.identity are only temporary, because the local transform
             // is overwritten below after parenting.
-            GameObject dividerObject = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+            GameObject dividerObject = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
             IconDivider newDivider = dividerObject.GetComponent<IconDivider>();
             newDivider.iconDivider.SetActive(false);
             // A new divider is parented under iconDividerContainer first. Its scale, rotation and
@@ -270,7 +270,7 @@ RuntimePlatform.OSXEditor)
         }
         else
         {
-            GameObject dividerObject = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+            GameObject dividerObject = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
             IconDivider newDivider = dividerObject.GetComponent<IconDivider>();
             newDivider.iconDivider.SetActive(false);
             newDivider.iconDividerTransform.parent = iconDividerContainer;
@@ -410,7 +410,7 @@ RuntimePlatform.OSXEditor)
         }
         else
         {
-            GameObject dividerObject = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+            GameObject dividerObject = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
             IconDivider newDivider = dividerObject.GetComponent<IconDivider>();
             newDivider.iconDivider.SetActive(false);
             newDivider.iconDividerTransform.parent = iconDividerContainer;
