@@ -11,7 +11,7 @@ public class OnCreatedDelegateExample : UnityEngine.MonoBehaviour
 	{
 		// Each Log method concatenates a fixed prefix with no separator, so a pool named "Shells"
 		// gives "TUTORIAL/_MAP_TUT1Shells".
-		UnityEngine.Debug.Log((string)("TUTORIAL/_MAP_TUT1" + pool . poolName));
+		UnityEngine.Debug.Log("TUTORIAL/_MAP_TUT1" + pool . poolName);
 	}
 
 	public OnCreatedDelegateExample( )
@@ -20,42 +20,42 @@ public class OnCreatedDelegateExample : UnityEngine.MonoBehaviour
 
 	public void LogToken( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("token" + pool . poolName));
+		UnityEngine.Debug.Log("token" + pool . poolName);
 	}
 
 	public void LogJoin( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("\\join" + pool . poolName));
+		UnityEngine.Debug.Log("\\join" + pool . poolName);
 	}
 
 	public void LogUnderWaterExplosion( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("UnderWaterExplosionOnSurfaceEffect" + pool . poolName));
+		UnityEngine.Debug.Log("UnderWaterExplosionOnSurfaceEffect" + pool . poolName);
 	}
 
 	public void LogSeaportTutorial( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("0_SeaportTutorial" + pool . poolName));
+		UnityEngine.Debug.Log("0_SeaportTutorial" + pool . poolName);
 	}
 
 	public void LogTeaPot( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("TeaPOT" + pool . poolName));
+		UnityEngine.Debug.Log("TeaPOT" + pool . poolName);
 	}
 
 	public void RunMe( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("Delegate ran for pool " + pool . poolName));
+		UnityEngine.Debug.Log("Delegate ran for pool " + pool . poolName);
 	}
 
 	public void LogEnglish( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("en" + pool . poolName));
+		UnityEngine.Debug.Log("en" + pool . poolName);
 	}
 
 	public void LogQuote( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("\"" + pool . poolName));
+		UnityEngine.Debug.Log("\"" + pool . poolName);
 	}
 
 	private void Awake( )
@@ -67,42 +67,42 @@ public class OnCreatedDelegateExample : UnityEngine.MonoBehaviour
 
 	public void LogStart( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("Start" + pool . poolName));
+		UnityEngine.Debug.Log("Start" + pool . poolName);
 	}
 
 	public void LogReceived( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("\n  Received: " + pool . poolName));
+		UnityEngine.Debug.Log("\n  Received: " + pool . poolName);
 	}
 
 	public void LogSocketType( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("ExitGames.Client.Photon.SocketWebTcp, Assembly-CSharp-firstpass" + pool . poolName));
+		UnityEngine.Debug.Log("ExitGames.Client.Photon.SocketWebTcp, Assembly-CSharp-firstpass" + pool . poolName);
 	}
 
 	public void LogCzech( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("Czech" + pool . poolName));
+		UnityEngine.Debug.Log("Czech" + pool . poolName);
 	}
 
 	public void LogLookingForGame( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("Looking For Game/Group" + pool . poolName));
+		UnityEngine.Debug.Log("Looking For Game/Group" + pool . poolName);
 	}
 
 	public void LogRussianMoldova( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("ru-MO" + pool . poolName));
+		UnityEngine.Debug.Log("ru-MO" + pool . poolName);
 	}
 
 	public void LogUserLimitReached( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("Currently, the limit of users is reached for this title. Try again later. Disconnecting" + pool . poolName));
+		UnityEngine.Debug.Log("Currently, the limit of users is reached for this title. Try again later. Disconnecting" + pool . poolName);
 	}
 
 	public void LogMissingGameObject( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("GO==null" + pool . poolName));
+		UnityEngine.Debug.Log("GO==null" + pool . poolName);
 	}
 
 	/// <summary>
@@ -110,48 +110,48 @@ public class OnCreatedDelegateExample : UnityEngine.MonoBehaviour
 	/// </summary>
 	public void LogWithColon( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)(":   " + pool . poolName));
+		UnityEngine.Debug.Log(":   " + pool . poolName);
 	}
 
 	public void LogJoinOrCreateFailed( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("JoinOrCreateRoom failed. In offline mode you still have to leave a room to enter another." + pool . poolName));
+		UnityEngine.Debug.Log("JoinOrCreateRoom failed. In offline mode you still have to leave a room to enter another." + pool . poolName);
 	}
 
 	public void LogWithParenthesis( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)(")\n" + pool . poolName));
+		UnityEngine.Debug.Log(")\n" + pool . poolName);
 	}
 
 	public void LogPreStart( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("OnPreStart" + pool . poolName));
+		UnityEngine.Debug.Log("OnPreStart" + pool . poolName);
 	}
 
 	public void LogSpanishCastilian( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("Spanish/Castilian" + pool . poolName));
+		UnityEngine.Debug.Log("Spanish/Castilian" + pool . poolName);
 	}
 
 	public void LogWaterEdgeBlend( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("WATER_EDGEBLEND_ON" + pool . poolName));
+		UnityEngine.Debug.Log("WATER_EDGEBLEND_ON" + pool . poolName);
 	}
 
 	public void LogColonIndented( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)(":   " + pool . poolName));
+		UnityEngine.Debug.Log(":   " + pool . poolName);
 	}
 
 	public void LogFormatPattern( SpawnPool pool )
 	{
 		// The braces are not formatted here, because plain concatenation leaves "{0}" in the
 		// output as text.
-		UnityEngine.Debug.Log((string)("'{0}'{1}{2}" + pool . poolName));
+		UnityEngine.Debug.Log("'{0}'{1}{2}" + pool . poolName);
 	}
 
 	public void LogCroatian( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)("Croatian" + pool . poolName));
+		UnityEngine.Debug.Log("Croatian" + pool . poolName);
 	}
 }

@@ -7,7 +7,7 @@ public class OnSpawnedExample : UnityEngine.MonoBehaviour
 	private void OnDespawned( SpawnPool pool )
 	{
 		// Runs when this instance is returned to the pool; the message spelling is kept as it is.
-		UnityEngine.Debug.Log((string)string . Format("OnSpawnedExample | OnDespawned unning for '{0}' in pool '{1}'.", (object)( (UnityEngine.Object)this).name, (object)pool . poolName));
+		UnityEngine.Debug.Log(string . Format("OnSpawnedExample | OnDespawned unning for '{0}' in pool '{1}'.", this.name, pool . poolName));
 	}
 
 	/// <summary>
@@ -15,6 +15,6 @@ public class OnSpawnedExample : UnityEngine.MonoBehaviour
 	/// </summary>
 	private void OnSpawned( SpawnPool pool )
 	{
-		UnityEngine.Debug.Log((string)string . Format("OnSpawnedExample | OnSpawned running for '{0}' in pool '{1}'.", (object)( (UnityEngine.Object)this).name, (object)pool . poolName));
+		UnityEngine.Debug.Log(string . Format("OnSpawnedExample | OnSpawned running for '{0}' in pool '{1}'.", this.name, pool . poolName));
 	}
 }
