@@ -60,12 +60,12 @@ public class GUIView : MonoBehaviour
       GUILayout.Label("Progress: " + (int)progress + "%");
       // The value is saved as a float between 0 and 100; the label truncates it, so 99.7 shows as
       // "99%".
-      var NewProgress = GUILayout.HorizontalSlider((float)progress, (float)0, (float)100);
+      var NewProgress = GUILayout.HorizontalSlider(progress, 0f, 100f);
         // Saving happens only when the slider actually moves, since OnGUI runs several times per
         // frame and an unconditional save would write on every event.
         if (!Mathf.Approximately(NewProgress, progress))
         {
-          progress = (float)NewProgress;
+          progress = NewProgress;
           SaveData();
         }
 

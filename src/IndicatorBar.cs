@@ -77,7 +77,7 @@ public class IndicatorBar : MonoBehaviour {
             {
                 timeDue = Time.time;
                 timeToWait--;
-                int minute = (int)(timeToWait / 60);
+                int minute = timeToWait / 60;
                 timeLeft.text = minute + "m:" + (timeToWait - (minute * 60)) + "s";
             }
         }
@@ -93,11 +93,11 @@ public class IndicatorBar : MonoBehaviour {
         int g = 0;
 
         if (b >= 60f) {
-            g = (int)((b / 60));
+            g = b / 60;
             b %= 60;
             if (g >= 24) {
-                b = (int)(g % 24 * 60);
-                g = (int)((g / 24));
+                b = g % 24 * 60;
+                g = g / 24;
                 a = g + "d" + b + "m";
                 return a;
             }
