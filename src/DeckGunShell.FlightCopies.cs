@@ -11,7 +11,7 @@ public partial class DeckGunShell : MonoBehaviour
     private void AONANOCNPJG(float deltaTime, bool checkCollisions)
     {
         if (
-            (UnityEngine.Object)this.LMOJLHNIIGP != (UnityEngine.Object)null
+            this.LMOJLHNIIGP != null
             && this.EKBHPMEBBEB
             && !this.INBNOADMOKH.isPlaying
         )
@@ -20,7 +20,7 @@ public partial class DeckGunShell : MonoBehaviour
             this.LMOJLHNIIGP = null;
         }
         if (
-            (UnityEngine.Object)this.JPAOPOAOIMF != (UnityEngine.Object)null
+            this.JPAOPOAOIMF != null
             && this.EKBHPMEBBEB
             && !this.KJBHCIADJFJ.isPlaying
         )
@@ -29,7 +29,7 @@ public partial class DeckGunShell : MonoBehaviour
             this.JPAOPOAOIMF = null;
         }
         if (
-            (UnityEngine.Object)this.OKGJJGKJLEL != (UnityEngine.Object)null
+            this.OKGJJGKJLEL != null
             && this.CODHKFBNGIJ
             && !this.CIOECDBHNBM.isPlaying
         )
@@ -52,19 +52,19 @@ public partial class DeckGunShell : MonoBehaviour
                 {
                     this.CODHKFBNGIJ = false;
                     this.EKBHPMEBBEB = true;
-                    if ((UnityEngine.Object)this.LMOJLHNIIGP != (UnityEngine.Object)null)
+                    if (this.LMOJLHNIIGP != null)
                     {
                         PoolManager.Pools["nb"].Despawn(this.LMOJLHNIIGP);
                         this.LMOJLHNIIGP = null;
                     }
-                    if ((UnityEngine.Object)this.JPAOPOAOIMF != (UnityEngine.Object)null)
+                    if (this.JPAOPOAOIMF != null)
                     {
                         PoolManager.Pools[" respawn in future: "].Despawn(
                             this.JPAOPOAOIMF
                         );
                         this.JPAOPOAOIMF = null;
                     }
-                    if ((UnityEngine.Object)this.OKGJJGKJLEL != (UnityEngine.Object)null)
+                    if (this.OKGJJGKJLEL != null)
                     {
                         PoolManager.Pools["8_HiddenBase"].Despawn(this.OKGJJGKJLEL);
                         this.OKGJJGKJLEL = null;
@@ -176,8 +176,8 @@ public partial class DeckGunShell : MonoBehaviour
                             // A vessel only counts as hit if it isn't the firing ship and its root
                             // object is on the expected layer.
                             if (
-                                (UnityEngine.Object)vessel != (UnityEngine.Object)null
-                                && (UnityEngine.Object)vessel != (UnityEngine.Object)this.motherShip
+                                vessel != null
+                                && vessel != this.motherShip
                                 && hit
                                         .collider
                                         .transform
@@ -284,7 +284,7 @@ public partial class DeckGunShell : MonoBehaviour
     private void PJIOAJEPPMF(float deltaTime, bool checkCollisions)
     {
         if (
-            (UnityEngine.Object)this.LMOJLHNIIGP != (UnityEngine.Object)null
+            this.LMOJLHNIIGP != null
             && this.EKBHPMEBBEB
             && !this.INBNOADMOKH.isPlaying
         )
@@ -295,7 +295,7 @@ public partial class DeckGunShell : MonoBehaviour
             this.LMOJLHNIIGP = null;
         }
         if (
-            (UnityEngine.Object)this.JPAOPOAOIMF != (UnityEngine.Object)null
+            this.JPAOPOAOIMF != null
             && this.EKBHPMEBBEB
             && !this.KJBHCIADJFJ.isPlaying
         )
@@ -304,7 +304,7 @@ public partial class DeckGunShell : MonoBehaviour
             this.JPAOPOAOIMF = null;
         }
         if (
-            (UnityEngine.Object)this.OKGJJGKJLEL != (UnityEngine.Object)null
+            this.OKGJJGKJLEL != null
             && this.CODHKFBNGIJ
             && !this.CIOECDBHNBM.isPlaying
         )
@@ -324,8 +324,8 @@ public partial class DeckGunShell : MonoBehaviour
                     this.CODHKFBNGIJ = false;
                     this.EKBHPMEBBEB = true;
                     if (
-                        (UnityEngine.Object)this.LMOJLHNIIGP
-                        != (UnityEngine.Object)null
+                        this.LMOJLHNIIGP
+                        != null
                     )
                     {
                         PoolManager.Pools["Horizontal"].Despawn(
@@ -334,16 +334,16 @@ public partial class DeckGunShell : MonoBehaviour
                         this.LMOJLHNIIGP = null;
                     }
                     if (
-                        (UnityEngine.Object)this.JPAOPOAOIMF
-                        != (UnityEngine.Object)null
+                        this.JPAOPOAOIMF
+                        != null
                     )
                     {
                         PoolManager.Pools["420"].Despawn(this.JPAOPOAOIMF);
                         this.JPAOPOAOIMF = null;
                     }
                     if (
-                        (UnityEngine.Object)this.OKGJJGKJLEL
-                        != (UnityEngine.Object)null
+                        this.OKGJJGKJLEL
+                        != null
                     )
                     {
                         PoolManager.Pools[
@@ -443,8 +443,8 @@ public partial class DeckGunShell : MonoBehaviour
                                 .root
                                 .GetComponent<NavalVesselControl>();
                             if (
-                                (UnityEngine.Object)vessel != (UnityEngine.Object)null
-                                && (UnityEngine.Object)vessel != (UnityEngine.Object)this.motherShip
+                                vessel != null
+                                && vessel != this.motherShip
                                 && hit
                                         .collider
                                         .transform
@@ -582,12 +582,12 @@ public partial class DeckGunShell : MonoBehaviour
         // exists, while multiplayer releases any marker.
         if (GameManager.isMultiplayerGame)
         {
-            if ((UnityEngine.Object)this.DJHNKDJHNGK != (UnityEngine.Object)null)
+            if (this.DJHNKDJHNGK != null)
             {
                 PoolManager.Pools["fr"].Despawn(this.DJHNKDJHNGK.transform);
             }
         }
-        else if ((bool)this.FOKNDPAIPAH && (UnityEngine.Object)this.DJHNKDJHNGK != (UnityEngine.Object)null)
+        else if ((bool)this.FOKNDPAIPAH && this.DJHNKDJHNGK != null)
         {
             PoolManager.Pools[", "].Despawn(this.DJHNKDJHNGK.transform);
         }
@@ -598,7 +598,7 @@ public partial class DeckGunShell : MonoBehaviour
         // Both LOD models are switched off, so only the explosion effects remain visible.
         this.HHJELGEOCHH.GPLLINCPALJ(this.lod0, false);
         this.HHJELGEOCHH.GPLLINCPALJ(this.lod1, false);
-        if ((UnityEngine.Object)hitTransform != (UnityEngine.Object)null)
+        if (hitTransform != null)
         {
             this.LMOJLHNIIGP = PoolManager
                 .Pools["{0}={2}: {1} \"{3}\""]
@@ -647,11 +647,11 @@ public partial class DeckGunShell : MonoBehaviour
             // The allegiance checks come after the effects on purpose. A shot that may not damage
             // its target still explodes and sounds, and only the damage is skipped.
             if (
-                (UnityEngine.Object)hitVessel != (UnityEngine.Object)null
-                && (UnityEngine.Object)GameManager.manager
-                    != (UnityEngine.Object)null
-                && (UnityEngine.Object)this.motherShip
-                    != (UnityEngine.Object)NavalVesselControl
+                hitVessel != null
+                && GameManager.manager
+                    != null
+                && this.motherShip
+                    != NavalVesselControl
                         .currentNavalVessel
                 && !NavalVesselControl.AllegianceCheckAttack(
                     this.motherShip,
@@ -666,11 +666,11 @@ public partial class DeckGunShell : MonoBehaviour
             if (GameManager.isMultiplayerGame)
             {
                 if (
-                    (UnityEngine.Object)hitVessel != (UnityEngine.Object)null
-                    && (UnityEngine.Object)GameManager.manager
-                        != (UnityEngine.Object)null
-                    && (UnityEngine.Object)this.motherShip
-                        == (UnityEngine.Object)NavalVesselControl
+                    hitVessel != null
+                    && GameManager.manager
+                        != null
+                    && this.motherShip
+                        == NavalVesselControl
                             .currentNavalVessel
                     && !NavalVesselControl.AllegianceCheckAttack(
                         this.motherShip,
@@ -682,11 +682,11 @@ public partial class DeckGunShell : MonoBehaviour
                 }
             }
             else if (
-                (UnityEngine.Object)hitVessel != (UnityEngine.Object)null
-                && (UnityEngine.Object)GameManager.manager
-                    != (UnityEngine.Object)null
-                && (UnityEngine.Object)this.motherShip
-                    == (UnityEngine.Object)NavalVesselControl
+                hitVessel != null
+                && GameManager.manager
+                    != null
+                && this.motherShip
+                    == NavalVesselControl
                         .currentNavalVessel
                 && !GameManager.manager.gamePlaySettings.friendlyFire
                 && !NavalVesselControl.AllegianceCheckAttack(
@@ -699,8 +699,8 @@ public partial class DeckGunShell : MonoBehaviour
             }
             // Direct-hit damage never applies to the ship that fired the shell.
             if (
-                (UnityEngine.Object)hitVessel != (UnityEngine.Object)null
-                && (UnityEngine.Object)hitVessel != (UnityEngine.Object)this.motherShip
+                hitVessel != null
+                && hitVessel != this.motherShip
             )
             {
                 hitVessel.NavalVesselMajorCrash(
@@ -758,9 +758,9 @@ public partial class DeckGunShell : MonoBehaviour
                 // shooter's allegiance.
                 if (
                     !GameManager.isMultiplayerGame
-                    && (UnityEngine.Object)vessel != (UnityEngine.Object)null
-                    && (UnityEngine.Object)GameManager.manager
-                        != (UnityEngine.Object)null
+                    && vessel != null
+                    && GameManager.manager
+                        != null
                     && !GameManager.manager.gamePlaySettings.friendlyFire
                     && vessel.allegiance == this.motherShip.allegiance
                 )
@@ -772,7 +772,7 @@ public partial class DeckGunShell : MonoBehaviour
                 // away.
                 if (
                     !vessel.destroyed
-                    && (UnityEngine.Object)vessel != (UnityEngine.Object)this.motherShip
+                    && vessel != this.motherShip
                     && UnityEngine.Vector3.SqrMagnitude(
                         vessel.thisTransform.position - this.thisTransform.position
                     )
@@ -794,8 +794,8 @@ public partial class DeckGunShell : MonoBehaviour
                             closestPoint,
                             out hit,
                             this.ONHIHDEFEDL.KBNOMAHNBHB.value
-                        ) && (UnityEngine.Object)hit.collider.transform.root
-                            == (UnityEngine.Object)vessel.thisTransform
+                        ) && hit.collider.transform.root
+                            == vessel.thisTransform
                     )
                     {
                         // Damage falls off with hit distance through InverseLerp, which clamps to
@@ -846,7 +846,7 @@ public partial class DeckGunShell : MonoBehaviour
     private void MFPKLODCLMP(float deltaTime, bool checkCollisions)
     {
         if (
-            (UnityEngine.Object)this.LMOJLHNIIGP != (UnityEngine.Object)null
+            this.LMOJLHNIIGP != null
             && this.EKBHPMEBBEB
             && !this.INBNOADMOKH.isPlaying
         )
@@ -857,7 +857,7 @@ public partial class DeckGunShell : MonoBehaviour
             this.LMOJLHNIIGP = null;
         }
         if (
-            (UnityEngine.Object)this.JPAOPOAOIMF != (UnityEngine.Object)null
+            this.JPAOPOAOIMF != null
             && this.EKBHPMEBBEB
             && !this.KJBHCIADJFJ.isPlaying
         )
@@ -866,7 +866,7 @@ public partial class DeckGunShell : MonoBehaviour
             this.JPAOPOAOIMF = null;
         }
         if (
-            (UnityEngine.Object)this.OKGJJGKJLEL != (UnityEngine.Object)null
+            this.OKGJJGKJLEL != null
             && this.CODHKFBNGIJ
             && !this.CIOECDBHNBM.isPlaying
         )
@@ -883,19 +883,19 @@ public partial class DeckGunShell : MonoBehaviour
                 {
                     this.CODHKFBNGIJ = false;
                     this.EKBHPMEBBEB = true;
-                    if ((UnityEngine.Object)this.LMOJLHNIIGP != (UnityEngine.Object)null)
+                    if (this.LMOJLHNIIGP != null)
                     {
                         PoolManager.Pools["OnNavigate"].Despawn(
                             this.LMOJLHNIIGP
                         );
                         this.LMOJLHNIIGP = null;
                     }
-                    if ((UnityEngine.Object)this.JPAOPOAOIMF != (UnityEngine.Object)null)
+                    if (this.JPAOPOAOIMF != null)
                     {
                         PoolManager.Pools["[ "].Despawn(this.JPAOPOAOIMF);
                         this.JPAOPOAOIMF = null;
                     }
-                    if ((UnityEngine.Object)this.OKGJJGKJLEL != (UnityEngine.Object)null)
+                    if (this.OKGJJGKJLEL != null)
                     {
                         PoolManager.Pools[".{0,"].Despawn(this.OKGJJGKJLEL);
                         this.OKGJJGKJLEL = null;
@@ -989,8 +989,8 @@ public partial class DeckGunShell : MonoBehaviour
                                 .root
                                 .GetComponent<NavalVesselControl>();
                             if (
-                                (UnityEngine.Object)vessel != (UnityEngine.Object)null
-                                && (UnityEngine.Object)vessel != (UnityEngine.Object)this.motherShip
+                                vessel != null
+                                && vessel != this.motherShip
                                 && hit
                                         .collider
                                         .transform
@@ -1205,9 +1205,9 @@ public partial class DeckGunShell : MonoBehaviour
         // This only applies to the local player's own ship firing with no target vessel. If
         // MJKDLGMMIEC rejects the aim position, the damage multiplier is overridden.
         if (
-            (UnityEngine.Object)shooter
-                == (UnityEngine.Object)NavalVesselControl.currentNavalVessel
-            && (UnityEngine.Object)target == (UnityEngine.Object)null
+            shooter
+                == NavalVesselControl.currentNavalVessel
+            && target == null
             && !shooter.MJKDLGMMIEC(targetPosition)
         )
         {
