@@ -27,7 +27,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 		else
 		{
 			//Instantiate divider from DividePrefab
-			GameObject go = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+			GameObject go = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
 			// A new instance starts hidden and is parented under iconDividerContainer, with unit
 			// scale and zero rotation so its local position matches pooled ones.
 			IconDivider d;
@@ -99,7 +99,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 		else
 		{
 			//Instantiate divider from DividePrefab
-			GameObject go = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+			GameObject go = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
 			IconDivider d;
 			d = go.GetComponent<IconDivider>();
 			d.iconDivider.SetActive(false);
@@ -757,7 +757,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 		else
 		{
 			//Instantiate divider from DividePrefab
-			GameObject go = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+			GameObject go = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
 			IconDivider d;
 			d = go.GetComponent<IconDivider>();
 			d.iconDivider.SetActive(false);

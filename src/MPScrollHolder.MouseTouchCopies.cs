@@ -88,7 +88,7 @@ public partial class MPScrollHolder : MonoBehaviour
 		} else {
 			// When the pool cannot supply a divider, a new one is instantiated. It is added only
 			// to the active list, so it joins the inactive pool only after a later clear.
-			GameObject tmp_go = (GameObject)Instantiate (DividerPrefab, Vector3.zero, Quaternion.identity); 
+			GameObject tmp_go = Instantiate (DividerPrefab, Vector3.zero, Quaternion.identity); 
 			IconDivider tmpDivider = tmp_go.GetComponent<IconDivider> ();
 
 			tmpDivider.iconDivider.SetActive(false);
@@ -120,7 +120,7 @@ public partial class MPScrollHolder : MonoBehaviour
 			listOfIconDividerActive.Add (tmpDivider);
 			listOfIconDividerDeactive.Remove (tmpDivider);
 		} else {
-			GameObject tmp_go = (GameObject)Instantiate (DividerPrefab, Vector3.zero, Quaternion.identity); 
+			GameObject tmp_go = Instantiate (DividerPrefab, Vector3.zero, Quaternion.identity); 
 			IconDivider tmpDivider = tmp_go.GetComponent<IconDivider> ();
 
 			tmpDivider.iconDivider.SetActive(false);
@@ -426,7 +426,7 @@ public partial class MPScrollHolder : MonoBehaviour
 			listOfIconDividerActive.Add (tmpDivider);
 			listOfIconDividerDeactive.Remove (tmpDivider);
 		} else {
-			GameObject tmp_go = (GameObject)Instantiate (DividerPrefab, Vector3.zero, Quaternion.identity); 
+			GameObject tmp_go = Instantiate (DividerPrefab, Vector3.zero, Quaternion.identity); 
 			IconDivider tmpDivider = tmp_go.GetComponent<IconDivider> ();
 
 			tmpDivider.iconDivider.SetActive(false);

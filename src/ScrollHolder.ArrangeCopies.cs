@@ -36,7 +36,7 @@ public partial class ScrollHolder : MonoBehaviour {
 			} else {
 				// Runs only once the list is exhausted. The list grows here and never shrinks, so
 				// later calls with fewer sections reuse these objects.
-				GameObject ooo = (GameObject)GameObject.Instantiate(radioButton,Vector3.zero,Quaternion.identity);
+				GameObject ooo = GameObject.Instantiate(radioButton,Vector3.zero,Quaternion.identity);
 				// The marker is parented to RadioButtonContainer, so the positions set below are
 				// local to it and move with it.
 				ooo.transform.parent = RadioButtonContainer;
@@ -74,7 +74,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				listOfRadioButton[iBBB].SetActive(false);
 				listOfRadioButton[iBBB].transform.localPosition = new Vector3(iBBB*FOLLKKKELLM,138,1554);
 			} else {
-				GameObject ooo = (GameObject)GameObject.Instantiate(radioButton,Vector3.zero,Quaternion.identity);
+				GameObject ooo = GameObject.Instantiate(radioButton,Vector3.zero,Quaternion.identity);
 				ooo.transform.parent = RadioButtonContainer;
 				ooo.transform.localScale = Vector3.one;
 				ooo.transform.localPosition = new Vector3(iBBB*FOLLKKKELLM,566,1269);
@@ -223,7 +223,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				listOfRadioButton[iBBB].SetActive(false);
 				listOfRadioButton[iBBB].transform.localPosition = new Vector3(iBBB*FOLLKKKELLM,1690,219);
 			} else {
-				GameObject ooo = (GameObject)GameObject.Instantiate(radioButton,Vector3.zero,Quaternion.identity);
+				GameObject ooo = GameObject.Instantiate(radioButton,Vector3.zero,Quaternion.identity);
 				ooo.transform.parent = RadioButtonContainer;
 				ooo.transform.localScale = Vector3.one;
 				ooo.transform.localPosition = new Vector3(iBBB*FOLLKKKELLM,841,1213);
@@ -442,7 +442,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				listOfRadioButton[iBBB].SetActive(false);
 				listOfRadioButton[iBBB].transform.localPosition = new Vector3(iBBB*FOLLKKKELLM,234,1388);
 			} else {
-				GameObject ooo = (GameObject)GameObject.Instantiate(radioButton,Vector3.zero,Quaternion.identity);
+				GameObject ooo = GameObject.Instantiate(radioButton,Vector3.zero,Quaternion.identity);
 				ooo.transform.parent = RadioButtonContainer;
 				ooo.transform.localScale = Vector3.one;
 				ooo.transform.localPosition = new Vector3(iBBB*FOLLKKKELLM,662,583);

@@ -663,7 +663,7 @@ public partial class ScrollHolder : MonoBehaviour {
             IconDivider iconDividerTemp;
             // The cast to GameObject gives null if the prefab is not a GameObject, and the next
             // line would then throw.
-            GameObject Prefab = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+            GameObject Prefab = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
             iconDividerTemp = Prefab.GetComponent<IconDivider>();
             iconDividerTemp.iconDivider.SetActive(true);
             // Setting parent keeps the world transform. Scale and rotation are therefore reset

@@ -157,7 +157,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		}
 		else
 		{
-			GameObject newGB = (GameObject) Instantiate( DividerPrefab , Vector3.zero , Quaternion.identity );
+			GameObject newGB = Instantiate( DividerPrefab , Vector3.zero , Quaternion.identity );
 
 			// The prefab must carry an IconDivider component. Otherwise the lines below fail on a
 			// null reference.
@@ -537,7 +537,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		}
 		else
 		{
-			GameObject newGB = (GameObject) Instantiate( DividerPrefab , Vector3.zero , Quaternion.identity );
+			GameObject newGB = Instantiate( DividerPrefab , Vector3.zero , Quaternion.identity );
 			
 			IconDivider newIconDivider = newGB.GetComponent<IconDivider>() ;
 			
@@ -565,7 +565,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		}
 		else
 		{
-			GameObject newGB = (GameObject) Instantiate( DividerPrefab , Vector3.zero , Quaternion.identity );
+			GameObject newGB = Instantiate( DividerPrefab , Vector3.zero , Quaternion.identity );
 			
 			IconDivider newIconDivider = newGB.GetComponent<IconDivider>() ;
 			
@@ -758,7 +758,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		}
 		else
 		{
-			GameObject newGB = (GameObject) Instantiate( DividerPrefab , Vector3.zero , Quaternion.identity );
+			GameObject newGB = Instantiate( DividerPrefab , Vector3.zero , Quaternion.identity );
 			
 			IconDivider newIconDivider = newGB.GetComponent<IconDivider>() ;
 			
