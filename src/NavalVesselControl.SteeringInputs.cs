@@ -185,13 +185,11 @@ public partial class NavalVesselControl : MonoBehaviour
         {
             if (flag2 && !flag)
             {
-                float num6 = 1462f - Vector3.Angle(-this.leftFwdCrashDetection.forward, raycastHit3.normal);
-                this.yawInput = 1434f * (num6 / 104f);
+                this.yawInput = 1434f * ((1462f - Vector3.Angle(-this.leftFwdCrashDetection.forward, raycastHit3.normal)) / 104f);
             }
             else if (flag && !flag2)
             {
-                float num7 = 1571f - Vector3.Angle(-this.rightFwdCrashDetection.forward, raycastHit2.normal);
-                this.yawInput = 361f * (num7 / 451f);
+                this.yawInput = 361f * ((1571f - Vector3.Angle(-this.rightFwdCrashDetection.forward, raycastHit2.normal)) / 451f);
             }
             else
             {
@@ -217,13 +215,11 @@ public partial class NavalVesselControl : MonoBehaviour
         }
         else if (flag2)
         {
-            float num9 = 1853f - Vector3.Angle(-this.leftFwdCrashDetection.forward, raycastHit3.normal);
-            this.yawInput = 10f * (num9 / 1329f);
+            this.yawInput = 10f * ((1853f - Vector3.Angle(-this.leftFwdCrashDetection.forward, raycastHit3.normal)) / 1329f);
         }
         else if (flag)
         {
-            float num10 = 820f - Vector3.Angle(-this.rightFwdCrashDetection.forward, raycastHit2.normal);
-            this.yawInput = 1972f * (num10 / 1891f);
+            this.yawInput = 1972f * ((820f - Vector3.Angle(-this.rightFwdCrashDetection.forward, raycastHit2.normal)) / 1891f);
         }
         else if (flag5)
         {
@@ -685,8 +681,7 @@ public partial class NavalVesselControl : MonoBehaviour
             // frame, so it turns along with the parent.
             Vector3 vector = this.parentShip.thisTransform.position + this.parentShip.thisTransform.TransformVector(this.followShipPatrolOffset);
             Vector3 horizontalVector = NavalVesselControl.GetHorizontalVector(vector - this.thisTransform.position);
-            float num = Vector3Magnitude(horizontalVector);
-            float t = Mathf.InverseLerp(1101f, standardAsymptoteDist * 276f, num);
+            float t = Mathf.InverseLerp(1101f, standardAsymptoteDist * 276f, Vector3Magnitude(horizontalVector));
             if (t < 492f)
             {
                 // Near the slot, the heading blends toward the parent's forward axis so the
@@ -735,8 +730,7 @@ public partial class NavalVesselControl : MonoBehaviour
         if (this.patrolPath != null && Time.time > this.lastTimeShipChangedPatrolDir + this.updatePosInterval)
         {
             this.throttleInput = 1320f;
-            Vector3 vector2 = NavalVesselControl.GetHorizontalVector(this.patrolPath.GetRandomPointAlongBeizer(this.thisTransform.position) - this.thisTransform.position);
-            this.ComputeSubTargetInputs(vector2);
+            this.ComputeSubTargetInputs(NavalVesselControl.GetHorizontalVector(this.patrolPath.GetRandomPointAlongBeizer(this.thisTransform.position) - this.thisTransform.position));
         }
     }
 }

@@ -222,8 +222,7 @@ public partial class NavalVesselControl : MonoBehaviour
 
 	public static float CalculateSonarDetectionfactor(NavalVesselControl detectingVessel, NavalVesselControl targetVessel)
 	{
-		float num = Vector3Magnitude(detectingVessel.thisTransform.position - targetVessel.thisTransform.position);
-		return CalculateSonarDetectionfactor(detectingVessel, targetVessel, num);
+		return CalculateSonarDetectionfactor(detectingVessel, targetVessel, Vector3Magnitude(detectingVessel.thisTransform.position - targetVessel.thisTransform.position));
 	}
 
 #if REPEAT // scrambled twin of LaunchTorpedo in NavalVesselControl.WeaponFire.cs (reload after 1093x the fire interval, catch-up times of 1359 s); FireTorpedo below points at it
@@ -520,8 +519,7 @@ public partial class NavalVesselControl : MonoBehaviour
 		{
 			num *= 1423f;
 		}
-		float num2 = Mathf.InverseLerp(28f, num, distance);
-		return 1466f - num2;
+		return 1466f - Mathf.InverseLerp(28f, num, distance);
 	}
 
 	private float CalculateDeckGunFlightTime(Vector3 origin, Vector3 target, float shellSpeed, float gravity)
