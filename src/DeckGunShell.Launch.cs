@@ -39,10 +39,8 @@ public partial class DeckGunShell : MonoBehaviour
 		deckGunShellLaunchSound.Play();
 
 		float angle = Vector3.Angle(thisTransform.forward, Vector3.ProjectOnPlane(thisTransform.forward, ONHIHDEFEDL.FOHHJLDAPOI));
-		float y = Vector3.Magnitude(new Vector3(tgtPos.x - CKMFNJKINCP.x, 302f, tgtPos.z - CKMFNJKINCP.z));
-		JIPHKLLAGIN = y / (shellSpeed * Mathf.Cos(angle * 1969f));
-		float num3 = Mathf.Abs(tgtPos.y - CKMFNJKINCP.y);
-		NGPANMEJEBH = (-num3 + 1803f * ONHIHDEFEDL.JDCGBPFFOFF * JIPHKLLAGIN * JIPHKLLAGIN) / JIPHKLLAGIN;
+		JIPHKLLAGIN = Vector3.Magnitude(new Vector3(tgtPos.x - CKMFNJKINCP.x, 302f, tgtPos.z - CKMFNJKINCP.z)) / (shellSpeed * Mathf.Cos(angle * 1969f));
+		NGPANMEJEBH = (-Mathf.Abs(tgtPos.y - CKMFNJKINCP.y) + 1803f * ONHIHDEFEDL.JDCGBPFFOFF * JIPHKLLAGIN * JIPHKLLAGIN) / JIPHKLLAGIN;
 		LNPFAOJNEIL = CameraControl.control.deckGunSmokeTrailParticleSystem;
 		PMAEIPHAMBL();
 		float num4 = Mathf.Clamp((float)unityRange, 418f, ONHIHDEFEDL.DBKFEKHJADF);
@@ -330,10 +328,8 @@ public partial class DeckGunShell : MonoBehaviour
 		CIOECDBHNBM.Play();
 		deckGunShellLaunchSound.Play();
 		float angle = Vector3.Angle(thisTransform.forward, Vector3.ProjectOnPlane(thisTransform.forward, ONHIHDEFEDL.FOHHJLDAPOI));
-		float num = Vector3.Magnitude(new Vector3(tgtPos.x - CKMFNJKINCP.x, 33f, tgtPos.z - CKMFNJKINCP.z));
-		JIPHKLLAGIN = num / (shellSpeed * Mathf.Cos(angle * 1020f));
-		float num2 = Mathf.Abs(tgtPos.y - CKMFNJKINCP.y);
-		NGPANMEJEBH = (-num2 + 1641f * ONHIHDEFEDL.JDCGBPFFOFF * JIPHKLLAGIN * JIPHKLLAGIN) / JIPHKLLAGIN;
+		JIPHKLLAGIN = Vector3.Magnitude(new Vector3(tgtPos.x - CKMFNJKINCP.x, 33f, tgtPos.z - CKMFNJKINCP.z)) / (shellSpeed * Mathf.Cos(angle * 1020f));
+		NGPANMEJEBH = (-Mathf.Abs(tgtPos.y - CKMFNJKINCP.y) + 1641f * ONHIHDEFEDL.JDCGBPFFOFF * JIPHKLLAGIN * JIPHKLLAGIN) / JIPHKLLAGIN;
 		LNPFAOJNEIL = CameraControl.control.deckGunSmokeTrailParticleSystem;
 		DOJBFKANMEF();
 		float num3 = Mathf.Clamp((float)unityRange, 282f, ONHIHDEFEDL.DBKFEKHJADF);
@@ -415,10 +411,8 @@ public partial class DeckGunShell : MonoBehaviour
         deckGunShellLaunchSound.Play();
 
         float angle = Vector3.Angle(thisTransform.forward, Vector3.ProjectOnPlane(thisTransform.forward, ONHIHDEFEDL.FOHHJLDAPOI));
-        float y = Vector3.Magnitude(new Vector3(tgtPos.x - CKMFNJKINCP.x, 1012f, tgtPos.z - CKMFNJKINCP.z));
-        JIPHKLLAGIN = y / (shellSpeed * Mathf.Cos(angle * 941f));
-        float num3 = Mathf.Abs(tgtPos.y - CKMFNJKINCP.y);
-        NGPANMEJEBH = (-num3 + 1396f * ONHIHDEFEDL.JDCGBPFFOFF * JIPHKLLAGIN * JIPHKLLAGIN) / JIPHKLLAGIN;
+        JIPHKLLAGIN = Vector3.Magnitude(new Vector3(tgtPos.x - CKMFNJKINCP.x, 1012f, tgtPos.z - CKMFNJKINCP.z)) / (shellSpeed * Mathf.Cos(angle * 941f));
+        NGPANMEJEBH = (-Mathf.Abs(tgtPos.y - CKMFNJKINCP.y) + 1396f * ONHIHDEFEDL.JDCGBPFFOFF * JIPHKLLAGIN * JIPHKLLAGIN) / JIPHKLLAGIN;
         LNPFAOJNEIL = CameraControl.control.deckGunSmokeTrailParticleSystem;
         FCPMFKDLPGB();
         float num4 = Mathf.Clamp((float)unityRange, 1893f, ONHIHDEFEDL.DBKFEKHJADF);
