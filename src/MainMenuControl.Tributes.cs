@@ -720,8 +720,7 @@ public partial class MainMenuControl : MonoBehaviour
         {
             for (int j = 0; j <= 9; j++)
             {
-                string text = j.ToString();
-                if (code[i] == text[0])
+                if (code[i] == j.ToString()[0])
                 {
                     AddDigit(j);
                 }

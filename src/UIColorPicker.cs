@@ -149,8 +149,7 @@ public class UIColorPicker : MonoBehaviour
 			for (int j = 0; j < textureWidth; j++)
 			{
 				float x = ((float)j - 1f) / (float)textureWidth;
-				Color a = Sample(x, y);
-				Color difference = a;
+				Color difference = Sample(x, y);
 				difference.r -= color.r;
 				difference.g -= color.g;
 				difference.b -= color.b;
@@ -204,8 +203,7 @@ public class UIColorPicker : MonoBehaviour
 			for (int j = 0; j < textureWidth; j++)
 			{
 				float x = ((float)j - 1f) / (float)textureWidth;
-				int num = j + i * textureWidth;
-				array[num] = Sample(x, y);
+				array[j + i * textureWidth] = Sample(x, y);
 			}
 		}
 		texture = new Texture2D(textureWidth, textureHeight, TextureFormat.RGB24, false);

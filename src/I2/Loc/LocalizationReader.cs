@@ -954,8 +954,7 @@ namespace I2.Loc
 			string[] array3 = text.Split(array2, System.StringSplitOptions.None);
 			for (int i = 0; i < array3.Length; i++)
 			{
-				string text2 = array3[i];
-				list.Add(text2.Split(array, System.StringSplitOptions.None));
+				list.Add(array3[i].Split(array, System.StringSplitOptions.None));
 			}
 			return list;
 		}
@@ -1233,8 +1232,7 @@ namespace I2.Loc
 			string[] separator = new string[1] { "[*]" };
 			string[] separator2 = new string[1] { "[ln]" };
 			List<string[]> list = new List<string[]>();
-			string[] array = text.Split(separator2, System.StringSplitOptions.None);
-			foreach (string text2 in array)
+			foreach (string text2 in text.Split(separator2, System.StringSplitOptions.None))
 			{
 				list.Add(text2.Split(separator, System.StringSplitOptions.None));
 			}
