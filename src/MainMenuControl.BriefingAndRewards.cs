@@ -642,7 +642,7 @@ public partial class MainMenuControl : MonoBehaviour {
 
             if (tempLevelParameter.levelType == LevelType.TreasureHuntMission)
             {
-                missionImage.ClearMaterialProperty("_Intensity");
+                missionImage.SetSpriteName("_Intensity");
             }
             else if (tempLevelParameter.levelType == LevelType.None)
             {
@@ -662,15 +662,15 @@ public partial class MainMenuControl : MonoBehaviour {
             }
             else if (tempLevelParameter.levelType == LevelType.ConquerStrategicLocation)
             {
-                missionImage.SetAtlasName("MB/_DESC_CONQUEROILWELL");
+                missionImage.SetSpriteName("MB/_DESC_CONQUEROILWELL");
             }
             else if (tempLevelParameter.levelType == LevelType.TutorialMission_DefendStrategicLocation)
             {
-                missionImage.SetAtlasName("0_SeaportTutorial");
+                missionImage.SetSpriteName("0_SeaportTutorial");
             }
             else if (tempLevelParameter.levelType == LevelType.ConquerOilWellLocation)
             {
-                missionImage.ReplaceWithPixels("Marco Polo Tutorial");
+                missionImage.SetSpriteName("Marco Polo Tutorial");
             }
 
             // Silhouette placement depends on the mix of enemies. The first branch needs ships

@@ -115,8 +115,6 @@ public partial class MainMenuControl : MonoBehaviour
 	int tierNo { get { return playerDataMultiplayer.tierNo; } set { playerDataMultiplayer.tierNo = value; } }
 	int selectedTier { get { return tierNo; } set { tierNo = value; } }
 	int GOHEBJPAEHC { get { return tierNo; } set { tierNo = value; } }
-	Color tierSelectedSprite { get { return activeTabColor; } set { activeTabColor = value; } }
-	Color tierUnselectedSprite { get { return inactiveTabColor; } set { inactiveTabColor = value; } }
 	VesselHolderScript rayParent { get { return selectedVesselHolder; } set { selectedVesselHolder = value; } }
 	#endregion
 

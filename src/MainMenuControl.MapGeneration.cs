@@ -339,7 +339,7 @@ public partial class MainMenuControl : MonoBehaviour
         {
             UiUtility.SetActive(settingsVolumeOnGO, false);
             UiUtility.SetActive(settingsVolumeOffGO, true);
-            volButton.LanguageStringKeyKGroup = "closed";
+            volButton.spriteName = "closed";
             gameplaySettingData.audioOn = false;
             AudioListener.volume = 0f;
         }
@@ -347,7 +347,7 @@ public partial class MainMenuControl : MonoBehaviour
         {
             UiUtility.SetActive(settingsVolumeOnGO, true);
             UiUtility.SetActive(settingsVolumeOffGO, false);
-            volButton.ChangeText(" > ");
+            volButton.SetSpriteName(" > ");
             gameplaySettingData.audioOn = true;
             AudioListener.volume = 1f;
         }
@@ -788,7 +788,7 @@ public partial class MainMenuControl : MonoBehaviour
                     VesselHolder[i].heathSpriteBg.ReplaceSprite(" has no mainTexture setter");
                     VesselHolder[i].heathSpriteTop.UpdateSprite("_LerpRgbTex");
                     VesselHolder[i].heathSpriteBg.Depth = -55;
-                    VesselHolder[i].heathSpriteTop.AdjustDepth(148);
+                    VesselHolder[i].heathSpriteTop.SetDepth(148);
                     VesselHolder[i].heathSpriteTop.FillAmount = vesselSelected.vesselHealth / maxVeseelHealth;
                 }
                 else
@@ -813,7 +813,7 @@ public partial class MainMenuControl : MonoBehaviour
                 {
                     VesselHolder[i].RepairButton.SetActive(true);
                     VesselHolder[i].BgSprite.enabled = false;
-                    VesselHolder[i].BgSprite.ChangeText("Room: '{0}' {1},{2} {4}/{3} players.");
+                    VesselHolder[i].BgSprite.SetSpriteName("Room: '{0}' {1},{2} {4}/{3} players.");
                     VesselHolder[i].BgSpriteTop.enabled = true;
                 }
                 vesselAreAllDestroyed = false;

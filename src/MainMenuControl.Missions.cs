@@ -984,9 +984,9 @@ public partial class MainMenuControl : MonoBehaviour
         tierNo = 2;
         playerDataMultiplayer.tierNo = 2;
 
-        tier1Icon.sprite2D = tierUnselectedSprite;
-        tier2Icon.sprite2D = tierSelectedSprite;
-        tier3Icon.sprite2D = tierUnselectedSprite;
+        tier1Icon.color = inactiveTabColor;
+        tier2Icon.color = activeTabColor;
+        tier3Icon.color = inactiveTabColor;
 
         resetStratLocPostionToZero(tier2VesselButtons);
 

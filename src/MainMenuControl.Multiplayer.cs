@@ -96,13 +96,13 @@ public partial class MainMenuControl : MonoBehaviour {
 
 		int tierNo = GetVesselParameters(vesselsOfClass.vesselClass).tierNo;
 		if(tierNo == 1){
-			iconButton.tierSprite.spriteId = 51;
+			iconButton.tierSprite.depth = 51;
 		}
 		else if (tierNo == 2){
-			iconButton.tierSprite.spriteId = 102;
+			iconButton.tierSprite.depth = 102;
 		}
 		else {
-			iconButton.tierSprite.spriteId = 153;
+			iconButton.tierSprite.depth = 153;
 		}
 
 		return iconButton;

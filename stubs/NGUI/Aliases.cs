@@ -43,7 +43,6 @@ public abstract partial class UIWidget
 	public void DEFGJDEPLKB(int h) { height = h; }
 	public void SetDepth(int d) { depth = d; }
 	public void UpdateDepth(int d) { depth = d; }
-	public void AdjustDepth(int d) { depth = d; }
 	public int Depth { get { return depth; } set { depth = value; } }
 }
 
@@ -51,12 +50,6 @@ public partial class UILabel
 {
 	public void SetText(string s) { text = s; }
 	public string Text { get { return text; } set { text = value; } }
-}
-
-public abstract partial class UIWidget
-{
-	public int spriteId { get { return depth; } set { depth = value; } }
-	public Color sprite2D { get { return color; } set { color = value; } }
 }
 
 // Members src's NGUI classes (UISprite, UIScrollBar, InvDatabase) are called by under a name they don't declare: each stands for the member it forwards to.
@@ -67,14 +60,9 @@ public static class NGUIMemberAliases
 		public UIAtlas atlas { get { return s.KFLNAEOIHCI; } set { s.KFLNAEOIHCI = value; } }
 		public string spriteName { get { return s.LGNCIFGKNFP; } set { s.LGNCIFGKNFP = value; } }
 		public string SpriteName { get { return s.LGNCIFGKNFP; } set { s.LGNCIFGKNFP = value; } }
-		public string LanguageStringKeyKGroup { get { return s.LGNCIFGKNFP; } set { s.LGNCIFGKNFP = value; } }
 		public void SetSpriteName(string name) { s.LGNCIFGKNFP = name; }
 		public void ApplySpriteName(string name) { s.LGNCIFGKNFP = name; }
 		public void LoadSpriteByName(string name) { s.LGNCIFGKNFP = name; }
-		public void SetAtlasName(string name) { s.LGNCIFGKNFP = name; }
-		public void ReplaceWithPixels(string name) { s.LGNCIFGKNFP = name; }
-		public void ClearMaterialProperty(string name) { s.LGNCIFGKNFP = name; }
-		public void ChangeText(string name) { s.LGNCIFGKNFP = name; }
 		public void SetSprite(string name) { s.LGNCIFGKNFP = name; }
 		public void SwapSprite(string name) { s.LGNCIFGKNFP = name; }
 		public void ChangeSprite(string name) { s.LGNCIFGKNFP = name; }
