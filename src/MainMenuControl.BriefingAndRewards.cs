@@ -102,7 +102,7 @@ public partial class MainMenuControl : MonoBehaviour {
         for (int i = 0; i < totalNoOfoilField; i++)
         {
             Gizmos.color = Color.yellow + Color.cyan;
-            clusterPos = GetClusterPos(GetClusterNoWithOilField(oilFieldsParameters[i].oilFieldId));
+            clusterPos = GetClusterPos(GetStratLocIdForOilField(oilFieldsParameters[i].oilFieldId));
             Gizmos.DrawCube(new Vector3(oilFieldsParameters[i].oilFieldLocationOnMap.x + clusterPos.x, oilFieldsParameters[i].oilFieldLocationOnMap.y + clusterPos.y, buttonLayerDepth), new Vector3(explosionRadius + 0.3f, explosionRadius + 0.3f, explosionRadius - 0.3f));
         }
 

@@ -271,7 +271,6 @@ public partial class MainMenuControl : MonoBehaviour
 	// Fills the vessel section's icons again from the vessels in base.
 	void SpawnBoughtVesselIcons(Vector3 position) { OpenVesselSection(position); }
 	void PopulateVesselIcons(Vector3 position) { SpawnBoughtVesselIcons(position); }
-	void moveFadeInAndOut(Vector3 position) { SpawnBoughtVesselIcons(position); }
 
 	// The icons shown in the list.
 	int CountVesselIcons(List<VesselIconButtonScript> icons)

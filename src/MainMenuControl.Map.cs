@@ -22,8 +22,6 @@ public partial class MainMenuControl : MonoBehaviour
 	float mapPanTimer { get { return slowlyMovingToObject; } set { slowlyMovingToObject = value; } }
 	// 0 when the map is left, 1 once the menu has faded back over it.
 	float fociOfMapMakeScreenBlack;
-	float cameraZoomLevel { get { return fociOfMapMakeScreenBlack; } set { fociOfMapMakeScreenBlack = value; } }
-	float maxMapSize { get { return fociOfMapMakeScreenBlack; } set { fociOfMapMakeScreenBlack = value; } }
 	float lastMapCameraSize;
 	float previousCameraSize { get { return lastMapCameraSize; } set { lastMapCameraSize = value; } }
 	float currentMapSize { get { return lastMapCameraSize; } set { lastMapCameraSize = value; } }
@@ -72,7 +70,6 @@ public partial class MainMenuControl : MonoBehaviour
 	ButtonScript tuteStasLoc_ICON { get { return currentStoryMissionButton; } set { currentStoryMissionButton = value; } }
 	ButtonScript tutorialScript { get { return currentStoryMissionButton; } set { currentStoryMissionButton = value; } }
 	DollarTribuneScript lastDollarTributeIcon;
-	DollarTribuneScript tuteOilFieldScrit { get { return lastDollarTributeIcon; } set { lastDollarTributeIcon = value; } }
 	OilTribuneScript lastOilTributeIcon;
 	OilTribuneScript tuteOilWellScrit { get { return lastOilTributeIcon; } set { lastOilTributeIcon = value; } }
 	OilTribuneScript EHJAGEPLIFO { get { return lastOilTributeIcon; } set { lastOilTributeIcon = value; } }
@@ -115,7 +112,6 @@ public partial class MainMenuControl : MonoBehaviour
 	int tierNo { get { return playerDataMultiplayer.tierNo; } set { playerDataMultiplayer.tierNo = value; } }
 	int selectedTier { get { return tierNo; } set { tierNo = value; } }
 	int GOHEBJPAEHC { get { return tierNo; } set { tierNo = value; } }
-	VesselHolderScript rayParent { get { return selectedVesselHolder; } set { selectedVesselHolder = value; } }
 	#endregion
 
 	#region Other names of declared methods
@@ -123,9 +119,7 @@ public partial class MainMenuControl : MonoBehaviour
 	int playerRank(int xp) { return GetProgressionIndexForXp(xp); }
 	int minProgressionXps(int level) { return GetMinimumLevelforTargetLevel(level); }
 	void updatexpBarLabel() { updatexpBarValues(true); }
-	void resetStratLocPostionToZero(List<GameObject> vesselButtons) { UpdateButtons(vesselButtons); }
 	void InitializePlayerProgress() { OnGuiinitialization(); }
-	void UpdateUnlockedTiers() { FillUpVesselToBuyList(); }
 	void SetupOilFields() { GenerateOilFieldsOnMap(); }
 	void UpdateOilFields() { UpdateOilTributeFuelBars(); }
 	void UpdateStratLocs() { UpdateFuelBarFunction(); }
@@ -146,18 +140,15 @@ public partial class MainMenuControl : MonoBehaviour
 	int GetOilFieldIDForCertainTier(int stratLocId) { return FindOilFieldIdForStratLoc(stratLocId); }
 	int getStratLocIndexFromStratLocId(int stratLocId) { return GetStratLocParameterIndex(stratLocId); }
 	int GetTier(int stratLocId) { return GetClusterNoWithStratLoc(stratLocId); }
-	int GetStratLocXp(int stratLocId) { return GetClusterNoWithStratLoc(stratLocId); }
 	int FindMaxLevelNumberThePlayerHasUnlocked() { return GetMaxStratLocXp(); }
 	List<StratLocParameters> GetUnlockedStratLocsForRandomLevelGeneration(int tier) { return GetStratLocsOfTier(tier); }
 	List<StratLocParameters> GetAllLevelList() { return getUnlockStratlocList(); }
-	int GetClusterNoWithOilField(int oilFieldId) { return GetStratLocIdForOilField(oilFieldId); }
 	Vector2 GetClusterPos(int stratLocId) { return OnMapLocationOfThisStratLoc(stratLocId); }
 	Vector2 GetStratLocPosition(int stratLocId) { return OnMapLocationOfThisStratLoc(stratLocId); }
 	Vector2 GetStratLocLocation(int stratLocId) { return OnMapLocationOfThisStratLoc(stratLocId); }
 	Vector2 GetOilFieldLocation(int oilFieldId) { return getPositionOfGeneratedIconOnMap(oilFieldId); }
 	Vector2 GetMissionPositionOffset(int stratLocId, LevelType levelType) { return GetLevelButtonOffset(stratLocId, levelType); }
 	Vector2 GetStratPosition(int stratLocId, LevelType levelType) { return GetLevelButtonOffset(stratLocId, levelType); }
-	Vector2 getMissionPass(int stratLocId, LevelType levelType) { return GetLevelButtonOffset(stratLocId, levelType); }
 	bool IsStratLocOwned(int stratLocId) { return PlayerOwnsStratLoc(stratLocId); }
 	bool isStratLocDOYU(int stratLocId) { return IsStratLocOwned(stratLocId); }
 	bool IsStratLocEligible(int stratLocId) { return IsStratLocOwned(stratLocId); }
@@ -167,7 +158,6 @@ public partial class MainMenuControl : MonoBehaviour
 	bool IPDIHLHBOBK(int stratLocId) { return isStratLocForMultiplayerOnly(stratLocId); }
 	bool OGHNMDKGHHH(int oilFieldId) { return IsOilFieldExcludedFromTribute(oilFieldId); }
 	bool PlayerOwnsOilField(int oilFieldId) { return IsOilFieldExisting(oilFieldId); }
-	bool CheckIfBattleFieldOil(int oilFieldId) { return PlayerOwnsOilField(oilFieldId); }
 	void UnlockOilField(int oilFieldId) { AddDataInOilFieldsClass(oilFieldId); }
 	void RestoreOilFieldsFromString(string oilFieldDigits) { AddOilFieldsFromDigits(oilFieldDigits); }
 	float GetTimePassedSinceLastTribune(int stratLocId, float maxValue) { return GetTimeDifference(stratLocId, maxValue); }

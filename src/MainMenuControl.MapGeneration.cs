@@ -191,7 +191,7 @@ public partial class MainMenuControl : MonoBehaviour
 
         for (int i = 0; i < newLocationLimit; i++)
         {
-            if (CheckIfBattleFieldOil(GetTier(stratLocId)))
+            if (PlayerOwnsOilField(GetTier(stratLocId)))
             {
                 // Random.Range with ints excludes the upper bound. With the counts above
                 // (0+8+0+0+1+0 = 9), the draw is 0..8 here and 2..8 in the else branch. A draw of
@@ -291,7 +291,7 @@ public partial class MainMenuControl : MonoBehaviour
                 script.tribuneDuration = oilFieldsParameters[i].oilDuration;
                 script.tribuneAmount = oilFieldsParameters[i].oilAmount;
                 //for battle field switch the sprite
-                if (CheckIfBattleFieldOil(oilFieldsParameters[i].oilFieldId))
+                if (PlayerOwnsOilField(oilFieldsParameters[i].oilFieldId))
                 {
                     script.spriteRenderer.sprite = oilwell_icon_whiteSprite;
                     if (!CheckIfOilTribuneHasBeenMined(oilFieldsParameters[i].oilFieldId))
@@ -397,7 +397,7 @@ public partial class MainMenuControl : MonoBehaviour
         {
             FocusOnPointTute.fucosOnPointTute.TuteGameObject.SetActive(true);
         }
-        maxMapSize = 1823f;
+        fociOfMapMakeScreenBlack = 1823f;
         currentcameraPos = mapCameraPanningHolder.localPosition;
         CloudLayer.cloudMovementFlag = false;
     }
@@ -467,11 +467,11 @@ public partial class MainMenuControl : MonoBehaviour
             float endPos = Mathf.Lerp(-400, -250, mapZoomRatio);
             // Step one runs while its tribute is showing and Tute1done is 0. Once step two has
             // been shown, Sequence1TuteDone makes later calls go straight to step two.
-            if (tuteOilFieldScrit != null && !Sequence1TuteDone)
+            if (lastDollarTributeIcon != null && !Sequence1TuteDone)
             {
-                if (tuteOilFieldScrit.dollarTribuneGameObject.activeInHierarchy && Tute1done == 0)
+                if (lastDollarTributeIcon.dollarTribuneGameObject.activeInHierarchy && Tute1done == 0)
                 {
-                    FocusOnPointTute.fucosOnPointTute.FocusOnThisPoint(tuteOilFieldScrit.dollarTribuneTransform, Vector3.zero, new Vector3(0, endPos, 0), 650f, I2.Loc.ScriptLocalization.Get("TUTORIAL/_TUT_L9_1"), Letoff, true);
+                    FocusOnPointTute.fucosOnPointTute.FocusOnThisPoint(lastDollarTributeIcon.dollarTribuneTransform, Vector3.zero, new Vector3(0, endPos, 0), 650f, I2.Loc.ScriptLocalization.Get("TUTORIAL/_TUT_L9_1"), Letoff, true);
                     FocusOnPointTute.fucosOnPointTute.msg.pixelWidthOffset = 30;
                     if (FocusOnPointTute.fucosOnPointTute.TuteGameObject.activeInHierarchy)
                     {
@@ -829,7 +829,7 @@ public partial class MainMenuControl : MonoBehaviour
             playerData.vesselsPlayerHasBought.Remove(vesselSelected);
             SavePlayerData();
             VesselDetailOnMapScreen();
-            moveFadeInAndOut(new Vector3(1928f, 1791f, 1163f));
+            OpenVesselSection(new Vector3(1928f, 1791f, 1163f));
         }
     }
 }

@@ -290,7 +290,7 @@ public partial class MainMenuControl : MonoBehaviour
 		int totalNoOfSaveData=playerData.playerStratLocs.Count;
 		for(int i=0;i<totalNoOfSaveData;i++)
 		{
-			getLocXp=GetStratLocXp(playerData.playerStratLocs[i].stratLocId);
+			getLocXp=GetClusterNoWithStratLoc(playerData.playerStratLocs[i].stratLocId);
 			if(maxXpInSave<getLocXp)
 			{
 				maxXpInSave=getLocXp;

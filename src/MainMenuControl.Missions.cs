@@ -299,7 +299,7 @@ public partial class MainMenuControl : MonoBehaviour
                 {
                     GameObject obj = GameObject.Instantiate(levelbuttonPrefab, Vector3.zero, Quaternion.identity); ;
 
-                    Vector3 newPositionForButton = getMissionPass(stratlocId, LevelType.ConquerOilWellLocation) + locationOnMapOfStratLoc(stratlocId);
+                    Vector3 newPositionForButton = GetLevelButtonOffset(stratlocId, LevelType.ConquerOilWellLocation) + locationOnMapOfStratLoc(stratlocId);
 
                     GameLevelData newLevelData = new GameLevelData();
                     newLevelData.stratLocId = stratlocId;
@@ -947,7 +947,7 @@ public partial class MainMenuControl : MonoBehaviour
             FocusOnPointTute.fucosOnPointTute.TuteGameObject.SetActive(false);
         }
 
-        cameraZoomLevel = 0;
+        fociOfMapMakeScreenBlack = 0;
         currentcameraPos = mapCameraPanningHolder.localPosition;
         CloudLayer.cloudMovementFlag = false;
     }
@@ -988,7 +988,7 @@ public partial class MainMenuControl : MonoBehaviour
         tier2Icon.color = activeTabColor;
         tier3Icon.color = inactiveTabColor;
 
-        resetStratLocPostionToZero(tier2VesselButtons);
+        ShowMultiplayerVesselTier(tier2VesselButtons);
 
         updatexpBarLabel();
     }

@@ -507,7 +507,7 @@ public partial class MainMenuControl : UnityEngine.MonoBehaviour
 	}
 
 	public void RepairVesselWithRewardedVideoClick(){
-		if(rayParent != null && PluginManager.manager != null)
+		if(selectedVesselHolder != null && PluginManager.manager != null)
 		{
 			PluginManager.manager.ShowRewardedAdForRepair();
 		}	
@@ -683,7 +683,7 @@ public partial class MainMenuControl : UnityEngine.MonoBehaviour
 		SetupOilFields ();
 		SetupVessels ();
 		SetupMapLevels ();
-		UpdateUnlockedTiers ();
+		FillUpVesselToBuyList ();
 		SetupMainMenuGUI ();
 		DefaultVesselSectionGUI ();
 		DefaultSettingGUI ();
