@@ -464,7 +464,7 @@ public partial class GamePlayManager : MonoBehaviour
         // the enemy list.
         currentLevelData.CorrectDataIfWrong();
 
-        SetStrategicLocation(currentLevelData, enemyVessels);
+        UpdateEnemiesForEscort(currentLevelData, enemyVessels);
         Update_HUD_Layout_Target_Indicator();
         // A full collection is forced once loading is done, which frees the temporary lists and
         // load garbage before play starts.

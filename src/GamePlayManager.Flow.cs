@@ -1,15 +1,9 @@
 // GamePlayManager's mission flow: the level setup steps Awake calls, the single-player frame, the info messages, and the master's part of a multiplayer match.
 using UnityEngine;
-using System.Collections.Generic;
 
 public partial class GamePlayManager : MonoBehaviour {
 
 	#region Level setup
-	// The enemy fleet takes the level's patrol paths, allegiances, stances, starting states and wait times.
-	void SetStrategicLocation(LevelData levelData, List<NavalVesselControl> enemies) { UpdateEnemiesForEscort(levelData, enemies); }
-	void SetUpCameraAndHUD(LevelData levelData, List<NavalVesselControl> enemies) { UpdateEnemiesForEscort(levelData, enemies); }
-	void SetUpCameraAndHUDForLevel(LevelData levelData, List<NavalVesselControl> enemies) { UpdateEnemiesForEscort(levelData, enemies); }
-
 	/// <summary>
 	/// Arms the start of the level. It runs on the first single-player frame, once every vessel has
 	/// started, because the first player vessel takes the camera in its own Start.

@@ -226,7 +226,7 @@ public partial class GamePlayManager : MonoBehaviour {
             enemyVessels.Add(enemyVessel);
         }
         currentLevelData.PreGamePlaySetup();
-        SetUpCameraAndHUD(currentLevelData, enemyVessels);
+        UpdateEnemiesForEscort(currentLevelData, enemyVessels);
         ResetVessels();
         // A full garbage collection runs once loading is finished, so collection pauses are less
         // likely during play.
@@ -645,7 +645,7 @@ public partial class GamePlayManager : MonoBehaviour {
             enemyVessels.Add(enemyVessel);
         }
         currentLevelData.IntialSetup();
-        SetUpCameraAndHUDForLevel(currentLevelData, enemyVessels);
+        UpdateEnemiesForEscort(currentLevelData, enemyVessels);
         ResetVessels();
         System.GC.Collect();
     }
