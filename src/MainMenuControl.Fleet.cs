@@ -248,7 +248,7 @@ public partial class MainMenuControl : MonoBehaviour
 	// A new icon for a class, made from the VesselIcon prefab under the vessel grid.
 	VesselIconButtonScript NPDIFAMGHAJ(PlayerVesselsOfCertainClass vesselsOfClass, int slotNumber, Vector3 position, int indexNumber)
 	{
-		GameObject icon = (GameObject)Instantiate(VesselIcon, Vector3.zero, Quaternion.identity);
+		GameObject icon = Instantiate(VesselIcon, Vector3.zero, Quaternion.identity);
 		icon.transform.parent = VesselUIGrid.transform;
 		icon.transform.localScale = Vector3.one;
 		VesselIconButtonScript script = icon.GetComponent<VesselIconButtonScript>();

@@ -8,7 +8,7 @@ public class WFX_Demo_New : MonoBehaviour
 
 	public GameObject spawnParticle()
 	{
-		GameObject particles = (GameObject)Instantiate(ParticleExamples[exampleIndex]);
+		GameObject particles = Instantiate(ParticleExamples[exampleIndex]);
 		particles.SetActive(true);
 		return particles;
 	}
