@@ -13,7 +13,7 @@ public class AudioRpc : Photon.MonoBehaviour
 		this.audioSource = base.GetComponent<AudioSource>();
 	}
 
-	[RemoteCall]
+	[PunRPC]
 	private void Marco()
 	{
 		// Disabling stops only Unity callbacks; remote calls still arrive, so this check drops
@@ -27,7 +27,7 @@ public class AudioRpc : Photon.MonoBehaviour
 		this.audioSource.Play();
 	}
 
-	[RemoteCall]
+	[PunRPC]
 	private void Polo()
 	{
 		if (!base.enabled)

@@ -12,7 +12,7 @@ public class ChatAppIdCheckerUI : MonoBehaviour
 
     public void Update()
     {
-        if (string.IsNullOrEmpty(ConnectionManager.PhotonServerSettings.ChatAppID))
+        if (string.IsNullOrEmpty(PhotonNetwork.PhotonServerSettings.ChatAppID))
         {
             Description.text = "<Color=Red>WARNING:</Color>\nTo run this demo, please set the Chat AppId in the PhotonServerSettings file.";
         }

@@ -42,21 +42,21 @@ public class DemoBoxesGui : MonoBehaviour
         GUILayout.FlexibleSpace();
 
         GUILayout.BeginHorizontal();
-        if (!ConnectionManager.connected)
+        if (!PhotonNetwork.connected)
         {
             if (GUILayout.Button("Connect", GUILayout.Width(100)))
             {
-                ConnectionManager.ConnectUsingSettings(null);
+                PhotonNetwork.ConnectUsingSettings(null);
             }
         }
         else
         {
             if (GUILayout.Button("Disconnect", GUILayout.Width(100)))
             {
-                ConnectionManager.Disconnect();
+                PhotonNetwork.Disconnect();
             }
         }
-        GUILayout.Label(ConnectionManager.connectionStateDetailed.ToString());
+        GUILayout.Label(PhotonNetwork.connectionStateDetailed.ToString());
         GUILayout.EndHorizontal();
 
         GUILayout.EndArea();

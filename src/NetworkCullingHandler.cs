@@ -6,7 +6,7 @@ using UnityEngine;
 /// cycles the group of its view through those cells on each serialization.
 /// </summary>
 [RequireComponent(typeof(PhotonView))]
-public class NetworkCullingHandler : MonoBehaviour, ICellSubscriber
+public class NetworkCullingHandler : MonoBehaviour, IPunObservable
 {
     private int cycle;
     private CullArea cullArea;
@@ -45,15 +45,15 @@ public class NetworkCullingHandler : MonoBehaviour, ICellSubscriber
         {
             return;
         }
-        if (ConnectionManager.ILJNNOEACLM)
+        if (PhotonNetwork.ILJNNOEACLM)
         {
             // Without subdivisions the whole area is one group, set once here;
             // HaveActiveCellsChanged always returns false for it.
             if (cullArea.NumberOfSubdivisions == 0)
             {
                 photonView.group = cullArea.FIRST_GROUP_ID;
-                ConnectionManager.FLKNENMDGIG(cullArea.FIRST_GROUP_ID, true);
-                ConnectionManager.NLALLBINDLJ(cullArea.FIRST_GROUP_ID, true);
+                PhotonNetwork.FLKNENMDGIG(cullArea.FIRST_GROUP_ID, true);
+                PhotonNetwork.NLALLBINDLJ(cullArea.FIRST_GROUP_ID, true);
             }
             else
             {
@@ -148,13 +148,13 @@ public class NetworkCullingHandler : MonoBehaviour, ICellSubscriber
                 disabledCells.Add(cell);
             }
         }
-        ConnectionManager.FLKNENMDGIG(disabledCells.ToArray(), activeCells.ToArray());
-        ConnectionManager.NLALLBINDLJ(disabledCells.ToArray(), activeCells.ToArray());
+        PhotonNetwork.FLKNENMDGIG(disabledCells.ToArray(), activeCells.ToArray());
+        PhotonNetwork.NLALLBINDLJ(disabledCells.ToArray(), activeCells.ToArray());
     }
 
 
 
-    public void OnPhotonSerializeView(AFIAOABIKGL stream, MessageInfo messageInfo)
+    public void OnPhotonSerializeView(AFIAOABIKGL stream, PhotonMessageInfo messageInfo)
     {
         // Serialization can run before Update has filled the list, which starts empty, so pad it
         // here as well.

@@ -15,17 +15,17 @@ public class PickupItemSimple : Photon.MonoBehaviour
         }
     }
 
-    [RemoteCall]
-    public void PunPickupSimple(MessageInfo info)
+    [PunRPC]
+    public void PunPickupSimple(PhotonMessageInfo info)
     {
         this.SentPickup = false;
-        if (!ObjectUtility.HHLCGFNKGKH(this.gameObject))
+        if (!Extensions.HHLCGFNKGKH(this.gameObject))
         {
             Debug.Log("Ignored PU RPC, cause item is inactive. " + this.gameObject);
             return;
         }
 
-        double timeSinceRpcCall = ConnectionManager.PLFJKNJLOJA - info.BMGLGACMCBI;
+        double timeSinceRpcCall = PhotonNetwork.PLFJKNJLOJA - info.BMGLGACMCBI;
         // Transit time is subtracted: a 2 s respawn with 0.5 s transit hides the item for 1.5 s.
         // If transit exceeds the delay, it stays visible.
         float remainingTime = this.SecondsBeforeRespawn - (float) timeSinceRpcCall;
@@ -47,7 +47,7 @@ public class PickupItemSimple : Photon.MonoBehaviour
         // flag.
         this.SentPickup = true;
         // Routed via the server, so the sender also receives it.
-        this.GMKDIEEJJKP.RPC("PunPickupSimple", RpcTarget.AllViaServer, new object[0]);
+        this.GMKDIEEJJKP.RPC("PunPickupSimple", PhotonTargets.AllViaServer, new object[0]);
     }
 
     public void OnTriggerEnter(UnityEngine.Collider other)

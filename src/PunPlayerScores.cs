@@ -11,14 +11,14 @@ public class PunPlayerScores : MonoBehaviour
 
 public static class PlayerScoreExtensions
 {
-    public static void SetScore(this PlayerInfo player, int newScore)
+    public static void SetScore(this PhotonPlayer player, int newScore)
     {
         Hashtable score = new Hashtable();
         score[PunPlayerScores.PlayerScoreProp] = newScore;
         player.ACDFDKCIMIN(score, null, false);
     }
     
-    public static void AddScore(this PlayerInfo player, int scoreToAddToCurrent)
+    public static void AddScore(this PhotonPlayer player, int scoreToAddToCurrent)
     {
         // This stores the new total, not the increment: a score of 5 with 3 added writes 8.
         int current = player.GetScore();
@@ -31,7 +31,7 @@ public static class PlayerScoreExtensions
     }
 
 
-    public static int GetScore(this PlayerInfo player)
+    public static int GetScore(this PhotonPlayer player)
     {
         object score;
         // A player with no score property reads as 0. A stored value that isn't an int fails the

@@ -6,7 +6,7 @@ using UnityEngine;
 
 public class PunTeams : MonoBehaviour
 {
-    public static Dictionary<Team, List<PlayerInfo>> PlayersPerTeam;
+    public static Dictionary<Team, List<PhotonPlayer>> PlayersPerTeam;
 
     public enum Team : byte
     {
@@ -19,18 +19,18 @@ public class PunTeams : MonoBehaviour
 
     public void OnDisable()
     {
-        PlayersPerTeam = new Dictionary<Team, List<PlayerInfo>>();
+        PlayersPerTeam = new Dictionary<Team, List<PhotonPlayer>>();
     }
 
     public void Start()
     {
         // Gives every Team value, none included, its own empty list, so lookups by any team
         // succeed. OnLeftRoom reuses this to reset.
-        PlayersPerTeam = new Dictionary<Team, List<PlayerInfo>>();
+        PlayersPerTeam = new Dictionary<Team, List<PhotonPlayer>>();
         Array teamValues = Enum.GetValues(typeof(Team));
         foreach (object t in teamValues)
         {
-            PlayersPerTeam[(Team) t] = new List<PlayerInfo>();
+            PlayersPerTeam[(Team) t] = new List<PhotonPlayer>();
         }
     }
 
@@ -44,7 +44,7 @@ public class PunTeams : MonoBehaviour
         Start();
     }
 
-    public void OnPhotonPlayerConnected(PlayerInfo newPlayer)
+    public void OnPhotonPlayerConnected(PhotonPlayer newPlayer)
     {
         UpdateTeams();
     }
@@ -60,15 +60,15 @@ public class PunTeams : MonoBehaviour
             PlayersPerTeam[(Team) t].Clear();
         }
 
-        for (int i = 0; i < ConnectionManager.ENPFAOBKKBM.Length; i++)
+        for (int i = 0; i < PhotonNetwork.ENPFAOBKKBM.Length; i++)
         {
-            PlayerInfo player = ConnectionManager.ENPFAOBKKBM[i];
-            Team team = TeamResolver.PIONNPJOBGH(player);
+            PhotonPlayer player = PhotonNetwork.ENPFAOBKKBM[i];
+            Team team = TeamExtensions.PIONNPJOBGH(player);
             PlayersPerTeam[team].Add(player);
         }
     }
 
-    public void OnPhotonPlayerDisconnected(PlayerInfo otherPlayer)
+    public void OnPhotonPlayerDisconnected(PhotonPlayer otherPlayer)
     {
         UpdateTeams();
     }

@@ -16,7 +16,7 @@ public class RoomDescriptor
 
 	protected string name;
 
-	protected bool autoCleanup = ConnectionManager.IHFADNKNHEB;
+	protected bool autoCleanup = PhotonNetwork.IHFADNKNHEB;
 
 	private ExitGames.Client.Photon.Hashtable customProperties = new ExitGames.Client.Photon.Hashtable();
 
@@ -32,7 +32,7 @@ public class RoomDescriptor
 	{
 		// The placeholders are swapped so the count shows before the limit, for example "3/8
 		// players".
-		return string.Format("Room: '{0}' {1},{2} {4}/{3} players.\ncustomProps: {5}", name, (!isVisible) ? "hidden" : "visible", (!isOpen) ? "closed" : "open", maxPlayers, PlayerCount, PropertyUtils.NHPIHCLLKJD(customProperties));
+		return string.Format("Room: '{0}' {1},{2} {4}/{3} players.\ncustomProps: {5}", name, (!isVisible) ? "hidden" : "visible", (!isOpen) ? "closed" : "open", maxPlayers, PlayerCount, Extensions.NHPIHCLLKJD(customProperties));
 	}
 
 	/// <summary>
@@ -153,7 +153,7 @@ public class RoomDescriptor
 				if (hadValue)
 				{
 					#pragma warning disable 618
-					ConnectionManager.HLEDIMDPJNP.EIGLFIBOOCC();
+					PhotonNetwork.HLEDIMDPJNP.EIGLFIBOOCC();
 					#pragma warning restore 618
 				}
 			}
@@ -161,8 +161,8 @@ public class RoomDescriptor
 			{
 				expectedUsers = (string[])properties[(byte)247];
 			}
-			PropertyUtils.PBPCPGFMOIF(customProperties, properties);
-			PropertyUtils.HJPPDJOMFKC(customProperties);
+			Extensions.PBPCPGFMOIF(customProperties, properties);
+			Extensions.HJPPDJOMFKC(customProperties);
 		}
 	}
 

@@ -1,22 +1,12 @@
 // Photon stand-in: the other names the game's files use for Photon types, each pointed at the one type that holds it.
-global using ConnectionManager = PhotonNetwork;
 global using GFNLAKGHPAL = PhotonNetwork;
-global using PlayerInfo = PhotonPlayer;
 global using RoomInfo = RoomDescriptor;
 global using AFIAOABIKGL = PhotonStream;
 global using DDHLHOJHKHE = PhotonMessageInfo;
-global using MessageInfo = PhotonMessageInfo;
 global using AIAHFLOLCGA = PhotonTargets;
-global using RpcTarget = PhotonTargets;
 global using DNGDCENPNJM = PunRPC;
-global using RemoteCall = PunRPC;
 global using KMEMOGNPODB = IPunObservable;
-global using ICellSubscriber = IPunObservable;
 global using KEIJPBCMOCN = Extensions;
-global using PropertyUtils = Extensions;
-global using ObjectUtility = Extensions;
-global using TeamResolver = TeamExtensions;
-global using PhotonPlayerUtilities = TeamExtensions;
 global using ScoreExtensions = PlayerScoreExtensions;
 global using CECJDHNCDGH = AuthenticationValues;
 global using EPJIIIIBABO = ExitGames.Client.Photon.Chat.ChatState;
