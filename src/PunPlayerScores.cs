@@ -9,7 +9,7 @@ public class PunPlayerScores : MonoBehaviour
     public const string PlayerScoreProp = "score";
 }
 
-public static class PlayerScoreExtensions
+public static class ScoreExtensions
 {
     public static void SetScore(this PhotonPlayer player, int newScore)
     {

@@ -7,7 +7,6 @@ global using AIAHFLOLCGA = PhotonTargets;
 global using DNGDCENPNJM = PunRPC;
 global using KMEMOGNPODB = IPunObservable;
 global using KEIJPBCMOCN = Extensions;
-global using ScoreExtensions = PlayerScoreExtensions;
 global using CECJDHNCDGH = AuthenticationValues;
 global using EPJIIIIBABO = ExitGames.Client.Photon.Chat.ChatState;
 global using OOFNLNHEFAM = ExitGames.Client.Photon.Chat.ChatDisconnectCause;
