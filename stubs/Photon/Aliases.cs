@@ -1,6 +1,5 @@
-// Photon stand-in: the other names the game's files use for Photon types, each pointed at the one type that holds it.
+// Photon stand-in: the obfuscated names the game's files use for Photon types, each pointed at the one type that holds it.
 global using GFNLAKGHPAL = PhotonNetwork;
-global using RoomInfo = RoomDescriptor;
 global using AFIAOABIKGL = PhotonStream;
 global using DDHLHOJHKHE = PhotonMessageInfo;
 global using AIAHFLOLCGA = PhotonTargets;

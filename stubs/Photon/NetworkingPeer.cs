@@ -22,8 +22,8 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 	internal TypedLobby lobby = TypedLobby.Default;
 	internal readonly Dictionary<int, PhotonPlayer> mActors = new Dictionary<int, PhotonPlayer>();
 	internal PhotonPlayer[] mPlayerListCopy = new PhotonPlayer[0];
-	internal readonly Dictionary<string, RoomDescriptor> mGameList = new Dictionary<string, RoomDescriptor>();
-	internal RoomDescriptor[] mGameListCopy = new RoomDescriptor[0];
+	internal readonly Dictionary<string, RoomInfo> mGameList = new Dictionary<string, RoomInfo>();
+	internal RoomInfo[] mGameListCopy = new RoomInfo[0];
 	internal readonly Dictionary<int, PhotonView> photonViewList = new Dictionary<int, PhotonView>();
 	internal readonly HashSet<byte> allowedReceivingGroups = new HashSet<byte>();
 	internal readonly HashSet<byte> blockSendingGroups = new HashSet<byte>();
@@ -105,7 +105,7 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 		if (CurrentRoom != null) LeftRoomCleanup();
 		insideLobby = false;
 		mGameList.Clear();
-		mGameListCopy = new RoomDescriptor[0];
+		mGameListCopy = new RoomInfo[0];
 		State = ClientState.Disconnected;
 		if (was) PhotonNetwork.SendMonoMessage("OnDisconnectedFromPhoton");
 	}
@@ -220,7 +220,7 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 			case OperationCode.LeaveLobby:
 				insideLobby = false;
 				mGameList.Clear();
-				mGameListCopy = new RoomDescriptor[0];
+				mGameListCopy = new RoomInfo[0];
 				State = ClientState.ConnectedToMaster;
 				PhotonNetwork.SendMonoMessage("OnLeftLobby");
 				break;
@@ -255,7 +255,7 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 		int nr = (int)response[ParameterCode.ActorNr];
 		insideLobby = false;
 		mGameList.Clear();
-		mGameListCopy = new RoomDescriptor[0];
+		mGameListCopy = new RoomInfo[0];
 		mActors.Clear();
 		LocalPlayer.InternalChangeLocalID(nr);
 		mActors[nr] = LocalPlayer;
@@ -285,12 +285,12 @@ public class NetworkingPeer : PhotonPeer, IPhotonPeerListener
 				{
 					string name = (string)e.Key;
 					Hashtable props = (Hashtable)e.Value;
-					RoomDescriptor info;
+					RoomInfo info;
 					if (true.Equals(props[GamePropertyKey.Removed])) mGameList.Remove(name);
 					else if (mGameList.TryGetValue(name, out info)) info.ApplyInitialUpdate(props);
-					else mGameList[name] = new RoomDescriptor(name, props);
+					else mGameList[name] = new RoomInfo(name, props);
 				}
-				mGameListCopy = new List<RoomDescriptor>(mGameList.Values).ToArray();
+				mGameListCopy = new List<RoomInfo>(mGameList.Values).ToArray();
 				PhotonNetwork.SendMonoMessage("OnReceivedRoomListUpdate");
 				break;
 			case EventCode.Join:

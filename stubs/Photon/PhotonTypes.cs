@@ -193,8 +193,8 @@ public class PhotonPlayer : IComparable<PhotonPlayer>, IEquatable<PhotonPlayer>
 	public void ACDFDKCIMIN(Hashtable propertiesToSet, Hashtable expectedValues, bool webForward) { SetCustomProperties(propertiesToSet, expectedValues, webForward); }
 }
 
-// The room the local client is in. The room info it extends is the game's RoomDescriptor.
-public class Room : RoomDescriptor
+// The room the local client is in. It extends RoomInfo (src/RoomInfo.cs).
+public class Room : RoomInfo
 {
 	internal Room(string roomName, Hashtable properties) : base(roomName, properties) { IsLocalClientInside = true; }
 

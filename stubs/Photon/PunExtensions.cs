@@ -92,7 +92,7 @@ public static class AGDINEHDIHJ
 // Members callers use by other names on classes the game's files hold (room info, authentication values).
 public static class PunInfoExtensions
 {
-	extension(RoomDescriptor info)
+	extension(RoomInfo info)
 	{
 		public Hashtable customProperties { get { return info.CustomProperties; } }
 		public byte maxPlayers { get { return info.MaxPlayers; } }

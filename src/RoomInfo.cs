@@ -1,7 +1,7 @@
 using System.Collections;
 using ExitGames.Client.Photon;
 
-public class RoomDescriptor
+public class RoomInfo
 {
 	protected byte maxPlayers;
 
@@ -22,7 +22,7 @@ public class RoomDescriptor
 
 	protected internal int sequence;
 
-	protected internal RoomDescriptor(string roomName, ExitGames.Client.Photon.Hashtable properties)
+	protected internal RoomInfo(string roomName, ExitGames.Client.Photon.Hashtable properties)
 	{
 		ApplyInitialUpdate(properties);
 		name = roomName;
@@ -66,7 +66,7 @@ public class RoomDescriptor
 	/// </summary>
 	public override bool Equals(object obj)
 	{
-		RoomDescriptor room = obj as RoomDescriptor;
+		RoomInfo room = obj as RoomInfo;
 		return room != null && Name.Equals(room.name);
 	}
 
