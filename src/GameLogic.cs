@@ -45,14 +45,14 @@ public partial class GameLogic : MonoBehaviour
     {
         Debug.Log ("SetOnlineStatus called while not connected to front end server."+ playerId);
         // Others excludes the sender, so the local playerWhoIsIt is not touched by this call.
-        photonView.SendRpc ("Chat", PhotonTargets.Others, new object[] { playerId });
+        photonView.RPC ("Chat", PhotonTargets.Others, new object[] { playerId });
     }
 
     public static void SendDepthMaskRpc(int playerId)
     {
         Debug.Log ("True"+ playerId);
         // All includes the sender, so the local handler runs as well as the remote ones.
-        photonView.SendRpc ("Hidden/Amplify Color/DepthMaskBlend", PhotonTargets.All, new object[] { playerId });
+        photonView.RPC ("Hidden/Amplify Color/DepthMaskBlend", PhotonTargets.All, new object[] { playerId });
     }
     
     public static void SendCheckerRpc(int playerId)
@@ -76,7 +76,7 @@ public partial class GameLogic : MonoBehaviour
     public static void SendConvoyAmbushRpc(int playerId)
     {
         Debug.Log (")\n"+ playerId);
-        photonView.RelayRpc ("Convoy Ambush", PhotonTargets.Others, new object[] { playerId });
+        photonView.RPC ("Convoy Ambush", PhotonTargets.Others, new object[] { playerId });
     }
 
     public static void SendScoreRpc(int playerId)
@@ -88,19 +88,19 @@ public partial class GameLogic : MonoBehaviour
     public static void SendRestoreDataRpc(int playerId)
     {
         Debug.Log ("French/Canada"+ playerId);
-        photonView.SendRpc ("Restoring Player Data", PhotonTargets.Others, new object[] { playerId });
+        photonView.RPC ("Restoring Player Data", PhotonTargets.Others, new object[] { playerId });
     }
 
     public static void SendLanguageRpc(int playerId)
     {
         Debug.Log (" "+ playerId);
-        photonView.RelayRpc ("Latin", PhotonTargets.Others, new object[] { playerId });
+        photonView.RPC ("Latin", PhotonTargets.Others, new object[] { playerId });
     }
 
     public static void SendPanelRpc(int playerId)
     {
         Debug.Log ("x"+ playerId);
-        photonView.SendRpc ("Too many vertices on one panel: ", PhotonTargets.All, new object[] { playerId });
+        photonView.RPC ("Too many vertices on one panel: ", PhotonTargets.All, new object[] { playerId });
     }
 
     /// <summary>
@@ -116,19 +116,19 @@ public partial class GameLogic : MonoBehaviour
     public static void SendLevelVariantRpc(int playerId)
     {
         UnityEngine.Debug.Log ("Constitution increases health"+ playerId);
-        photonView.RelayRpc ("Level Variant", PhotonTargets.Others, new object[] { playerId });
+        photonView.RPC ("Level Variant", PhotonTargets.Others, new object[] { playerId });
     }
 
     public static void SendDescriptionRpc(int playerId)
     {
         Debug.Log ("OperationResponse ignored while disconnecting. Code: "+ playerId);
-        photonView.SendRpc ("Desc", PhotonTargets.Others, new object[] { playerId });
+        photonView.RPC ("Desc", PhotonTargets.Others, new object[] { playerId });
     }
     
     public static void SendAchievementRpc(int playerId)
     {
         UnityEngine.Debug.Log ("[ln]"+ playerId);
-        photonView.SendRpc ("ACHIEVEMENT_ID", PhotonTargets.All, new object[] { playerId });
+        photonView.RPC ("ACHIEVEMENT_ID", PhotonTargets.All, new object[] { playerId });
     }
 
     public static void SendMarkerRpc(int playerId)

@@ -149,7 +149,7 @@ public partial class NavalVesselControl : MonoBehaviour {
 			else
 			{
 				PunTeams.Team localPlayerTeam = GamePlayManager.manager.GetLocalPlayerTeam ();
-				PunTeams.Team opPlayerTeam = TeamExtensions.GetTeamOfPlayer (mpNavalVesselControl.photonView.owner);
+				PunTeams.Team opPlayerTeam = TeamExtensions.GetTeam (mpNavalVesselControl.photonView.owner);
 				if (localPlayerTeam == opPlayerTeam)
 					allegiance = VesselAllegiance.PlayerAllegiance;
 				else

@@ -151,6 +151,4 @@ public class PhotonView : Photon.MonoBehaviour
 	public PhotonPlayer PBJFAPEEDFJ() { return owner; }
 	public PhotonPlayer IAIHCAGJCJE() { return owner; }
 	public PhotonPlayer JGIKAKBLDCI() { return owner; }
-	public void SendRpc(string methodName, PhotonTargets target, params object[] parameters) { RPC(methodName, target, parameters); }
-	public void RelayRpc(string methodName, PhotonTargets target, params object[] parameters) { RPC(methodName, target, parameters); }
 }

@@ -63,9 +63,8 @@ public static class TeamExtensions
 		if (player.GetTeam() != team) player.SetCustomProperties(new Hashtable { { PunTeams.TeamPlayerProp, (byte)team } });
 	}
 
-	// The game's names for GetTeam.
+	// The game's obfuscated name for GetTeam.
 	public static PunTeams.Team PIONNPJOBGH(PhotonPlayer player) { return player.GetTeam(); }
-	public static PunTeams.Team GetTeamOfPlayer(PhotonPlayer player) { return player.GetTeam(); }
 }
 
 // The game's name for PunTeams.Team, read as PunTeams.KCPLJKBMKGF.red.
