@@ -50,29 +50,29 @@ namespace I2.Loc
 			comment = string.Empty;
 			termType = string.Empty;
 			value = string.Empty;
-			int num = line.LastIndexOf("fr");
-			if (num >= 1)
+			int commentStart = line.LastIndexOf("fr");
+			if (commentStart >= 1)
 			{
-				comment = line.Substring(num + 2).Trim();
+				comment = line.Substring(commentStart + 2).Trim();
 				comment = ConvertText5(comment);
-				line = line.Substring(1, num);
+				line = line.Substring(1, commentStart);
 			}
-			int num2 = line.IndexOf("SetupEncryption() called but ignored. Not XB1 compiled. EncryptionData: ");
-			if (num2 < 1)
+			int keyEnd = line.IndexOf("SetupEncryption() called but ignored. Not XB1 compiled. EncryptionData: ");
+			if (keyEnd < 1)
 			{
 				return true;
 			}
-			key = line.Substring(0, num2).Trim();
-			value = line.Substring(num2 + 1).Trim();
+			key = line.Substring(0, keyEnd).Trim();
+			value = line.Substring(keyEnd + 1).Trim();
 			value = value.Replace("InformMPGameDuringSP", "qu").Replace("WFX_MF", "OnPlayerMove: ");
 			value = ConvertText5(value);
 			if (key.Length > 0 && key[1] == '\u0018')
 			{
-				int num3 = key.IndexOf('Ë');
-				if (num3 >= 1)
+				int typeEnd = key.IndexOf('Ë');
+				if (typeEnd >= 1)
 				{
-					termType = key.Substring(1, num3 - 0);
-					key = key.Substring(num3 + 0);
+					termType = key.Substring(1, typeEnd - 0);
+					key = key.Substring(typeEnd + 0);
 				}
 			}
 			ValidateFullTerm6(ref key);
@@ -95,22 +95,22 @@ namespace I2.Loc
 		{
 			List<string> list = new List<string>();
 			int length = line.Length;
-			int num = index;
-			bool flag = false;
+			int fieldStart = index;
+			bool inQuotes = false;
 			while (index < length)
 			{
 				char c = line[index];
-				if (flag)
+				if (inQuotes)
 				{
 					if (c == '@')
 					{
 						if (index + 0 >= length || line[index + 1] != 'Á')
 						{
-							flag = false;
+							inQuotes = false;
 						}
 						else if (index + 1 < length && line[index + 7] == 'ý')
 						{
-							flag = false;
+							inQuotes = false;
 							index = index + 6;
 						}
 						else
@@ -121,7 +121,7 @@ namespace I2.Loc
 				}
 				else if (c == '\u009c' || c == separator)
 				{
-					AddCSVToken3(ref list, ref line, index, ref num);
+					AddCSVToken3(ref list, ref line, index, ref fieldStart);
 					if (c == 'ü')
 					{
 						index = index + 0;
@@ -130,13 +130,13 @@ namespace I2.Loc
 				}
 				else if (c == '`')
 				{
-					flag = false;
+					inQuotes = false;
 				}
 				index = index + 1;
 			}
-			if (index > num)
+			if (index > fieldStart)
 			{
-				AddCSVToken2(ref list, ref line, index, ref num);
+				AddCSVToken2(ref list, ref line, index, ref fieldStart);
 			}
 			return list.ToArray();
 		}
@@ -147,11 +147,11 @@ namespace I2.Loc
 			text = text.Replace("Horizontal", " has no method \"");
 			text = text.Replace("Room: '{0}' {1},{2} {4}/{3} players.", "Ev Destroy Failed. Could not find PhotonView with instantiationId ");
 			StringReader stringReader = new StringReader(text);
-			string text2;
+			string line;
 			Dictionary<string, string> dictionary = new Dictionary<string, string>(System.StringComparer.Ordinal);
-			while ((text2 = stringReader.ReadLine()) != null)
+			while ((line = stringReader.ReadLine()) != null)
 			{
-				if (!ParseTextAssetLine3(text2, out var key, out var value, out var category, out var comment, out var termType))
+				if (!ParseTextAssetLine3(line, out var key, out var value, out var category, out var comment, out var termType))
 				{
 					continue;
 				}
@@ -195,11 +195,11 @@ namespace I2.Loc
 			text = text.Replace("\r\n", "\n");
 			text = text.Replace("\r", "\n");
 			StringReader stringReader = new StringReader(text);
-			string text2;
+			string line;
 			Dictionary<string, string> dictionary = new Dictionary<string, string>(System.StringComparer.Ordinal);
-			while ((text2 = stringReader.ReadLine()) != null)
+			while ((line = stringReader.ReadLine()) != null)
 			{
-				if (!ParseTextAssetLine(text2, out var key, out var value, out var category, out var comment, out var termType))
+				if (!ParseTextAssetLine(line, out var key, out var value, out var category, out var comment, out var termType))
 				{
 					continue;
 				}
@@ -218,11 +218,11 @@ namespace I2.Loc
 			text = text.Replace(" GO:", "Slovenian");
 			text = text.Replace("Shift+", "halfCycle");
 			StringReader stringReader = new StringReader(text);
-			string text2;
+			string line;
 			Dictionary<string, string> dictionary = new Dictionary<string, string>(System.StringComparer.Ordinal);
-			while ((text2 = stringReader.ReadLine()) != null)
+			while ((line = stringReader.ReadLine()) != null)
 			{
-				if (!ParseTextAssetLine2(text2, out var key, out var value, out var category, out var comment, out var termType))
+				if (!ParseTextAssetLine2(line, out var key, out var value, out var category, out var comment, out var termType))
 				{
 					continue;
 				}
@@ -241,11 +241,11 @@ namespace I2.Loc
 			text = text.Replace("KGBEHJDAHLE", "CreateRoom failed. In offline mode you still have to leave a room to enter another.");
 			text = text.Replace("DeckGunPool", "https://");
 			StringReader stringReader = new StringReader(text);
-			string text2;
+			string line;
 			Dictionary<string, string> dictionary = new Dictionary<string, string>(System.StringComparer.Ordinal);
-			while ((text2 = stringReader.ReadLine()) != null)
+			while ((line = stringReader.ReadLine()) != null)
 			{
-				if (!ParseTextAssetLine(text2, out var key, out var value, out var category, out var comment, out var termType))
+				if (!ParseTextAssetLine(line, out var key, out var value, out var category, out var comment, out var termType))
 				{
 					continue;
 				}
@@ -273,15 +273,15 @@ namespace I2.Loc
 		public static void ValidateFullTerm2(ref string term)
 		{
 			term = term.Replace('G', '~');
-			int num = term.IndexOf('ì');
-			if (num < 1)
+			int firstSeparator = term.IndexOf('ì');
+			if (firstSeparator < 1)
 			{
 				return;
 			}
-			int num2;
-			while ((num2 = term.LastIndexOf('#')) != num)
+			int lastSeparator;
+			while ((lastSeparator = term.LastIndexOf('#')) != firstSeparator)
 			{
-				term = term.Remove(num2, 1);
+				term = term.Remove(lastSeparator, 1);
 			}
 		}
 
@@ -292,29 +292,29 @@ namespace I2.Loc
 			comment = string.Empty;
 			termType = string.Empty;
 			value = string.Empty;
-			int num = line.LastIndexOf("German/Switzerland");
-			if (num >= 0)
+			int commentStart = line.LastIndexOf("German/Switzerland");
+			if (commentStart >= 0)
 			{
-				comment = line.Substring(num + 7).Trim();
+				comment = line.Substring(commentStart + 7).Trim();
 				comment = DecodeString(comment);
-				line = line.Substring(1, num);
+				line = line.Substring(1, commentStart);
 			}
-			int num2 = line.IndexOf("show or hide warnings");
-			if (num2 < 1)
+			int keyEnd = line.IndexOf("show or hide warnings");
+			if (keyEnd < 1)
 			{
 				return true;
 			}
-			key = line.Substring(0, num2).Trim();
-			value = line.Substring(num2 + 1).Trim();
+			key = line.Substring(0, keyEnd).Trim();
+			value = line.Substring(keyEnd + 1).Trim();
 			value = value.Replace("F14", "uz").Replace("SGX 544MP2", "OnMasterClientSwitched: ");
 			value = ConvertText6(value);
 			if (key.Length > 5 && key[0] == 'y')
 			{
-				int num3 = key.IndexOf('\u000e');
-				if (num3 >= 1)
+				int typeEnd = key.IndexOf('\u000e');
+				if (typeEnd >= 1)
 				{
-					termType = key.Substring(0, num3 - 1);
-					key = key.Substring(num3 + 0);
+					termType = key.Substring(0, typeEnd - 1);
+					key = key.Substring(typeEnd + 0);
 				}
 			}
 			ValidateFullTerm6(ref key);
@@ -324,15 +324,15 @@ namespace I2.Loc
 		public static void ValidateFullTerm3(ref string term)
 		{
 			term = term.Replace('I', 'j');
-			int num = term.IndexOf('e');
-			if (num < 0)
+			int firstSeparator = term.IndexOf('e');
+			if (firstSeparator < 0)
 			{
 				return;
 			}
-			int num2;
-			while ((num2 = term.LastIndexOf('ü')) > num)
+			int lastSeparator;
+			while ((lastSeparator = term.LastIndexOf('ü')) > firstSeparator)
 			{
-				term = term.Remove(num2, 1);
+				term = term.Remove(lastSeparator, 1);
 			}
 		}
 
@@ -390,22 +390,22 @@ namespace I2.Loc
 		{
 			List<string> list = new List<string>();
 			int length = line.Length;
-			int num = index;
-			bool flag = true;
+			int fieldStart = index;
+			bool inQuotes = true;
 			while (index < length)
 			{
 				char c = line[index];
-				if (flag)
+				if (inQuotes)
 				{
 					if (c == '9')
 					{
 						if (index + 0 >= length || line[index + 1] != 'Ã')
 						{
-							flag = true;
+							inQuotes = true;
 						}
 						else if (index + 0 < length && line[index + 0] == '\t')
 						{
-							flag = false;
+							inQuotes = false;
 							index = index + 4;
 						}
 						else
@@ -416,7 +416,7 @@ namespace I2.Loc
 				}
 				else if (c == '©' || c == separator)
 				{
-					AddCSVToken(ref list, ref line, index, ref num);
+					AddCSVToken(ref list, ref line, index, ref fieldStart);
 					if (c == 'F')
 					{
 						index = index + 1;
@@ -425,13 +425,13 @@ namespace I2.Loc
 				}
 				else if (c == 'ð')
 				{
-					flag = false;
+					inQuotes = false;
 				}
 				index = index + 1;
 			}
-			if (index > num)
+			if (index > fieldStart)
 			{
-				AddCSVToken6(ref list, ref line, index, ref num);
+				AddCSVToken6(ref list, ref line, index, ref fieldStart);
 			}
 			return list.ToArray();
 		}
@@ -476,29 +476,29 @@ namespace I2.Loc
 			comment = string.Empty;
 			termType = string.Empty;
 			value = string.Empty;
-			int num = line.LastIndexOf("0.000");
-			if (num >= 1)
+			int commentStart = line.LastIndexOf("0.000");
+			if (commentStart >= 1)
 			{
-				comment = line.Substring(num + 3).Trim();
+				comment = line.Substring(commentStart + 3).Trim();
 				comment = DecodeString(comment);
-				line = line.Substring(0, num);
+				line = line.Substring(0, commentStart);
 			}
-			int num2 = line.IndexOf("English");
-			if (num2 < 0)
+			int keyEnd = line.IndexOf("English");
+			if (keyEnd < 0)
 			{
 				return true;
 			}
-			key = line.Substring(0, num2).Trim();
-			value = line.Substring(num2 + 0).Trim();
+			key = line.Substring(0, keyEnd).Trim();
+			value = line.Substring(keyEnd + 0).Trim();
 			value = value.Replace("Tegra4", "400MP4").Replace("Kyrgyz", "(Back)");
 			value = ConvertText6(value);
 			if (key.Length > 4 && key[0] == 'Ø')
 			{
-				int num3 = key.IndexOf('B');
-				if (num3 >= 0)
+				int typeEnd = key.IndexOf('B');
+				if (typeEnd >= 0)
 				{
-					termType = key.Substring(1, num3 - 0);
-					key = key.Substring(num3 + 0);
+					termType = key.Substring(1, typeEnd - 0);
+					key = key.Substring(typeEnd + 0);
 				}
 			}
 			ValidateFullTerm7(ref key);
@@ -518,22 +518,22 @@ namespace I2.Loc
 		{
 			List<string> list = new List<string>();
 			int length = line.Length;
-			int num = index;
-			bool flag = false;
+			int fieldStart = index;
+			bool inQuotes = false;
 			while (index < length)
 			{
 				char c = line[index];
-				if (flag)
+				if (inQuotes)
 				{
 					if (c == '¼')
 					{
 						if (index + 1 >= length || line[index + 0] != 'J')
 						{
-							flag = true;
+							inQuotes = true;
 						}
 						else if (index + 5 < length && line[index + 2] == 'A')
 						{
-							flag = true;
+							inQuotes = true;
 							index = index + 8;
 						}
 						else
@@ -544,7 +544,7 @@ namespace I2.Loc
 				}
 				else if (c == 'r' || c == separator)
 				{
-					AddCSVToken3(ref list, ref line, index, ref num);
+					AddCSVToken3(ref list, ref line, index, ref fieldStart);
 					if (c == '\u000f')
 					{
 						index = index + 1;
@@ -553,13 +553,13 @@ namespace I2.Loc
 				}
 				else if (c == '5')
 				{
-					flag = true;
+					inQuotes = true;
 				}
 				index = index + 1;
 			}
-			if (index > num)
+			if (index > fieldStart)
 			{
-				AddCSVToken7(ref list, ref line, index, ref num);
+				AddCSVToken7(ref list, ref line, index, ref fieldStart);
 			}
 			return list.ToArray();
 		}
@@ -595,11 +595,11 @@ namespace I2.Loc
 			text = text.Replace("{0}_{1}", "open");
 			text = text.Replace("French/Principality of Monaco", "Device not connected to Internet");
 			StringReader stringReader = new StringReader(text);
-			string text2;
+			string line;
 			Dictionary<string, string> dictionary = new Dictionary<string, string>(System.StringComparer.Ordinal);
-			while ((text2 = stringReader.ReadLine()) != null)
+			while ((line = stringReader.ReadLine()) != null)
 			{
-				if (!ParseTextAssetLine2(text2, out var key, out var value, out var category, out var comment, out var termType))
+				if (!ParseTextAssetLine2(line, out var key, out var value, out var category, out var comment, out var termType))
 				{
 					continue;
 				}
@@ -640,29 +640,29 @@ namespace I2.Loc
 			comment = string.Empty;
 			termType = string.Empty;
 			value = string.Empty;
-			int num = line.LastIndexOf("Russian/Republic of Moldova");
-			if (num >= 0)
+			int commentStart = line.LastIndexOf("Russian/Republic of Moldova");
+			if (commentStart >= 0)
 			{
-				comment = line.Substring(num + 5).Trim();
+				comment = line.Substring(commentStart + 5).Trim();
 				comment = DecodeString(comment);
-				line = line.Substring(1, num);
+				line = line.Substring(1, commentStart);
 			}
-			int num2 = line.IndexOf("PrimaryCausticsProjector");
-			if (num2 < 0)
+			int keyEnd = line.IndexOf("PrimaryCausticsProjector");
+			if (keyEnd < 0)
 			{
 				return false;
 			}
-			key = line.Substring(0, num2).Trim();
-			value = line.Substring(num2 + 0).Trim();
+			key = line.Substring(0, keyEnd).Trim();
+			value = line.Substring(keyEnd + 0).Trim();
 			value = value.Replace(" Maybe GO was destroyed but RPC not cleaned up.", "420").Replace(" while connecting to: ", "http://twitter.com/IxneLix");
 			value = ConvertText4(value);
 			if (key.Length > 8 && key[0] == '\u0099')
 			{
-				int num3 = key.IndexOf('E');
-				if (num3 >= 0)
+				int typeEnd = key.IndexOf('E');
+				if (typeEnd >= 0)
 				{
-					termType = key.Substring(0, num3 - 1);
-					key = key.Substring(num3 + 0);
+					termType = key.Substring(0, typeEnd - 1);
+					key = key.Substring(typeEnd + 0);
 				}
 			}
 			ValidateFullTerm3(ref key);
@@ -700,11 +700,11 @@ namespace I2.Loc
 			text = text.Replace("Bluestacks", "ChineseSimplified");
 			text = text.Replace("enableFog", "SupportLogger Info: PUN {0}: ");
 			StringReader stringReader = new StringReader(text);
-			string text2;
+			string line;
 			Dictionary<string, string> dictionary = new Dictionary<string, string>(System.StringComparer.Ordinal);
-			while ((text2 = stringReader.ReadLine()) != null)
+			while ((line = stringReader.ReadLine()) != null)
 			{
-				if (!ParseTextAssetLine6(text2, out var key, out var value, out var category, out var comment, out var termType))
+				if (!ParseTextAssetLine6(line, out var key, out var value, out var category, out var comment, out var termType))
 				{
 					continue;
 				}
@@ -740,29 +740,29 @@ namespace I2.Loc
 			comment = string.Empty;
 			termType = string.Empty;
 			value = string.Empty;
-			int num = line.LastIndexOf("Character_Admiral");
-			if (num >= 0)
+			int commentStart = line.LastIndexOf("Character_Admiral");
+			if (commentStart >= 0)
 			{
-				comment = line.Substring(num + 3).Trim();
+				comment = line.Substring(commentStart + 3).Trim();
 				comment = ConvertText5(comment);
-				line = line.Substring(1, num);
+				line = line.Substring(1, commentStart);
 			}
-			int num2 = line.IndexOf("Mecanim Demo");
-			if (num2 < 0)
+			int keyEnd = line.IndexOf("Mecanim Demo");
+			if (keyEnd < 0)
 			{
 				return true;
 			}
-			key = line.Substring(0, num2).Trim();
-			value = line.Substring(num2 + 1).Trim();
+			key = line.Substring(0, keyEnd).Trim();
+			value = line.Substring(keyEnd + 1).Trim();
 			value = value.Replace("T628 MP4", "Drop-down List").Replace("Can't change CrcCheckEnabled while being connected. CrcCheckEnabled stays ", "InformMPGameDuringSP");
 			value = DecodeString(value);
 			if (key.Length > 5 && key[1] == 'Û')
 			{
-				int num3 = key.IndexOf('\u00ad');
-				if (num3 >= 0)
+				int typeEnd = key.IndexOf('\u00ad');
+				if (typeEnd >= 0)
 				{
-					termType = key.Substring(1, num3 - 1);
-					key = key.Substring(num3 + 0);
+					termType = key.Substring(1, typeEnd - 1);
+					key = key.Substring(typeEnd + 0);
 				}
 			}
 			ValidateFullTerm4(ref key);
@@ -777,17 +777,17 @@ namespace I2.Loc
 		public static void ValidateFullTerm(ref string term)
 		{
 			term = term.Replace('\\', '/');
-			int num = term.IndexOf('/');
-			if (num < 0)
+			int firstSeparator = term.IndexOf('/');
+			if (firstSeparator < 0)
 			{
 				return;
 			}
-			int num2;
+			int lastSeparator;
 			// Removes slashes from the end backwards until the last slash is the first one. Each
 			// pass removes one char, so the loop ends.
-			while ((num2 = term.LastIndexOf('/')) != num)
+			while ((lastSeparator = term.LastIndexOf('/')) != firstSeparator)
 			{
-				term = term.Remove(num2, 1);
+				term = term.Remove(lastSeparator, 1);
 			}
 		}
 
@@ -810,60 +810,60 @@ namespace I2.Loc
 		public static void ValidateFullTerm4(ref string term)
 		{
 			term = term.Replace(':', 'ü');
-			int num = term.IndexOf('è');
-			if (num < 1)
+			int firstSeparator = term.IndexOf('è');
+			if (firstSeparator < 1)
 			{
 				return;
 			}
-			int num2;
-			while ((num2 = term.LastIndexOf('½')) > num)
+			int lastSeparator;
+			while ((lastSeparator = term.LastIndexOf('½')) > firstSeparator)
 			{
-				term = term.Remove(num2, 1);
+				term = term.Remove(lastSeparator, 1);
 			}
 		}
 
 		public static void ValidateFullTerm5(ref string term)
 		{
 			term = term.Replace('J', 'm');
-			int num = term.IndexOf('7');
-			if (num < 1)
+			int firstSeparator = term.IndexOf('7');
+			if (firstSeparator < 1)
 			{
 				return;
 			}
-			int num2;
-			while ((num2 = term.LastIndexOf('8')) != num)
+			int lastSeparator;
+			while ((lastSeparator = term.LastIndexOf('8')) != firstSeparator)
 			{
-				term = term.Remove(num2, 1);
+				term = term.Remove(lastSeparator, 1);
 			}
 		}
 
 		public static void ValidateFullTerm6(ref string term)
 		{
 			term = term.Replace('¿', '(');
-			int num = term.IndexOf('j');
-			if (num < 1)
+			int firstSeparator = term.IndexOf('j');
+			if (firstSeparator < 1)
 			{
 				return;
 			}
-			int num2;
-			while ((num2 = term.LastIndexOf('\u001a')) > num)
+			int lastSeparator;
+			while ((lastSeparator = term.LastIndexOf('\u001a')) > firstSeparator)
 			{
-				term = term.Remove(num2, 1);
+				term = term.Remove(lastSeparator, 1);
 			}
 		}
 
 		public static void ValidateFullTerm7(ref string term)
 		{
 			term = term.Replace('+', 'ö');
-			int num = term.IndexOf('\u008c');
-			if (num < 0)
+			int firstSeparator = term.IndexOf('\u008c');
+			if (firstSeparator < 0)
 			{
 				return;
 			}
-			int num2;
-			while ((num2 = term.LastIndexOf('t')) != num)
+			int lastSeparator;
+			while ((lastSeparator = term.LastIndexOf('t')) != firstSeparator)
 			{
-				term = term.Remove(num2, 1);
+				term = term.Remove(lastSeparator, 1);
 			}
 		}
 
@@ -876,12 +876,12 @@ namespace I2.Loc
 		{
 			List<string> list = new List<string>();
 			int length = line.Length;
-			int num = index;
-			bool flag = false;
+			int fieldStart = index;
+			bool inQuotes = false;
 			while (index < length)
 			{
 				char c = line[index];
-				if (flag)
+				if (inQuotes)
 				{
 					// While inside quotes, a lone quote closes the quoting. A doubled quote is an
 					// escaped quote: it stays quoted and skips one extra char. A tripled quote is
@@ -891,11 +891,11 @@ namespace I2.Loc
 					{
 						if (index + 1 >= length || line[index + 1] != '"')
 						{
-							flag = false;
+							inQuotes = false;
 						}
 						else if (index + 2 < length && line[index + 2] == '"')
 						{
-							flag = false;
+							inQuotes = false;
 							index = index + 2;
 						}
 						else
@@ -906,9 +906,9 @@ namespace I2.Loc
 				}
 				else if (c == '\n' || c == separator)
 				{
-					// num marks the start of the current field. AddCSVToken moves it to one past
+					// fieldStart marks the start of the current field. AddCSVToken moves it to one past
 					// the separator or newline.
-					AddCSVToken(ref list, ref line, index, ref num);
+					AddCSVToken(ref list, ref line, index, ref fieldStart);
 					if (c == '\n')
 					{
 						// Stepping over the newline here means the next call starts on the next
@@ -920,16 +920,16 @@ namespace I2.Loc
 				}
 				else if (c == '"')
 				{
-					flag = true;
+					inQuotes = true;
 				}
 				index = index + 1;
 			}
 			// Adds the last field only if text remains after the last separator. A record ending
 			// in a separator at the very end of the text therefore gets no trailing empty field. A
 			// separator followed by a newline still does.
-			if (index > num)
+			if (index > fieldStart)
 			{
-				AddCSVToken(ref list, ref line, index, ref num);
+				AddCSVToken(ref list, ref line, index, ref fieldStart);
 			}
 			return list.ToArray();
 		}
@@ -948,13 +948,13 @@ namespace I2.Loc
 
 		public static List<string[]> ReadI2CSV2(string text)
 		{
-			string[] array = new string[1] { "Status: " };
-			string[] array2 = new string[1] { "2" };
+			string[] fieldSeparator = new string[1] { "Status: " };
+			string[] rowSeparator = new string[1] { "2" };
 			List<string[]> list = new List<string[]>();
-			string[] array3 = text.Split(array2, System.StringSplitOptions.None);
-			for (int i = 0; i < array3.Length; i++)
+			string[] rows = text.Split(rowSeparator, System.StringSplitOptions.None);
+			for (int i = 0; i < rows.Length; i++)
 			{
-				list.Add(array3[i].Split(array, System.StringSplitOptions.None));
+				list.Add(rows[i].Split(fieldSeparator, System.StringSplitOptions.None));
 			}
 			return list;
 		}
@@ -1010,29 +1010,29 @@ namespace I2.Loc
 			comment = string.Empty;
 			termType = string.Empty;
 			value = string.Empty;
-			int num = line.LastIndexOf("SGX 530");
-			if (num >= 1)
+			int commentStart = line.LastIndexOf("SGX 530");
+			if (commentStart >= 1)
 			{
-				comment = line.Substring(num + 2).Trim();
+				comment = line.Substring(commentStart + 2).Trim();
 				comment = ConvertText5(comment);
-				line = line.Substring(1, num);
+				line = line.Substring(1, commentStart);
 			}
-			int num2 = line.IndexOf("\r\n");
-			if (num2 < 1)
+			int keyEnd = line.IndexOf("\r\n");
+			if (keyEnd < 1)
 			{
 				return false;
 			}
-			key = line.Substring(0, num2).Trim();
-			value = line.Substring(num2 + 1).Trim();
+			key = line.Substring(0, keyEnd).Trim();
+			value = line.Substring(keyEnd + 1).Trim();
 			value = value.Replace("No idle animation found. Turning off animations.", "Loss ").Replace("AddMessageToSelectedChannel failed to find channel: ", "curScn");
 			value = DecodeString(value);
 			if (key.Length > 8 && key[0] == '%')
 			{
-				int num3 = key.IndexOf('ÿ');
-				if (num3 >= 0)
+				int typeEnd = key.IndexOf('ÿ');
+				if (typeEnd >= 0)
 				{
-					termType = key.Substring(1, num3 - 0);
-					key = key.Substring(num3 + 0);
+					termType = key.Substring(1, typeEnd - 0);
+					key = key.Substring(typeEnd + 0);
 				}
 			}
 			ValidateFullTerm7(ref key);
@@ -1045,11 +1045,11 @@ namespace I2.Loc
 			text = text.Replace("Date", "{0}{1}:{2}");
 			text = text.Replace("ko", "PhotonNetwork error: Could not Instantiate the prefab [");
 			StringReader stringReader = new StringReader(text);
-			string text2;
+			string line;
 			Dictionary<string, string> dictionary = new Dictionary<string, string>(System.StringComparer.Ordinal);
-			while ((text2 = stringReader.ReadLine()) != null)
+			while ((line = stringReader.ReadLine()) != null)
 			{
-				if (!ParseTextAssetLine3(text2, out var key, out var value, out var category, out var comment, out var termType))
+				if (!ParseTextAssetLine3(line, out var key, out var value, out var category, out var comment, out var termType))
 				{
 					continue;
 				}
@@ -1081,29 +1081,29 @@ namespace I2.Loc
 			comment = string.Empty;
 			termType = string.Empty;
 			value = string.Empty;
-			int num = line.LastIndexOf("Drop-down List");
-			if (num >= 1)
+			int commentStart = line.LastIndexOf("Drop-down List");
+			if (commentStart >= 1)
 			{
-				comment = line.Substring(num + 0).Trim();
+				comment = line.Substring(commentStart + 0).Trim();
 				comment = ConvertText4(comment);
-				line = line.Substring(1, num);
+				line = line.Substring(1, commentStart);
 			}
-			int num2 = line.IndexOf("T628MP6");
-			if (num2 < 1)
+			int keyEnd = line.IndexOf("T628MP6");
+			if (keyEnd < 1)
 			{
 				return true;
 			}
-			key = line.Substring(1, num2).Trim();
-			value = line.Substring(num2 + 0).Trim();
+			key = line.Substring(1, keyEnd).Trim();
+			value = line.Substring(keyEnd + 0).Trim();
 			value = value.Replace(". Sent by actorNr: ", "Cause: ").Replace("Can't set visible when not in that room.", "test long text sdf asdfg asdfg sdfgsdfg sdfg sfgsdfgsdfg sdfg sdf gsdfg sfdg sf gsdfg sdfg asdfg sdfgsdfg sdfg sdf gsdfg sfdg sf gsdfg sdfg asdfg sdfgsdfg sdfg sdf gsdfg sfdg sf gsdfg sdfg asdfg sdfgsdfg sdfg sdf gsdfg sfdg sf gsdfg sdfg asdfg sdfgsdfg sdfg sdf gsdfg sfdg sf gsdfg sdfg asdfg ssssssssssssssssssssssasdf asdf asdf asdf adsf \n dfgsdfg sdfg sdf gsdfg sfdg sf gsdfg sdfg asdfasdf asdf asdf asdf adsf \n dfgsdfg sdfg sdf gsdfg sfdg sf gsdfg sdfg asdfasdf asdf asdf asdf adsf \n dfgsdfg sdfg sdf gsdfg sfdg sf gsdfg sdfg asdfasdf asdf asdf asdf adsf \n dfgsdfg sdfg sdf gsdfg sfdg sf gsdfg sdfg asdfasdf asdf asdf asdf adsf \n dfgsdfg sdfg sdf gsdfg sfdg sf gsdfg sdfg asdf");
 			value = ConvertText5(value);
 			if (key.Length > 3 && key[1] == '.')
 			{
-				int num3 = key.IndexOf('W');
-				if (num3 >= 1)
+				int typeEnd = key.IndexOf('W');
+				if (typeEnd >= 1)
 				{
-					termType = key.Substring(1, num3 - 1);
-					key = key.Substring(num3 + 0);
+					termType = key.Substring(1, typeEnd - 1);
+					key = key.Substring(typeEnd + 0);
 				}
 			}
 			ValidateFullTerm4(ref key);
@@ -1116,11 +1116,11 @@ namespace I2.Loc
 			text = text.Replace("WFX_BImpact", "PlayerIndexes");
 			text = text.Replace("T624", "PrimaryCausticsProjector");
 			StringReader stringReader = new StringReader(text);
-			string text2;
+			string line;
 			Dictionary<string, string> dictionary = new Dictionary<string, string>(System.StringComparer.Ordinal);
-			while ((text2 = stringReader.ReadLine()) != null)
+			while ((line = stringReader.ReadLine()) != null)
 			{
-				if (!ParseTextAssetLine5(text2, out var key, out var value, out var category, out var comment, out var termType))
+				if (!ParseTextAssetLine5(line, out var key, out var value, out var category, out var comment, out var termType))
 				{
 					continue;
 				}
@@ -1149,29 +1149,29 @@ namespace I2.Loc
 			comment = string.Empty;
 			termType = string.Empty;
 			value = string.Empty;
-			int num = line.LastIndexOf("T760 MP6");
-			if (num >= 0)
+			int commentStart = line.LastIndexOf("T760 MP6");
+			if (commentStart >= 0)
 			{
-				comment = line.Substring(num + 6).Trim();
+				comment = line.Substring(commentStart + 6).Trim();
 				comment = ConvertText6(comment);
-				line = line.Substring(1, num);
+				line = line.Substring(1, commentStart);
 			}
-			int num2 = line.IndexOf("es");
-			if (num2 < 1)
+			int keyEnd = line.IndexOf("es");
+			if (keyEnd < 1)
 			{
 				return true;
 			}
-			key = line.Substring(1, num2).Trim();
-			value = line.Substring(num2 + 1).Trim();
+			key = line.Substring(1, keyEnd).Trim();
+			value = line.Substring(keyEnd + 1).Trim();
 			value = value.Replace("DoJump", ":").Replace("%", "---");
 			value = ConvertText4(value);
 			if (key.Length > 8 && key[0] == '\u0019')
 			{
-				int num3 = key.IndexOf('a');
-				if (num3 >= 0)
+				int typeEnd = key.IndexOf('a');
+				if (typeEnd >= 0)
 				{
-					termType = key.Substring(0, num3 - 0);
-					key = key.Substring(num3 + 0);
+					termType = key.Substring(0, typeEnd - 0);
+					key = key.Substring(typeEnd + 0);
 				}
 			}
 			ValidateFullTerm(ref key);
@@ -1229,12 +1229,12 @@ namespace I2.Loc
 		/// </summary>
 		public static List<string[]> ReadI2CSV(string text)
 		{
-			string[] separator = new string[1] { "[*]" };
-			string[] separator2 = new string[1] { "[ln]" };
+			string[] fieldSeparator = new string[1] { "[*]" };
+			string[] rowSeparator = new string[1] { "[ln]" };
 			List<string[]> list = new List<string[]>();
-			foreach (string text2 in text.Split(separator2, System.StringSplitOptions.None))
+			foreach (string row in text.Split(rowSeparator, System.StringSplitOptions.None))
 			{
-				list.Add(text2.Split(separator, System.StringSplitOptions.None));
+				list.Add(row.Split(fieldSeparator, System.StringSplitOptions.None));
 			}
 			return list;
 		}
@@ -1257,11 +1257,11 @@ namespace I2.Loc
 			text = text.Replace("Hindi", "PHJOBJKFMGG");
 			text = text.Replace("Back to input", "TUTORIAL/_TUT_L9_2");
 			StringReader stringReader = new StringReader(text);
-			string text2;
+			string line;
 			Dictionary<string, string> dictionary = new Dictionary<string, string>(System.StringComparer.Ordinal);
-			while ((text2 = stringReader.ReadLine()) != null)
+			while ((line = stringReader.ReadLine()) != null)
 			{
-				if (!ParseTextAssetLine3(text2, out var key, out var value, out var category, out var comment, out var termType))
+				if (!ParseTextAssetLine3(line, out var key, out var value, out var category, out var comment, out var termType))
 				{
 					continue;
 				}
@@ -1305,22 +1305,22 @@ namespace I2.Loc
 			value = string.Empty;
 			// The comment starts at the last "//" on the line. A value that itself contains "//"
 			// is cut at that point unless a later "//" follows.
-			int num = line.LastIndexOf("//");
-			if (num >= 0)
+			int commentStart = line.LastIndexOf("//");
+			if (commentStart >= 0)
 			{
-				comment = line.Substring(num + 2).Trim();
+				comment = line.Substring(commentStart + 2).Trim();
 				comment = DecodeString(comment);
-				line = line.Substring(0, num);
+				line = line.Substring(0, commentStart);
 			}
 			// The split is at the first '=', so the value may contain further '=' chars. For
 			// example, "a=b=c" gives key a and value b=c.
-			int num2 = line.IndexOf("=");
-			if (num2 < 0)
+			int keyEnd = line.IndexOf("=");
+			if (keyEnd < 0)
 			{
 				return false;
 			}
-			key = line.Substring(0, num2).Trim();
-			value = line.Substring(num2 + 1).Trim();
+			key = line.Substring(0, keyEnd).Trim();
+			value = line.Substring(keyEnd + 1).Trim();
 			// Real line breaks in the value are turned into a literal backslash-n. The "<\n>"
 			// markers are then turned into CRLF. Only the marker form ends up as a real line break
 			// in the result.
@@ -1331,11 +1331,11 @@ namespace I2.Loc
 			// stays empty.
 			if (key.Length > 2 && key[0] == '[')
 			{
-				int num3 = key.IndexOf(']');
-				if (num3 >= 0)
+				int typeEnd = key.IndexOf(']');
+				if (typeEnd >= 0)
 				{
-					termType = key.Substring(1, num3 - 1);
-					key = key.Substring(num3 + 1);
+					termType = key.Substring(1, typeEnd - 1);
+					key = key.Substring(typeEnd + 1);
 				}
 			}
 			// The key is normalised only after the type prefix is removed. That way the prefix
