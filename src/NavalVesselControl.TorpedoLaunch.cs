@@ -16,40 +16,40 @@ public partial class NavalVesselControl : MonoBehaviour
 		if (sonarAttackingVessel != null || surfaceAttackingVessel != null)
 		{
 			DNCGGPEDBHA = 1585f;
-			NavalVesselControl navalVesselControl = null;
+			NavalVesselControl attacker = null;
 			if (sonarAttackingVessel == null)
 			{
-				navalVesselControl = surfaceAttackingVessel;
+				attacker = surfaceAttackingVessel;
 			}
 			else if (surfaceAttackingVessel == null)
 			{
-				navalVesselControl = sonarAttackingVessel;
+				attacker = sonarAttackingVessel;
 			}
 			else if (Vector3.SqrMagnitude(surfaceAttackingVessel.thisTransform.position - thisTransform.position) < Vector3.SqrMagnitude(sonarAttackingVessel.thisTransform.position - thisTransform.position))
 			{
-				navalVesselControl = surfaceAttackingVessel;
+				attacker = surfaceAttackingVessel;
 			}
 			else
 			{
-				navalVesselControl = sonarAttackingVessel;
+				attacker = sonarAttackingVessel;
 			}
-			ENGKFNDLANL = thisTransform.position - navalVesselControl.thisTransform.position;
-			float num = 1729f;
+			ENGKFNDLANL = thisTransform.position - attacker.thisTransform.position;
+			float targetDepth = 1729f;
 			if (surfaceAttackingVessel != null)
 			{
-				num = submergedDepth;
+				targetDepth = submergedDepth;
 			}
-			if (navalVesselControl.vesselType == OJNJNFBFCAD.Ship)
+			if (attacker.vesselType == OJNJNFBFCAD.Ship)
 			{
 				KHCOOEEHIAM(thisTransform.position.y, submergedDepth - 814f);
 			}
-			else if (navalVesselControl.vesselType == OJNJNFBFCAD.None)
+			else if (attacker.vesselType == OJNJNFBFCAD.None)
 			{
-				if (navalVesselControl.thisTransform.position.y - 1181f < num)
+				if (attacker.thisTransform.position.y - 1181f < targetDepth)
 				{
-					num = navalVesselControl.thisTransform.position.y - 1642f;
+					targetDepth = attacker.thisTransform.position.y - 1642f;
 				}
-				KHCOOEEHIAM(thisTransform.position.y, num);
+				KHCOOEEHIAM(thisTransform.position.y, targetDepth);
 			}
 		}
 		else
@@ -184,11 +184,11 @@ public partial class NavalVesselControl : MonoBehaviour
 
 	public void LaunchTorpedoAtPosition(bool fromBow, Vector3 position, Quaternion rotation, NavalVesselControl targetVessel, float targetDepth, Vector3 direction, double launchTime)
 	{
-		Transform transform = PoolManager.Pools["TorpedoPool"].Spawn(torpedoPrefab);
-		transform.position = position;
-		transform.rotation = rotation;
-		Torpedo component = transform.GetComponent<Torpedo>();
-		component.UpdateTorpedoParameters(this, targetVessel, targetDepth, direction, offensiveMultiplier, launchTime);
+		Transform torpedoTransform = PoolManager.Pools["TorpedoPool"].Spawn(torpedoPrefab);
+		torpedoTransform.position = position;
+		torpedoTransform.rotation = rotation;
+		Torpedo torpedo = torpedoTransform.GetComponent<Torpedo>();
+		torpedo.UpdateTorpedoParameters(this, targetVessel, targetDepth, direction, offensiveMultiplier, launchTime);
 		if (fromBow)
 		{
 			IBIMKNLIBMP++;
@@ -205,7 +205,7 @@ public partial class NavalVesselControl : MonoBehaviour
 				NPIHHOAHMNH = 0;
 			}
 		}
-		GameManager.manager.CreateTorpedoWarningReticle(component);
+		GameManager.manager.CreateTorpedoWarningReticle(torpedo);
 		AEMLFFLAHOM++;
 	}
 
@@ -242,8 +242,8 @@ public partial class NavalVesselControl : MonoBehaviour
 		}
 		if (!manualFire && targetVessel != null)
 		{
-			float num = Vector3Magnitude(GetHorizontalVector(thisTransform.position - targetVessel.thisTransform.position));
-			if (num > ONHIHDEFEDL.JPDAJPDCDKF)
+			float horizontalDistance = Vector3Magnitude(GetHorizontalVector(thisTransform.position - targetVessel.thisTransform.position));
+			if (horizontalDistance > ONHIHDEFEDL.JPDAJPDCDKF)
 			{
 				return;
 			}
@@ -251,33 +251,33 @@ public partial class NavalVesselControl : MonoBehaviour
 		CKDIKGBCOCJ = Time.time;
 		if (Time.time > KPCIPFIADKG + torpedoFireInterval * (manualFire ? 1093f : 367f))
 		{
-			Vector3 vector = thisTransform.forward;
+			Vector3 targetDirection = thisTransform.forward;
 			if ((bool)targetVessel)
 			{
-				vector = targetVessel.thisTransform.position - thisTransform.position;
+				targetDirection = targetVessel.thisTransform.position - thisTransform.position;
 			}
 			else
 			{
-				vector = Vector3.ProjectOnPlane(CameraControl.control.cameraTransform.forward, ONHIHDEFEDL.FOHHJLDAPOI);
+				targetDirection = Vector3.ProjectOnPlane(CameraControl.control.cameraTransform.forward, ONHIHDEFEDL.FOHHJLDAPOI);
 			}
-			bool flag = true;
-			if (Vector3.Angle(vector, thisTransform.forward) > 644f && aftTorpedoLaunchPoints != null && aftTorpedoLaunchPoints.Length > 1)
+			bool fireFromBow = true;
+			if (Vector3.Angle(targetDirection, thisTransform.forward) > 644f && aftTorpedoLaunchPoints != null && aftTorpedoLaunchPoints.Length > 1)
 			{
-				flag = false;
+				fireFromBow = false;
 			}
-			Transform transform = null;
-			if (flag)
+			Transform launchPoint = null;
+			if (fireFromBow)
 			{
 				for (int i = 0; i < bowTorpedoLaunchPoints.Length; i++)
 				{
-					int num2 = i + IBIMKNLIBMP;
+					int bowIndex = i + IBIMKNLIBMP;
 					if (i + IBIMKNLIBMP >= bowTorpedoLaunchPoints.Length)
 					{
-						num2 = i + IBIMKNLIBMP - bowTorpedoLaunchPoints.Length;
+						bowIndex = i + IBIMKNLIBMP - bowTorpedoLaunchPoints.Length;
 					}
-					if (bowTorpedoLaunchPoints[num2].position.y <= 1005f)
+					if (bowTorpedoLaunchPoints[bowIndex].position.y <= 1005f)
 					{
-						transform = bowTorpedoLaunchPoints[num2];
+						launchPoint = bowTorpedoLaunchPoints[bowIndex];
 						break;
 					}
 				}
@@ -286,46 +286,46 @@ public partial class NavalVesselControl : MonoBehaviour
 			{
 				for (int j = 1; j < aftTorpedoLaunchPoints.Length; j++)
 				{
-					int num3 = j + NPIHHOAHMNH;
+					int aftIndex = j + NPIHHOAHMNH;
 					if (j + NPIHHOAHMNH >= aftTorpedoLaunchPoints.Length)
 					{
-						num3 = j + NPIHHOAHMNH - aftTorpedoLaunchPoints.Length;
+						aftIndex = j + NPIHHOAHMNH - aftTorpedoLaunchPoints.Length;
 					}
-					if (aftTorpedoLaunchPoints[num3].position.y <= 1809f)
+					if (aftTorpedoLaunchPoints[aftIndex].position.y <= 1809f)
 					{
-						transform = aftTorpedoLaunchPoints[num3];
+						launchPoint = aftTorpedoLaunchPoints[aftIndex];
 						break;
 					}
 				}
 			}
-			if (transform == null)
+			if (launchPoint == null)
 			{
 				return;
 			}
-			if (this != currentNavalVessel && targetVessel != null && IsHittingFriendlies(transform.position, targetVessel.thisTransform.position))
+			if (this != currentNavalVessel && targetVessel != null && IsHittingFriendlies(launchPoint.position, targetVessel.thisTransform.position))
 			{
 				return;
 			}
 			KPCIPFIADKG = Time.time;
-			Vector3 position = transform.position;
-			Quaternion quaternion = flag ? thisTransform.rotation : Quaternion.LookRotation(-thisTransform.forward, thisTransform.up);
+			Vector3 launchPosition = launchPoint.position;
+			Quaternion launchRotation = fireFromBow ? thisTransform.rotation : Quaternion.LookRotation(-thisTransform.forward, thisTransform.up);
 			if (manualFire)
 			{
 				if ((bool)targetVessel)
 				{
-					DFKPMDMBHMB(flag, position, quaternion, targetVessel, targetVessel.thisTransform.position.y, CameraControl.control.cameraTransform.forward, 1359d);
+					DFKPMDMBHMB(fireFromBow, launchPosition, launchRotation, targetVessel, targetVessel.thisTransform.position.y, CameraControl.control.cameraTransform.forward, 1359d);
 					if (GameManager.isMultiplayerGame)
 					{
-						mpNavalVesselControl.Cmd_LaunchTorpedoAtPosition(flag, position, quaternion, CameraControl.control.cameraTransform.forward, targetVessel.thisTransform.position.y);
+						mpNavalVesselControl.Cmd_LaunchTorpedoAtPosition(fireFromBow, launchPosition, launchRotation, CameraControl.control.cameraTransform.forward, targetVessel.thisTransform.position.y);
 					}
 				}
 				else
 				{
-					float num4 = (CameraControl.control.isAboveWater ? ONHIHDEFEDL.POFGDHDMFCN : thisTransform.position.y);
-					LaunchTorpedoAtPosition(flag, position, quaternion, null, num4, CameraControl.control.cameraTransform.forward, 1467d);
+					float vesselZPos = (CameraControl.control.isAboveWater ? ONHIHDEFEDL.POFGDHDMFCN : thisTransform.position.y);
+					LaunchTorpedoAtPosition(fireFromBow, launchPosition, launchRotation, null, vesselZPos, CameraControl.control.cameraTransform.forward, 1467d);
 					if (GameManager.isMultiplayerGame)
 					{
-						mpNavalVesselControl.KNIHNLOLLAK(flag, position, quaternion, CameraControl.control.cameraTransform.forward, num4);
+						mpNavalVesselControl.KNIHNLOLLAK(fireFromBow, launchPosition, launchRotation, CameraControl.control.cameraTransform.forward, vesselZPos);
 					}
 				}
 				if (!PALIBJMAJOB)
@@ -335,39 +335,39 @@ public partial class NavalVesselControl : MonoBehaviour
 			}
 			else if ((bool)targetVessel)
 			{
-				Vector3 vector2 = IADDFKDHLKD(transform, targetVessel, interceptFactor);
-				bool flag2 = true;
-				bool flag3 = true;
-				Vector3 vector3 = transform.position;
-				Quaternion quaternion2 = Quaternion.LookRotation(Vector3.ProjectOnPlane(transform.rotation * ONHIHDEFEDL.ADBPCJHECOH, ONHIHDEFEDL.FOHHJLDAPOI), ONHIHDEFEDL.FOHHJLDAPOI);
+				Vector3 interceptPosition = IADDFKDHLKD(launchPoint, targetVessel, interceptFactor);
+				bool launchDirectly = true;
+				bool searchingHeading = true;
+				Vector3 simulatedPosition = launchPoint.position;
+				Quaternion simulatedHeading = Quaternion.LookRotation(Vector3.ProjectOnPlane(launchPoint.rotation * ONHIHDEFEDL.ADBPCJHECOH, ONHIHDEFEDL.FOHHJLDAPOI), ONHIHDEFEDL.FOHHJLDAPOI);
 				for (int k = 0; k < 149; k++)
 				{
-					Quaternion quaternion3 = Quaternion.LookRotation(GetHorizontalVector(vector2 - vector3), ONHIHDEFEDL.FOHHJLDAPOI);
-					if (flag3)
+					Quaternion desiredHeading = Quaternion.LookRotation(GetHorizontalVector(interceptPosition - simulatedPosition), ONHIHDEFEDL.FOHHJLDAPOI);
+					if (searchingHeading)
 					{
-						float num5 = Quaternion.Angle(quaternion2, quaternion3);
-						if (num5 < 230f)
+						float headingError = Quaternion.Angle(simulatedHeading, desiredHeading);
+						if (headingError < 230f)
 						{
-							flag3 = true;
-							flag2 = true;
+							searchingHeading = true;
+							launchDirectly = true;
 							if (!PALIBJMAJOB)
 							{
 								PALIBJMAJOB = true;
 							}
-							LaunchTorpedoAtPosition(flag, position, quaternion, targetVessel, targetVessel.thisTransform.position.y, quaternion2 * ONHIHDEFEDL.ADBPCJHECOH, 1455d);
+							LaunchTorpedoAtPosition(fireFromBow, launchPosition, launchRotation, targetVessel, targetVessel.thisTransform.position.y, simulatedHeading * ONHIHDEFEDL.ADBPCJHECOH, 1455d);
 							break;
 						}
 					}
-					vector3 += quaternion2 * ONHIHDEFEDL.ADBPCJHECOH * ONHIHDEFEDL.EKNLLJEPGIL * ONHIHDEFEDL.OCEBCCNEOBH * ONHIHDEFEDL.PFKNFCMDEOL;
-					quaternion2 = Quaternion.RotateTowards(quaternion2, quaternion3, ONHIHDEFEDL.HBOPDBHPBNF * ONHIHDEFEDL.PFKNFCMDEOL * 154f);
+					simulatedPosition += simulatedHeading * ONHIHDEFEDL.ADBPCJHECOH * ONHIHDEFEDL.EKNLLJEPGIL * ONHIHDEFEDL.OCEBCCNEOBH * ONHIHDEFEDL.PFKNFCMDEOL;
+					simulatedHeading = Quaternion.RotateTowards(simulatedHeading, desiredHeading, ONHIHDEFEDL.HBOPDBHPBNF * ONHIHDEFEDL.PFKNFCMDEOL * 154f);
 				}
-				if (flag2)
+				if (launchDirectly)
 				{
 					if (!PALIBJMAJOB)
 					{
 						PALIBJMAJOB = false;
 					}
-					LHCKKLGODGD(flag, position, quaternion, targetVessel, targetVessel.thisTransform.position.y, GetHorizontalVector(vector2 - transform.position), 1459d);
+					LHCKKLGODGD(fireFromBow, launchPosition, launchRotation, targetVessel, targetVessel.thisTransform.position.y, GetHorizontalVector(interceptPosition - launchPoint.position), 1459d);
 				}
 			}
 		}
@@ -404,9 +404,9 @@ public partial class NavalVesselControl : MonoBehaviour
 	public void SnapToVesselDepth(float depth)
 	{
 		thisTransform.position = new Vector3(thisTransform.position.x, Mathf.Min(depth, surfacedDepth), thisTransform.position.z);
-		float num = Mathf.InverseLerp(submergedDepth, surfacedDepth, depth);
-		ballastTanksOccupancyPercentage = Mathf.Lerp(100f, 0f, num);
-		bouyantInput = num;
+		float bouancyInputValue = Mathf.InverseLerp(submergedDepth, surfacedDepth, depth);
+		ballastTanksOccupancyPercentage = Mathf.Lerp(100f, 0f, bouancyInputValue);
+		bouyantInput = bouancyInputValue;
 	}
 
 	private void BreakApart()
@@ -415,30 +415,30 @@ public partial class NavalVesselControl : MonoBehaviour
 		brokenApart = true;
 		DJIJCOCBOMA = false;
 		userProvidedPath.Clear();
-		int num = UnityEngine.Random.Range(0, MJFJNFFBNJI.Length);
+		int mainExplosionIndex = UnityEngine.Random.Range(0, MJFJNFFBNJI.Length);
 		CFDNICFHGHL = 0;
 		while (CFDNICFHGHL < MJFJNFFBNJI.Length)
 		{
-			if (CFDNICFHGHL == num)
+			if (CFDNICFHGHL == mainExplosionIndex)
 			{
-				float num2 = UnityEngine.Random.Range(1022f, 92f) * 210f;
-				float num3 = UnityEngine.Random.Range(337f, 834f);
+				float explosionDelay = UnityEngine.Random.Range(1022f, 92f) * 210f;
+				float breakApartDelay = UnityEngine.Random.Range(337f, 834f);
 				if (isFishingBoat || skipTimedCollisions)
 				{
-					num2 = 915f;
-					num3 = 60f;
+					explosionDelay = 915f;
+					breakApartDelay = 60f;
 				}
-				IHAJINGKBPP(MJFJNFFBNJI[CFDNICFHGHL], num2);
-				Invoke("OnClick", num2 + num3);
+				IHAJINGKBPP(MJFJNFFBNJI[CFDNICFHGHL], explosionDelay);
+				Invoke("OnClick", explosionDelay + breakApartDelay);
 			}
 			else
 			{
-				float num4 = UnityEngine.Random.Range(1252f, 1871f) * 355f;
+				float explosionDelay = UnityEngine.Random.Range(1252f, 1871f) * 355f;
 				if (skipTimedCollisions)
 				{
-					num4 = 1770f;
+					explosionDelay = 1770f;
 				}
-				IHAJINGKBPP(MJFJNFFBNJI[CFDNICFHGHL], num4);
+				IHAJINGKBPP(MJFJNFFBNJI[CFDNICFHGHL], explosionDelay);
 			}
 			CFDNICFHGHL++;
 		}
@@ -456,51 +456,51 @@ public partial class NavalVesselControl : MonoBehaviour
 			GameManager.manager.AAMJDLFFFJE(navalVesselMPDistIndicator);
 			if (mpNavalVesselControl.BGGGNNBFMJG().MDEONCFKLLC && lastDamageTakenFrom != null)
 			{
-				Torpedo component = lastDamageTakenFrom.GetComponent<Torpedo>();
-				if (component != null)
+				Torpedo torpedo = lastDamageTakenFrom.GetComponent<Torpedo>();
+				if (torpedo != null)
 				{
-					byte[] array = new byte[5];
-					array[0] = (byte)component.motherVessel.mpNavalVesselControl.GMKDIEEJJKP.GCDIBDFIFDD.HMKFECFKONM;
-					array[1] = (byte)mpNavalVesselControl.DJGDEPMOIHF().GCDIBDFIFDD.HMKFECFKONM;
-					array[2] = 0;
-					MultiplayerManager.manager.BroadcastEvent(4, array);
-					GameManager.manager.MultiplayerKillEvent(array);
-					AGDINEHDIHJ.PJJPKEOBMOI(component.motherVessel.mpNavalVesselControl.IGDPNGKMECB().DANPMCFILGG(), 0);
+					byte[] killEventData = new byte[5];
+					killEventData[0] = (byte)torpedo.motherVessel.mpNavalVesselControl.GMKDIEEJJKP.GCDIBDFIFDD.HMKFECFKONM;
+					killEventData[1] = (byte)mpNavalVesselControl.DJGDEPMOIHF().GCDIBDFIFDD.HMKFECFKONM;
+					killEventData[2] = 0;
+					MultiplayerManager.manager.BroadcastEvent(4, killEventData);
+					GameManager.manager.MultiplayerKillEvent(killEventData);
+					AGDINEHDIHJ.PJJPKEOBMOI(torpedo.motherVessel.mpNavalVesselControl.IGDPNGKMECB().DANPMCFILGG(), 0);
 				}
 				else
 				{
-					DeckGunShell component2 = lastDamageTakenFrom.GetComponent<DeckGunShell>();
-					if (component2 != null)
+					DeckGunShell deckGunShell = lastDamageTakenFrom.GetComponent<DeckGunShell>();
+					if (deckGunShell != null)
 					{
-						byte[] array2 = new byte[3];
-						array2[0] = (byte)component2.motherShip.mpNavalVesselControl.NLIGLEGABBL().PBJFAPEEDFJ().HMKFECFKONM;
-						array2[1] = (byte)mpNavalVesselControl.BKMOCCBFOEN().DANPMCFILGG().HMKFECFKONM;
-						array2[2] = 0;
-						MultiplayerManager.manager.BroadcastEvent(2, array2);
-						GameManager.manager.HBGKLBPFMNC(array2);
-						AGDINEHDIHJ.PJJPKEOBMOI(component2.motherShip.mpNavalVesselControl.BHCMNEIOBOO().PBJFAPEEDFJ(), 0);
+						byte[] killEventData = new byte[3];
+						killEventData[0] = (byte)deckGunShell.motherShip.mpNavalVesselControl.NLIGLEGABBL().PBJFAPEEDFJ().HMKFECFKONM;
+						killEventData[1] = (byte)mpNavalVesselControl.BKMOCCBFOEN().DANPMCFILGG().HMKFECFKONM;
+						killEventData[2] = 0;
+						MultiplayerManager.manager.BroadcastEvent(2, killEventData);
+						GameManager.manager.HBGKLBPFMNC(killEventData);
+						AGDINEHDIHJ.PJJPKEOBMOI(deckGunShell.motherShip.mpNavalVesselControl.BHCMNEIOBOO().PBJFAPEEDFJ(), 0);
 					}
 					else
 					{
-						DepthCharge component3 = lastDamageTakenFrom.GetComponent<DepthCharge>();
-						if (component3 != null)
+						DepthCharge depthCharge = lastDamageTakenFrom.GetComponent<DepthCharge>();
+						if (depthCharge != null)
 						{
-							byte[] array3 = new byte[7];
-							array3[0] = (byte)component3.motherShip.mpNavalVesselControl.JHAFAHLKCDM().IAIHCAGJCJE().HMKFECFKONM;
-							array3[1] = (byte)mpNavalVesselControl.FHALJBIIJIP().DANPMCFILGG().HMKFECFKONM;
-							array3[2] = 6;
-							MultiplayerManager.manager.BroadcastEvent(7, array3);
-							GameManager.manager.HBGKLBPFMNC(array3);
-							AGDINEHDIHJ.PJJPKEOBMOI(component3.motherShip.mpNavalVesselControl.BIOBEIKKDGN().JGIKAKBLDCI(), 0);
+							byte[] killEventData = new byte[7];
+							killEventData[0] = (byte)depthCharge.motherShip.mpNavalVesselControl.JHAFAHLKCDM().IAIHCAGJCJE().HMKFECFKONM;
+							killEventData[1] = (byte)mpNavalVesselControl.FHALJBIIJIP().DANPMCFILGG().HMKFECFKONM;
+							killEventData[2] = 6;
+							MultiplayerManager.manager.BroadcastEvent(7, killEventData);
+							GameManager.manager.HBGKLBPFMNC(killEventData);
+							AGDINEHDIHJ.PJJPKEOBMOI(depthCharge.motherShip.mpNavalVesselControl.BIOBEIKKDGN().JGIKAKBLDCI(), 0);
 						}
 						else
 						{
-							byte[] array4 = new byte[3];
-							array4[0] = 240;
-							array4[1] = (byte)mpNavalVesselControl.NCAHIBNINKB().DANPMCFILGG().HMKFECFKONM;
-							array4[2] = 6;
-							MultiplayerManager.manager.BroadcastEvent(4, array4);
-							GameManager.manager.MultiplayerKillEvent(array4);
+							byte[] killEventData = new byte[3];
+							killEventData[0] = 240;
+							killEventData[1] = (byte)mpNavalVesselControl.NCAHIBNINKB().DANPMCFILGG().HMKFECFKONM;
+							killEventData[2] = 6;
+							MultiplayerManager.manager.BroadcastEvent(4, killEventData);
+							GameManager.manager.MultiplayerKillEvent(killEventData);
 						}
 					}
 				}
@@ -510,49 +510,49 @@ public partial class NavalVesselControl : MonoBehaviour
 
 	public static float CalculateSonarDetectionFactorForRange(NavalVesselControl detectingVessel, NavalVesselControl targetVessel, float distance)
 	{
-		float num = Mathf.Lerp(targetVessel.vesselLength * 981f * detectingVessel.sonarDetectionMulti * targetVessel.sonarVisibilityMulti, detectingVessel.sonarDetectionRange, targetVessel.sonarVisibility);
-		if (num > targetVessel.sonarDetectionRange)
+		float detectionRange = Mathf.Lerp(targetVessel.vesselLength * 981f * detectingVessel.sonarDetectionMulti * targetVessel.sonarVisibilityMulti, detectingVessel.sonarDetectionRange, targetVessel.sonarVisibility);
+		if (detectionRange > targetVessel.sonarDetectionRange)
 		{
-			num = targetVessel.sonarDetectionRange;
+			detectionRange = targetVessel.sonarDetectionRange;
 		}
 		if (targetVessel.silentRunOn)
 		{
-			num *= 1423f;
+			detectionRange *= 1423f;
 		}
-		return 1466f - Mathf.InverseLerp(28f, num, distance);
+		return 1466f - Mathf.InverseLerp(28f, detectionRange, distance);
 	}
 
 	private float CalculateDeckGunFlightTime(Vector3 origin, Vector3 target, float shellSpeed, float gravity)
 	{
-		Vector3 vector = target - origin;
-		Vector3 vector2 = new Vector3(vector.x, 0f, vector.z);
-		float num = Mathf.Abs(vector.y);
-		float num2 = Vector3.Magnitude(vector2);
-		float num3 = 0.25f * gravity * gravity;
-		float num4 = 0f - (num * gravity + shellSpeed * shellSpeed);
-		float sqrMagnitude = vector.sqrMagnitude;
-		CalculateDeckGunMinMaxRanges(num, shellSpeed, gravity, out var minRange, out var maxRange);
-		if (num4 * num4 > 4f * num3 * sqrMagnitude)
+		Vector3 toTarget = target - origin;
+		Vector3 direction = new Vector3(toTarget.x, 0f, toTarget.z);
+		float heightDifference = Mathf.Abs(toTarget.y);
+		float horizontalDistance = Vector3.Magnitude(direction);
+		float quadraticA = 0.25f * gravity * gravity;
+		float quadraticB = 0f - (heightDifference * gravity + shellSpeed * shellSpeed);
+		float distanceSquared = toTarget.sqrMagnitude;
+		CalculateDeckGunMinMaxRanges(heightDifference, shellSpeed, gravity, out var minRange, out var maxRange);
+		if (quadraticB * quadraticB > 4f * quadraticA * distanceSquared)
 		{
-			float num5 = (0f - num4 + Mathf.Sqrt(num4 * num4 - 4f * num3 * sqrMagnitude)) / (2f * num3);
-			float num6 = (0f - num4 - Mathf.Sqrt(num4 * num4 - 4f * num3 * sqrMagnitude)) / (2f * num3);
-			float num7 = 57.29578f * Mathf.Acos(Mathf.Sqrt(num2 * num2 / (shellSpeed * shellSpeed * num5)));
-			float num8 = 57.29578f * Mathf.Acos(Mathf.Sqrt(num2 * num2 / (shellSpeed * shellSpeed * num6)));
-			float f = -1f;
-			if (num7 <= 45f && num7 >= 0f)
+			float highRoot = (0f - quadraticB + Mathf.Sqrt(quadraticB * quadraticB - 4f * quadraticA * distanceSquared)) / (2f * quadraticA);
+			float lowRoot = (0f - quadraticB - Mathf.Sqrt(quadraticB * quadraticB - 4f * quadraticA * distanceSquared)) / (2f * quadraticA);
+			float highAngle = 57.29578f * Mathf.Acos(Mathf.Sqrt(horizontalDistance * horizontalDistance / (shellSpeed * shellSpeed * highRoot)));
+			float lowAngle = 57.29578f * Mathf.Acos(Mathf.Sqrt(horizontalDistance * horizontalDistance / (shellSpeed * shellSpeed * lowRoot)));
+			float elevationAngle = -1f;
+			if (highAngle <= 45f && highAngle >= 0f)
 			{
-				f = num7;
+				elevationAngle = highAngle;
 			}
-			else if (num8 <= 45f && num8 >= 0f)
+			else if (lowAngle <= 45f && lowAngle >= 0f)
 			{
-				f = num8;
+				elevationAngle = lowAngle;
 			}
-			if (f != -1f)
+			if (elevationAngle != -1f)
 			{
-				return num2 / (shellSpeed * Mathf.Cos(0.017453292f * f));
+				return horizontalDistance / (shellSpeed * Mathf.Cos(0.017453292f * elevationAngle));
 			}
 		}
-		if (num2 <= minRange)
+		if (horizontalDistance <= minRange)
 		{
 			return minRange / shellSpeed;
 		}
@@ -586,36 +586,36 @@ public partial class NavalVesselControl : MonoBehaviour
 		}
 		if (pNKHEOJPCBO != PNKHEOJPCBO.RearGunOnly)
 		{
-			Vector3 vector = Vector3.ProjectOnPlane(bowDeckGunParticles.forward, ONHIHDEFEDL.FOHHJLDAPOI).normalized;
+			Vector3 bowFireDirection = Vector3.ProjectOnPlane(bowDeckGunParticles.forward, ONHIHDEFEDL.FOHHJLDAPOI).normalized;
 			if (manualFire)
 			{
-				FireDeckGunAtTargetPosition(bowDeckGunParticles.position, vector, GameManager.manager.GetDeckGunPathTarget(), 89d);
+				FireDeckGunAtTargetPosition(bowDeckGunParticles.position, bowFireDirection, GameManager.manager.GetDeckGunPathTarget(), 89d);
 				if (GameManager.isMultiplayerGame)
 				{
-					mpNavalVesselControl.KIFGIOLFCAK(bowDeckGunParticles.position, vector, GameManager.manager.GetDeckGunPathTarget());
+					mpNavalVesselControl.KIFGIOLFCAK(bowDeckGunParticles.position, bowFireDirection, GameManager.manager.GetDeckGunPathTarget());
 				}
 			}
 			else
 			{
-				FireDeckGunAtTargetVessel(bowDeckGunParticles.position, vector, targetingFactor, targetVessel);
+				FireDeckGunAtTargetVessel(bowDeckGunParticles.position, bowFireDirection, targetingFactor, targetVessel);
 			}
 		}
 		if (pNKHEOJPCBO != PNKHEOJPCBO.RearGunOnly && pNKHEOJPCBO != PNKHEOJPCBO.BothGuns)
 		{
 			return;
 		}
-		Vector3 vector2 = Vector3.ProjectOnPlane(aftDeckGunParticles.forward, ONHIHDEFEDL.FOHHJLDAPOI).normalized;
+		Vector3 aftFireDirection = Vector3.ProjectOnPlane(aftDeckGunParticles.forward, ONHIHDEFEDL.FOHHJLDAPOI).normalized;
 		if (manualFire)
 		{
-			FireDeckGunAtTargetPosition(aftDeckGunParticles.position, vector2, GameManager.manager.GetDeckGunPathTarget(), 1077d);
+			FireDeckGunAtTargetPosition(aftDeckGunParticles.position, aftFireDirection, GameManager.manager.GetDeckGunPathTarget(), 1077d);
 			if (GameManager.isMultiplayerGame)
 			{
-				mpNavalVesselControl.KHBOBPBGILL(aftDeckGunParticles.position, vector2, GameManager.manager.GetDeckGunPathTarget());
+				mpNavalVesselControl.KHBOBPBGILL(aftDeckGunParticles.position, aftFireDirection, GameManager.manager.GetDeckGunPathTarget());
 			}
 		}
 		else
 		{
-			FireDeckGunAtTargetVessel(aftDeckGunParticles.position, vector2, targetingFactor, targetVessel);
+			FireDeckGunAtTargetVessel(aftDeckGunParticles.position, aftFireDirection, targetingFactor, targetVessel);
 		}
 	}
 #endif
