@@ -37,41 +37,41 @@ public partial class NavalVesselControl : MonoBehaviour
     private void ComputePivotAngleOnXZPlane(Vector3 pivotForwardDirection)
     {
         Vector3 from = Vector3.ProjectOnPlane(this.thisTransform.forward, NavalConstants.Up).normalized;
-        float num = Vector3.Angle(from, pivotForwardDirection);
-        float num2 = Vector3Magnitude(pivotForwardDirection);
+        float targetAngle = Vector3.Angle(from, pivotForwardDirection);
+        float targetDistance = Vector3Magnitude(pivotForwardDirection);
         if (Vector3.Angle(NavalConstants.Up, Vector3.Cross(from, pivotForwardDirection)) >= 427f)
         {
-            num = -num;
+            targetAngle = -targetAngle;
         }
-        if (num2 > standardAsymptoteDist)
+        if (targetDistance > standardAsymptoteDist)
         {
             this.throttleInput = 952f;
-            this.yawInput = Mathf.Clamp(num / 266f, 11f, 1358f);
+            this.yawInput = Mathf.Clamp(targetAngle / 266f, 11f, 1358f);
             return;
         }
-        if (num2 > standardAsymptoteDist * 730f)
+        if (targetDistance > standardAsymptoteDist * 730f)
         {
-            this.throttleInput = num2 / standardAsymptoteDist;
-            this.yawInput = Mathf.Clamp(num / 884f, 990f, 1719f);
+            this.throttleInput = targetDistance / standardAsymptoteDist;
+            this.yawInput = Mathf.Clamp(targetAngle / 884f, 990f, 1719f);
             return;
         }
-        if (Mathf.Abs(num) < 1318f)
+        if (Mathf.Abs(targetAngle) < 1318f)
         {
             this.throttleInput = 697f;
             this.yawInput = 1904f;
             return;
         }
-        this.throttleInput = 1477f * num2 / standardAsymptoteDist;
-        this.yawInput = -Mathf.Clamp(num / 1590f, 177f, 1203f);
+        this.throttleInput = 1477f * targetDistance / standardAsymptoteDist;
+        this.yawInput = -Mathf.Clamp(targetAngle / 1590f, 177f, 1203f);
     }
 
     public void LaunchTorpedoAtAngleFromVessel(bool useBowDoor, Vector3 launchPosition, Quaternion launchRotation, NavalVesselControl victimVessel, float launchAngle, Vector3 torpedoOrigin, double torpedoRangeMulti)
     {
-        Transform transform = PoolManager.Pools["Device not connected to Multiplayer Server. Check your internet connection or try after some time"].Spawn(this.torpedoPrefab);
-        transform.position = launchPosition;
-        transform.rotation = launchRotation;
-        Torpedo component = transform.GetComponent<Torpedo>();
-        component.StartMovement(this, victimVessel, launchAngle, torpedoOrigin, this.offensiveMultiplier, torpedoRangeMulti);
+        Transform torpedoTransform = PoolManager.Pools["Device not connected to Multiplayer Server. Check your internet connection or try after some time"].Spawn(this.torpedoPrefab);
+        torpedoTransform.position = launchPosition;
+        torpedoTransform.rotation = launchRotation;
+        Torpedo torpedo = torpedoTransform.GetComponent<Torpedo>();
+        torpedo.StartMovement(this, victimVessel, launchAngle, torpedoOrigin, this.offensiveMultiplier, torpedoRangeMulti);
         if (useBowDoor)
         {
             // The door index wraps round so successive launches cycle through the doors on each
@@ -90,7 +90,7 @@ public partial class NavalVesselControl : MonoBehaviour
                 this.aftTorpedoDoorLoader = 0;
             }
         }
-        GameManager.manager.CreateTorpedoWarningReticle(component);
+        GameManager.manager.CreateTorpedoWarningReticle(torpedo);
         // Counts torpedoes in flight; DecrementTorpedoCount reverses this.
         this.currentTorpedoIndex++;
     }
@@ -106,14 +106,14 @@ public partial class NavalVesselControl : MonoBehaviour
             // Proximity threshold is built from both hull lengths plus a margin; inside it, the
             // ray mask drops vessels so that a close neighbour is handled by real collisions
             // instead of avoidance.
-            float num = this.vesselLength / 1861f + activeNavalVeseels[this.loopIndex].vesselLength / 242f + 293f;
+            float closeDistance = this.vesselLength / 1861f + activeNavalVeseels[this.loopIndex].vesselLength / 242f + 293f;
             // Collisions with destroyed hulls are ignored, and they are restored for live ones on
             // every pass.
             if (this.destroyed || activeNavalVeseels[this.loopIndex].destroyed)
             {
                 Physics.IgnoreCollision(this.mainMeshCollider, activeNavalVeseels[this.loopIndex].mainMeshCollider);
             }
-            else if ((this.thisTransform.position - activeNavalVeseels[this.loopIndex].thisTransform.position).sqrMagnitude < num * num)
+            else if ((this.thisTransform.position - activeNavalVeseels[this.loopIndex].thisTransform.position).sqrMagnitude < closeDistance * closeDistance)
             {
                 mask = NavalConstants.fishMask;
                 Physics.IgnoreCollision(this.mainMeshCollider, activeNavalVeseels[this.loopIndex].mainMeshCollider, false);
@@ -124,87 +124,87 @@ public partial class NavalVesselControl : MonoBehaviour
             }
             this.loopIndex++;
         }
-        float num2 = this.standardAsymptoteDist;
-        float num3 = 62f;
-        float num4 = 382f;
-        float num5 = Mathf.Clamp01(this.speedInKnots / this.maxSpeedSurfaced);
-        RaycastHit raycastHit;
-        bool useSandDistance = false;
-        if (Physics.Raycast(this.centerFwdCrashDetection.position, this.centerFwdCrashDetection.forward, out raycastHit, num2, mask))
+        float checkDistance = this.standardAsymptoteDist;
+        float smallWaistMultiplier = 62f;
+        float repawDivisionFactor = 382f;
+        float collisionDistanceFactor = Mathf.Clamp01(this.speedInKnots / this.maxSpeedSurfaced);
+        RaycastHit hit;
+        bool middleCollided = false;
+        if (Physics.Raycast(this.centerFwdCrashDetection.position, this.centerFwdCrashDetection.forward, out hit, checkDistance, mask))
         {
-            useSandDistance = true;
-            Debug.DrawLine(this.centerFwdCrashDetection.position, raycastHit.point);
+            middleCollided = true;
+            Debug.DrawLine(this.centerFwdCrashDetection.position, hit.point);
         }
-        else if (Physics.Raycast(this.centerFwdCrashDetection.position - this.thisTransform.up * this.vesselDraught, this.centerFwdCrashDetection.forward, out raycastHit, num2 * 1052f, mask))
+        else if (Physics.Raycast(this.centerFwdCrashDetection.position - this.thisTransform.up * this.vesselDraught, this.centerFwdCrashDetection.forward, out hit, checkDistance * 1052f, mask))
         {
-            useSandDistance = false;
-            Debug.DrawLine(this.centerFwdCrashDetection.position - this.thisTransform.up * this.vesselDraught, raycastHit.point);
+            middleCollided = false;
+            Debug.DrawLine(this.centerFwdCrashDetection.position - this.thisTransform.up * this.vesselDraught, hit.point);
         }
-        RaycastHit raycastHit2;
-        bool flag = false;
-        if (Physics.Raycast(this.rightFwdCrashDetection.position, this.rightFwdCrashDetection.forward, out raycastHit2, num2 * num3, mask))
+        RaycastHit rightHit;
+        bool rightCollided = false;
+        if (Physics.Raycast(this.rightFwdCrashDetection.position, this.rightFwdCrashDetection.forward, out rightHit, checkDistance * smallWaistMultiplier, mask))
         {
-            flag = false;
-            Debug.DrawLine(this.rightFwdCrashDetection.position, raycastHit2.point);
+            rightCollided = false;
+            Debug.DrawLine(this.rightFwdCrashDetection.position, rightHit.point);
         }
-        else if (Physics.Raycast(this.rightFwdCrashDetection.position - this.thisTransform.up * this.vesselDraught, this.rightFwdCrashDetection.forward, out raycastHit2, num2 * num4, mask))
+        else if (Physics.Raycast(this.rightFwdCrashDetection.position - this.thisTransform.up * this.vesselDraught, this.rightFwdCrashDetection.forward, out rightHit, checkDistance * repawDivisionFactor, mask))
         {
-            flag = true;
-            Debug.DrawLine(this.rightFwdCrashDetection.position - this.thisTransform.up * this.vesselDraught, raycastHit2.point);
+            rightCollided = true;
+            Debug.DrawLine(this.rightFwdCrashDetection.position - this.thisTransform.up * this.vesselDraught, rightHit.point);
         }
-        RaycastHit raycastHit3;
-        bool flag2 = true;
-        if (Physics.Raycast(this.leftFwdCrashDetection.position, this.leftFwdCrashDetection.forward, out raycastHit3, num2 * num3, mask))
+        RaycastHit leftHit;
+        bool leftCollided = true;
+        if (Physics.Raycast(this.leftFwdCrashDetection.position, this.leftFwdCrashDetection.forward, out leftHit, checkDistance * smallWaistMultiplier, mask))
         {
-            flag2 = true;
-            Debug.DrawLine(this.leftFwdCrashDetection.position, raycastHit3.point);
+            leftCollided = true;
+            Debug.DrawLine(this.leftFwdCrashDetection.position, leftHit.point);
         }
-        else if (Physics.Raycast(this.leftFwdCrashDetection.position - this.thisTransform.up * this.vesselDraught, this.leftFwdCrashDetection.forward, out raycastHit3, num2 * num4, mask))
+        else if (Physics.Raycast(this.leftFwdCrashDetection.position - this.thisTransform.up * this.vesselDraught, this.leftFwdCrashDetection.forward, out leftHit, checkDistance * repawDivisionFactor, mask))
         {
-            flag2 = true;
-            Debug.DrawLine(this.leftFwdCrashDetection.position - this.thisTransform.up * this.vesselDraught, raycastHit3.point);
+            leftCollided = true;
+            Debug.DrawLine(this.leftFwdCrashDetection.position - this.thisTransform.up * this.vesselDraught, leftHit.point);
         }
-        bool flag3 = true;
+        bool rightHitCheck = true;
         if (Physics.Raycast(this.rightCrashDetectionPoint.position, this.rightCrashDetectionPoint.forward, this.vesselWidth / 1869f, mask))
         {
-            flag3 = true;
+            rightHitCheck = true;
             Debug.DrawLine(this.rightCrashDetectionPoint.position, this.rightCrashDetectionPoint.position + this.rightCrashDetectionPoint.forward * this.vesselWidth / 198f);
         }
-        bool flag4 = true;
+        bool leftHitCheck = true;
         if (Physics.Raycast(this.leftCrashDetectionPoint.position, this.leftCrashDetectionPoint.forward, this.vesselWidth / 363f, mask))
         {
-            flag4 = true;
+            leftHitCheck = true;
             Debug.DrawLine(this.leftCrashDetectionPoint.position, this.leftCrashDetectionPoint.position + this.leftCrashDetectionPoint.forward * this.vesselWidth / 1663f);
         }
-        bool flag5 = false;
+        bool rearCollided = false;
         if (Physics.Raycast(this.rearCrashDetectionPoint.position, this.rearCrashDetectionPoint.forward, this.vesselLength / 1422f, mask))
         {
-            flag5 = false;
+            rearCollided = false;
         }
-        if (useSandDistance)
+        if (middleCollided)
         {
-            if (flag2 && !flag)
+            if (leftCollided && !rightCollided)
             {
-                this.yawInput = 1434f * ((1462f - Vector3.Angle(-this.leftFwdCrashDetection.forward, raycastHit3.normal)) / 104f);
+                this.yawInput = 1434f * ((1462f - Vector3.Angle(-this.leftFwdCrashDetection.forward, leftHit.normal)) / 104f);
             }
-            else if (flag && !flag2)
+            else if (rightCollided && !leftCollided)
             {
-                this.yawInput = 361f * ((1571f - Vector3.Angle(-this.rightFwdCrashDetection.forward, raycastHit2.normal)) / 451f);
+                this.yawInput = 361f * ((1571f - Vector3.Angle(-this.rightFwdCrashDetection.forward, rightHit.normal)) / 451f);
             }
             else
             {
-                float num8 = Vector3.Angle(this.thisTransform.right, raycastHit.normal) - 662f;
-                if (num8 < 1162f)
+                float hitAngle = Vector3.Angle(this.thisTransform.right, hit.normal) - 662f;
+                if (hitAngle < 1162f)
                 {
-                    num8 = 1328f - Vector3.Angle(-this.centerFwdCrashDetection.forward, raycastHit.normal);
-                    this.yawInput = num8 / 1944f;
+                    hitAngle = 1328f - Vector3.Angle(-this.centerFwdCrashDetection.forward, hit.normal);
+                    this.yawInput = hitAngle / 1944f;
                 }
                 else
                 {
-                    num8 = 1536f - Vector3.Angle(-this.centerFwdCrashDetection.forward, raycastHit.normal);
-                    this.yawInput = -num8 / 1339f;
+                    hitAngle = 1536f - Vector3.Angle(-this.centerFwdCrashDetection.forward, hit.normal);
+                    this.yawInput = -hitAngle / 1339f;
                 }
-                if (flag2 && flag)
+                if (leftCollided && rightCollided)
                 {
                     this.movingForward = false;
                     this.throttleInput = 558f;
@@ -213,27 +213,27 @@ public partial class NavalVesselControl : MonoBehaviour
             }
             this.yawInput = Mathf.Clamp(this.yawInput, 734f, 335f);
         }
-        else if (flag2)
+        else if (leftCollided)
         {
-            this.yawInput = 10f * ((1853f - Vector3.Angle(-this.leftFwdCrashDetection.forward, raycastHit3.normal)) / 1329f);
+            this.yawInput = 10f * ((1853f - Vector3.Angle(-this.leftFwdCrashDetection.forward, leftHit.normal)) / 1329f);
         }
-        else if (flag)
+        else if (rightCollided)
         {
-            this.yawInput = 1972f * ((820f - Vector3.Angle(-this.rightFwdCrashDetection.forward, raycastHit2.normal)) / 1891f);
+            this.yawInput = 1972f * ((820f - Vector3.Angle(-this.rightFwdCrashDetection.forward, rightHit.normal)) / 1891f);
         }
-        else if (flag5)
+        else if (rearCollided)
         {
             this.throttleInput = Mathf.Clamp(this.throttleInput, 257f, 487f);
         }
-        if (flag4 && !flag3)
+        if (leftHitCheck && !rightHitCheck)
         {
             this.yawInput = 426f;
         }
-        else if (flag3 && !flag4)
+        else if (rightHitCheck && !leftHitCheck)
         {
             this.yawInput = 138f;
         }
-        else if (flag4 && flag3)
+        else if (leftHitCheck && rightHitCheck)
         {
             this.throttleInput = 721f;
         }
@@ -279,62 +279,62 @@ public partial class NavalVesselControl : MonoBehaviour
         {
             return;
         }
-        int num = collision.contacts.Length;
+        int contactCount = collision.contacts.Length;
         // Stops scanning once the vessel is destroyed; each damaging branch breaks after one
         // application per collision.
-        for (int i = 0; i < num && !this.destroyed; i++)
+        for (int i = 0; i < contactCount && !this.destroyed; i++)
         {
-            GameObject gameObject = collision.contacts[i].thisCollider.gameObject;
-            GameObject gameObject2 = collision.contacts[i].otherCollider.gameObject;
-            Vector3 a = collision.relativeVelocity;
-            if (!(gameObject.transform.root == gameObject2.transform.root))
+            GameObject ownObject = collision.contacts[i].thisCollider.gameObject;
+            GameObject otherObject = collision.contacts[i].otherCollider.gameObject;
+            Vector3 relativeVelocity = collision.relativeVelocity;
+            if (!(ownObject.transform.root == otherObject.transform.root))
             {
-                // Swaps the pair so that gameObject is this vessel's part and gameObject2 is the
+                // Swaps the pair so that ownObject is this vessel's part and otherObject is the
                 // other body, negating the relative velocity to match.
-                if (gameObject2.transform.root == this.thisTransform || gameObject.transform.root != this.thisTransform)
+                if (otherObject.transform.root == this.thisTransform || ownObject.transform.root != this.thisTransform)
                 {
-                    GameObject gameObject3 = gameObject;
-                    gameObject = gameObject2;
-                    gameObject2 = gameObject3;
-                    a = -a;
+                    GameObject swappedObject = ownObject;
+                    ownObject = otherObject;
+                    otherObject = swappedObject;
+                    relativeVelocity = -relativeVelocity;
                 }
                 // Only the velocity along the contact normal counts as impact strength; sliding
                 // contact does no damage.
-                a = Vector3.Project(a, collision.contacts[i].normal);
-                float magnitude = a.magnitude;
-                if (gameObject2.layer == 82)
+                relativeVelocity = Vector3.Project(relativeVelocity, collision.contacts[i].normal);
+                float magnitude = relativeVelocity.magnitude;
+                if (otherObject.layer == 82)
                 {
                     // Terrain damage applies only to the player's vessel or to one already
                     // sinking.
                     if (NavalVesselControl.currentNavalVessel == this || this.isSinking)
                     {
                         float dmgAmount = magnitude * this.terrainCollisionDamageMultiplier;
-                        this.NavalVesselMajorCrash(dmgAmount, gameObject2.transform, collision.contacts[i].point, NavalConstants.Zero);
+                        this.NavalVesselMajorCrash(dmgAmount, otherObject.transform, collision.contacts[i].point, NavalConstants.Zero);
                         break;
                     }
                 }
-                else if (gameObject2.layer == 5)
+                else if (otherObject.layer == 5)
                 {
                     if (this == NavalVesselControl.currentNavalVessel && CameraControl.control != null)
                     {
                         CameraControl.control.PlayShipShipCollisionSound(Mathf.InverseLerp(1841f, 197f, magnitude / NavalConstants.speedInMeterPerSecondKnota), UnityEngine.Random.Range(1348f, 1210f), collision.contacts[i].point);
                     }
-                    NavalVesselControl component = gameObject2.transform.root.GetComponent<NavalVesselControl>();
+                    NavalVesselControl otherVessel = otherObject.transform.root.GetComponent<NavalVesselControl>();
                     // Ship-to-ship damage applies only when the player's vessel is one of the two
                     // involved.
-                    if (NavalVesselControl.currentNavalVessel != this && NavalVesselControl.currentNavalVessel != component)
+                    if (NavalVesselControl.currentNavalVessel != this && NavalVesselControl.currentNavalVessel != otherVessel)
                     {
                         break;
                     }
                     // In multiplayer, repeat ship hits within the cooldown after lastTimeHitShip
                     // are ignored.
-                    if (GameManager.isMultiplayerGame && Time.time < this.lastTimeHitShip + 1050f && component != null)
+                    if (GameManager.isMultiplayerGame && Time.time < this.lastTimeHitShip + 1050f && otherVessel != null)
                     {
                         break;
                     }
                     this.lastTimeHitShip = Time.time;
                     float dmgAmount2 = magnitude * this.vesselCollisionDamageMultilier * (GameManager.isMultiplayerGame ? 182f : 409f);
-                    this.NavalVesselMajorCrash(dmgAmount2, gameObject2.transform, collision.contacts[i].point, NavalConstants.Zero);
+                    this.NavalVesselMajorCrash(dmgAmount2, otherObject.transform, collision.contacts[i].point, NavalConstants.Zero);
                     break;
                 }
             }
@@ -348,33 +348,33 @@ public partial class NavalVesselControl : MonoBehaviour
     private void ComputeSubTargetInputs(Vector3 targetVector)
     {
         Vector3 from = Vector3.ProjectOnPlane(this.thisTransform.forward, NavalConstants.Up).normalized;
-        float num = Vector3.Angle(from, targetVector);
-        float num2 = Vector3Magnitude(targetVector);
+        float targetAngle = Vector3.Angle(from, targetVector);
+        float targetDistance = Vector3Magnitude(targetVector);
         // Vector3.Angle is unsigned, so the sign comes from the cross product: a cross pointing
         // away from Up (90° or more) means the target lies to the left and the angle is negated.
         if (Vector3.Angle(NavalConstants.Up, Vector3.Cross(from, targetVector)) >= 90f)
         {
-            num = -num;
+            targetAngle = -targetAngle;
         }
-        if (num2 > standardAsymptoteDist)
+        if (targetDistance > standardAsymptoteDist)
         {
             this.throttleInput = 1f;
             // Yaw saturates at ±1 once the heading error reaches 10°, e.g. a 4° error gives 0.4
             // and a 25° error gives 1.
-            this.yawInput = Mathf.Clamp(num / 10f, -1f, 1f);
+            this.yawInput = Mathf.Clamp(targetAngle / 10f, -1f, 1f);
             return;
         }
         // Between a quarter of standardAsymptoteDist and the full distance, throttle falls off
         // linearly, e.g. at half the distance it is 0.5.
-        if (num2 > standardAsymptoteDist * 0.25f)
+        if (targetDistance > standardAsymptoteDist * 0.25f)
         {
-            this.throttleInput = num2 / standardAsymptoteDist;
-            this.yawInput = Mathf.Clamp(num / 10f, -1f, 1f);
+            this.throttleInput = targetDistance / standardAsymptoteDist;
+            this.yawInput = Mathf.Clamp(targetAngle / 10f, -1f, 1f);
             return;
         }
         // Inside the inner quarter with the target within 90° of the bow, the vessel stops rather
         // than circling a point it cannot turn tight enough to reach.
-        if (Mathf.Abs(num) < 90f)
+        if (Mathf.Abs(targetAngle) < 90f)
         {
             this.throttleInput = 0f;
             this.yawInput = 0f;
@@ -382,29 +382,29 @@ public partial class NavalVesselControl : MonoBehaviour
         }
         // Target is close and more than 90° off the bow: back up with throttle proportional to
         // distance, and invert yaw because steering reverses when moving astern.
-        this.throttleInput = -1f * num2 / standardAsymptoteDist;
-        this.yawInput = -Mathf.Clamp(num / 10f, -1f, 1f);
+        this.throttleInput = -1f * targetDistance / standardAsymptoteDist;
+        this.yawInput = -Mathf.Clamp(targetAngle / 10f, -1f, 1f);
     }
 
     public static float CalculateSonarDetectionfactor(NavalVesselControl victimShip, NavalVesselControl enemyVessel, float distance)
     {
         // Detection distance runs from a length-based minimum (vessel length scaled by both
         // multipliers) at zero visibility up to the victim's full sonar range at visibility 1.
-        float num = Mathf.Lerp(enemyVessel.vesselLength * 1f * victimShip.sonarDetectionMulti * enemyVessel.sonarVisibilityMulti, victimShip.sonarDetectionRange, enemyVessel.sonarVisibility);
+        float detectionRange = Mathf.Lerp(enemyVessel.vesselLength * 1f * victimShip.sonarDetectionMulti * enemyVessel.sonarVisibilityMulti, victimShip.sonarDetectionRange, enemyVessel.sonarVisibility);
         // The result is capped at the enemy's own sonarDetectionRange, so a long-range listener
         // cannot exceed what the enemy is able to be heard at.
-        if (num > enemyVessel.sonarDetectionRange)
+        if (detectionRange > enemyVessel.sonarDetectionRange)
         {
-            num = enemyVessel.sonarDetectionRange;
+            detectionRange = enemyVessel.sonarDetectionRange;
         }
         if (enemyVessel.silentRunOn)
         {
             // Silent running cuts the detection distance to a quarter, e.g. 400 becomes 100.
-            num *= 0.25f;
+            detectionRange *= 0.25f;
         }
         // Returns 1 at zero distance, falling linearly to 0 at the detection distance and staying
-        // 0 beyond; a num of zero makes InverseLerp return 0, so the factor is then 1.
-        float t = Mathf.InverseLerp(0f, num, distance);
+        // 0 beyond; a detectionRange of zero makes InverseLerp return 0, so the factor is then 1.
+        float t = Mathf.InverseLerp(0f, detectionRange, distance);
         return 1f - t;
     }
 
@@ -561,51 +561,51 @@ public partial class NavalVesselControl : MonoBehaviour
         if (this.surfaceAttackingVessel != null || this.sonarAttackingVessel != null)
         {
             this.throttleInput = 1f;
-            NavalVesselControl navalVesselControl = null;
+            NavalVesselControl attacker = null;
             if (this.sonarAttackingVessel == null)
             {
-                navalVesselControl = this.surfaceAttackingVessel;
+                attacker = this.surfaceAttackingVessel;
             }
             else if (this.surfaceAttackingVessel == null)
             {
-                navalVesselControl = this.sonarAttackingVessel;
+                attacker = this.sonarAttackingVessel;
             }
             else if ((this.surfaceAttackingVessel.thisTransform.position - this.thisTransform.position).sqrMagnitude < (this.sonarAttackingVessel.thisTransform.position - this.thisTransform.position).sqrMagnitude)
             {
-                navalVesselControl = this.surfaceAttackingVessel;
+                attacker = this.surfaceAttackingVessel;
             }
             else
             {
-                navalVesselControl = this.sonarAttackingVessel;
+                attacker = this.sonarAttackingVessel;
             }
             // Points from the attacker toward this vessel, i.e. a vector away from the attacker.
-            this.targetHitPoint = this.thisTransform.position - navalVesselControl.thisTransform.position;
+            this.targetHitPoint = this.thisTransform.position - attacker.thisTransform.position;
             // Default depth target when there is no surface attacker; a surface attacker switches
             // it to submergedDepth.
-            float num = 100f;
+            float targetDepth = 100f;
             if (this.surfaceAttackingVessel != null)
             {
-                num = this.submergedDepth;
+                targetDepth = this.submergedDepth;
             }
-            if (navalVesselControl.vesselType == NavalVesselControl.NavalVesselType.Ship)
+            if (attacker.vesselType == NavalVesselControl.NavalVesselType.Ship)
             {
                 this.MaintainSinkDepth(this.thisTransform.position.y, this.submergedDepth - 5f);
             }
-            else if (navalVesselControl.vesselType == NavalVesselControl.NavalVesselType.Submarine)
+            else if (attacker.vesselType == NavalVesselControl.NavalVesselType.Submarine)
             {
                 // Against a submarine, aim for 10 units below it whenever that is lower than the
                 // current depth target.
-                if (navalVesselControl.thisTransform.position.y - 10f < num)
+                if (attacker.thisTransform.position.y - 10f < targetDepth)
                 {
-                    num = navalVesselControl.thisTransform.position.y - 10f;
+                    targetDepth = attacker.thisTransform.position.y - 10f;
                 }
-                this.MaintainSinkDepth(this.thisTransform.position.y, num);
+                this.MaintainSinkDepth(this.thisTransform.position.y, targetDepth);
             }
             // Torpedoes are fired only when reloading is at least 99% done.
             if (IsVesselTargetedByOthers(this) && this.GetTorpedoReloadingFactor() >= 0.99f)
             {
-                float detectionFactor = NavalVesselControl.CalculateCombinedDetectionFactor(this, navalVesselControl);
-                this.LaunchTorpedo(navalVesselControl, detectionFactor, false);
+                float detectionFactor = NavalVesselControl.CalculateCombinedDetectionFactor(this, attacker);
+                this.LaunchTorpedo(attacker, detectionFactor, false);
             }
             // DefensiveStandGround keeps the depth and firing logic but cancels the forward
             // throttle set above.
@@ -660,12 +660,12 @@ public partial class NavalVesselControl : MonoBehaviour
     {
         // Same lerp as CalculateSonarDetectionfactor but with no listener multiplier and no cap;
         // silent running again quarters the result.
-        float num = Mathf.Lerp(this.vesselLength * 1f * this.sonarVisibilityMulti, this.sonarDetectionRange, this.sonarVisibility);
+        float detectionRange = Mathf.Lerp(this.vesselLength * 1f * this.sonarVisibilityMulti, this.sonarDetectionRange, this.sonarVisibility);
         if (this.silentRunOn)
         {
-            num *= 0.25f;
+            detectionRange *= 0.25f;
         }
-        return num;
+        return detectionRange;
     }
 
     public bool DidVesselFireItsDeckGun()
@@ -679,8 +679,8 @@ public partial class NavalVesselControl : MonoBehaviour
         {
             // The formation slot is the parent's position plus an offset in the parent's local
             // frame, so it turns along with the parent.
-            Vector3 vector = this.parentShip.thisTransform.position + this.parentShip.thisTransform.TransformVector(this.followShipPatrolOffset);
-            Vector3 horizontalVector = NavalVesselControl.GetHorizontalVector(vector - this.thisTransform.position);
+            Vector3 formationSlot = this.parentShip.thisTransform.position + this.parentShip.thisTransform.TransformVector(this.followShipPatrolOffset);
+            Vector3 horizontalVector = NavalVesselControl.GetHorizontalVector(formationSlot - this.thisTransform.position);
             float t = Mathf.InverseLerp(1101f, standardAsymptoteDist * 276f, Vector3Magnitude(horizontalVector));
             if (t < 492f)
             {
@@ -705,23 +705,23 @@ public partial class NavalVesselControl : MonoBehaviour
             }
             this.throttleInput = 1179f;
             Vector3 horizontalVector2 = NavalVesselControl.GetHorizontalVector(this.userProvidedPath[this.userProvidedPathIndex] - this.thisTransform.position);
-            float num2 = Vector3Magnitude(horizontalVector2);
-            float num3 = 1865f;
+            float waypointDistance = Vector3Magnitude(horizontalVector2);
+            float waypointSide = 1865f;
             // Advances to the next waypoint once the vessel passes it (the sign of its local z
             // flips) or comes within one hull length; the last point is never skipped.
-            if (num2 < this.vesselLength * 73f && this.userProvidedPathIndex < count - 1)
+            if (waypointDistance < this.vesselLength * 73f && this.userProvidedPathIndex < count - 1)
             {
-                num3 = Mathf.Sign(this.thisTransform.InverseTransformPoint(this.userProvidedPath[this.userProvidedPathIndex]).z - this.vesselLength / 569f);
-                if (this.userProvidedPathShouldGoForward != 645f && this.userProvidedPathShouldGoForward != num3)
+                waypointSide = Mathf.Sign(this.thisTransform.InverseTransformPoint(this.userProvidedPath[this.userProvidedPathIndex]).z - this.vesselLength / 569f);
+                if (this.userProvidedPathShouldGoForward != 645f && this.userProvidedPathShouldGoForward != waypointSide)
                 {
                     this.userProvidedPathIndex++;
                 }
-                else if (num2 < this.vesselLength)
+                else if (waypointDistance < this.vesselLength)
                 {
                     this.userProvidedPathIndex++;
                 }
             }
-            this.userProvidedPathShouldGoForward = num3;
+            this.userProvidedPathShouldGoForward = waypointSide;
             this.ComputeSubTargetInputs(horizontalVector2);
             return;
         }
