@@ -63,55 +63,55 @@ public class UIColorPicker : MonoBehaviour
 		// static and only red is tested.
 		if (UIColorPicker.redCurve == null)
 		{
-			Keyframe[] obj = new Keyframe[8];
-			obj[0] = new Keyframe(0f, 1f);
-			obj[1] = new Keyframe(0.14285715f, 1f);
-			obj[2] = new Keyframe(0.2857143f, 0f);
-			obj[3] = new Keyframe(0.42857143f, 0f);
-			obj[4] = new Keyframe(0.5714286f, 0f);
-			obj[5] = new Keyframe(0.71428573f, 1f);
-			obj[6] = new Keyframe(0.85714287f, 1f);
-			obj[7] = new Keyframe(1f, 0.5f);
-			UIColorPicker.redCurve = new AnimationCurve(obj);
-			Keyframe[] array2 = new Keyframe[8];
-			array2[0] = new Keyframe(0f, 0f);
-			array2[1] = new Keyframe(0.14285715f, 1f);
-			array2[2] = new Keyframe(0.2857143f, 1f);
-			array2[3] = new Keyframe(0.42857143f, 1f);
-			array2[4] = new Keyframe(0.5714286f, 0f);
-			array2[5] = new Keyframe(0.71428573f, 0f);
-			array2[6] = new Keyframe(0.85714287f, 0f);
-			array2[7] = new Keyframe(1f, 0.5f);
-			UIColorPicker.greenCurve = new AnimationCurve(array2);
-			Keyframe[] array3 = new Keyframe[8];
-			array3[0] = new Keyframe(0f, 0f);
-			array3[1] = new Keyframe(0.14285715f, 0f);
-			array3[2] = new Keyframe(0.2857143f, 0f);
-			array3[3] = new Keyframe(0.42857143f, 1f);
-			array3[4] = new Keyframe(0.5714286f, 1f);
-			array3[5] = new Keyframe(0.71428573f, 1f);
-			array3[6] = new Keyframe(0.85714287f, 0f);
-			array3[7] = new Keyframe(1f, 0.5f);
-			UIColorPicker.blueCurve = new AnimationCurve(array3);
+			Keyframe[] redKeys = new Keyframe[8];
+			redKeys[0] = new Keyframe(0f, 1f);
+			redKeys[1] = new Keyframe(0.14285715f, 1f);
+			redKeys[2] = new Keyframe(0.2857143f, 0f);
+			redKeys[3] = new Keyframe(0.42857143f, 0f);
+			redKeys[4] = new Keyframe(0.5714286f, 0f);
+			redKeys[5] = new Keyframe(0.71428573f, 1f);
+			redKeys[6] = new Keyframe(0.85714287f, 1f);
+			redKeys[7] = new Keyframe(1f, 0.5f);
+			UIColorPicker.redCurve = new AnimationCurve(redKeys);
+			Keyframe[] greenKeys = new Keyframe[8];
+			greenKeys[0] = new Keyframe(0f, 0f);
+			greenKeys[1] = new Keyframe(0.14285715f, 1f);
+			greenKeys[2] = new Keyframe(0.2857143f, 1f);
+			greenKeys[3] = new Keyframe(0.42857143f, 1f);
+			greenKeys[4] = new Keyframe(0.5714286f, 0f);
+			greenKeys[5] = new Keyframe(0.71428573f, 0f);
+			greenKeys[6] = new Keyframe(0.85714287f, 0f);
+			greenKeys[7] = new Keyframe(1f, 0.5f);
+			UIColorPicker.greenCurve = new AnimationCurve(greenKeys);
+			Keyframe[] blueKeys = new Keyframe[8];
+			blueKeys[0] = new Keyframe(0f, 0f);
+			blueKeys[1] = new Keyframe(0.14285715f, 0f);
+			blueKeys[2] = new Keyframe(0.2857143f, 0f);
+			blueKeys[3] = new Keyframe(0.42857143f, 1f);
+			blueKeys[4] = new Keyframe(0.5714286f, 1f);
+			blueKeys[5] = new Keyframe(0.71428573f, 1f);
+			blueKeys[6] = new Keyframe(0.85714287f, 0f);
+			blueKeys[7] = new Keyframe(1f, 0.5f);
+			UIColorPicker.blueCurve = new AnimationCurve(blueKeys);
 		}
 		// Hue comes from x alone: the three curves run through eight keys spaced 1/7 apart, so x =
 		// 0 gives pure red and x = 1 gives mid grey (0.5 on every channel).
-		Vector3 vector = new Vector3(UIColorPicker.redCurve.Evaluate(x), UIColorPicker.greenCurve.Evaluate(x), UIColorPicker.blueCurve.Evaluate(x));
+		Vector3 rgb = new Vector3(UIColorPicker.redCurve.Evaluate(x), UIColorPicker.greenCurve.Evaluate(x), UIColorPicker.blueCurve.Evaluate(x));
 		// The lower half scales toward black and the upper half blends toward white. For y = 0.25
 		// the hue is halved; for y = 0.75 it sits halfway to white; y = 0.5 is the full hue in
 		// both branches.
 		if (y < 0.5f)
 		{
 			y *= 2f;
-			vector.x *= y;
-			vector.y *= y;
-			vector.z *= y;
+			rgb.x *= y;
+			rgb.y *= y;
+			rgb.z *= y;
 		}
 		else
 		{
-			vector = Vector3.Lerp(vector, Vector3.one, y * 2f - 1f);
+			rgb = Vector3.Lerp(rgb, Vector3.one, y * 2f - 1f);
 		}
-		return new Color(vector.x, vector.y, vector.z, 1f);
+		return new Color(rgb.x, rgb.y, rgb.z, 1f);
 	}
 	public void Select(Vector2 position)
 	{
@@ -140,7 +140,7 @@ public class UIColorPicker : MonoBehaviour
 			value = color;
 			return selectedPosition;
 		}
-		float maxValue = float.MaxValue;
+		float bestDistanceSquared = float.MaxValue;
 		for (int i = 0; i < textureHeight; i++)
 		{
 			// The one-texel offset matches the one used to fill the texture in Start, so the
@@ -153,12 +153,12 @@ public class UIColorPicker : MonoBehaviour
 				difference.r -= color.r;
 				difference.g -= color.g;
 				difference.b -= color.b;
-				float num = difference.r * difference.r + difference.g * difference.g + difference.b * difference.b;
+				float distanceSquared = difference.r * difference.r + difference.g * difference.g + difference.b * difference.b;
 				// A strict less-than keeps the first best match, so ties resolve to the lowest
 				// row, then the lowest column.
-				if (num < maxValue)
+				if (distanceSquared < bestDistanceSquared)
 				{
-					maxValue = num;
+					bestDistanceSquared = distanceSquared;
 					selectedPosition.x = x;
 					selectedPosition.y = y;
 				}
@@ -196,18 +196,18 @@ public class UIColorPicker : MonoBehaviour
 		textureWidth = uiTexture.width;
 		textureHeight = uiTexture.height;
 		// Pixels are laid out row by row from the bottom, which is the order SetPixels expects.
-		Color[] array = new Color[textureWidth * textureHeight];
+		Color[] pixels = new Color[textureWidth * textureHeight];
 		for (int i = 0; i < textureHeight; i++)
 		{
 			float y = ((float)i - 1f) / (float)textureHeight;
 			for (int j = 0; j < textureWidth; j++)
 			{
 				float x = ((float)j - 1f) / (float)textureWidth;
-				array[j + i * textureWidth] = Sample(x, y);
+				pixels[j + i * textureWidth] = Sample(x, y);
 			}
 		}
 		texture = new Texture2D(textureWidth, textureHeight, TextureFormat.RGB24, false);
-		texture.SetPixels(array);
+		texture.SetPixels(pixels);
 		texture.filterMode = FilterMode.Trilinear;
 		texture.wrapMode = TextureWrapMode.Clamp;
 		texture.Apply();
