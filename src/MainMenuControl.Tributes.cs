@@ -190,24 +190,24 @@ public partial class MainMenuControl : MonoBehaviour
 
         for (int i = 0, parameterCount = vesselParameters.Length; i < parameterCount; i++)
         {
-            int num = 0;
-            List<VesselData> list2 = new List<VesselData>();
+            int classCount = 0;
+            List<VesselData> classVessels = new List<VesselData>();
 
             PlayerVesselsOfCertainClass playerVesselsOfCertainClass = new PlayerVesselsOfCertainClass();
             for (int j = 0; j < boughtCount; j++)
             {
                 if (vesselParameters[i].vesselClass == playerData.vesselsPlayerHasBought[j].vesselClass)
                 {
-                    num++;
-                    list2.Add(playerData.vesselsPlayerHasBought[j]);
+                    classCount++;
+                    classVessels.Add(playerData.vesselsPlayerHasBought[j]);
                 }
             }
-            if (num > 0)
+            if (classCount > 0)
             {
 
-                playerVesselsOfCertainClass.count = num;
+                playerVesselsOfCertainClass.count = classCount;
                 playerVesselsOfCertainClass.vesselClass = vesselParameters[i].vesselClass;
-                playerVesselsOfCertainClass.listvesselDatas = list2;
+                playerVesselsOfCertainClass.listvesselDatas = classVessels;
 
 
                 list.Add(playerVesselsOfCertainClass);
@@ -476,12 +476,12 @@ public partial class MainMenuControl : MonoBehaviour
     }
     private List<MapTribute> GetPendingMapTributes()
     {
-        int num;
-        int num2;
+        int oilFieldParameterCount;
+        int playerOilFieldCount;
 
-        Vector2 vector; Vector2 vector2;
+        Vector2 oilFieldLocation; Vector2 stratLocLocation;
 
-        Vector3 vector3 = MenuVectors.MapOffset;
+        Vector3 positionOffset = MenuVectors.MapOffset;
         List<MapTribute> list = new List<MapTribute>();
 
         if (playerData.lastMissionTribune != null && playerData.lastMissionTribune.tribuneType != TribuneType.Null)
@@ -490,7 +490,7 @@ public partial class MainMenuControl : MonoBehaviour
             {
                 MapTribute mapTribute = new MapTribute();
                 mapTribute.housesAmount = playerData.lastMissionTribune.tribuneAmout;
-                mapTribute.housesPosition = new Vector3(playerData.lastMissionTribune.posOnMapx, playerData.lastMissionTribune.posOnMapy, playerData.lastMissionTribune.posOnMapz) + vector3;
+                mapTribute.housesPosition = new Vector3(playerData.lastMissionTribune.posOnMapx, playerData.lastMissionTribune.posOnMapy, playerData.lastMissionTribune.posOnMapz) + positionOffset;
                 list.Add(mapTribute);
             }
         }
@@ -501,18 +501,18 @@ public partial class MainMenuControl : MonoBehaviour
             {
                 MapTribute mapTribute2 = new MapTribute();
                 mapTribute2.housesAmount = TuteOilFieldsParameters.oilAmount;
-                vector = TuteOilFieldsParameters.oilFieldLocationOnMap;
-                vector3 = new Vector3(TuteStratLocParameter.stratLocLocationOnMap.x, TuteStratLocParameter.stratLocLocationOnMap.y, 0f);
-                mapTribute2.housesPosition = new Vector3(vector.x, vector.y, 0f) + vector3;
+                oilFieldLocation = TuteOilFieldsParameters.oilFieldLocationOnMap;
+                positionOffset = new Vector3(TuteStratLocParameter.stratLocLocationOnMap.x, TuteStratLocParameter.stratLocLocationOnMap.y, 0f);
+                mapTribute2.housesPosition = new Vector3(oilFieldLocation.x, oilFieldLocation.y, 0f) + positionOffset;
                 list.Add(mapTribute2);
             }
             else if (timeSpan.TotalSeconds >= TuteOilFieldsParameters.oilDuration)
             {
                 MapTribute mapTribute3 = new MapTribute();
                 mapTribute3.housesAmount = TuteOilFieldsParameters.oilAmount;
-                vector = TuteOilFieldsParameters.oilFieldLocationOnMap;
-                vector3 = new Vector3(TuteStratLocParameter.stratLocLocationOnMap.x, TuteStratLocParameter.stratLocLocationOnMap.y, 0f);
-                mapTribute3.housesPosition = new Vector3(vector.x, vector.y, 0f) + vector3;
+                oilFieldLocation = TuteOilFieldsParameters.oilFieldLocationOnMap;
+                positionOffset = new Vector3(TuteStratLocParameter.stratLocLocationOnMap.x, TuteStratLocParameter.stratLocLocationOnMap.y, 0f);
+                mapTribute3.housesPosition = new Vector3(oilFieldLocation.x, oilFieldLocation.y, 0f) + positionOffset;
                 list.Add(mapTribute3);
             }
         }
@@ -520,16 +520,16 @@ public partial class MainMenuControl : MonoBehaviour
         {
             return list;
         }
-        num2 = playerData.playerOilFields.Count;
+        playerOilFieldCount = playerData.playerOilFields.Count;
 
 
-        num = oilFieldsParameters.Length;
+        oilFieldParameterCount = oilFieldsParameters.Length;
 
         int l = 0;
-        while (l < num)
+        while (l < oilFieldParameterCount)
         {
 
-            for (var k = 0; k < num2; k++)
+            for (var k = 0; k < playerOilFieldCount; k++)
             {
                 if (oilFieldsParameters[l].oilFieldId == playerData.playerOilFields[k].oilFieldId && !IsOilFieldExcludedFromTribute(playerData.playerOilFields[k].oilFieldId))
                 {
@@ -538,20 +538,20 @@ public partial class MainMenuControl : MonoBehaviour
                     {
                         MapTribute mapTribute4 = new MapTribute();
                         mapTribute4.housesAmount = oilFieldsParameters[l].oilAmount;
-                        vector = GetOilFieldLocation(oilFieldsParameters[l].oilFieldId);
-                        vector2 = GetStratLocLocation(GetStratLocIdOfOilField(oilFieldsParameters[l].oilFieldId));
-                        vector3 = new Vector3(vector2.x, vector2.y, 0f);
-                        mapTribute4.housesPosition = new Vector3(vector.x, vector.y, 0f) + vector3;
+                        oilFieldLocation = GetOilFieldLocation(oilFieldsParameters[l].oilFieldId);
+                        stratLocLocation = GetStratLocLocation(GetStratLocIdOfOilField(oilFieldsParameters[l].oilFieldId));
+                        positionOffset = new Vector3(stratLocLocation.x, stratLocLocation.y, 0f);
+                        mapTribute4.housesPosition = new Vector3(oilFieldLocation.x, oilFieldLocation.y, 0f) + positionOffset;
                         list.Add(mapTribute4);
                     }
                     else if (timeSpan2.TotalSeconds >= oilFieldsParameters[l].oilDuration)
                     {
                         MapTribute mapTribute5 = new MapTribute();
                         mapTribute5.housesAmount = oilFieldsParameters[l].oilAmount;
-                        vector = GetOilFieldLocation(oilFieldsParameters[l].oilFieldId);
-                        vector2 = GetStratLocLocation(GetStratLocIdOfOilField(oilFieldsParameters[l].oilFieldId));
-                        vector3 = new Vector3(vector2.x, vector2.y, 0f);
-                        mapTribute5.housesPosition = new Vector3(vector.x, vector.y, 0f) + vector3;
+                        oilFieldLocation = GetOilFieldLocation(oilFieldsParameters[l].oilFieldId);
+                        stratLocLocation = GetStratLocLocation(GetStratLocIdOfOilField(oilFieldsParameters[l].oilFieldId));
+                        positionOffset = new Vector3(stratLocLocation.x, stratLocLocation.y, 0f);
+                        mapTribute5.housesPosition = new Vector3(oilFieldLocation.x, oilFieldLocation.y, 0f) + positionOffset;
                         list.Add(mapTribute5);
                     }
                 }
@@ -562,26 +562,26 @@ public partial class MainMenuControl : MonoBehaviour
     }
     private void RemovePlayerOilField(int oilFieldId)
     {
-        int num = -1;
+        int fieldIndex = -1;
         for (int i = 0; i < playerData.playerOilFields.Count; i++)
         {
             if (playerData.playerOilFields[i].oilFieldId == oilFieldId)
             {
-                num = i;
+                fieldIndex = i;
                 break;
             }
         }
-        if (num >= 0)
+        if (fieldIndex >= 0)
         {
-            playerData.playerOilFields.Remove(playerData.playerOilFields[num]);
+            playerData.playerOilFields.Remove(playerData.playerOilFields[fieldIndex]);
         }
     }
     private void CollectTributes()
     {
-        int num;
-        int num2;
-        int num3;
-        int num4;
+        int playerStratLocCount;
+        int stratLocParameterCount;
+        int playerOilFieldCount;
+        int oilFieldParameterCount;
         int dollars = playerData.oil;
         int oil = playerData.dollars;
         if (playerData.lastMissionTribune != null)
@@ -621,13 +621,13 @@ public partial class MainMenuControl : MonoBehaviour
             SavePlayerData();
             return;
         }
-        num = playerData.playerStratLocs.Count;
-        num2 = stratLocParameters.Length;
+        playerStratLocCount = playerData.playerStratLocs.Count;
+        stratLocParameterCount = stratLocParameters.Length;
 
         int i = 0;
-        while (i < num2)
+        while (i < stratLocParameterCount)
         {  
-            for (var j = 0; j < num; j++)
+            for (var j = 0; j < playerStratLocCount; j++)
             {
                 if (stratLocParameters[i].stratLocId == playerData.playerStratLocs[j].stratLocId && !IsStratLocExcludedFromTribute(playerData.playerStratLocs[j].stratLocId))
                 {
@@ -667,16 +667,16 @@ public partial class MainMenuControl : MonoBehaviour
             SavePlayerData();
             return;
         }
-        num3 = playerData.playerOilFields.Count;
-        num4 = oilFieldsParameters.Length;
+        playerOilFieldCount = playerData.playerOilFields.Count;
+        oilFieldParameterCount = oilFieldsParameters.Length;
 
 
         int f = 0;
 
-        while (f < num4)
+        while (f < oilFieldParameterCount)
         {
 
-            for (var g = 0; g < num3; g++)
+            for (var g = 0; g < playerOilFieldCount; g++)
             {
                 if (oilFieldsParameters[f].oilFieldId == playerData.playerOilFields[g].oilFieldId && !IsOilFieldExcludedFromTribute(playerData.playerOilFields[g].oilFieldId))
                 {
@@ -743,11 +743,11 @@ public partial class MainMenuControl : MonoBehaviour
     }
     private Vector3 RandomEdgePosition(float halfWidth, float halfHeight, float depth)
     {
-        float num = UnityEngine.Random.Range(-halfWidth, halfWidth);
+        float x = UnityEngine.Random.Range(-halfWidth, halfWidth);
         float y = UnityEngine.Random.Range(-halfHeight, halfHeight);
         if (UnityEngine.Random.Range(1, 1) == 0)
         {
-            return new Vector3(num, halfHeight, depth);
+            return new Vector3(x, halfHeight, depth);
         }
         return new Vector3(halfWidth, y, depth);
     }
@@ -762,11 +762,11 @@ public partial class MainMenuControl : MonoBehaviour
         vhActive = new List<VesselHolderScript>();
         screenAspect = (float)Screen.width * 1f / ((float)Screen.height * 1f);
         aspectLerp = Mathf.InverseLerp(1.3334f, 2.05556f, screenAspect);
-        float num = 1.77777779f;
-        float num2 = 2.05555558f;
-        if (screenAspect >= num)
+        float minWideAspect = 1.77777779f;
+        float maxWideAspect = 2.05555558f;
+        if (screenAspect >= minWideAspect)
         {
-            wideScreenLerp = (screenAspect - num) / (num2 - num);
+            wideScreenLerp = (screenAspect - minWideAspect) / (maxWideAspect - minWideAspect);
             int i = 0;
 
 
@@ -809,8 +809,8 @@ public partial class MainMenuControl : MonoBehaviour
     }
     public void DisplayVesselsPlayerCanBuy()
     {
-        int num = playerData.vesselsPlayerCanBuy.Count;
-        for (int i = 0; i < num; i++)
+        int canBuyCount = playerData.vesselsPlayerCanBuy.Count;
+        for (int i = 0; i < canBuyCount; i++)
         {
         }
     }
