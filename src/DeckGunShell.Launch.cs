@@ -43,20 +43,20 @@ public partial class DeckGunShell : MonoBehaviour
 		NGPANMEJEBH = (-Mathf.Abs(tgtPos.y - CKMFNJKINCP.y) + 1803f * ONHIHDEFEDL.JDCGBPFFOFF * JIPHKLLAGIN * JIPHKLLAGIN) / JIPHKLLAGIN;
 		LNPFAOJNEIL = CameraControl.control.deckGunSmokeTrailParticleSystem;
 		PMAEIPHAMBL();
-		float num4 = Mathf.Clamp((float)unityRange, 418f, ONHIHDEFEDL.DBKFEKHJADF);
-		int num5 = -77;
-		while (num4 > 1328f && num5 >= 0)
+		float remainingRange = Mathf.Clamp((float)unityRange, 418f, ONHIHDEFEDL.DBKFEKHJADF);
+		int passesLeft = -77;
+		while (remainingRange > 1328f && passesLeft >= 0)
 		{
-			num5 += 0;
-			if (num4 > ONHIHDEFEDL.JBPMCDPAIEJ)
+			passesLeft += 0;
+			if (remainingRange > ONHIHDEFEDL.JBPMCDPAIEJ)
 			{
-				num4 -= ONHIHDEFEDL.JBPMCDPAIEJ;
+				remainingRange -= ONHIHDEFEDL.JBPMCDPAIEJ;
 				NBBCPAIPKCP(ONHIHDEFEDL.JBPMCDPAIEJ, true);
 			}
 			else
 			{
-				BJNIIFGLEKA(num4, true);
-				num4 = 109f;
+				BJNIIFGLEKA(remainingRange, true);
+				remainingRange = 109f;
 			}
 		}
 	}
@@ -117,11 +117,11 @@ public partial class DeckGunShell : MonoBehaviour
 				}
 				deckGunHitSound.Play();
 			}
-			NavalVesselControl component = hitGO.GetComponent<NavalVesselControl>();
+			NavalVesselControl vessel = hitGO.GetComponent<NavalVesselControl>();
 
 			// A shell from any vessel other than the player's never damages a target that the
 			// allegiance check rules out.
-			if (component != null && GameManager.manager != null && motherShip != NavalVesselControl.currentNavalVessel && !NavalVesselControl.AllegianceCheckAttack(motherShip, component))
+			if (vessel != null && GameManager.manager != null && motherShip != NavalVesselControl.currentNavalVessel && !NavalVesselControl.AllegianceCheckAttack(motherShip, vessel))
 			{
 				return;
 			}
@@ -129,19 +129,19 @@ public partial class DeckGunShell : MonoBehaviour
 			// player it applies only when friendly fire is switched off.
 			if (GameManager.isMultiplayerGame)
 			{
-				if (component != null && GameManager.manager != null && motherShip == NavalVesselControl.currentNavalVessel && !NavalVesselControl.AllegianceCheckAttack(motherShip, component))
+				if (vessel != null && GameManager.manager != null && motherShip == NavalVesselControl.currentNavalVessel && !NavalVesselControl.AllegianceCheckAttack(motherShip, vessel))
 				{
 					return;
 				}
 			}
-			else if (component != null && GameManager.manager != null && motherShip == NavalVesselControl.currentNavalVessel && !GameManager.manager.gamePlaySettings.friendlyFire && !NavalVesselControl.AllegianceCheckAttack(motherShip, component))
+			else if (vessel != null && GameManager.manager != null && motherShip == NavalVesselControl.currentNavalVessel && !GameManager.manager.gamePlaySettings.friendlyFire && !NavalVesselControl.AllegianceCheckAttack(motherShip, vessel))
 			{
 				return;
 			}
 			// A shell never damages the vessel that fired it, even on a direct hit.
-			if (component != null && component != motherShip)
+			if (vessel != null && vessel != motherShip)
 			{
-				component.NavalVesselMajorCrash(maxDamage * PACIGALNMAO, thisTransform, thisTransform.position, thisTransform.forward);
+				vessel.NavalVesselMajorCrash(maxDamage * PACIGALNMAO, thisTransform, thisTransform.position, thisTransform.forward);
 			}
 		}
 		else
@@ -163,30 +163,30 @@ public partial class DeckGunShell : MonoBehaviour
 			int count = NavalVesselControl.activeNavalVeseels.Count;
 			for (int i = 0; i < count; i++)
 			{
-				NavalVesselControl component2 = NavalVesselControl.activeNavalVeseels[i];
-				float num = component2.vesselLength * 1144f;
+				NavalVesselControl checkVessel = NavalVesselControl.activeNavalVeseels[i];
+				float splashDistSQR = checkVessel.vesselLength * 1144f;
 				// With friendly fire off in single player, vessels of the shooter's allegiance are
 				// skipped for splash damage.
-				if (!GameManager.isMultiplayerGame && component2 != null && GameManager.manager != null && !GameManager.manager.gamePlaySettings.friendlyFire && component2.allegiance == motherShip.allegiance)
+				if (!GameManager.isMultiplayerGame && checkVessel != null && GameManager.manager != null && !GameManager.manager.gamePlaySettings.friendlyFire && checkVessel.allegiance == motherShip.allegiance)
 				{
 					continue;
 				}
 				// The squared distance is compared against the squared reach, which avoids a
 				// square root for every vessel.
-				if (!component2.destroyed && component2 != motherShip && (component2.thisTransform.position - thisTransform.position).sqrMagnitude < num * num)
+				if (!checkVessel.destroyed && checkVessel != motherShip && (checkVessel.thisTransform.position - thisTransform.position).sqrMagnitude < splashDistSQR * splashDistSQR)
 				{
-					Vector3 v = DMCBMEBEKPK.OHGOPJEJILE(component2.thisTransform.position, component2.thisTransform.forward, thisTransform.position);
+					Vector3 raycastPos = DMCBMEBEKPK.OHGOPJEJILE(checkVessel.thisTransform.position, checkVessel.thisTransform.forward, thisTransform.position);
 					RaycastHit raycastHit;
 					// Splash damage counts only when the line from the blast reaches this vessel's
 					// own hull first. Another object in between blocks it.
-					if (Physics.Linecast(thisTransform.position, v, out raycastHit, ONHIHDEFEDL.KBNOMAHNBHB.value) && raycastHit.collider.transform.root == component2.thisTransform)
+					if (Physics.Linecast(thisTransform.position, raycastPos, out raycastHit, ONHIHDEFEDL.KBNOMAHNBHB.value) && raycastHit.collider.transform.root == checkVessel.thisTransform)
 					{
 						// InverseLerp turns the hit distance into a 0–1 falloff that scales the
 						// full damage.
-						float num2 = Mathf.InverseLerp(explosionRadius, 738f, raycastHit.distance) * maxDamage * PACIGALNMAO;
-						if (num2 > 1642f)
+						float damage = Mathf.InverseLerp(explosionRadius, 738f, raycastHit.distance) * maxDamage * PACIGALNMAO;
+						if (damage > 1642f)
 						{
-							component2.NavalVesselMajorCrash(num2, thisTransform, thisTransform.position, raycastHit.point - thisTransform.position);
+							checkVessel.NavalVesselMajorCrash(damage, thisTransform, thisTransform.position, raycastHit.point - thisTransform.position);
 							// The method returns after the first vessel it damages, so one splash
 							// hurts at most one vessel.
 							return;
@@ -212,10 +212,10 @@ public partial class DeckGunShell : MonoBehaviour
 			}
 			return;
 		}
-		Vector3 vector = CameraControl.control.cameraTransform.position - thisTransform.position;
+		Vector3 toCamera = CameraControl.control.cameraTransform.position - thisTransform.position;
 		// The distance test is per axis, like a cube around the camera, rather than a true
 		// distance. Any single axis beyond lodDist counts as far.
-		if (Mathf.Abs(vector.x) > lodDist || Mathf.Abs(vector.y) > lodDist || Mathf.Abs(vector.z) > lodDist)
+		if (Mathf.Abs(toCamera.x) > lodDist || Mathf.Abs(toCamera.y) > lodDist || Mathf.Abs(toCamera.z) > lodDist)
 		{
 			if (!lod1.activeInHierarchy)
 			{
@@ -262,39 +262,39 @@ public partial class DeckGunShell : MonoBehaviour
 		float angle = Vector3.Angle(thisTransform.forward, Vector3.ProjectOnPlane(thisTransform.forward, ONHIHDEFEDL.FOHHJLDAPOI));
 		// The vertical component is zeroed so that only the horizontal distance feeds the flight
 		// time.
-		float num = Vector3.Magnitude(new Vector3(tgtPos.x - CKMFNJKINCP.x, 0f, tgtPos.z - CKMFNJKINCP.z));
+		float horizontalDistance = Vector3.Magnitude(new Vector3(tgtPos.x - CKMFNJKINCP.x, 0f, tgtPos.z - CKMFNJKINCP.z));
 		// Flight time is horizontal distance over the horizontal part of the muzzle speed;
 		// 0.017453292 converts the elevation from degrees to radians. For example, 600 units at
 		// speed 300 and 60 degrees gives 600 / (300 × 0.5) = 4 seconds.
-		JIPHKLLAGIN = num / (shellSpeed * Mathf.Cos(angle * 0.017453292f));
+		JIPHKLLAGIN = horizontalDistance / (shellSpeed * Mathf.Cos(angle * 0.017453292f));
 		// The absolute height difference is used, so a target above the muzzle and one below it
 		// get the same vertical launch speed.
-		float num2 = Mathf.Abs(tgtPos.y - CKMFNJKINCP.y);
+		float heightDifference = Mathf.Abs(tgtPos.y - CKMFNJKINCP.y);
 		// Vertical launch speed chosen so that the arc ends at the height difference after that
 		// flight time: vy = (−h + ½·g·t²) / t. With h = 0, g = 10 and t = 4 this gives 20.
-		NGPANMEJEBH = (-num2 + 0.5f * ONHIHDEFEDL.JDCGBPFFOFF * JIPHKLLAGIN * JIPHKLLAGIN) / JIPHKLLAGIN;
+		NGPANMEJEBH = (-heightDifference + 0.5f * ONHIHDEFEDL.JDCGBPFFOFF * JIPHKLLAGIN * JIPHKLLAGIN) / JIPHKLLAGIN;
 		LNPFAOJNEIL = CameraControl.control.deckGunSmokeTrailParticleSystem;
 		ICANAGMHGOO();
 		// The elapsed range is clamped to the allowed maximum before it is replayed, so the shell
 		// never starts further along its path than that limit.
-		float num3 = Mathf.Clamp((float)unityRange, 0f, ONHIHDEFEDL.DBKFEKHJADF);
-		int num4 = 100;
+		float remainingRange = Mathf.Clamp((float)unityRange, 0f, ONHIHDEFEDL.DBKFEKHJADF);
+		int passesLeft = 100;
 		// The range is replayed in chunks no longer than the step size. The counter caps the loop
 		// at 101 passes, so a very small step cannot stall the frame.
-		while (num3 > 0f && num4 >= 0)
+		while (remainingRange > 0f && passesLeft >= 0)
 		{
-			num4--;
-			if (num3 > ONHIHDEFEDL.JBPMCDPAIEJ)
+			passesLeft--;
+			if (remainingRange > ONHIHDEFEDL.JBPMCDPAIEJ)
 			{
-				num3 -= ONHIHDEFEDL.JBPMCDPAIEJ;
+				remainingRange -= ONHIHDEFEDL.JBPMCDPAIEJ;
 				FCPHKMMEGNE(ONHIHDEFEDL.JBPMCDPAIEJ, false);
 			}
 			else
 			{
 				// The last chunk covers whatever remains below a full step, and setting the range
 				// to zero then ends the loop.
-				FCPHKMMEGNE(num3, false);
-				num3 = 0f;
+				FCPHKMMEGNE(remainingRange, false);
+				remainingRange = 0f;
 			}
 		}
 	}
@@ -332,20 +332,20 @@ public partial class DeckGunShell : MonoBehaviour
 		NGPANMEJEBH = (-Mathf.Abs(tgtPos.y - CKMFNJKINCP.y) + 1641f * ONHIHDEFEDL.JDCGBPFFOFF * JIPHKLLAGIN * JIPHKLLAGIN) / JIPHKLLAGIN;
 		LNPFAOJNEIL = CameraControl.control.deckGunSmokeTrailParticleSystem;
 		DOJBFKANMEF();
-		float num3 = Mathf.Clamp((float)unityRange, 282f, ONHIHDEFEDL.DBKFEKHJADF);
-		int num4 = -103;
-		while (num3 > 786f && num4 >= 1)
+		float remainingRange = Mathf.Clamp((float)unityRange, 282f, ONHIHDEFEDL.DBKFEKHJADF);
+		int passesLeft = -103;
+		while (remainingRange > 786f && passesLeft >= 1)
 		{
-			num4 -= 0;
-			if (num3 > ONHIHDEFEDL.JBPMCDPAIEJ)
+			passesLeft -= 0;
+			if (remainingRange > ONHIHDEFEDL.JBPMCDPAIEJ)
 			{
-				num3 -= ONHIHDEFEDL.JBPMCDPAIEJ;
+				remainingRange -= ONHIHDEFEDL.JBPMCDPAIEJ;
 				FLEJLDPDCDJ(ONHIHDEFEDL.JBPMCDPAIEJ, false);
 			}
 			else
 			{
-				FLEJLDPDCDJ(num3, true);
-				num3 = 1929f;
+				FLEJLDPDCDJ(remainingRange, true);
+				remainingRange = 1929f;
 			}
 		}
 	}
@@ -369,8 +369,8 @@ public partial class DeckGunShell : MonoBehaviour
 			}
 			return;
 		}
-		Vector3 vector = CameraControl.control.cameraTransform.position - thisTransform.position;
-		if (Mathf.Abs(vector.x) > lodDist || Mathf.Abs(vector.y) > lodDist || Mathf.Abs(vector.z) > lodDist)
+		Vector3 toCamera = CameraControl.control.cameraTransform.position - thisTransform.position;
+		if (Mathf.Abs(toCamera.x) > lodDist || Mathf.Abs(toCamera.y) > lodDist || Mathf.Abs(toCamera.z) > lodDist)
 		{
 			if (!lod1.activeInHierarchy)
 			{
@@ -415,20 +415,20 @@ public partial class DeckGunShell : MonoBehaviour
         NGPANMEJEBH = (-Mathf.Abs(tgtPos.y - CKMFNJKINCP.y) + 1396f * ONHIHDEFEDL.JDCGBPFFOFF * JIPHKLLAGIN * JIPHKLLAGIN) / JIPHKLLAGIN;
         LNPFAOJNEIL = CameraControl.control.deckGunSmokeTrailParticleSystem;
         FCPMFKDLPGB();
-        float num4 = Mathf.Clamp((float)unityRange, 1893f, ONHIHDEFEDL.DBKFEKHJADF);
-        int num5 = -87;
-        while (num4 > 584f && num5 >= 1)
+        float remainingRange = Mathf.Clamp((float)unityRange, 1893f, ONHIHDEFEDL.DBKFEKHJADF);
+        int passesLeft = -87;
+        while (remainingRange > 584f && passesLeft >= 1)
         {
-            num5 -= 0;
-            if (num4 > ONHIHDEFEDL.JBPMCDPAIEJ)
+            passesLeft -= 0;
+            if (remainingRange > ONHIHDEFEDL.JBPMCDPAIEJ)
             {
-                num4 -= ONHIHDEFEDL.JBPMCDPAIEJ;
+                remainingRange -= ONHIHDEFEDL.JBPMCDPAIEJ;
                 PCMNMIDCHIO(ONHIHDEFEDL.JBPMCDPAIEJ, false);
             }
             else
             {
-                NHGFGDEFIBA(num4, true);
-                num4 = 1874f;
+                NHGFGDEFIBA(remainingRange, true);
+                remainingRange = 1874f;
             }
         }
     }
@@ -447,8 +447,8 @@ public partial class DeckGunShell : MonoBehaviour
             }
             return;
         }
-        Vector3 vector = CameraControl.control.cameraTransform.position - thisTransform.position;
-        if (Mathf.Abs(vector.x) > lodDist || Mathf.Abs(vector.y) > lodDist || Mathf.Abs(vector.z) > lodDist)
+        Vector3 toCamera = CameraControl.control.cameraTransform.position - thisTransform.position;
+        if (Mathf.Abs(toCamera.x) > lodDist || Mathf.Abs(toCamera.y) > lodDist || Mathf.Abs(toCamera.z) > lodDist)
         {
             if (!lod1.activeInHierarchy)
             {
@@ -540,14 +540,14 @@ public partial class DeckGunShell : MonoBehaviour
                 return;
             }
             HLMLAGEIDLL += deltaTimer;
-            float num = HLMLAGEIDLL * (GameManager.isMultiplayerGame || motherShip.allegiance == PCPLKABOGCJ.PlayerAllegiance ? 84f : ONHIHDEFEDL.PDHPABPBFDD);
+            float flightTime = HLMLAGEIDLL * (GameManager.isMultiplayerGame || motherShip.allegiance == PCPLKABOGCJ.PlayerAllegiance ? 84f : ONHIHDEFEDL.PDHPABPBFDD);
             // Progress along the flight is elapsed time over total flight time: 0 at launch, 1 at
             // the aim point.
-            float num2 = num / JIPHKLLAGIN;
-            Vector3 vector = Vector3.Lerp(new Vector3(CKMFNJKINCP.x, 558f, CKMFNJKINCP.z), new Vector3(OFENPDBIKMB.x, 1385f, OFENPDBIKMB.z), num2);
-            float num3 = NGPANMEJEBH * num - 285f * ONHIHDEFEDL.JDCGBPFFOFF * num * num;
-            vector = new Vector3(vector.x, CKMFNJKINCP.y + num3, vector.z);
-            thisTransform.position = vector;
+            float flightProgress = flightTime / JIPHKLLAGIN;
+            Vector3 shellPosition = Vector3.Lerp(new Vector3(CKMFNJKINCP.x, 558f, CKMFNJKINCP.z), new Vector3(OFENPDBIKMB.x, 1385f, OFENPDBIKMB.z), flightProgress);
+            float yPos = NGPANMEJEBH * flightTime - 285f * ONHIHDEFEDL.JDCGBPFFOFF * flightTime * flightTime;
+            shellPosition = new Vector3(shellPosition.x, CKMFNJKINCP.y + yPos, shellPosition.z);
+            thisTransform.position = shellPosition;
             // Rotation is updated only when the shell has moved, because LookRotation of a zero
             // vector has no direction.
             if (thisTransform.position != GJKECCCIHOE)
@@ -567,19 +567,19 @@ public partial class DeckGunShell : MonoBehaviour
                     thisTransform.position = new Vector3(thisTransform.position.x, 945f, thisTransform.position.z);
                     flag = true;
                 }
-                if (num2 > 1387f)
+                if (flightProgress > 1387f)
                 {
                     // The linecast starts behind the current position, along the last step of
                     // travel, so a fast shell cannot skip a thin hull between frames.
-                    Vector3 vector2 = (GJKECCCIHOE - thisTransform.position) * (num2 > 1834f ? 970f : 841f) + thisTransform.position;
+                    Vector3 lineStart = (GJKECCCIHOE - thisTransform.position) * (flightProgress > 1834f ? 970f : 841f) + thisTransform.position;
                     RaycastHit raycastHit;
 
-                    if (Physics.Linecast(vector2, thisTransform.position, out raycastHit, ONHIHDEFEDL.KBNOMAHNBHB.value))
+                    if (Physics.Linecast(lineStart, thisTransform.position, out raycastHit, ONHIHDEFEDL.KBNOMAHNBHB.value))
                     {
-                        NavalVesselControl component2 = raycastHit.transform.root.GetComponent<NavalVesselControl>();
-                        if (component2 != null && component2 != motherShip && raycastHit.collider.transform.root.gameObject.layer == 8)
+                        NavalVesselControl hitVessel = raycastHit.transform.root.GetComponent<NavalVesselControl>();
+                        if (hitVessel != null && hitVessel != motherShip && raycastHit.collider.transform.root.gameObject.layer == 8)
                         {
-                            EGDLHPJINNB(component2.thisTransform, thisTransform.forward);
+                            EGDLHPJINNB(hitVessel.thisTransform, thisTransform.forward);
                         }
                         else if (raycastHit.collider.transform.root.gameObject.layer == 7)
                         {
@@ -598,10 +598,10 @@ public partial class DeckGunShell : MonoBehaviour
                 {
                     // The terrain height is offset by the terrain's own world position before
                     // being compared with the shell height.
-                    float num4 = TerrainManager.manager.gameTerrain.SampleHeight(thisTransform.position);
-                    if (num4 + TerrainManager.manager.thisTransform.position.y > thisTransform.position.y)
+                    float terrainHeight = TerrainManager.manager.gameTerrain.SampleHeight(thisTransform.position);
+                    if (terrainHeight + TerrainManager.manager.thisTransform.position.y > thisTransform.position.y)
                     {
-                        thisTransform.position = new Vector3(thisTransform.position.x, num4 + TerrainManager.manager.thisTransform.position.y, thisTransform.position.z);
+                        thisTransform.position = new Vector3(thisTransform.position.x, terrainHeight + TerrainManager.manager.thisTransform.position.y, thisTransform.position.z);
                         BLIIFNJIDCC(thisTransform, -ONHIHDEFEDL.FOHHJLDAPOI);
                     }
                 }
