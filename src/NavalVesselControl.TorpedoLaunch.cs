@@ -321,11 +321,11 @@ public partial class NavalVesselControl : MonoBehaviour
 				}
 				else
 				{
-					float vesselZPos = (CameraControl.control.isAboveWater ? ONHIHDEFEDL.POFGDHDMFCN : thisTransform.position.y);
-					LaunchTorpedoAtPosition(fireFromBow, launchPosition, launchRotation, null, vesselZPos, CameraControl.control.cameraTransform.forward, 1467d);
+					float torpedoDepth = (CameraControl.control.isAboveWater ? ONHIHDEFEDL.POFGDHDMFCN : thisTransform.position.y);
+					LaunchTorpedoAtPosition(fireFromBow, launchPosition, launchRotation, null, torpedoDepth, CameraControl.control.cameraTransform.forward, 1467d);
 					if (GameManager.isMultiplayerGame)
 					{
-						mpNavalVesselControl.KNIHNLOLLAK(fireFromBow, launchPosition, launchRotation, CameraControl.control.cameraTransform.forward, vesselZPos);
+						mpNavalVesselControl.KNIHNLOLLAK(fireFromBow, launchPosition, launchRotation, CameraControl.control.cameraTransform.forward, torpedoDepth);
 					}
 				}
 				if (!PALIBJMAJOB)

@@ -233,11 +233,11 @@ public partial class NavalVesselControl : MonoBehaviour
 				{
 					// Without a target, an above-water camera sets the fixed surface torpedo
 					// depth; otherwise the torpedo runs at the vessel's own depth.
-					float vesselZPos = CameraControl.control.isAboveWater ? NavalConstants.aboveWaterTorpedoDepth : this.thisTransform.position.y;
-					this.LaunchTorpedoAtPosition(fireFromBow, launchPosition, launchRotation, null, vesselZPos, CameraControl.control.cameraTransform.forward, 0.0);
+					float torpedoDepth = CameraControl.control.isAboveWater ? NavalConstants.aboveWaterTorpedoDepth : this.thisTransform.position.y;
+					this.LaunchTorpedoAtPosition(fireFromBow, launchPosition, launchRotation, null, torpedoDepth, CameraControl.control.cameraTransform.forward, 0.0);
 					if (GameManager.isMultiplayerGame)
 					{
-						this.mpNavalVesselControl.Cmd_LaunchTorpedoAtPosition(fireFromBow, launchPosition, launchRotation, CameraControl.control.cameraTransform.forward, vesselZPos);
+						this.mpNavalVesselControl.Cmd_LaunchTorpedoAtPosition(fireFromBow, launchPosition, launchRotation, CameraControl.control.cameraTransform.forward, torpedoDepth);
 					}
 				}
 				// The early return applies only to the first shot; later shots fall through to the
