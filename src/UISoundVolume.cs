@@ -13,13 +13,13 @@ public class UISoundVolume : MonoBehaviour
 		UISlider sl = GetComponent<UISlider>();
 		// Slider shows the stored volume before the change handler is added, so this assignment
 		// never writes back.
-		sl.value = OptionManager.SoundVolume;
+		sl.value = NGUITools.soundVolume;
 		EventDelegate.Add(sl.onChange, OnChange);
 	}
 
 	void OnChange ()
 	{
 		// UIProgressBar.current is the slider raising this event.
-		OptionManager.SoundVolume = UIProgressBar.current.value;
+		NGUITools.soundVolume = UIProgressBar.current.value;
 	}
 }

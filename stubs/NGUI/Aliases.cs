@@ -4,12 +4,6 @@ global using HHJELGEOCHH = NGUITools;
 global using GNFANCHHHGN = NGUIMath;
 using UnityEngine;
 
-// NGUITools.soundVolume: the global sound volume, kept in PlayerPrefs under "Sound".
-public static class OptionManager
-{
-	public static float SoundVolume { get { return PlayerPrefs.GetFloat("Sound", 1f); } set { PlayerPrefs.SetFloat("Sound", value); } }
-}
-
 // NGUITools.SetDirty: marks an object changed for the editor; a player has nothing to do.
 public static class NavigationUtility
 {

@@ -5,6 +5,9 @@ using UnityEngine;
 
 public static class NGUITools
 {
+	// The global sound volume, kept in PlayerPrefs under "Sound".
+	public static float soundVolume { get { return PlayerPrefs.GetFloat("Sound", 1f); } set { PlayerPrefs.SetFloat("Sound", value); } }
+
 	public static bool GetActive(Behaviour mb) { return mb && mb.enabled && mb.gameObject.activeInHierarchy; }
 	public static bool GetActive(GameObject go) { return go && go.activeInHierarchy; }
 	public static bool HHLCGFNKGKH(Behaviour mb) { return GetActive(mb); }
