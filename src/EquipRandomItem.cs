@@ -24,7 +24,7 @@ public class EquipRandomItem : MonoBehaviour
         InvGameItem item = new InvGameItem(index, bi);
         // The same exclusive upper bound means the quality cast takes values 0 through 11.
         item.quality = (XType)Random.Range(0, itemLevel);
-        item.itemLevel = Utilities.CalculateRandomLevel(bi.minItemLevel, bi.maxItemLevel);
+        item.itemLevel = NGUITools.RandomRange(bi.minItemLevel, bi.maxItemLevel);
         equipment.Equip(item);
     }
 }

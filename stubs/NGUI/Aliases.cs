@@ -4,18 +4,6 @@ global using HHJELGEOCHH = NGUITools;
 global using GNFANCHHHGN = NGUIMath;
 using UnityEngine;
 
-// NGUITools.SetDirty: marks an object changed for the editor; a player has nothing to do.
-public static class NavigationUtility
-{
-	public static void SetDirty(Object obj) { }
-}
-
-// NGUITools.RandomRange: a random int in [min, max], both ends included.
-public static class Utilities
-{
-	public static int CalculateRandomLevel(int min, int max) { return min == max ? min : Random.Range(min, max + 1); }
-}
-
 // Setter methods the game's own code calls on widgets, under plain and obfuscated names: each sets the NGUI property it stands for.
 public abstract partial class UIWidget
 {

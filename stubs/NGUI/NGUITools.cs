@@ -113,6 +113,12 @@ public static class NGUITools
 		return go;
 	}
 
+	// Marks an object changed for the editor; a player has nothing to do.
+	public static void SetDirty(Object obj) { }
+
+	// A random int in [min, max], both ends included.
+	public static int RandomRange(int min, int max) { return min == max ? min : Random.Range(min, max + 1); }
+
 	public static string GetHierarchy(GameObject obj)
 	{
 		if (obj == null) return "";
