@@ -373,7 +373,7 @@ public class NavalVesselBlip : MonoBehaviour
 	}
 
     /// <summary>
-    /// This setter goes through SetColourDirect instead of the color property, but it updates the
+    /// This setter sets the sprite's color just as SetColour does, and it updates the
     /// same cache. Both setters must keep the cache in step with the sprite, or later calls will be
     /// skipped.
     /// </summary>
@@ -382,7 +382,7 @@ public class NavalVesselBlip : MonoBehaviour
 		if (this.colour != ColourToSetToMinus)
 		{
 			this.colour = ColourToSetToMinus;
-			this.thisSprite.SetColourDirect(ColourToSetToMinus);
+			this.thisSprite.color = ColourToSetToMinus;
 		}
 	}
 	
@@ -391,7 +391,7 @@ public class NavalVesselBlip : MonoBehaviour
 		if (this.colour != ColourToSetToPlus)
 		{
 			this.colour = ColourToSetToPlus;
-			this.thisSprite.SetColourDirect(ColourToSetToPlus);
+			this.thisSprite.color = ColourToSetToPlus;
 		}
 	}
 
@@ -400,7 +400,7 @@ public class NavalVesselBlip : MonoBehaviour
 		if (this.colour != ColourToSetToNeutral)
 		{
 			this.colour = ColourToSetToNeutral;
-			this.thisSprite.SetColourDirect(ColourToSetToNeutral);
+			this.thisSprite.color = ColourToSetToNeutral;
 		}
 	}
 	
@@ -413,7 +413,7 @@ public class NavalVesselBlip : MonoBehaviour
 		if (this.colour != ColourToSetToMinusFromHoverColour)
 		{
 			this.colour = ColourToSetToMinusFromHoverColour;
-			this.thisSprite.SetHoverColourDirect(ColourToSetToMinusFromHoverColour);
+			this.thisSprite.color = ColourToSetToMinusFromHoverColour;
 		}
 	}
 	
@@ -422,7 +422,7 @@ public class NavalVesselBlip : MonoBehaviour
 		if (this.colour != ColourToSetToPlusFromHoverColour)
 		{
 			this.colour = ColourToSetToPlusFromHoverColour;
-			this.thisSprite.SetHoverColourDirect(ColourToSetToPlusFromHoverColour);
+			this.thisSprite.color = ColourToSetToPlusFromHoverColour;
 		}
 	}
 

@@ -66,12 +66,12 @@ public class NavalVesselReticle : MonoBehaviour
 		{
 			colourCache = col;
 
-			vesselTriangle.SetColour(col);
+			vesselTriangle.color = col;
 			vesselHealth.color = col;
-			vesselHealthBG.SetColour(col);
+			vesselHealthBG.color = col;
 
-			sonarStateSearching.SetColour(col);
-			sonarStateAlert.SetColour(col);
+			sonarStateSearching.color = col;
+			sonarStateAlert.color = col;
 			sonarStateHunting.color = col;
 
             if (mpPlayerName != null)
@@ -208,12 +208,12 @@ public class NavalVesselReticle : MonoBehaviour
 		{
 			colourCache = col;
 
-			vesselTriangle.SetColour(col);
-			vesselHealth.ChangeColour(col);
-			vesselHealthBG.SetColour(col);
+			vesselTriangle.color = col;
+			vesselHealth.color = col;
+			vesselHealthBG.color = col;
 
-			sonarStateSearching.SetColour(col);
-			sonarStateAlert.ChangeColour(col);
+			sonarStateSearching.color = col;
+			sonarStateAlert.color = col;
 			sonarStateHunting.color = col;
 
             if (mpPlayerName != null)
@@ -481,14 +481,14 @@ public class NavalVesselReticle : MonoBehaviour
 
 			vesselTriangle.color = col;
 			vesselHealth.color = col;
-			vesselHealthBG.ChangeColour(col);
+			vesselHealthBG.color = col;
 
 			sonarStateSearching.color = col;
-            sonarStateAlert.SetColour(col);
-            sonarStateHunting.ChangeColour(col);
+            sonarStateAlert.color = col;
+            sonarStateHunting.color = col;
 
             if (mpPlayerName != null)
-                mpPlayerName.SetColour(col);
+                mpPlayerName.color = col;
         }
 	}
 
@@ -525,15 +525,15 @@ public class NavalVesselReticle : MonoBehaviour
 			colourCache = col;
 
 			vesselTriangle.color = col;
-			vesselHealth.ChangeColour(col);
+			vesselHealth.color = col;
 			vesselHealthBG.color = col;
 
-			sonarStateSearching.SetColour(col);
+			sonarStateSearching.color = col;
             sonarStateAlert.color = col;
             sonarStateHunting.color = col;
 
             if (mpPlayerName != null)
-                mpPlayerName.SetColour(col);
+                mpPlayerName.color = col;
         }
 	}
 
@@ -784,14 +784,14 @@ public class NavalVesselReticle : MonoBehaviour
 
 			vesselTriangle.color = col;
 			vesselHealth.color = col;
-			vesselHealthBG.SetColour(col);
+			vesselHealthBG.color = col;
 
-			sonarStateSearching.SetColour(col);
+			sonarStateSearching.color = col;
             sonarStateAlert.color = col;
-            sonarStateHunting.ChangeColour(col);
+            sonarStateHunting.color = col;
 
             if (mpPlayerName != null)
-                mpPlayerName.SetColour(col);
+                mpPlayerName.color = col;
         }
 	}
 

@@ -8,10 +8,6 @@ using UnityEngine;
 public abstract partial class UIWidget
 {
 	public void SetDirty() { MarkAsChanged(); }
-	public void SetColour(Color c) { color = c; }
-	public void ChangeColour(Color c) { color = c; }
-	public void SetColourDirect(Color c) { color = c; }
-	public void SetHoverColourDirect(Color c) { color = c; }
 	public void CBDALOBLCPE(Color c) { color = c; }
 	public void IBIGGFBOOMD(Color c) { color = c; }
 	public Color OIPPJGLBNMD { get { return color; } set { color = value; } }
