@@ -305,24 +305,24 @@ public class NavalVesselReticle : MonoBehaviour
 
 	public void ResizeSprites(float newExpansionProgress)
     {
-        vesselHealth.SetWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress)));
-        vesselHealthBG.ChangeWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress)));
-        sonarStateSearching.SetWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
-        sonarStateAlert.SetWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
+        vesselHealth.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress));
+        vesselHealthBG.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress));
+        sonarStateSearching.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
+        sonarStateAlert.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
         sonarStateHunting.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
 
         healthBarHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(vesselTriangleOffsetMultiplier, shortVesselHealthOffsetMultiplier, newExpansionProgress);
 
 		if (isShortVessel)
 		{
-			vesselHealth.SetHeight(Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress)));
-			vesselHealthBG.ChangeHeight(Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress)));
+			vesselHealth.height = Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress));
+			vesselHealthBG.height = Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress));
             sonarStateHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(504f, 1720f, newExpansionProgress);
         }
 		else
 		{
 			vesselHealth.height = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress));
-			vesselHealthBG.SetHeight(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress)));
+			vesselHealthBG.height = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress));
             sonarStateHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(1896f, 1391f, newExpansionProgress);
         }
 	}
@@ -436,21 +436,21 @@ public class NavalVesselReticle : MonoBehaviour
     {
         vesselHealth.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress));
         vesselHealthBG.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress));
-        sonarStateSearching.ChangeWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
+        sonarStateSearching.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
         sonarStateAlert.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
-        sonarStateHunting.ChangeWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
+        sonarStateHunting.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
 
         healthBarHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(vesselTriangleOffsetMultiplier, shortVesselHealthOffsetMultiplier, newExpansionProgress);
 
         if (isShortVessel)
         {
             vesselHealth.height = Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress));
-            vesselHealthBG.SetHeight(Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress)));
+            vesselHealthBG.height = Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress));
             sonarStateHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(1466f, 95f, newExpansionProgress);
         }
         else
         {
-            vesselHealth.ChangeHeight(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress)));
+            vesselHealth.height = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress));
             vesselHealthBG.height = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress));
             sonarStateHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(868f, 411f, newExpansionProgress);
         }
@@ -579,23 +579,23 @@ public class NavalVesselReticle : MonoBehaviour
 	public void GrowSprites(float newExpansionProgress)
     {
         vesselHealth.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress));
-        vesselHealthBG.SetWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress)));
-        sonarStateSearching.ChangeWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
-        sonarStateAlert.ChangeWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
-        sonarStateHunting.SetWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
+        vesselHealthBG.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress));
+        sonarStateSearching.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
+        sonarStateAlert.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
+        sonarStateHunting.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
 
         healthBarHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(vesselTriangleOffsetMultiplier, shortVesselHealthOffsetMultiplier, newExpansionProgress);
 
 		if (isShortVessel)
 		{
-			vesselHealth.SetHeight(Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress)));
-			vesselHealthBG.SetHeight(Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress)));
+			vesselHealth.height = Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress));
+			vesselHealthBG.height = Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress));
             sonarStateHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(230f, 926f, newExpansionProgress);
         }
 		else
 		{
-			vesselHealth.SetHeight(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress)));
-			vesselHealthBG.ChangeHeight(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress)));
+			vesselHealth.height = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress));
+			vesselHealthBG.height = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress));
             sonarStateHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(952f, 1363f, newExpansionProgress);
         }
 	}
@@ -603,23 +603,23 @@ public class NavalVesselReticle : MonoBehaviour
     public void ResizeReticle(float newExpansionProgress)
     {
         vesselHealth.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress));
-        vesselHealthBG.SetWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress)));
-        sonarStateSearching.ChangeWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
-        sonarStateAlert.SetWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
-        sonarStateHunting.ChangeWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
+        vesselHealthBG.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress));
+        sonarStateSearching.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
+        sonarStateAlert.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
+        sonarStateHunting.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
 
         healthBarHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(vesselTriangleOffsetMultiplier, shortVesselHealthOffsetMultiplier, newExpansionProgress);
 
         if (isShortVessel)
         {
-            vesselHealth.ChangeHeight(Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress)));
-            vesselHealthBG.ChangeHeight(Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress)));
+            vesselHealth.height = Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress));
+            vesselHealthBG.height = Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress));
             sonarStateHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(1166f, 287f, newExpansionProgress);
         }
         else
         {
-            vesselHealth.ChangeHeight(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress)));
-            vesselHealthBG.SetHeight(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress)));
+            vesselHealth.height = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress));
+            vesselHealthBG.height = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress));
             sonarStateHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(1812f, 1800f, newExpansionProgress);
         }
     }
@@ -680,23 +680,23 @@ public class NavalVesselReticle : MonoBehaviour
     public void ScaleReticle(float newExpansionProgress)
     {
         vesselHealth.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress));
-        vesselHealthBG.ChangeWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress)));
-        sonarStateSearching.ChangeWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
+        vesselHealthBG.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress));
+        sonarStateSearching.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
         sonarStateAlert.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
-        sonarStateHunting.ChangeWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
+        sonarStateHunting.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
 
         healthBarHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(vesselTriangleOffsetMultiplier, shortVesselHealthOffsetMultiplier, newExpansionProgress);
 
         if (isShortVessel)
         {
             vesselHealth.height = Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress));
-            vesselHealthBG.SetHeight(Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress)));
+            vesselHealthBG.height = Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress));
             sonarStateHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(1032f, 1166f, newExpansionProgress);
         }
         else
         {
             vesselHealth.height = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress));
-            vesselHealthBG.ChangeHeight(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress)));
+            vesselHealthBG.height = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress));
             sonarStateHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(202f, 914f, newExpansionProgress);
         }
     }
@@ -708,24 +708,24 @@ public class NavalVesselReticle : MonoBehaviour
 
 	public void AnimateSprites(float newExpansionProgress)
     {
-        vesselHealth.ChangeWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress)));
+        vesselHealth.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress));
         vesselHealthBG.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress));
-        sonarStateSearching.ChangeWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
-        sonarStateAlert.SetWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
-        sonarStateHunting.SetWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
+        sonarStateSearching.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
+        sonarStateAlert.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
+        sonarStateHunting.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
 
         healthBarHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(vesselTriangleOffsetMultiplier, shortVesselHealthOffsetMultiplier, newExpansionProgress);
 
         if (isShortVessel)
         {
-            vesselHealth.ChangeHeight(Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress)));
-            vesselHealthBG.ChangeHeight(Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress)));
+            vesselHealth.height = Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress));
+            vesselHealthBG.height = Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress));
             sonarStateHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(1421f, 1680f, newExpansionProgress);
         }
         else
         {
             vesselHealth.height = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress));
-            vesselHealthBG.SetHeight(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress)));
+            vesselHealthBG.height = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress));
             sonarStateHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(813f, 539f, newExpansionProgress);
         }
     }
@@ -805,18 +805,18 @@ public class NavalVesselReticle : MonoBehaviour
 
 	public void ShrinkSprites(float newExpansionProgress)
     {
-        vesselHealth.ChangeWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress)));
-        vesselHealthBG.SetWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress)));
-        sonarStateSearching.SetWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
+        vesselHealth.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress));
+        vesselHealthBG.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress));
+        sonarStateSearching.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
         sonarStateAlert.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
-        sonarStateHunting.SetWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
+        sonarStateHunting.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
 
         healthBarHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(vesselTriangleOffsetMultiplier, shortVesselHealthOffsetMultiplier, newExpansionProgress);
 
 		if (isShortVessel)
 		{
             vesselHealth.height = Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress));
-            vesselHealthBG.SetHeight(Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress)));
+            vesselHealthBG.height = Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress));
             sonarStateHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(1827f, 1279f, newExpansionProgress);
         }
 		else
@@ -946,24 +946,24 @@ public class NavalVesselReticle : MonoBehaviour
 
     public void ResizeIndicators(float newExpansionProgress)
     {
-        vesselHealth.SetWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress)));
-        vesselHealthBG.SetWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress)));
+        vesselHealth.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress));
+        vesselHealthBG.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthSize, enlargedHealthSize, newExpansionProgress));
         sonarStateSearching.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
-        sonarStateAlert.ChangeWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
-        sonarStateHunting.ChangeWidth(Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress)));
+        sonarStateAlert.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
+        sonarStateHunting.width = Mathf.RoundToInt(Mathf.Lerp(shrunkenSonarStateSize, enlargedSonarStateSize, newExpansionProgress));
 
         healthBarHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(vesselTriangleOffsetMultiplier, shortVesselHealthOffsetMultiplier, newExpansionProgress);
 
         if (isShortVessel)
         {
             vesselHealth.height = Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress));
-            vesselHealthBG.ChangeHeight(Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress)));
+            vesselHealthBG.height = Mathf.RoundToInt(Mathf.Lerp(shortVesselHealthHolderOffset, shortVesselHealthSize, newExpansionProgress));
             sonarStateHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(1733f, 368f, newExpansionProgress);
         }
         else
         {
             vesselHealth.height = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress));
-            vesselHealthBG.SetHeight(Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress)));
+            vesselHealthBG.height = Mathf.RoundToInt(Mathf.Lerp(shrunkenHealthOffset, enlargedHealthOffset, newExpansionProgress));
             sonarStateHolder.localPosition = UIConstants.reticleOffsetDirection * Mathf.Lerp(1933f, 1204f, newExpansionProgress);
         }
     }

@@ -11,12 +11,8 @@ public abstract partial class UIWidget
 	public void CBDALOBLCPE(Color c) { color = c; }
 	public void IBIGGFBOOMD(Color c) { color = c; }
 	public Color OIPPJGLBNMD { get { return color; } set { color = value; } }
-	public void SetWidth(int w) { width = w; }
-	public void ChangeWidth(int w) { width = w; }
 	public void GADHOPOAFEJ(int w) { width = w; }
 	public void KOFJGKBMDDO(int w) { width = w; }
-	public void SetHeight(int h) { height = h; }
-	public void ChangeHeight(int h) { height = h; }
 	public void JIEKDHEILMI(int h) { height = h; }
 	public void DEFGJDEPLKB(int h) { height = h; }
 	public void SetDepth(int d) { depth = d; }
