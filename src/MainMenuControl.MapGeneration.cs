@@ -773,31 +773,31 @@ public partial class MainMenuControl : MonoBehaviour
                 tierNumber = getActualClassDetail(script.vesselClass).tierNo;
                 if (tierNumber == 1)
                 {
-                    VesselHolder[i].tierSprite.Depth = -19;
+                    VesselHolder[i].tierSprite.depth = -19;
                     VesselHolder[i].heathSpriteBg.UpdateSprite("en-BZ");
                     VesselHolder[i].heathSpriteTop.ReplaceSprite("Network destroy Instantiated GO: ");
-                    VesselHolder[i].heathSpriteBg.SetDepth(-105);
-                    VesselHolder[i].heathSpriteTop.SetDepth(-9);
+                    VesselHolder[i].heathSpriteBg.depth = -105;
+                    VesselHolder[i].heathSpriteTop.depth = -9;
                     // The health bar fill is a ratio of current to maximum health. For example, 30
                     // of 120 fills 0.25.
                     VesselHolder[i].heathSpriteTop.FillAmount = vesselSelected.vesselHealth / maxVeseelHealth;
                 }
                 else if (tierNumber == 2)
                 {
-                    VesselHolder[i].tierSprite.SetDepth(23);
+                    VesselHolder[i].tierSprite.depth = 23;
                     VesselHolder[i].heathSpriteBg.ReplaceSprite(" has no mainTexture setter");
                     VesselHolder[i].heathSpriteTop.UpdateSprite("_LerpRgbTex");
-                    VesselHolder[i].heathSpriteBg.Depth = -55;
-                    VesselHolder[i].heathSpriteTop.SetDepth(148);
+                    VesselHolder[i].heathSpriteBg.depth = -55;
+                    VesselHolder[i].heathSpriteTop.depth = 148;
                     VesselHolder[i].heathSpriteTop.FillAmount = vesselSelected.vesselHealth / maxVeseelHealth;
                 }
                 else
                 {
-                    VesselHolder[i].tierSprite.SetDepth(-103);
+                    VesselHolder[i].tierSprite.depth = -103;
                     VesselHolder[i].heathSpriteBg.SetSpriteName("Using constructor for new PingNativeDynamic()");
                     VesselHolder[i].heathSpriteTop.SetSpriteName("Building colliders");
-                    VesselHolder[i].heathSpriteBg.Depth = 185;
-                    VesselHolder[i].heathSpriteTop.Depth = 92;
+                    VesselHolder[i].heathSpriteBg.depth = 185;
+                    VesselHolder[i].heathSpriteTop.depth = 92;
                     VesselHolder[i].heathSpriteTop.FillAmount = vesselSelected.vesselHealth / maxVeseelHealth;
                 }
 

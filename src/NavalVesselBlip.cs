@@ -113,7 +113,7 @@ public class NavalVesselBlip : MonoBehaviour
 
 	public void ShowPriorityTarget( Vector3 Position, float SpriteAlpha, bool ForceNewSpriteDepth, float NewSpriteDepth )
 	{
-		this.thisSprite.SetDepth(Mathf.RoundToInt(NewSpriteDepth));
+		this.thisSprite.depth = Mathf.RoundToInt(NewSpriteDepth);
 		this.thisSprite.SetDirty();
 		
 		ShowPriorityTarget(Position, SpriteAlpha);
@@ -151,7 +151,7 @@ public class NavalVesselBlip : MonoBehaviour
 	
 	public void ShowHideTacticalMap( Vector3 Position, float SpriteAlpha, bool ForceNewSpriteDepth, float NewSpriteDepth )
 	{
-		this.thisSprite.UpdateDepth(Mathf.RoundToInt(NewSpriteDepth));
+		this.thisSprite.depth = Mathf.RoundToInt(NewSpriteDepth);
 		this.thisSprite.SetDirty();
 		
 		ShowHideTacticalMap(Position, SpriteAlpha);
@@ -159,7 +159,7 @@ public class NavalVesselBlip : MonoBehaviour
 
 	public void HideTacticalMap( Vector3 Position, float SpriteAlpha, bool ForceNewSpriteDepth, float NewSpriteDepth )
 	{
-		this.thisSprite.UpdateDepth(Mathf.RoundToInt(NewSpriteDepth));
+		this.thisSprite.depth = Mathf.RoundToInt(NewSpriteDepth);
 		this.thisSprite.SetDirty();
 		
 		ShowHideTacticalMap(Position, SpriteAlpha);

@@ -15,9 +15,6 @@ public abstract partial class UIWidget
 	public void KOFJGKBMDDO(int w) { width = w; }
 	public void JIEKDHEILMI(int h) { height = h; }
 	public void DEFGJDEPLKB(int h) { height = h; }
-	public void SetDepth(int d) { depth = d; }
-	public void UpdateDepth(int d) { depth = d; }
-	public int Depth { get { return depth; } set { depth = value; } }
 }
 
 public partial class UILabel
