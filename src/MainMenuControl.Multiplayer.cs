@@ -605,9 +605,9 @@ public partial class MainMenuControl : MonoBehaviour {
 		oilLabelIap.text = playerData.oil +"";
 		lobbyOilIndicator.text = playerData.oil +"";
 		mpSelectionScreenOilIndicator.text = playerData.oil +"";
-		oilLabel.SetDirty();
-		oilLabelExchange.SetDirty();
-		oilLabelIap.SetDirty();
+		oilLabel.MarkAsChanged();
+		oilLabelExchange.MarkAsChanged();
+		oilLabelIap.MarkAsChanged();
 
 	}
 

@@ -93,10 +93,10 @@ public class NavalVesselBlip : MonoBehaviour
     public void UpdatePositionRotationAndScale( Vector3 Position, float SpriteAlpha, bool ForceNewSpriteDepth, float NewSpriteDepth )
 	{
 		// The depth is rounded to the nearest integer because NGUI sprite depth is an int. For
-		// example, 3.5 gives 4 and 2.4 gives 2. SetDirty makes the panel redraw with the new
+		// example, 3.5 gives 4 and 2.4 gives 2. MarkAsChanged makes the panel redraw with the new
 		// order.
 		this.thisSprite.depth = Mathf.RoundToInt(NewSpriteDepth);
-		this.thisSprite.SetDirty();
+		this.thisSprite.MarkAsChanged();
 		
 		UpdatePositionAndRotation(Position, SpriteAlpha);
 	}
@@ -114,7 +114,7 @@ public class NavalVesselBlip : MonoBehaviour
 	public void ShowPriorityTarget( Vector3 Position, float SpriteAlpha, bool ForceNewSpriteDepth, float NewSpriteDepth )
 	{
 		this.thisSprite.depth = Mathf.RoundToInt(NewSpriteDepth);
-		this.thisSprite.SetDirty();
+		this.thisSprite.MarkAsChanged();
 		
 		ShowPriorityTarget(Position, SpriteAlpha);
 	}
@@ -152,7 +152,7 @@ public class NavalVesselBlip : MonoBehaviour
 	public void ShowHideTacticalMap( Vector3 Position, float SpriteAlpha, bool ForceNewSpriteDepth, float NewSpriteDepth )
 	{
 		this.thisSprite.depth = Mathf.RoundToInt(NewSpriteDepth);
-		this.thisSprite.SetDirty();
+		this.thisSprite.MarkAsChanged();
 		
 		ShowHideTacticalMap(Position, SpriteAlpha);
 	}
@@ -160,7 +160,7 @@ public class NavalVesselBlip : MonoBehaviour
 	public void HideTacticalMap( Vector3 Position, float SpriteAlpha, bool ForceNewSpriteDepth, float NewSpriteDepth )
 	{
 		this.thisSprite.depth = Mathf.RoundToInt(NewSpriteDepth);
-		this.thisSprite.SetDirty();
+		this.thisSprite.MarkAsChanged();
 		
 		ShowHideTacticalMap(Position, SpriteAlpha);
 	}

@@ -7,7 +7,6 @@ using UnityEngine;
 // Setter methods the game's own code calls on widgets, under plain and obfuscated names: each sets the NGUI property it stands for.
 public abstract partial class UIWidget
 {
-	public void SetDirty() { MarkAsChanged(); }
 	public void CBDALOBLCPE(Color c) { color = c; }
 	public void IBIGGFBOOMD(Color c) { color = c; }
 	public Color OIPPJGLBNMD { get { return color; } set { color = value; } }
