@@ -1177,7 +1177,7 @@ public partial class GamePlayManager : MonoBehaviour
 
                             MaterialTintHelper.ToggleDisableMaterialTintColorOfObjects(levelManager.mapManager.tutorialTextGO, true);
 
-                            levelManager.mapManager.tutorialText.Text = I2.Loc.LocalizationManager.GetTranslation("TUTORIAL/_MAP_TUT1");
+                            levelManager.mapManager.tutorialText.text = I2.Loc.LocalizationManager.GetTranslation("TUTORIAL/_MAP_TUT1");
                         }
                         else if (mustExecuteTaskStageOne == false && mustExecuteTaskStageTwo == true)
                         {
@@ -1201,7 +1201,7 @@ public partial class GamePlayManager : MonoBehaviour
 
                                 MaterialTintHelper.ToggleDisableMaterialTintColorOfObjects(levelManager.mapManager.tutorialTextGO, true);
 
-                                levelManager.mapManager.tutorialText.Text = I2.Loc.LocalizationManager.GetTranslation("TUTORIAL/_MAP_TUT1");
+                                levelManager.mapManager.tutorialText.text = I2.Loc.LocalizationManager.GetTranslation("TUTORIAL/_MAP_TUT1");
                             }
                         }
                         else if (mustExecuteTaskStageTwo == false && mustExecuteTaskStageThree == true)
@@ -1240,7 +1240,7 @@ public partial class GamePlayManager : MonoBehaviour
 
                                     levelManager.mapManager.tutorialSwipeHolder.localPosition = new Vector3(-525, -634, 0);
 
-                                    levelManager.mapManager.tutorialText.Text = I2.Loc.LocalizationManager.GetTranslation("TUTORIAL/_MAP_TUT2");
+                                    levelManager.mapManager.tutorialText.text = I2.Loc.LocalizationManager.GetTranslation("TUTORIAL/_MAP_TUT2");
                                 }
                             }
                         }
@@ -1289,7 +1289,7 @@ public partial class GamePlayManager : MonoBehaviour
 
                                         MaterialTintHelper.ToggleDisableMaterialTintColorOfObjects(levelManager.mapManager.tutorialTextGO, true);
 
-                                        levelManager.mapManager.tutorialText.Text = I2.Loc.LocalizationManager.GetTranslation("TUTORIAL/_MAP_TUT3");
+                                        levelManager.mapManager.tutorialText.text = I2.Loc.LocalizationManager.GetTranslation("TUTORIAL/_MAP_TUT3");
 
                                         localTime = Time.unscaledTime;
                                     }
@@ -1996,7 +1996,7 @@ public partial class GamePlayManager : MonoBehaviour
 
                             levelManager.mapManager.tutorialTapHolder.localScale = Vector3.one * 1.25f;
 
-                            levelManager.mapManager.tutorialText.Text = I2.Loc.LocalizationManager.GetTranslation("TUTORIAL/_MAP_TUT4");
+                            levelManager.mapManager.tutorialText.text = I2.Loc.LocalizationManager.GetTranslation("TUTORIAL/_MAP_TUT4");
                         }
                         else if (mustExecuteTaskStageTwo == true)
                         {

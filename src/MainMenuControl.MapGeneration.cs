@@ -409,7 +409,7 @@ public partial class MainMenuControl : MonoBehaviour
         settingScreen.SetActive(true);
         mapAndCloud.SetActive(true);
         BlurrBg.SetActive(true);
-        currentLangugae.SetText(I2.Loc.LocalizationManager.CurrentLanguage);
+        currentLangugae.text = I2.Loc.LocalizationManager.CurrentLanguage;
     }
 
     /// <summary>
@@ -768,7 +768,7 @@ public partial class MainMenuControl : MonoBehaviour
                 // Repair cost is derived from the vessel's current health against the class
                 // maximum, scaled by the class repair coefficient.
                 VesselHolder[i].RepairCost = GetRepairCost(vesselSelected.vesselHealth, maxVeseelHealth, GetRepairCoefficient(script.vesselClass));
-                VesselHolder[i].RepairLabel.SetText(VesselHolder[i].RepairCost.ToString());
+                VesselHolder[i].RepairLabel.text = VesselHolder[i].RepairCost.ToString();
                 UpDateRepairItem();
                 tierNumber = getActualClassDetail(script.vesselClass).tierNo;
                 if (tierNumber == 1)

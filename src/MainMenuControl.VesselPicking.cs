@@ -702,8 +702,8 @@ public partial class MainMenuControl : MonoBehaviour
 	}
 	void ShowDontHaveEnoughOilText()
 	{
-		oilLabelDontOil.SetText(playerData.oil.ToString());
-		dollarLabelDontOil.SetText(playerData.dollars.ToString());
+		oilLabelDontOil.text = playerData.oil.ToString();
+		dollarLabelDontOil.text = playerData.dollars.ToString();
 		PopUpdontHaveEnoughtOil.SetActive(true);
 		PopupOpen = true;
 		blackBG.enabled = false;

@@ -486,13 +486,13 @@ public partial class MainMenuControl : MonoBehaviour {
         lobbySubmarineIcon.SetSprite("Ships/Ship_" + playerDataMultiplayer.chosenSubmarine.ToString());
         int tempone = GetMultiplayerOilCostForThisVessel(playerDataMultiplayer.chosenShip);
         int temptwo = GetMultiplayerOilCostForThisVessel(playerDataMultiplayer.chosenSubmarine);
-        lobbyShipOilCost.SetText(tempone.ToString());
-        lobbySubmarineOilCost.SetText(temptwo.ToString());
+        lobbyShipOilCost.text = tempone.ToString();
+        lobbySubmarineOilCost.text = temptwo.ToString();
         // totalMultiplayerOilCost is the sum of the ship cost and the submarine cost. For example,
         // 30 + 45 gives 75.
         totalMultiplayerOilCost = tempone + temptwo;
         totalOilcost.text = totalMultiplayerOilCost.ToString();
-        lobbyOilIndicator.SetText(playerData.oil.ToString());
+        lobbyOilIndicator.text = playerData.oil.ToString();
 
 
 

@@ -542,7 +542,7 @@ public class NavalVesselReticle : MonoBehaviour
         if (mpPlayerName != null)
         {
             isShowingMPPlayerName = false;
-            mpPlayerName.SetText(newName.Trim());
+            mpPlayerName.text = newName.Trim();
         }
     }
 
@@ -637,7 +637,7 @@ public class NavalVesselReticle : MonoBehaviour
         if (mpPlayerName != null)
         {
             isShowingMPPlayerName = false;
-            mpPlayerName.SetText(newName.Trim());
+            mpPlayerName.text = newName.Trim();
         }
     }
 

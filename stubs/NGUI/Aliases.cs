@@ -18,8 +18,6 @@ public abstract partial class UIWidget
 
 public partial class UILabel
 {
-	public void SetText(string s) { text = s; }
-	public string Text { get { return text; } set { text = value; } }
 }
 
 // Members src's NGUI classes (UISprite, UIScrollBar, InvDatabase) are called by under a name they don't declare: each stands for the member it forwards to.
