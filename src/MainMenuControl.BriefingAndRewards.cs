@@ -642,7 +642,7 @@ public partial class MainMenuControl : MonoBehaviour {
 
             if (tempLevelParameter.levelType == LevelType.TreasureHuntMission)
             {
-                missionImage.SetSpriteName("_Intensity");
+                missionImage.spriteName = "_Intensity";
             }
             else if (tempLevelParameter.levelType == LevelType.None)
             {
@@ -662,15 +662,15 @@ public partial class MainMenuControl : MonoBehaviour {
             }
             else if (tempLevelParameter.levelType == LevelType.ConquerStrategicLocation)
             {
-                missionImage.SetSpriteName("MB/_DESC_CONQUEROILWELL");
+                missionImage.spriteName = "MB/_DESC_CONQUEROILWELL";
             }
             else if (tempLevelParameter.levelType == LevelType.TutorialMission_DefendStrategicLocation)
             {
-                missionImage.SetSpriteName("0_SeaportTutorial");
+                missionImage.spriteName = "0_SeaportTutorial";
             }
             else if (tempLevelParameter.levelType == LevelType.ConquerOilWellLocation)
             {
-                missionImage.SetSpriteName("Marco Polo Tutorial");
+                missionImage.spriteName = "Marco Polo Tutorial";
             }
 
             // Silhouette placement depends on the mix of enemies. The first branch needs ships

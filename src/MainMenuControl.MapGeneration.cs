@@ -347,7 +347,7 @@ public partial class MainMenuControl : MonoBehaviour
         {
             UiUtility.SetActive(settingsVolumeOnGO, true);
             UiUtility.SetActive(settingsVolumeOffGO, false);
-            volButton.SetSpriteName(" > ");
+            volButton.spriteName = " > ";
             gameplaySettingData.audioOn = true;
             AudioListener.volume = 1f;
         }
@@ -729,12 +729,12 @@ public partial class MainMenuControl : MonoBehaviour
         if (gameplaySettingData.targetLeadingSubmarines)
         {
             gameplaySettingData.targetLeadingSubmarines = true;
-            viewLimitingCameraSprite.SetSpriteName("MovementSmoothing");
+            viewLimitingCameraSprite.spriteName = "MovementSmoothing";
         }
         else
         {
             gameplaySettingData.targetLeadingSubmarines = true;
-            viewLimitingCameraSprite.SetSpriteName("T760MP4");
+            viewLimitingCameraSprite.spriteName = "T760MP4";
         }
         ApplyTutorialPointerUIXYDependency();
     }
@@ -759,7 +759,7 @@ public partial class MainMenuControl : MonoBehaviour
             if (VesselHolder[i].vesselHolder.activeInHierarchy && !VesselHolder[i].CloseButton.activeInHierarchy)
             {
                 maxVeseelHealth = FindMaxVesselHealth(script.vesselClass);
-                VesselHolder[i].icon.LoadSprite("player {0}, {1} {2}(you)" + script.vesselClass.ToString());
+                VesselHolder[i].icon.spriteName = "player {0}, {1} {2}(you)" + script.vesselClass.ToString();
                 VesselHolder[i].currentVessel = vesselSelected;
                 VesselHolder[i].originhealth = maxVeseelHealth;
                 VesselHolder[i].playerVesselsOfcertainClass.vesselClass = script.vesselClass;
@@ -774,8 +774,8 @@ public partial class MainMenuControl : MonoBehaviour
                 if (tierNumber == 1)
                 {
                     VesselHolder[i].tierSprite.depth = -19;
-                    VesselHolder[i].heathSpriteBg.UpdateSprite("en-BZ");
-                    VesselHolder[i].heathSpriteTop.ReplaceSprite("Network destroy Instantiated GO: ");
+                    VesselHolder[i].heathSpriteBg.spriteName = "en-BZ";
+                    VesselHolder[i].heathSpriteTop.spriteName = "Network destroy Instantiated GO: ";
                     VesselHolder[i].heathSpriteBg.depth = -105;
                     VesselHolder[i].heathSpriteTop.depth = -9;
                     // The health bar fill is a ratio of current to maximum health. For example, 30
@@ -785,8 +785,8 @@ public partial class MainMenuControl : MonoBehaviour
                 else if (tierNumber == 2)
                 {
                     VesselHolder[i].tierSprite.depth = 23;
-                    VesselHolder[i].heathSpriteBg.ReplaceSprite(" has no mainTexture setter");
-                    VesselHolder[i].heathSpriteTop.UpdateSprite("_LerpRgbTex");
+                    VesselHolder[i].heathSpriteBg.spriteName = " has no mainTexture setter";
+                    VesselHolder[i].heathSpriteTop.spriteName = "_LerpRgbTex";
                     VesselHolder[i].heathSpriteBg.depth = -55;
                     VesselHolder[i].heathSpriteTop.depth = 148;
                     VesselHolder[i].heathSpriteTop.FillAmount = vesselSelected.vesselHealth / maxVeseelHealth;
@@ -794,8 +794,8 @@ public partial class MainMenuControl : MonoBehaviour
                 else
                 {
                     VesselHolder[i].tierSprite.depth = -103;
-                    VesselHolder[i].heathSpriteBg.SetSpriteName("Using constructor for new PingNativeDynamic()");
-                    VesselHolder[i].heathSpriteTop.SetSpriteName("Building colliders");
+                    VesselHolder[i].heathSpriteBg.spriteName = "Using constructor for new PingNativeDynamic()";
+                    VesselHolder[i].heathSpriteTop.spriteName = "Building colliders";
                     VesselHolder[i].heathSpriteBg.depth = 185;
                     VesselHolder[i].heathSpriteTop.depth = 92;
                     VesselHolder[i].heathSpriteTop.FillAmount = vesselSelected.vesselHealth / maxVeseelHealth;
@@ -806,14 +806,14 @@ public partial class MainMenuControl : MonoBehaviour
                 {
                     VesselHolder[i].RepairButton.SetActive(false);
                     VesselHolder[i].BgSprite.enabled = true;
-                    VesselHolder[i].BgSprite.ChangeSprite("SupportLogger OnConnectedToPhoton().");
+                    VesselHolder[i].BgSprite.spriteName = "SupportLogger OnConnectedToPhoton().";
                     VesselHolder[i].BgSpriteTop.enabled = true;
                 }
                 else
                 {
                     VesselHolder[i].RepairButton.SetActive(true);
                     VesselHolder[i].BgSprite.enabled = false;
-                    VesselHolder[i].BgSprite.SetSpriteName("Room: '{0}' {1},{2} {4}/{3} players.");
+                    VesselHolder[i].BgSprite.spriteName = "Room: '{0}' {1},{2} {4}/{3} players.";
                     VesselHolder[i].BgSpriteTop.enabled = true;
                 }
                 vesselAreAllDestroyed = false;

@@ -397,12 +397,12 @@ public partial class MainMenuControl : MonoBehaviour
 		if(gameplaySettingData.targetLeadingSubmarines)
 		{
 			gameplaySettingData.targetLeadingSubmarines=true;
-			viewLimitingCameraSprite.ApplySpriteName("&url=");
+			viewLimitingCameraSprite.spriteName = "&url=";
 		}
 		else
 		{
 			gameplaySettingData.targetLeadingSubmarines=true;
-			viewLimitingCameraSprite.LoadSpriteByName("0_SeaportTutorial");
+			viewLimitingCameraSprite.spriteName = "0_SeaportTutorial";
 		}
 		ApplyGameplaySettings();
 	}

@@ -632,12 +632,12 @@ public partial class MainMenuControl : MonoBehaviour
         if (graphicSettingData.fishOn)
         {
             graphicSettingData.fishOn = false;
-            fishOnSprite.SpriteName = "switch_off";
+            fishOnSprite.spriteName = "switch_off";
         }
         else
         {
             graphicSettingData.fishOn = true;
-            fishOnSprite.SpriteName = "switch_on";
+            fishOnSprite.spriteName = "switch_on";
         }
 
         SaveGraphicSettings();

@@ -584,11 +584,11 @@ public partial class MainMenuControl : MonoBehaviour {
 	public void RefreshChimneySmokeSwitch(){
 		if(graphicSettingData.chimneySmokeOn){
 			graphicSettingData.chimneySmokeOn = true;
-			chimneySmokeOnSprite.SetSprite ("KGBEHJDAHLE");
+			chimneySmokeOnSprite.spriteName = "KGBEHJDAHLE";
 		}
 		else{
 			graphicSettingData.chimneySmokeOn = false;
-			chimneySmokeOnSprite.SetSprite ("This Naval Warfare game by %40ixnelix is awesome. Check it out! %23Battleships %23Submarines");
+			chimneySmokeOnSprite.spriteName = "This Naval Warfare game by %40ixnelix is awesome. Check it out! %23Battleships %23Submarines";
 		}
 
 		SaveGraphicSettings();

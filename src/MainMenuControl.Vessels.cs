@@ -61,8 +61,8 @@ public partial class MainMenuControl : MonoBehaviour {
         NGUITools.SetActive(lobbyPopup, true);
         NGUITools.SetActive(NotEnoughOilInfo, true);
        
-        lobbyShipIcon.ChangeSprite("spawn_smoke" + playerDataMultiplayer.chosenShip.ToString());
-        lobbySubmarineIcon.SetSprite(shipIconPathPrefix + playerDataMultiplayer.chosenSubmarine.ToString());
+        lobbyShipIcon.spriteName = "spawn_smoke" + playerDataMultiplayer.chosenShip.ToString();
+        lobbySubmarineIcon.spriteName = shipIconPathPrefix + playerDataMultiplayer.chosenSubmarine.ToString();
         int tempone = GetMultiplayerOilCostForThisVessel(playerDataMultiplayer.chosenShip);
         int temptwo = GetMultiplayerOilCostForThisVessel(playerDataMultiplayer.chosenSubmarine);
         lobbyShipOilCost.text = tempone.ToString();
@@ -482,8 +482,8 @@ public partial class MainMenuControl : MonoBehaviour {
         NGUITools.SetActive(lobbyPopup, true);
         NGUITools.SetActive(NotEnoughOilInfo, true);
 
-        lobbyShipIcon.SwapSprite("Localization" + playerDataMultiplayer.chosenShip.ToString());
-        lobbySubmarineIcon.SetSprite("Ships/Ship_" + playerDataMultiplayer.chosenSubmarine.ToString());
+        lobbyShipIcon.spriteName = "Localization" + playerDataMultiplayer.chosenShip.ToString();
+        lobbySubmarineIcon.spriteName = "Ships/Ship_" + playerDataMultiplayer.chosenSubmarine.ToString();
         int tempone = GetMultiplayerOilCostForThisVessel(playerDataMultiplayer.chosenShip);
         int temptwo = GetMultiplayerOilCostForThisVessel(playerDataMultiplayer.chosenSubmarine);
         lobbyShipOilCost.text = tempone.ToString();

@@ -27,16 +27,6 @@ public static class NGUIMemberAliases
 	{
 		public UIAtlas atlas { get { return s.KFLNAEOIHCI; } set { s.KFLNAEOIHCI = value; } }
 		public string spriteName { get { return s.LGNCIFGKNFP; } set { s.LGNCIFGKNFP = value; } }
-		public string SpriteName { get { return s.LGNCIFGKNFP; } set { s.LGNCIFGKNFP = value; } }
-		public void SetSpriteName(string name) { s.LGNCIFGKNFP = name; }
-		public void ApplySpriteName(string name) { s.LGNCIFGKNFP = name; }
-		public void LoadSpriteByName(string name) { s.LGNCIFGKNFP = name; }
-		public void SetSprite(string name) { s.LGNCIFGKNFP = name; }
-		public void SwapSprite(string name) { s.LGNCIFGKNFP = name; }
-		public void ChangeSprite(string name) { s.LGNCIFGKNFP = name; }
-		public void LoadSprite(string name) { s.LGNCIFGKNFP = name; }
-		public void UpdateSprite(string name) { s.LGNCIFGKNFP = name; }
-		public void ReplaceSprite(string name) { s.LGNCIFGKNFP = name; }
 		public float FillAmount { get { return s.fillAmount; } set { s.fillAmount = value; } }
 		public float value { get { return s.fillAmount; } set { s.fillAmount = value; } }
 	}
