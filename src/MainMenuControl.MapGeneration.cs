@@ -780,7 +780,7 @@ public partial class MainMenuControl : MonoBehaviour
                     VesselHolder[i].heathSpriteTop.depth = -9;
                     // The health bar fill is a ratio of current to maximum health. For example, 30
                     // of 120 fills 0.25.
-                    VesselHolder[i].heathSpriteTop.FillAmount = vesselSelected.vesselHealth / maxVeseelHealth;
+                    VesselHolder[i].heathSpriteTop.fillAmount = vesselSelected.vesselHealth / maxVeseelHealth;
                 }
                 else if (tierNumber == 2)
                 {
@@ -789,7 +789,7 @@ public partial class MainMenuControl : MonoBehaviour
                     VesselHolder[i].heathSpriteTop.spriteName = "_LerpRgbTex";
                     VesselHolder[i].heathSpriteBg.depth = -55;
                     VesselHolder[i].heathSpriteTop.depth = 148;
-                    VesselHolder[i].heathSpriteTop.FillAmount = vesselSelected.vesselHealth / maxVeseelHealth;
+                    VesselHolder[i].heathSpriteTop.fillAmount = vesselSelected.vesselHealth / maxVeseelHealth;
                 }
                 else
                 {
@@ -798,7 +798,7 @@ public partial class MainMenuControl : MonoBehaviour
                     VesselHolder[i].heathSpriteTop.spriteName = "Building colliders";
                     VesselHolder[i].heathSpriteBg.depth = 185;
                     VesselHolder[i].heathSpriteTop.depth = 92;
-                    VesselHolder[i].heathSpriteTop.FillAmount = vesselSelected.vesselHealth / maxVeseelHealth;
+                    VesselHolder[i].heathSpriteTop.fillAmount = vesselSelected.vesselHealth / maxVeseelHealth;
                 }
 
                 // A cost of 1 or less counts as nothing to repair, so the repair button is hidden.

@@ -1052,8 +1052,8 @@ public partial class MainMenuControl : MonoBehaviour
 
             float valueOnxpBar = (oldXp - currentLevelMinXp) * 1.0f / ((xpToReachNextLevel - currentLevelMinXp) * 1.0f);
 
-            xpBar.value = valueOnxpBar;
-            xpBarBG.value = 1 - valueOnxpBar;
+            xpBar.fillAmount = valueOnxpBar;
+            xpBarBG.fillAmount = 1 - valueOnxpBar;
 
             if (oldlevel != playerRank(oldXp) || forceUpdate)
             {

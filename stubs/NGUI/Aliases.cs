@@ -27,8 +27,6 @@ public static class NGUIMemberAliases
 	{
 		public UIAtlas atlas { get { return s.KFLNAEOIHCI; } set { s.KFLNAEOIHCI = value; } }
 		public string spriteName { get { return s.LGNCIFGKNFP; } set { s.LGNCIFGKNFP = value; } }
-		public float FillAmount { get { return s.fillAmount; } set { s.fillAmount = value; } }
-		public float value { get { return s.fillAmount; } set { s.fillAmount = value; } }
 	}
 
 	extension(UIScrollBar sb)
