@@ -14,7 +14,7 @@ public class EquipRandomItem : MonoBehaviour
     void OnClick()
     {
         if (equipment == null) return;
-        List<InvBaseItem> list = InvDatabase.databases[0].items;
+        List<InvBaseItem> list = InvDatabase.list[0].items;
         if (list.Count == 0) return;
         int itemLevel = 12;
         // Random.Range with int bounds excludes the upper bound, so index is always a valid

@@ -33,9 +33,4 @@ public static class NGUIMemberAliases
 	{
 		public float barSize { get { return sb.MMBJFBBGGNL; } set { sb.MMBJFBBGGNL = value; } }
 	}
-
-	extension(InvDatabase)
-	{
-		public static InvDatabase[] databases { get { return InvDatabase.list; } }
-	}
 }
