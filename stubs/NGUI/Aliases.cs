@@ -1,10 +1,10 @@
-// NGUI stand-in: the other names src uses for NGUI things: NGUITools and NGUIMath under obfuscated names, the plain names this game gave NGUITools
-// members and widget setters, and members src's own NGUI classes are called by under names they don't declare.
+// NGUI stand-in: the other names src uses for NGUI things: NGUITools and NGUIMath under obfuscated names, widget setters under obfuscated
+// names, and NGUI members that src's own NGUI classes declare only under obfuscated names.
 global using HHJELGEOCHH = NGUITools;
 global using GNFANCHHHGN = NGUIMath;
 using UnityEngine;
 
-// Setter methods the game's own code calls on widgets, under plain and obfuscated names: each sets the NGUI property it stands for.
+// Setter methods the game's own code calls on widgets under obfuscated names: each sets the NGUI property it stands for.
 public abstract partial class UIWidget
 {
 	public void CBDALOBLCPE(Color c) { color = c; }
@@ -16,11 +16,7 @@ public abstract partial class UIWidget
 	public void DEFGJDEPLKB(int h) { height = h; }
 }
 
-public partial class UILabel
-{
-}
-
-// Members src's NGUI classes (UISprite, UIScrollBar, InvDatabase) are called by under a name they don't declare: each stands for the member it forwards to.
+// NGUI members of src's NGUI classes (UISprite, UIScrollBar) that those classes declare only under obfuscated names: each forwards to the member that holds it.
 public static class NGUIMemberAliases
 {
 	extension(UISprite s)
