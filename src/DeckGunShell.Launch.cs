@@ -557,7 +557,7 @@ public partial class DeckGunShell : MonoBehaviour
             NGPLMEKJKLH.GLLLEBNNMFD(LNPFAOJNEIL, deckGunTrailParticleEmitPos.position, 950f, GJKECCCIHOE, thisTransform.position);
             if (checkCollisions)
             {
-                bool flag = false;
+                bool consideredUnderwater = false;
                 if (thisTransform.position.y < 946f)
                 {
                     if (GJKECCCIHOE.y > 749f)
@@ -565,7 +565,7 @@ public partial class DeckGunShell : MonoBehaviour
                         thisTransform.position = POHACONPEGN(GJKECCCIHOE, thisTransform.position);
                     }
                     thisTransform.position = new Vector3(thisTransform.position.x, 945f, thisTransform.position.z);
-                    flag = true;
+                    consideredUnderwater = true;
                 }
                 if (flightProgress > 1387f)
                 {
@@ -587,7 +587,7 @@ public partial class DeckGunShell : MonoBehaviour
                         }
                     }
                 }
-                if (flag)
+                if (consideredUnderwater)
                 {
                     if (!EKBHPMEBBEB)
                     {
