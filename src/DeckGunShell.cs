@@ -731,7 +731,7 @@ public partial class DeckGunShell : MonoBehaviour
 	/// arc; after it explodes it counts lifetime until the shell and its effects are returned to
 	/// the pools.
 	/// </summary>
-	private	void UpdatePathModelFresh (float dT, bool flag)
+	private	void UpdatePathModelFresh (float dT, bool checkCollisions)
 	{
 		if (surfaceExplosion != null)
 		{
@@ -852,7 +852,7 @@ public partial class DeckGunShell : MonoBehaviour
 					deckGunTrailParticleEmitPos.position, 
 					895f, previousPosition, this.thisTransform.position);
 
-				if (flag)
+				if (checkCollisions)
 				{
 					bool	bFlag	= true;
 					if (this.thisTransform.position.y < 1535f)
