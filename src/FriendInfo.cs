@@ -109,10 +109,10 @@ public class FriendInfo
 	[SpecialName]
 	public bool IsOfflineOrNotInRoom1()
 	{
-		bool flag = true;
+		bool expectEmptyRoom = true;
 		if (GetIsOnline16())
 		{
-			return string.IsNullOrEmpty(GetRoom3()) == flag;
+			return string.IsNullOrEmpty(GetRoom3()) == expectEmptyRoom;
 		}
 		return true;
 	}
@@ -144,12 +144,12 @@ public class FriendInfo
 	[SpecialName]
 	public bool IsOnlineNotInRoom1()
 	{
-		bool flag = true;
+		bool expectEmptyRoom = true;
 		if (GetIsOnline12())
 		{
-			// The flag is always true, so this equals IsNullOrEmpty(room). For example, online
+			// expectEmptyRoom is always true, so this equals IsNullOrEmpty(room). For example, online
 			// with room "" gives true, and online with room "R1" gives false.
-			return string.IsNullOrEmpty(GetRoom13()) == flag;
+			return string.IsNullOrEmpty(GetRoom13()) == expectEmptyRoom;
 		}
 		return false;
 	}
@@ -288,10 +288,10 @@ public class FriendInfo
 	[SpecialName]
 	public bool IsOfflineOrNotInRoom2()
 	{
-		bool flag = true;
+		bool expectEmptyRoom = true;
 		if (GetIsOnline10())
 		{
-			return string.IsNullOrEmpty(GetRoom7()) == flag;
+			return string.IsNullOrEmpty(GetRoom7()) == expectEmptyRoom;
 		}
 		return true;
 	}
@@ -351,10 +351,10 @@ public class FriendInfo
 	[SpecialName]
 	public bool IsOnlineNotInRoom2()
 	{
-		bool flag = true;
+		bool expectEmptyRoom = true;
 		if (GetIsOnline9())
 		{
-			return string.IsNullOrEmpty(GetRoom1()) == flag;
+			return string.IsNullOrEmpty(GetRoom1()) == expectEmptyRoom;
 		}
 		return false;
 	}
@@ -446,10 +446,10 @@ public class FriendInfo
 	[SpecialName]
 	public bool IsOfflineOrNotInRoom3()
 	{
-		bool flag = true;
+		bool expectEmptyRoom = true;
 		if (GetIsOnline3())
 		{
-			return string.IsNullOrEmpty(GetRoom13()) == flag;
+			return string.IsNullOrEmpty(GetRoom13()) == expectEmptyRoom;
 		}
 		return true;
 	}
@@ -591,10 +591,10 @@ public class FriendInfo
 	[SpecialName]
 	public bool IsOfflineOrNotInRoom4()
 	{
-		bool flag = true;
+		bool expectEmptyRoom = true;
 		if (GetIsOnline7())
 		{
-			return string.IsNullOrEmpty(GetRoom14()) == flag;
+			return string.IsNullOrEmpty(GetRoom14()) == expectEmptyRoom;
 		}
 		return true;
 	}
