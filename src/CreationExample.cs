@@ -30,15 +30,15 @@ public class CreationExample : MonoBehaviour
 
     private IEnumerator DepoolCube()
     {
-        int num = spawnAmount;
-        while (num > 0)
+        int remaining = spawnAmount;
+        while (remaining > 0)
         {
             Transform spawned = _pool.Spawn(testPrefab, Vector3.zero, Quaternion.identity);
 
             // Lines copies along local x one unit apart: with 50 to spawn, the first sits at 0 and
             // the last at 49.
-            spawned.localPosition = new Vector3(spawnAmount - num, 0, 0);
-            --num;
+            spawned.localPosition = new Vector3(spawnAmount - remaining, 0, 0);
+            --remaining;
             yield return new WaitForSeconds(spawnInterval);
         }
 

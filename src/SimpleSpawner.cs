@@ -21,14 +21,14 @@ public partial class SimpleSpawner : MonoBehaviour
     }
 
 	private IEnumerator Spawner(){
-		var num = spawnAmount;
+		var remaining = spawnAmount;
 		var spawnPool = PoolManager.Pools[poolName];
-		while (num > 0) {
+		while (remaining > 0) {
 			Transform instance = spawnPool.Spawn(testPrefab);
-			// With num counting down from spawnAmount, x runs 2, 3, … spawnAmount+1, placing
+			// With remaining counting down from spawnAmount, x runs 2, 3, … spawnAmount+1, placing
 			// objects one unit apart starting at 2.
-			instance.localPosition = new Vector3(spawnAmount + 2 - num, 0, 0);
-			num--;
+			instance.localPosition = new Vector3(spawnAmount + 2 - remaining, 0, 0);
+			remaining--;
 			yield return new WaitForSeconds(spawnInterval);
 		}
 		// Despawning starts only after the last spawn interval elapses.
@@ -47,8 +47,8 @@ public partial class SimpleSpawner : MonoBehaviour
 			// emitting.
 			while (instance.IsAlive(true))
 				yield return new WaitForSeconds(1);
-			ParticleSystem obj = pool.Spawn(prefab, position, rotation);
-			pool.Despawn(obj.transform, 2);
+			ParticleSystem timedInstance = pool.Spawn(prefab, position, rotation);
+			pool.Despawn(timedInstance.transform, 2);
 			yield return new WaitForSeconds(2);
 		}
 	}
