@@ -94,10 +94,10 @@ public class AuthenticationValues
 
 	public virtual void AddParameter(string key, string value)
 	{
-		string str = string.IsNullOrEmpty(Parameters) ? string.Empty : "&";
+		string separator = string.IsNullOrEmpty(Parameters) ? string.Empty : "&";
 		// Key and value are escaped and joined with "&" after the first pair, so "a","b c" then
 		// "d","e" gives "a=b%20c&d=e"; a null key or value throws.
-		Parameters = string.Format("{0}{1}{2}={3}", Parameters, str, Uri.EscapeDataString(key), Uri.EscapeDataString(value));
+		Parameters = string.Format("{0}{1}{2}={3}", Parameters, separator, Uri.EscapeDataString(key), Uri.EscapeDataString(value));
 	}
 
 	public override string ToString()
