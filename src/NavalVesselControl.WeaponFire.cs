@@ -434,11 +434,11 @@ public partial class NavalVesselControl : MonoBehaviour
 		return result;
 	}
 
-	private void DebugPrint(string str)
+	private void DebugPrint(string message)
 	{
 		if (GameManager.printMessages || Application.platform == RuntimePlatform.WindowsWebPlayer || Application.platform == RuntimePlatform.OSXEditor)
 		{
-			MonoBehaviour.print(str);
+			MonoBehaviour.print(message);
 		}
 	}
 
