@@ -44,10 +44,10 @@ public partial class MultiplayerManager : MonoBehaviour, IPunCallbacks
     {
         if (MainMenuControl.control != null)
         {
-            object obj;
-            if (PhotonNetwork.room.CustomProperties.TryGetValue(gameAreaProperty, out obj))
+            object areaValue;
+            if (PhotonNetwork.room.CustomProperties.TryGetValue(gameAreaProperty, out areaValue))
             {
-                GameArea theArea = (GameArea)obj;
+                GameArea theArea = (GameArea)areaValue;
                 MainMenuControl.control.StartMultiplayerGame(theArea);
             }
         }
