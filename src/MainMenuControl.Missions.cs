@@ -297,7 +297,7 @@ public partial class MainMenuControl : MonoBehaviour
 
                 if (!isOilWellConquered(stratLocIndex) && isStratLocDOYU(stratlocId))
                 {
-                    GameObject obj = GameObject.Instantiate(levelbuttonPrefab, Vector3.zero, Quaternion.identity); ;
+                    GameObject levelButton = GameObject.Instantiate(levelbuttonPrefab, Vector3.zero, Quaternion.identity); ;
 
                     Vector3 newPositionForButton = GetLevelButtonOffset(stratlocId, LevelType.ConquerOilWellLocation) + locationOnMapOfStratLoc(stratlocId);
 
@@ -306,16 +306,16 @@ public partial class MainMenuControl : MonoBehaviour
                     newLevelData.levelType = LevelType.ConquerOilWellLocation;
                     newLevelData.variant = nextVariaentAssign(stratlocId, LevelType.ConquerOilWellLocation);
 
-                    ButtonScript levelButtonScript = obj.transform.GetComponent<ButtonScript>();
+                    ButtonScript levelButtonScript = levelButton.transform.GetComponent<ButtonScript>();
                     levelButtonScript.UpdateObjectPosAndData(buttonContainer, newPositionForButton, newLevelData);
 
                     levelButtonScript.backLightEffectAttack.gameObject.SetActive(true);
 
-                    obj.GetComponent<SpriteRenderer>().sprite = ConquerOilWellLocationSprite;
+                    levelButton.GetComponent<SpriteRenderer>().sprite = ConquerOilWellLocationSprite;
 
                     allMissionButton.Add(levelButtonScript);
 
-                    obj.transform.parent = levelButtonContainer;
+                    levelButton.transform.parent = levelButtonContainer;
                 }
 
             }
