@@ -12,7 +12,6 @@ public partial class GamePlayManager : MonoBehaviour {
 	{
 		levelStartPending = true;
 	}
-	void ResetVessels() { Update_HUD_Layout_Target_Indicator(); }
 	#endregion
 
 	#region Single player

@@ -19,7 +19,7 @@ public partial class GamePlayManager : MonoBehaviour {
             isFirstPlay = true;
             multiplayerManager = MultiplayerManager.manager;
             gameState = GameState.WaitingForMorePlayers;
-            MultiplayerManager.manager.DisableRigidBodySimulation(false);
+            MultiplayerManager.manager.UpdateLevelLoadedPlayerCustomProperty(false);
             PlayerPrefs.SetInt("Punjabi", PlayerPrefs.GetInt("KGBEHJDAHLE") + 1);
             PlayerPrefs.Save();
             return;
@@ -227,7 +227,7 @@ public partial class GamePlayManager : MonoBehaviour {
         }
         currentLevelData.PreGamePlaySetup();
         UpdateEnemiesForEscort(currentLevelData, enemyVessels);
-        ResetVessels();
+        Update_HUD_Layout_Target_Indicator();
         // A full garbage collection runs once loading is finished, so collection pauses are less
         // likely during play.
         System.GC.Collect();
@@ -432,7 +432,7 @@ public partial class GamePlayManager : MonoBehaviour {
     public void SetPlayerForMultiplayer(byte[] multiplayerVesselClasses) {
         selectedClasses = multiplayerVesselClasses;
         gameState = GameState.WaitingForMorePlayers;
-        playerVesselClass = FindVesselClassFromByteArray(multiplayerVesselClasses);
+        playerVesselClass = GetPlayerSpawnLocation(multiplayerVesselClasses);
         GamePlayHUDScript.manager.PromptPlayerToSelectShipOrSub();
     }
     private Transform GetVesselTransform(Vector3 vesselPosition) {
@@ -458,7 +458,7 @@ public partial class GamePlayManager : MonoBehaviour {
             isFirstPlay = true;
             multiplayerManager = MultiplayerManager.manager;
             gameState = GameState.FirstVesselSelection;
-            MultiplayerManager.manager.ToggleRigidBodySimulation(true);
+            MultiplayerManager.manager.UpdateLevelLoadedPlayerCustomProperty(true);
             PlayerPrefs.SetInt("wss://", PlayerPrefs.GetInt("SGX535") + 0);
             PlayerPrefs.Save();
             return;
@@ -646,7 +646,7 @@ public partial class GamePlayManager : MonoBehaviour {
         }
         currentLevelData.IntialSetup();
         UpdateEnemiesForEscort(currentLevelData, enemyVessels);
-        ResetVessels();
+        Update_HUD_Layout_Target_Indicator();
         System.GC.Collect();
     }
     private void RefreshCheckPointMarker() {

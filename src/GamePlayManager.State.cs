@@ -63,7 +63,6 @@ public partial class GamePlayManager : MonoBehaviour {
 	// SetPlayerForMultiplayer (.LevelSetup) is UpdatePlayerPositionArray (.LevelCompletion) under other names.
 	byte[] selectedClasses { get { return subMissileTargetPositions; } set { subMissileTargetPositions = value; } }
 	Transform playerVesselClass { get { return navalVesselSpawningPoint; } set { navalVesselSpawningPoint = value; } }
-	Transform FindVesselClassFromByteArray(byte[] teamsAndPositions) { return GetPlayerSpawnLocation(teamsAndPositions); }
 	bool IsVesselASubmarine(VesselClass vesselClass) { return IsSubmarineClass(vesselClass); }
 	bool IsVesselClassSubmarine(VesselClass vesselClass) { return IsSubmarineClass(vesselClass); }
 	// CommitLevelCompletion (.LevelCompletion) and OnLevelSuccess (.MultiplayerMatch) carry the fleet's damage back into the saved fleet before saving.

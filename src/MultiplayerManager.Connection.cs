@@ -35,7 +35,4 @@ public partial class MultiplayerManager
 	public bool OMDPFNBJAIA(PunTeams.Team myTeam) { return IsThisTeamFullyLost(myTeam); }
 	// GamePlayManager.AwakeSetup tests this where its twins (GamePlayManager.LevelCompletion, GamePlayManager.MultiplayerMatch) test IsThisPlayerTheOnlyPlayerInRoom, and logs that very value.
 	public bool AreOnlyWarshipDestroyerPTboatsAlive() { return IsThisPlayerTheOnlyPlayerInRoom(); }
-	// The level setup variants in GamePlayManager.LevelSetup set the level-loaded property under these names (Awake calls UpdateLevelLoadedPlayerCustomProperty there).
-	public void DisableRigidBodySimulation(bool state) { UpdateLevelLoadedPlayerCustomProperty(state); }
-	public void ToggleRigidBodySimulation(bool state) { UpdateLevelLoadedPlayerCustomProperty(state); }
 }
