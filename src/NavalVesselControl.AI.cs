@@ -36,10 +36,7 @@ public partial class NavalVesselControl
 	void GenerateShipPath() => PositionNavigation();
 	void ResetSAMAim() => PositionNavigation();
 	void ResetNavigationState() => PositionNavigation();
-	void SubCrashesWithoutRads() => PositionNavigation();
 
-	// last each frame: turn or slow down for what lies ahead
-	void ApplyPhysicsBasedOnContinuousInput() => CheckCrash();
 	// the deck guns aim at the target's predicted position
 	Vector3 GetFuturePositionOfVessel(Vector3 o, NavalVesselControl t, float v, float a, float f, float s, Vector3 p) => GetPredictedAimPoint(o, t, v, a, f, s, p);
 

@@ -3,9 +3,6 @@ using UnityEngine;
 
 public partial class NavalVesselControl
 {
-	// the player's inputs: keys or touch controls into throttle, yaw, pitch and ballast
-	void CacheDefaultControllableInputs() => ComputePlayerInputs();
-
 	// the hull's forces each physics step: engine, ballast, buoyancy, drag, yaw and pitch torque
 	void DFKKPHFGJIE() => UpdateVesselPhysics();
 	void ApplySurfaceForces() => UpdateVesselPhysics();

@@ -334,7 +334,7 @@ public partial class NavalVesselControl : MonoBehaviour {
 			{
 				if (mpNavalVesselControl.photonView.isMine)
 				{
-					CacheDefaultControllableInputs ();
+					ComputePlayerInputs ();
 					mpNavalVesselControl.playerEngineInput = currentEngineInput;
 					mpNavalVesselControl.playerBouyancyInput = bouyantInput;
 					mpNavalVesselControl.playerPitchInput = pitchInput;
@@ -365,10 +365,10 @@ public partial class NavalVesselControl : MonoBehaviour {
 				}
 				if (userProvidedPathFlag) {
 					currentEngineInput = 0f;
-					SubCrashesWithoutRads ();
-					ApplyPhysicsBasedOnContinuousInput ();
+					PositionNavigation ();
+					CheckCrash ();
 				} else
-					CacheDefaultControllableInputs ();
+					ComputePlayerInputs ();
 			}
 			else
 			{
@@ -402,7 +402,7 @@ public partial class NavalVesselControl : MonoBehaviour {
 				}
 				else if (vesselStance != VesselStance.IgnoreAll)
 					ApplyAIPathsInUpdate ();
-				ApplyPhysicsBasedOnContinuousInput ();
+				CheckCrash ();
 				tickForTakingSpotterDamage++;
 				if (tickForTakingSpotterDamage > availableNavalVesselTrackingTickInterval)
 					tickForTakingSpotterDamage = 0;
@@ -478,8 +478,8 @@ public partial class NavalVesselControl : MonoBehaviour {
 				lastLODGroup = desiredLOD;
 			}
 		}
-		UpdateBowSwingDoorsAnimation ();
-		UpdateSternSwingDoorsAnimation ();
+		AnimateVesselParts ();
+		UpdateParticleEffects ();
 		if (shadowHolder != null)
 		{
 			shadowProjector.enabled = !brokenApart && this == currentNavalVessel && !CameraControl.control.isAboveWater && GraphicsManager.settings.shadowsOn;

@@ -6,9 +6,6 @@ public partial class NavalVesselControl
 {
 	// LateUpdate: the submarine's marker on the water surface
 	void UpdateVisualIndicators() => CheckSurfaceIndicator();
-	// Update: torpedo doors, deck guns, propellers, rudders and dive planes; then the hull's particles
-	void UpdateBowSwingDoorsAnimation() => AnimateVesselParts();
-	void UpdateSternSwingDoorsAnimation() => UpdateParticleEffects();
 	// LinkWithCamera: the sliders and deck guns take this vessel's state
 	void KBJKMBFAKGL() => SyncControlsAndDeckGuns();
 
