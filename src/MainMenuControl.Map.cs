@@ -186,14 +186,8 @@ public partial class MainMenuControl : MonoBehaviour
 	void SetMapPositionAccordingToTier(Vector3 vesselPosOnMap) { OpenVesselSection(vesselPosOnMap); }
 	void UpdateMapState() { ReturnLevelFleetToBoughtVessels(); }
 	void UpdateVesselHoldersOnMapButton() { ReturnLevelFleetToBoughtVessels(); }
-	void VesselDetailOnMapScreen() { RefreshVesselIcons(); }
 	void openOilPopUp() { OnDontHaveEnoghtOil(); }
 	void listenWhenMoneyAndOilChanged() { UpdateOilAndMoneyLabel(); }
-	void ApplyTutorialPointerUIXYDependency() { ApplyGameplaySettings(); }
-	void ColorTheLabelAC(bool blur) { SetBlurBackground(blur); }
-	void SetSatMapMasks(bool blur) { SetBlurBackground(blur); }
-	void SetGlowingLabels(Transform parent) { ShowPlayerDataLabel(parent); }
-	int FlagmaskSizeFlagFlag(EDAMNNOMICF flag) { return GetFlagWidth(flag); }
 	#endregion
 
 	#region Setup, called from Start

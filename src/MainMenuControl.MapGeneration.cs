@@ -736,7 +736,7 @@ public partial class MainMenuControl : MonoBehaviour
             gameplaySettingData.targetLeadingSubmarines = true;
             viewLimitingCameraSprite.spriteName = "T760MP4";
         }
-        ApplyTutorialPointerUIXYDependency();
+        ApplyGameplaySettings();
     }
 
     #endregion
@@ -828,7 +828,7 @@ public partial class MainMenuControl : MonoBehaviour
             playerData.playerFleetForLevel.Add(vesselSelected);
             playerData.vesselsPlayerHasBought.Remove(vesselSelected);
             SavePlayerData();
-            VesselDetailOnMapScreen();
+            RefreshBoughtVesselList();
             OpenVesselSection(new Vector3(1928f, 1791f, 1163f));
         }
     }

@@ -670,7 +670,7 @@ public partial class MainMenuControl : MonoBehaviour
             mapGO.SetActive(true);
             mapGoUI.SetActive(true);
 
-            ColorTheLabelAC(false);
+            SetBlurBackground(false);
 
             refreshDataOnPlayerDataLabels(playerDataLabesContainerMap);
 
@@ -683,7 +683,7 @@ public partial class MainMenuControl : MonoBehaviour
         {
             vesselBuyScreen.SetActive(true);
 
-            ColorTheLabelAC(true);
+            SetBlurBackground(true);
 
             refreshDataOnPlayerDataLabels(playerDataLabesContainerVesselBuy);
 
@@ -704,7 +704,7 @@ public partial class MainMenuControl : MonoBehaviour
         else if (lastOpenedScreen == lastOpenedScreen.IAPScreen)
         {
             iapScreen.SetActive(true);
-            ColorTheLabelAC(true);
+            SetBlurBackground(true);
             exchangeMarketScreen.SetActive(false);
             mapAndCloud.SetActive(false);
 

@@ -17,8 +17,8 @@ public partial class MainMenuControl : UnityEngine.MonoBehaviour
 		if(ButtonOpen == Levels.VesselSectionScreen)
 		{
 			vesselSectionScreen.SetActive(true);
-			SetSatMapMasks(true);
-			SetGlowingLabels(playerDataLabesContainerVesselSection);
+			SetBlurBackground(true);
+			ShowPlayerDataLabel(playerDataLabesContainerVesselSection);
 			vesselBuyScreen.SetActive(false);
 			LoadButton.SetActive(false);
 			SetMapPositionAccordingToTier(new Vector3(1,1,1));
@@ -28,8 +28,8 @@ public partial class MainMenuControl : UnityEngine.MonoBehaviour
 		{
 			mapGO.SetActive(true);
 			mapGoUI.SetActive (true);
-			SetSatMapMasks (false);
-			SetGlowingLabels(playerDataLabesContainerMap);
+			SetBlurBackground (false);
+			ShowPlayerDataLabel(playerDataLabesContainerMap);
 			vesselBuyScreen.SetActive(false);
 			mapAndCloud.SetActive (true);
 		}

@@ -748,7 +748,7 @@ public partial class MainMenuControl : MonoBehaviour
         heathBarTop.fillAmount = (1-((float)(currVesselParameter.health) / this.maxHealthOfFleet));
         buySeletedVesselSprite.spriteName ="Icon_"+ vesselClass.ToString();
         flagSure.spriteName = currVesselParameter.flags.ToString();
-        flagSure.width = FlagmaskSizeFlagFlag(currVesselParameter.flags);
+        flagSure.width = GetFlagWidth(currVesselParameter.flags);
         nameOfVesselSure.text = currVesselParameter.name;
 		tiernobuyVessel.width = (52)*currVesselParameter.tierNo;
 
