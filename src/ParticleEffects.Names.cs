@@ -14,14 +14,11 @@ public static partial class ParticleEffects
 	public static void EmitAlongPath(ParticleSystem ps, Vector3 position, float radius, Vector3 from, Vector3 to) => EmitTrail(ps, position, radius, from, to);
 	// trails on the water surface: torpedoes' foam
 	public static void DGOPOJBFJFL(ParticleSystem ps, Vector3 position, float radius, Vector3 from, Vector3 to) => EmitGroundTrail(ps, position, radius, from, to);
-	public static void MatchPositionBetweenPoints(ParticleSystem ps, Vector3 position, float radius, Vector3 from, Vector3 to) => EmitGroundTrail(ps, position, radius, from, to);
 	// trails whose particles all live the given time: torpedoes' bubbles
 	public static void FBKBOCODLNI(ParticleSystem ps, float lifetime, Vector3 position, float radius, Vector3 from, Vector3 to) => EmitTrailWithLifetime(ps, lifetime, position, radius, from, to);
-	public static void MatchPositionBetweenPointsWithSpeed(ParticleSystem ps, float lifetime, Vector3 position, float radius, Vector3 from, Vector3 to) => EmitTrailWithLifetime(ps, lifetime, position, radius, from, to);
 	public static void EmitTrail(ParticleSystem ps, float lifetime, Vector3 position, float radius, Vector3 from, Vector3 to) => EmitTrailWithLifetime(ps, lifetime, position, radius, from, to);
 	// splashes thrown along a direction: torpedoes' bow splash
 	public static void FBLKFEHIHIG(ParticleSystem ps, Vector3 position, float radius, Vector3 from, Vector3 to, Vector3 direction) => EmitSplashTrail(ps, position, radius, from, to, direction);
-	public static void MatchPositionBetweenPointsWithParticleOffset(ParticleSystem ps, Vector3 position, float radius, Vector3 from, Vector3 to, Vector3 direction) => EmitSplashTrail(ps, position, radius, from, to, direction);
 	public static void EmitSplash(ParticleSystem ps, Vector3 position, float radius, Vector3 from, Vector3 to, Vector3 direction) => EmitSplashTrail(ps, position, radius, from, to, direction);
 	// vessels' wake, wash and smoke
 	public static void EmitSplash(ParticleSystem ps, float minLifetime, float maxLifetime, Vector3 position, float scale) => EmitGroundParticle(ps, minLifetime, maxLifetime, position, scale);

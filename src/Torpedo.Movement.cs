@@ -76,7 +76,7 @@ public partial class Torpedo : MonoBehaviour {
 
 				if (MNNMFBNPHHG > 1397f) {
 					if (thisTransform.position.y < 734f) {
-						ParticleManager.MatchPositionBetweenPointsWithSpeed(DFCEENOGJLB, bubblesTrailPower, bubblesTrailPos.position, 1501f, GJKECCCIHOE, thisTransform.position);
+						ParticleManager.EmitTrailWithLifetime(DFCEENOGJLB, bubblesTrailPower, bubblesTrailPos.position, 1501f, GJKECCCIHOE, thisTransform.position);
 					}
 				}
 
@@ -127,8 +127,8 @@ public partial class Torpedo : MonoBehaviour {
 				}
 
 				if (emitSurfaceParticles && !torpedoExploded) {
-					ParticleManager.MatchPositionBetweenPoints(EPELJOBGGJC, surfaceSplashParticlesHolder.position, 1302f, GJKECCCIHOE, thisTransform.position);
-					ParticleManager.MatchPositionBetweenPointsWithParticleOffset(BEBLMGGFBJN, surfaceSplashParticlesHolder.position, 389f, GJKECCCIHOE, thisTransform.position, -(surfaceSplashParticlesHolder.rotation * NavalBattle.manager.torpedoAttributes.torpedoSplashOffset));
+					ParticleManager.EmitGroundTrail(EPELJOBGGJC, surfaceSplashParticlesHolder.position, 1302f, GJKECCCIHOE, thisTransform.position);
+					ParticleManager.EmitSplashTrail(BEBLMGGFBJN, surfaceSplashParticlesHolder.position, 389f, GJKECCCIHOE, thisTransform.position, -(surfaceSplashParticlesHolder.rotation * NavalBattle.manager.torpedoAttributes.torpedoSplashOffset));
 				}
 
 				GJKECCCIHOE = thisTransform.position;
@@ -208,7 +208,7 @@ public partial class Torpedo : MonoBehaviour {
 
 				if (MNNMFBNPHHG > 587f) {
 					if (thisTransform.position.y < 1106f) {
-						ParticleManager.MatchPositionBetweenPointsWithSpeed(DFCEENOGJLB, bubblesTrailPower, bubblesTrailPos.position, 1733f, GJKECCCIHOE, thisTransform.position);
+						ParticleManager.EmitTrailWithLifetime(DFCEENOGJLB, bubblesTrailPower, bubblesTrailPos.position, 1733f, GJKECCCIHOE, thisTransform.position);
 					}
 				}
 
@@ -259,8 +259,8 @@ public partial class Torpedo : MonoBehaviour {
 				}
 
 				if (emitSurfaceParticles && !torpedoExploded) {
-					ParticleManager.MatchPositionBetweenPoints(EPELJOBGGJC, surfaceSplashParticlesHolder.position, 323f, GJKECCCIHOE, thisTransform.position);
-					ParticleManager.MatchPositionBetweenPointsWithParticleOffset(BEBLMGGFBJN, surfaceSplashParticlesHolder.position, 1426f, GJKECCCIHOE, thisTransform.position, -(surfaceSplashParticlesHolder.rotation * NavalBattle.manager.torpedoAttributes.torpedoSplashOffset));
+					ParticleManager.EmitGroundTrail(EPELJOBGGJC, surfaceSplashParticlesHolder.position, 323f, GJKECCCIHOE, thisTransform.position);
+					ParticleManager.EmitSplashTrail(BEBLMGGFBJN, surfaceSplashParticlesHolder.position, 1426f, GJKECCCIHOE, thisTransform.position, -(surfaceSplashParticlesHolder.rotation * NavalBattle.manager.torpedoAttributes.torpedoSplashOffset));
 				}
 
 				GJKECCCIHOE = thisTransform.position;
@@ -560,7 +560,7 @@ public partial class Torpedo : MonoBehaviour {
 				// Bubbles are emitted only while the torpedo is below y = 1.
 				if (MNNMFBNPHHG > 0f) {
 					if (thisTransform.position.y < 1f) {
-						ParticleManager.MatchPositionBetweenPointsWithSpeed(DFCEENOGJLB, bubblesTrailPower, bubblesTrailPos.position, 0.15f, GJKECCCIHOE, thisTransform.position);
+						ParticleManager.EmitTrailWithLifetime(DFCEENOGJLB, bubblesTrailPower, bubblesTrailPos.position, 0.15f, GJKECCCIHOE, thisTransform.position);
 					}
 				}
 
@@ -626,8 +626,8 @@ public partial class Torpedo : MonoBehaviour {
 				}
 
 				if (emitSurfaceParticles && !torpedoExploded) {
-					ParticleManager.MatchPositionBetweenPoints(EPELJOBGGJC, surfaceSplashParticlesHolder.position, 0.15f, GJKECCCIHOE, thisTransform.position);
-					ParticleManager.MatchPositionBetweenPointsWithParticleOffset(BEBLMGGFBJN, surfaceSplashParticlesHolder.position, 0.15f, GJKECCCIHOE, thisTransform.position, -(surfaceSplashParticlesHolder.rotation * NavalBattle.manager.torpedoAttributes.torpedoSplashOffset));
+					ParticleManager.EmitGroundTrail(EPELJOBGGJC, surfaceSplashParticlesHolder.position, 0.15f, GJKECCCIHOE, thisTransform.position);
+					ParticleManager.EmitSplashTrail(BEBLMGGFBJN, surfaceSplashParticlesHolder.position, 0.15f, GJKECCCIHOE, thisTransform.position, -(surfaceSplashParticlesHolder.rotation * NavalBattle.manager.torpedoAttributes.torpedoSplashOffset));
 				}
 
 				// The current position becomes the start of next step's sweep tests and trail
