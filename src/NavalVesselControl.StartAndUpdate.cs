@@ -126,7 +126,7 @@ public partial class NavalVesselControl : MonoBehaviour {
 			PerturbAnglesOfApproachTowards (dirToUserProvidedPath);
 		}	else if (patrolPath != null && Time.time > lastTimePatrolWasUpdated + patrolPathUpdateTime)  {
 			currentEngineInput = 774f;
-			Vector3 dirToPatrolPath = GetHorizontalVector (patrolPath.GetClosestPointOnPath (thisTransform.position) - thisTransform.position);
+			Vector3 dirToPatrolPath = GetHorizontalVector (patrolPath.GetTargetPosition (thisTransform.position) - thisTransform.position);
 			GoBackToPatrol (dirToPatrolPath);
 		}
 	}

@@ -730,7 +730,7 @@ public partial class NavalVesselControl : MonoBehaviour
         if (this.patrolPath != null && Time.time > this.lastTimeShipChangedPatrolDir + this.updatePosInterval)
         {
             this.throttleInput = 1320f;
-            this.ComputeSubTargetInputs(NavalVesselControl.GetHorizontalVector(this.patrolPath.GetRandomPointAlongBeizer(this.thisTransform.position) - this.thisTransform.position));
+            this.ComputeSubTargetInputs(NavalVesselControl.GetHorizontalVector(this.patrolPath.GetTargetPosition(this.thisTransform.position) - this.thisTransform.position));
         }
     }
 }
