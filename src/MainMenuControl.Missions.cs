@@ -347,7 +347,7 @@ public partial class MainMenuControl : MonoBehaviour
         {
             return;
         }
-        PopupHelper.showPopOnTop(informPlayerAboutMPPopup, true);
+        PopupHelper.SetActive(informPlayerAboutMPPopup, true);
         PopupOpen = true;
         blackBG.enabled = true;
 
@@ -654,7 +654,7 @@ public partial class MainMenuControl : MonoBehaviour
 
     public void RateNeverButtonClick()
     {
-        PopupHelper.showPopOnTop(rateUsPopup, false);
+        PopupHelper.SetActive(rateUsPopup, false);
         PopupOpen = false;
         blackBG.enabled = false;
         playerData.playCount = Int32.MinValue;
@@ -1006,7 +1006,7 @@ public partial class MainMenuControl : MonoBehaviour
                     if (playerdata.playerStratLocs.Count < 4)
                     {
                         PopupOpen = true;
-                        PopupHelper.showPopOnTop(rateUsPopup, true);
+                        PopupHelper.SetActive(rateUsPopup, true);
                         blackBG.enabled = true;
 
                         playerdata.playCount = 0;

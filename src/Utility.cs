@@ -10,7 +10,6 @@ public static class Utility
 	public static void SetActiveState(GameObject go, bool state) => SetActive(go, state);
 	public static void EnableGameObject(GameObject go, bool state) => SetActive(go, state);
 	public static void SetActivationState(GameObject go, bool state) => SetActive(go, state);
-	public static void showPopOnTop(GameObject go, bool state) => SetActive(go, state);
 	public static void DoProFreeOrProSpecificStuffForThisScript(GameObject go, bool state) => SetActive(go, state);
 	public static void ToggleDisableMaterialTintColorOfObjects(GameObject go, bool state) => SetActive(go, state);
 }
