@@ -432,7 +432,7 @@ public partial class GamePlayManager : MonoBehaviour {
     public void SetPlayerForMultiplayer(byte[] multiplayerVesselClasses) {
         selectedClasses = multiplayerVesselClasses;
         gameState = GameState.WaitingForMorePlayers;
-        playerVesselClass = GetPlayerSpawnLocation(multiplayerVesselClasses);
+        navalVesselSpawningPoint = GetPlayerSpawnLocation(multiplayerVesselClasses);
         GamePlayHUDScript.manager.PromptPlayerToSelectShipOrSub();
     }
     private Transform GetVesselTransform(Vector3 vesselPosition) {

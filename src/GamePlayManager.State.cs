@@ -62,7 +62,6 @@ public partial class GamePlayManager : MonoBehaviour {
 	GameState gameState { get { return multiplayerPhase; } set { multiplayerPhase = value; } }
 	// SetPlayerForMultiplayer (.LevelSetup) is UpdatePlayerPositionArray (.LevelCompletion) under other names.
 	byte[] selectedClasses { get { return subMissileTargetPositions; } set { subMissileTargetPositions = value; } }
-	Transform playerVesselClass { get { return navalVesselSpawningPoint; } set { navalVesselSpawningPoint = value; } }
 	bool IsVesselASubmarine(VesselClass vesselClass) { return IsSubmarineClass(vesselClass); }
 	bool IsVesselClassSubmarine(VesselClass vesselClass) { return IsSubmarineClass(vesselClass); }
 	// CommitLevelCompletion (.LevelCompletion) and OnLevelSuccess (.MultiplayerMatch) carry the fleet's damage back into the saved fleet before saving.
