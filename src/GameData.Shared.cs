@@ -19,7 +19,6 @@ public static partial class GameData
 	public static Vector3 up => vectorUp;
 	public static Vector3 upVector => vectorUp;
 	public static Vector3 ShellImpactDirection => vectorUp;
-	public static Vector3 EC_to_damage_multiplier => vectorUp; // Torpedo.PhysicsTick explodes on terrain with its negative, as a surface normal
 	public static Vector3 reticleOffsetDirection => vectorUp; // a reticle's health bar and sonar state sit above it
 	public static Vector3 ADNIDKGMIJB => vectorZero;
 	public static Vector3 Origin => vectorZero;

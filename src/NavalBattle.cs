@@ -13,7 +13,7 @@ public class NavalBattle
 		public float torpedoSpeed => GameData.torpedoSpeed;
 		public float torpedoRotation => GameData.torpedoTurnRate;
 		public float torpedoDive => GameData.depthChangeSpeed;
-		public Vector3 explodeDepth => GameData.EC_to_damage_multiplier; // Torpedo.Movement explodes on terrain with its negative, as TorpedoStats' in Torpedo.PhysicsTick
+		public Vector3 explodeDepth => GameData.vectorUp; // Torpedo.Movement explodes on terrain with its negative, as TorpedoStats' in Torpedo.PhysicsTick
 		public Vector3 defaultExplosionNormal => GameData.selfDestructDamage;
 		public Vector3 torpedoSplashOffset => GameData.splashOffset;
 	}

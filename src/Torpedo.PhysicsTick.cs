@@ -227,7 +227,7 @@ public partial class Torpedo : MonoBehaviour {
                 //Terrain Hit
                 if (TerrainManager.manager) {
                     if (TerrainManager.manager.gameTerrain.SampleHeight(this.thisTransform.position) + TerrainManager.manager.thisTransform.position.y > this.thisTransform.position.y) {
-                        TerrainExplode(TerrainManager.manager.thisTransform.gameObject, -TorpedoStats.EC_to_damage_multiplier);
+                        TerrainExplode(TerrainManager.manager.thisTransform.gameObject, -TorpedoStats.vectorUp);
                     }
                 }
 
@@ -239,7 +239,7 @@ public partial class Torpedo : MonoBehaviour {
                     // between two height samples is still caught.
                     if (Physics.Linecast(oldPosition, thisTransform.position, TorpedoStats.terrainLayerMask.value))
                     {
-                        TerrainHit(TerrainManager.manager ? TerrainManager.manager.thisTransform.gameObject : null, -TorpedoStats.EC_to_damage_multiplier);
+                        TerrainHit(TerrainManager.manager ? TerrainManager.manager.thisTransform.gameObject : null, -TorpedoStats.vectorUp);
                     }
 
 
