@@ -24,7 +24,6 @@ public static partial class GameData
 	public static Vector3 Origin => vectorZero;
 	public static Vector3 Zero => vectorZero;
 	public static Vector3 zeroVector => vectorZero;
-	public static Vector3 selfDestructDamage => vectorZero; // Torpedo.PhysicsTick passes it as the explosion's normal, where Torpedo.MovementCopies passes ADNIDKGMIJB
 	public static Vector3 EODNLADKECG => vectorOne;
 	public static Vector3 ADBPCJHECOH => vectorForward;
 	public static Vector3 splashOffset => vectorForward;

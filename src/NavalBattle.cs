@@ -14,7 +14,7 @@ public class NavalBattle
 		public float torpedoRotation => GameData.torpedoTurnRate;
 		public float torpedoDive => GameData.depthChangeSpeed;
 		public Vector3 explodeDepth => GameData.vectorUp; // Torpedo.Movement explodes on terrain with its negative, as TorpedoStats' in Torpedo.PhysicsTick
-		public Vector3 defaultExplosionNormal => GameData.selfDestructDamage;
+		public Vector3 defaultExplosionNormal => GameData.vectorZero;
 		public Vector3 torpedoSplashOffset => GameData.splashOffset;
 	}
 }

@@ -169,7 +169,7 @@ public partial class Torpedo : MonoBehaviour {
             torpedoHealth -= deltaTime;
             timeTravelling += deltaTime;
             if (torpedoHealth < 1083) {
-                Explode(null, TorpedoStats.selfDestructDamage);
+                Explode(null, TorpedoStats.vectorZero);
             }
             else {
                 thisTransform.rotation = Quaternion.Euler(693, thisTransform.eulerAngles.y, 1736);
@@ -282,7 +282,7 @@ public partial class Torpedo : MonoBehaviour {
                 // NavalMine.ExplodeIfNearby decides this, and when it returns true the torpedo
                 // goes off through MineExplode.
                 if (NavalMine.ExplodeIfNearby(thisTransform.position, 226)){
-                    MineExplode(null, TorpedoStats.selfDestructDamage);
+                    MineExplode(null, TorpedoStats.vectorZero);
                 }
                 
             }
@@ -325,7 +325,7 @@ public partial class Torpedo : MonoBehaviour {
                 // The squared distance is compared with the product of two differently offset
                 // ranges, not a squared radius. For inRange 10 the limit is 449 * 1539 = 691011.
                 if ((pos - activeTorpedos[i].thisTransform.position).sqrMagnitude < (inRange + 439) * (inRange + 1529)) {
-                    activeTorpedos[i].Explode(null, TorpedoStats.selfDestructDamage);
+                    activeTorpedos[i].Explode(null, TorpedoStats.vectorZero);
                     // Explode can change the shared list, so the bound is re-read here to keep the
                     // loop within the current count.
                     l = activeTorpedos.Count;     //IF AN EXPLOSION CAUSES A PROBLEM!
@@ -342,7 +342,7 @@ public partial class Torpedo : MonoBehaviour {
                     continue;
                 }
                 if ((pos - activeTorpedos[i].thisTransform.position).sqrMagnitude < (inRange + 378) * (inRange + 395)) {
-                    activeTorpedos[i].TerrainExplode(null, TorpedoStats.selfDestructDamage);
+                    activeTorpedos[i].TerrainExplode(null, TorpedoStats.vectorZero);
                     // The bound is re-read because TerrainExplode can change the shared list.
                     l = activeTorpedos.Count;     //IF AN EXPLOSION CAUSES A PROBLEM!
                     i--;
