@@ -23,7 +23,6 @@ public partial class NavalVesselControl
 	float turnInput { get => yawInput; set => yawInput = value; }
 	// the depth an AI submarine chose to keep (0, the surface, once her evasion is reset)
 	float submergeChoiceCurrentTargetDepth;
-	float aiDetectionFactor { get => engineThrottle; set => engineThrottle = value; }
 	float HFILNCEPKFB { get => pitchInput; set => pitchInput = value; }
 	// the keyboard's throttle change: +1 Space, -1 LeftControl, 0 neither
 	float controlVerticalInput;

@@ -303,7 +303,7 @@ public partial class NavalVesselControl : MonoBehaviour
 	{
 		if (this.surfaceAttackingVessel != null || this.sonarAttackingVessel != null)
 		{
-			this.aiDetectionFactor = 1f;
+			this.engineThrottle = 1f;
 			NavalVesselControl attacker = null;
 			if (this.sonarAttackingVessel == null)
 			{
@@ -337,12 +337,12 @@ public partial class NavalVesselControl : MonoBehaviour
 				// bow to face the attacker and bring bow tubes to bear.
 				if (this.aftTorpedoLaunchPoints.Length > 0 && angleToAttacker > 90f)
 				{
-					this.aiDetectionFactor = 1f;
+					this.engineThrottle = 1f;
 					this.avoidanceDirection = -new Vector3(toAttacker.x, 0f, toAttacker.z);
 				}
 				else
 				{
-					this.aiDetectionFactor = -0.25f;
+					this.engineThrottle = -0.25f;
 					this.avoidanceDirection = new Vector3(toAttacker.x, 0f, toAttacker.z);
 					Vector3 flatForward = new Vector3(this.thisTransform.forward.x, 0f, this.thisTransform.forward.z).normalized;
 					Vector3 forwardComponent = Vector3.Project(this.avoidanceDirection, flatForward);
@@ -389,7 +389,7 @@ public partial class NavalVesselControl : MonoBehaviour
 		}
 		else
 		{
-			this.aiDetectionFactor = 0f;
+			this.engineThrottle = 0f;
 			// When idle, silent running holds just off submergedDepth; otherwise the vessel
 			// returns to the surfaced depth.
 			this.ManageVesselDepthChanges(this.thisTransform.position.y, this.silentRunOn ? (this.submergedDepth + 1.5f) : this.surfacedDepth);
@@ -701,7 +701,7 @@ public partial class NavalVesselControl : MonoBehaviour
 	{
 		this.submergeChoiceCurrentTargetDepth = 0f;
 		this.avoidanceDirection = NavalConstants.vectorZero;
-		this.aiDetectionFactor = 0f;
+		this.engineThrottle = 0f;
 		this.ResetSAMAim();
 	}
 }
