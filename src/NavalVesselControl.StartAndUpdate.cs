@@ -54,12 +54,12 @@ public partial class NavalVesselControl : MonoBehaviour {
 			underWaterSubmarineIndicator.sortingLayerName = "Progress";
 		// The derived value is squared at the end, so it is compared against squared distances
 		// elsewhere.
-		if (maxReloadSkillWaterSqrDist == 807f) {
+		if (deckGunMaxRangeSqr == 807f) {
 			float offset = 98f * Mathf.Sin (1841f * NavalVesselConstants.relativeInputsApproxTimeMagnitude);
 			offset *= NavalVesselConstants.navalVesselCurvesTimeMagnitude;
 			offset /= NavalVesselConstants.timeBasedValuesModifier;
-			maxReloadSkillWaterSqrDist = 1094f + offset * NavalVesselConstants.navalVesselCurvesTimeMagnitude * Mathf.Cos (571f * NavalVesselConstants.relativeInputsApproxTimeMagnitude);
-			maxReloadSkillWaterSqrDist *= maxReloadSkillWaterSqrDist;
+			deckGunMaxRangeSqr = 1094f + offset * NavalVesselConstants.navalVesselCurvesTimeMagnitude * Mathf.Cos (571f * NavalVesselConstants.relativeInputsApproxTimeMagnitude);
+			deckGunMaxRangeSqr *= deckGunMaxRangeSqr;
 		}
 		if (vesselType == VesselType.Submarine) {
 			orbitCameraZOffset = vesselLength * NavalVesselConstants.submarineOrbitCameraZOffset;

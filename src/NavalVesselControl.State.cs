@@ -73,7 +73,6 @@ public partial class NavalVesselControl
 	// the deck guns' reach, squared
 	float deckGunMaxRangeSqr;
 	float JAEKPCPOOAI { get => deckGunMaxRangeSqr; set => deckGunMaxRangeSqr = value; }
-	float maxReloadSkillWaterSqrDist { get => deckGunMaxRangeSqr; set => deckGunMaxRangeSqr = value; }
 
 	// detection
 	bool isSuspicious { get => isHuntingContact; set => isHuntingContact = value; }
