@@ -99,7 +99,6 @@ public partial class NavalVesselControl
 	// damage and health
 	float lastDamagedTime;
 	float NJMMLEIABEG { get => lastDamagedTime; set => lastDamagedTime = value; }
-	float lastDetectionTime { get => lastDamagedTime; set => lastDamagedTime = value; }
 	float previousHealth;
 	// frames until the engine sound may start again
 	int lastEngineAllocatingTime;

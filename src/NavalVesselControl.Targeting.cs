@@ -63,7 +63,7 @@ public partial class NavalVesselControl : MonoBehaviour
         lastTorpedoFireTime = -torpedoFireInterval * 3;
         lastSonarPingTime = -sonarPingGameEffectTime * 6;
         sonarPingVisualEffectStartTime = -sonarPingGameEffectTime;
-        lastDetectionTime = -100;
+        lastDamagedTime = -100;
         // -1 means no path point has been picked yet, the same value ActivateUserProvidedPath
         // resets to.
         currentPathPointIndex = -1;
