@@ -197,12 +197,12 @@ public partial class NavalVesselControl : MonoBehaviour {
 			}
 		}
 		ProFeatureHelper.DoProFreeOrProSpecificStuffForThisScript (reflectionObject, GraphicsManager.settings.waterSetting == WaterSetting.HighQualityWater || GraphicsManager.settings.waterSetting == WaterSetting.UltraQualityWater);
-		// These per-entry damage arrays are sized to match crashSeperationTransforms, so they
+		// These per-entry arrays are sized to match crashSeperationTransforms, so they
 		// share its indices.
 		crashSeperationTransformLocalPositions = new Vector3[crashSeperationTransforms.Length];
-		lastMinorDamageValuesPerEntry = new float[crashSeperationTransforms.Length];
-		lastMajorDamageValuesPerEntry = new float[crashSeperationTransforms.Length];
-		lastPlaneComponentDamagaValuesPerEntry = new float[crashSeperationTransforms.Length];
+		lastCrashTimes = new float[crashSeperationTransforms.Length];
+		acummulatedCrashSpeeds = new float[crashSeperationTransforms.Length];
+		crashSeperationRigidibodyVelocity = new float[crashSeperationTransforms.Length];
 		crashPiecesTransform = CameraControl.control.vesselCrashPartsHolder;
 		submergedBubbles = CameraControl.control.underWaterVesselBodyBubbleParticleSystem;
 		submergedPropellerBubbles = CameraControl.control.underWaterPropellerParticleSystem;

@@ -119,10 +119,7 @@ public partial class NavalVesselControl
 	Vector3[] crashSeperationLastPositions { get => crashSeptReferencePoints; set => crashSeptReferencePoints = value; }
 	Vector3[] crashSeperationTransformLocalPositions { get => crashSeptReferencePoints; set => crashSeptReferencePoints = value; }
 	float[] crashSeperationApplyFwdTime { get => lastCrashTimes; set => lastCrashTimes = value; }
-	float[] lastMinorDamageValuesPerEntry { get => lastCrashTimes; set => lastCrashTimes = value; }
 	float[] crashSeperationSpeedToApply { get => acummulatedCrashSpeeds; set => acummulatedCrashSpeeds = value; }
-	float[] lastMajorDamageValuesPerEntry { get => acummulatedCrashSpeeds; set => acummulatedCrashSpeeds = value; }
-	float[] lastPlaneComponentDamagaValuesPerEntry { get => crashSeperationRigidibodyVelocity; set => crashSeperationRigidibodyVelocity = value; }
 	Transform crashPiecesTransform;
 
 	// navigation
