@@ -61,5 +61,4 @@ public partial class NavalVesselControl
 	float boundsZMinValStern;
 	float maxAngleOfDropeOffFromFweBoundsZMin;
 	float bowTorpedoLaunchBoundsZ;
-	float depthChargeVerticalOffset { get => boundsZMinVal; set => boundsZMinVal = value; }
 }

@@ -482,7 +482,7 @@ public partial class NavalVesselControl : MonoBehaviour
 
 	public Vector3 GetDepthChargeCenterPosition()
 	{
-		return this.thisTransform.position + this.thisTransform.forward * this.depthChargeVerticalOffset;
+		return this.thisTransform.position + this.thisTransform.forward * this.boundsZMinVal;
 	}
 
 	public Vector3 GetFuturePositionOfVessel(Vector3 gunLaunchPosition, float optionalFutureMultiplier)
