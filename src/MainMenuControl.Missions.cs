@@ -105,7 +105,7 @@ public partial class MainMenuControl : MonoBehaviour
 
             if (isMissionAlreadyGenerated(newMission) || checkForIllegalStratlocAndBreakOutMission(newMission))
             {
-                InvadeAndGeneratemission(id, levels);
+                InvadeAndGeneratemission(id, 1);
             }
             else
             {
