@@ -55,11 +55,11 @@ public partial class MainMenuControl : MonoBehaviour
         {
             if (isOilWellConquered(getStratLocIndexFromStratLocId(id)))
             {
-                levelType = UnityEngine.Random.Range(1, illegalEntryChance + defenseStratlocMission + convoyAmbushMission + convoyEscortMission + treasureHuntMission + breakOutMission);
+                levelType = UnityEngine.Random.Range(1, illegalEntryChance + defenseStratlocMission + convoyAmbushMission + convoyEscortMission + treasureHuntMission + breakOutMission + 1);
             }
             else
             {
-                levelType = UnityEngine.Random.Range(2, illegalEntryChance + defenseStratlocMission + convoyAmbushMission + convoyEscortMission + treasureHuntMission + breakOutMission);
+                levelType = UnityEngine.Random.Range(2, illegalEntryChance + defenseStratlocMission + convoyAmbushMission + convoyEscortMission + treasureHuntMission + breakOutMission + 1);
             }
 
 

@@ -303,6 +303,24 @@ public class MenuTests : PlayerStage
 	}
 
 	[Fact]
+	public void AVeteransStartRollsRandomMissionsOfEveryWeightedTypeTheTreasureHuntAmongThem()
+	{
+		StartAsVeteran();
+		// The start tops the one location the veteran holds up to two missions of different types; each new roll does the same.
+		System.Collections.Generic.HashSet<LevelType> rolled = new System.Collections.Generic.HashSet<LevelType>();
+		for (int i = 0; i < 40; i++)
+		{
+			Assert.Equal(2, Data.currentLevelsData.Select(l => l.levelType).Distinct().Count());
+			rolled.UnionWith(Data.currentLevelsData.Select(l => l.levelType));
+			Data.currentLevelsData.Clear();
+			Menu.MaintainRandomGeneratedLevelCount();
+		}
+		// Its oil field held, the defence of the well is rolled too; a breakout weighs nothing.
+		Assert.Equal(new[] { LevelType.DefendStrategicLocation, LevelType.DefendOilWellLocation, LevelType.ConvoyEscort, LevelType.ConvoyAmbush, LevelType.TreasureHuntMission }, rolled.OrderBy(t => t));
+		NoErrors();
+	}
+
+	[Fact]
 	public void ADueTributeIsCollectedByATapAndAnIconNotYetDueShowsItsCountdown()
 	{
 		StartAsVeteran();
