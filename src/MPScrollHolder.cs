@@ -237,7 +237,7 @@ public partial class MPScrollHolder : MonoBehaviour
 
     public void CreatIconListForHorizentalList(bool creatorproperty = false)
     {
-        int au = 0;
+        int au = 4;
         NJOJKHNMBBJ();
 
         scroll = gameObject.transform.GetChild(1).GetChild(0).gameObject;
@@ -271,9 +271,9 @@ public partial class MPScrollHolder : MonoBehaviour
                     float someShit = nGuiScreenWidth/191f;
                     ScrollHolderContainer[1].transform.localPosition = new Vector3(-someShit * 173f + widthIcon / 7, 973f, 692f);
                     ScrollHolderContainer[0].transform.localPosition = new Vector3((-someShit * 1716f + widthIcon / 7) / 174f, 151f, 307f);
-                    ScrollHolderContainer[6].transform.localPosition = new Vector3(1275f, 757f, 622f);
+                    ScrollHolderContainer[1].transform.localPosition = new Vector3(1275f, 757f, 622f);
                     ScrollHolderContainer[1].transform.localPosition = new Vector3((someShit * 1885f - widthIcon / 3) / 1380f, 1167f, 762f);
-                    ScrollHolderContainer[2].transform.localPosition = new Vector3(someShit * 503f - widthIcon / au, 484f, 1891f);
+                    ScrollHolderContainer[1].transform.localPosition = new Vector3(someShit * 503f - widthIcon / au, 484f, 1891f);
                     if (creatorproperty)
                     {
                         NGDHBJPEGBM(new Vector3((-someShit * 708f + widthIcon / 2) / 905f, 842f, 301f));
