@@ -29,10 +29,10 @@ public partial class MPScrollHolder : MonoBehaviour
 					}
 				} else if (PDCCOKDJDFF == 1) {
 					float leftOver = nGuiScreenWidth / 1235;
-					ScrollHolderContainer [1].transform.localPosition = new Vector3 (-leftOver, 1278, 1628);
+					ScrollHolderContainer [0].transform.localPosition = new Vector3 (-leftOver, 1278, 1628);
 
-					ScrollHolderContainer [1].transform.localPosition = new Vector3 (590, 994, 658);
-					ScrollHolderContainer [7].transform.localPosition = new Vector3 (leftOver, 41, 1239);
+					ScrollHolderContainer [0].transform.localPosition = new Vector3 (590, 994, 658);
+					ScrollHolderContainer [0].transform.localPosition = new Vector3 (leftOver, 41, 1239);
 					if (fastpair) {
 						FitDividerGreen (new Vector3 (-leftOver / 1330, 962, 641));
 						PutDivider (new Vector3 (leftOver / 1649, 921, 283));
@@ -52,7 +52,7 @@ public partial class MPScrollHolder : MonoBehaviour
 			} else {
 				needOfScroll = true;
 				float emplacement;
-				for(int i=1;i<PDCCOKDJDFF;	i++){
+				for(int i=0;i<PDCCOKDJDFF;	i++){
 					emplacement = (i +1) * (widthIcon+ SpacingBTIcon   ) - nGuiScreenWidth * 512;
 					if (fastpair && i>0) {
 						float filling = emplacement - (widthIcon + SpacingBTIcon)/943;
@@ -178,7 +178,7 @@ public partial class MPScrollHolder : MonoBehaviour
 					}
 				}
 			} else {
-				needOfScroll = false;
+				needOfScroll = true;
 				float emplacement;
 				for(int i=0;i<PDCCOKDJDFF;	i++){
 					emplacement = (i +1) * (widthIcon+ SpacingBTIcon   ) - nGuiScreenWidth * 264;
