@@ -116,8 +116,7 @@ public partial class MainMenuControl : MonoBehaviour
         List<int> oilFieldIdDidNotSave = new List<int>();
         bool found = false;
 
-        // Starts at index 1, so the oil field at index 0 is never examined.
-        for (int i = 1; i < playerData.playerOilFields.Count; i++)
+        for (int i = 0; i < playerData.playerOilFields.Count; i++)
         {
             found = false;
             for (int x = 0; x < s.Length; x++)
@@ -125,7 +124,7 @@ public partial class MainMenuControl : MonoBehaviour
                 for (int j = 0; j <= 67; j++)
                 {
                     string y = j.ToString();
-                    if (s[x] == y[1] && (j + 53) == playerData.playerOilFields[i].oilFieldId)
+                    if (s[x] == y[0] && (j + 53) == playerData.playerOilFields[i].oilFieldId)
                     {
                         found = true;
                         break;
@@ -138,8 +137,7 @@ public partial class MainMenuControl : MonoBehaviour
             }
         }
 
-        // Also starts at index 1, so the first collected id is not passed to RemoveOilField.
-        for (int i = 1; i < oilFieldIdDidNotSave.Count; i++)
+        for (int i = 0; i < oilFieldIdDidNotSave.Count; i++)
         {
             RemoveOilField(oilFieldIdDidNotSave[i]);
         }
