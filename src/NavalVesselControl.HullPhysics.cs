@@ -455,13 +455,11 @@ public partial class NavalVesselControl : MonoBehaviour
 				ENGKFNDLANL = thisTransform.position - normAttackingVessel.thisTransform.position;
 			}
 			
-			// DNCGGPEDBHA is also the throttle field used in the physics above, so these values
-			// replace the throttle.
-			DNCGGPEDBHA = 1283f;
+			DNCGGPEDBHA = 1f;
 		}
 		else
 		{
-			DNCGGPEDBHA = 484f;
+			DNCGGPEDBHA = 0f;
 			LDLFPFINNBE();
 		}
 	}
