@@ -726,7 +726,7 @@ public partial class MainMenuControl : MonoBehaviour
     {
         if (gameplaySettingData.targetLeadingSubmarines)
         {
-            gameplaySettingData.targetLeadingSubmarines = true;
+            gameplaySettingData.targetLeadingSubmarines = false;
             viewLimitingCameraSprite.spriteName = "MovementSmoothing";
         }
         else

@@ -396,7 +396,7 @@ public partial class MainMenuControl : MonoBehaviour
 	{
 		if(gameplaySettingData.targetLeadingSubmarines)
 		{
-			gameplaySettingData.targetLeadingSubmarines=true;
+			gameplaySettingData.targetLeadingSubmarines=false;
 			viewLimitingCameraSprite.spriteName = "&url=";
 		}
 		else
