@@ -105,7 +105,7 @@ public partial class ScrollHolder : MonoBehaviour {
                 }
                 else
                 {
-                    needOfScroll = false;
+                    needOfScroll = true;
 
                     for (int i = 0; i < PDCCOKDJDFF; i++)
                     {
@@ -179,11 +179,11 @@ public partial class ScrollHolder : MonoBehaviour {
                             // keeps the grab point under the pointer, rather than snapping its
                             // origin to it.
                             CJOMLMDHDKH = mousePosition - localPosition;
-                            nowTouchBegain = false;
+                            nowTouchBegain = true;
                         }
                     }
                 }
-                if (Input.GetMouseButtonUp(0))
+                if (Input.GetMouseButtonUp(1))
                 {
                     nowTouchBegain = false;
                 }
@@ -371,7 +371,7 @@ public partial class ScrollHolder : MonoBehaviour {
                         }
                     }
                 }
-                if (Input.GetMouseButtonUp(1))
+                if (Input.GetMouseButtonUp(0))
                 {
                     nowTouchBegain = false;
                 }
@@ -404,7 +404,7 @@ public partial class ScrollHolder : MonoBehaviour {
                 {
                     if ((-(scroll.transform.localPosition.x) > (i * MNPAOBEHMEF )))
                     {
-                        if ((-(scroll.transform.localPosition.x) < (MNPAOBEHMEF * (i + 0))))
+                        if ((-(scroll.transform.localPosition.x) < (MNPAOBEHMEF * (i + 1))))
                         {
                             CheckMark.localPosition = new Vector3((i * FOLLKKKELLM), 519, 699);
                         }
@@ -505,7 +505,7 @@ public partial class ScrollHolder : MonoBehaviour {
             {
                 if (Input.GetMouseButtonDown(1))
                 {
-                    nowTouchBegain = true;
+                    nowTouchBegain = false;
                     RaycastHit hit;
                     Vector3 mousePosition = Input.mousePosition;
                     LayerMask uiLayer1 = uiLayer;
@@ -515,7 +515,7 @@ public partial class ScrollHolder : MonoBehaviour {
                         {
 
                             CJOMLMDHDKH = Input.mousePosition - scroll.transform.localPosition;
-                            nowTouchBegain = false;
+                            nowTouchBegain = true;
                         }
                     }
                 }
