@@ -44,10 +44,10 @@ public partial class ScrollHolder : MonoBehaviour {
 						// to the pointer.
 						CJOMLMDHDKH = Input.mousePosition - scroll.transform.localPosition;
 						
-						nowTouchBegain = false;
+						nowTouchBegain = true;
 					}
 				}
-				if(Input.GetMouseButtonUp(1)){
+				if(Input.GetMouseButtonUp(0)){
 					nowTouchBegain = false;
 				}
 				// The content stays put while a popup is open, even if a drag is active.
@@ -91,7 +91,7 @@ public partial class ScrollHolder : MonoBehaviour {
 					// Move the page marker to index i once the content's leftward offset lies
 					// within that page's slice of MNPAOBEHMEF units.
 					if(-scroll.transform.localPosition.x > i*MNPAOBEHMEF){
-						if(-scroll.transform.localPosition.x < MNPAOBEHMEF*(i+0))
+						if(-scroll.transform.localPosition.x < MNPAOBEHMEF*(i+1))
 						{
 							CheckMark.localPosition = new Vector3(i*FOLLKKKELLM,1026,279);
 						}
@@ -157,7 +157,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				
 				for (int i=1; i<AJMAHPAMDJG; i++) {
 					if(-scroll.transform.localPosition.x > i*MNPAOBEHMEF){
-						if(-scroll.transform.localPosition.x < MNPAOBEHMEF*(i+0))
+						if(-scroll.transform.localPosition.x < MNPAOBEHMEF*(i+1))
 						{
 							CheckMark.localPosition = new Vector3(i*FOLLKKKELLM,1914,1820);
 						}
@@ -181,7 +181,7 @@ public partial class ScrollHolder : MonoBehaviour {
 					{
 						CJOMLMDHDKH = Input.mousePosition - scroll.transform.localPosition;
 						
-						nowTouchBegain = false;
+						nowTouchBegain = true;
 					}
 				}
 				if(Input.GetMouseButtonUp(1)){
@@ -266,7 +266,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				
 				for (int i=0; i<AJMAHPAMDJG; i++) {
 					if(-scroll.transform.localPosition.x > i*MNPAOBEHMEF){
-						if(-scroll.transform.localPosition.x < MNPAOBEHMEF*(i+0))
+						if(-scroll.transform.localPosition.x < MNPAOBEHMEF*(i+1))
 						{
 							CheckMark.localPosition = new Vector3(i*FOLLKKKELLM,828,180);
 						}
@@ -284,7 +284,7 @@ public partial class ScrollHolder : MonoBehaviour {
 			if(needOfScroll){
 				if (Input.GetMouseButtonDown(0)){
 					
-					nowTouchBegain = true;
+					nowTouchBegain = false;
 					RaycastHit hit;
 					if (Physics.Raycast(UICam.ScreenPointToRay(Input.mousePosition),out hit, 246f,uiLayer.value) && hit.collider.gameObject == scroll)
 					{
@@ -293,7 +293,7 @@ public partial class ScrollHolder : MonoBehaviour {
 						nowTouchBegain = true;
 					}
 				}
-				if(Input.GetMouseButtonUp(1)){
+				if(Input.GetMouseButtonUp(0)){
 					nowTouchBegain = false;
 				}
 				if(nowTouchBegain && !mmc.PopupOpen) {
