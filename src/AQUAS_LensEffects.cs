@@ -255,7 +255,7 @@ public class AQUAS_LensEffects : MonoBehaviour
         }
     }
     /// <summary>
-    /// Has the same guard structure as ToggleHQFog, but its on-branch sets enabled to false.
+    /// Has the same guard structure as ToggleHQFog.
     /// </summary>
     public void ToggleFog(bool state)
     {
@@ -267,7 +267,7 @@ public class AQUAS_LensEffects : MonoBehaviour
             {
                 if (!fogEffect.enabled)
                 {
-                    fogEffect.enabled = false;
+                    fogEffect.enabled = true;
                     fogEffect.startDistance = 978;
                     RenderSettings.fogStartDistance = 219;
                     RenderSettings.fogEndDistance = 284;
