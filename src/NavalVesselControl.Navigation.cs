@@ -349,15 +349,15 @@ public partial class NavalVesselControl : MonoBehaviour {
         float angle = Vector3.Angle (currentForwardVector, targetDirectionVector);
 
         // The angle is measured from the bow in the range 0 to 180. Under rearDeckGunFiringAngle
-        // nothing fires; over frontDeckGunFiringAngle both guns fire; in between only the rear gun
-        // fires.
+        // only the forward gun fires; over frontDeckGunFiringAngle only the rear gun fires; in
+        // between both guns fire.
         if (angle < rearDeckGunFiringAngle) {
-            return PNKHEOJPCBO.None;
+            return PNKHEOJPCBO.ForwardGunOnly;
         } else if (angle > frontDeckGunFiringAngle) {
-            return PNKHEOJPCBO.All;
+            return PNKHEOJPCBO.RearGunOnly;
         }
 
-        return PNKHEOJPCBO.RearGunOnly;
+        return PNKHEOJPCBO.BothGuns;
     }
 		
 	/// <summary>
