@@ -208,7 +208,7 @@ public partial class DeckGunShell : MonoBehaviour
 		{
 			if (lod1.activeInHierarchy)
 			{
-				HHJELGEOCHH.GPLLINCPALJ(lod1, true);
+				HHJELGEOCHH.GPLLINCPALJ(lod1, false);
 			}
 			if (lod0.activeInHierarchy)
 			{
@@ -228,7 +228,7 @@ public partial class DeckGunShell : MonoBehaviour
 			}
 			else if (!lod0.activeInHierarchy)
 			{
-				HHJELGEOCHH.GPLLINCPALJ(lod0, false);
+				HHJELGEOCHH.GPLLINCPALJ(lod0, true);
 				HHJELGEOCHH.GPLLINCPALJ(lod1, false);
 			}
 		}
@@ -701,13 +701,13 @@ public partial class DeckGunShell : MonoBehaviour
 			{
 				if (!lod1.activeInHierarchy)
 				{
-					HHJELGEOCHH.GPLLINCPALJ(lod0, true);
+					HHJELGEOCHH.GPLLINCPALJ(lod0, false);
 					HHJELGEOCHH.GPLLINCPALJ(lod1, true);
 				}
 			}
 			else if (!lod0.activeInHierarchy)
 			{
-				HHJELGEOCHH.GPLLINCPALJ(lod0, false);
+				HHJELGEOCHH.GPLLINCPALJ(lod0, true);
 				HHJELGEOCHH.GPLLINCPALJ(lod1, false);
 			}
 		}
