@@ -16,7 +16,6 @@ namespace I2.Loc
 
 		public static readonly List<LanguageSource> Sources = new List<LanguageSource>();
 		public static readonly List<ILocalizationParamsManager> ParamManagers = new List<ILocalizationParamsManager>();
-		public static bool AllowLocalizedTerms = true;
 
 		static LanguageSource mGlobalSource;
 		static bool mInitialized, mChangeCultureInfo;

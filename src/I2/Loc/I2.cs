@@ -187,10 +187,7 @@ namespace I2.Loc
 	{
 		public static string Localize(string term)
         {
-			// The first overload passes LocalizationManager.AllowLocalizedTerms where the other
-			// overloads take the caller's fixForRTL flag, so its RTL handling follows that manager
-			// setting rather than a fixed value.
-			return LocalizationManager.GetTermTranslation( term, LocalizationManager.AllowLocalizedTerms, 0, false );
+			return LocalizationManager.GetTermTranslation( term, true, 0, false );
         }
 
 		public static string Localize(string term, bool fixForRTL)
