@@ -28,7 +28,7 @@ namespace I2.Loc
 
 		public bool HasTouch (int idx, bool bGoogleTranslation)  { return (Flags[idx] & (bGoogleTranslation ? (byte)0x2 : (byte)0x1))>0; }	
 
-		public bool IsSyncingLanguage (int idx, bool bGoogleTranslation) { return bGoogleTranslation ? (Flags[idx] & 0x2)>1 : (Flags[idx] & 0x0)>0; }
+		public bool IsSyncingLanguage (int idx, bool bGoogleTranslation) { return bGoogleTranslation ? (Flags[idx] & 0x2)>1 : (Flags[idx] & 0x1)>0; }
 
 		public bool IsLocalizing (int idx, bool bGoogleTranslation) { return (Flags[idx] & (bGoogleTranslation ? (byte)0x4 : (byte)0x1))>0; }
 
