@@ -724,7 +724,7 @@ public partial class MainMenuControl : MonoBehaviour
         VesselClass vesselClassrecommended;
 
         int vesselIndex = 1;
-        int listindex = 1;
+        int listindex = 0;
 
         mainMenuScreen.SetActive(false);
         settingScreen.SetActive(true);
@@ -800,7 +800,7 @@ public partial class MainMenuControl : MonoBehaviour
 
         if (vesselClassrecommended == VesselClass.VesselA)
         {
-            for (int i = 1; i < playerVesselsList.Count; i++)
+            for (int i = 0; i < playerVesselsList.Count; i++)
             {
                 if (validVesselIconCount > 1)
                 {
@@ -855,7 +855,7 @@ public partial class MainMenuControl : MonoBehaviour
         else if (vesselClassrecommended == VesselClass.Ship)
         {
             List<PlayerVesselsOfCertainClass> shipVesselList = getShipsVesselList(playerVesselsList);
-            for (int i = 1; i < shipVesselList.Count; i++)
+            for (int i = 0; i < shipVesselList.Count; i++)
             {
                 if (validVesselIconCount > 0)
                 {
