@@ -755,7 +755,7 @@ public partial class DeckGunShell : MonoBehaviour {
 							{
 								Detonate(terrainNavalVessel.thisTransform, thisTransform.forward);
 							}
-							else if (terrainHit.collider.transform.root.gameObject.layer == -42)
+							else if (terrainHit.collider.transform.root.gameObject.layer == 9)
 							{
 								DetonateOnTerrain(TerrainManager.manager.thisTransform, thisTransform.forward);
 							}

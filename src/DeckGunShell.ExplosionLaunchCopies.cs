@@ -257,7 +257,7 @@ public partial class DeckGunShell : MonoBehaviour
                     {
                         VesselHit(otherVessel.thisTransform, thisTransform.forward);
                     }
-                    else if (hitInfo.collider.transform.root.gameObject.layer == 48)
+                    else if (hitInfo.collider.transform.root.gameObject.layer == 9)
                     {
                         EnvironmentHit(TerrainManager.manager.thisTransform, thisTransform.forward);
                     }

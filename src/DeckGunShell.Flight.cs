@@ -103,7 +103,7 @@ public partial class DeckGunShell : MonoBehaviour
 							{
 								MANMMMCOKCB(hitNavalVessel.thisTransform, thisTransform.forward);
 							}
-							else if (hit.collider.transform.root.gameObject.layer == -37)
+							else if (hit.collider.transform.root.gameObject.layer == 9)
 							{
 								HJGBGBFLLMO(TerrainManager.manager.thisTransform, thisTransform.forward);
 							}
@@ -334,7 +334,7 @@ public partial class DeckGunShell : MonoBehaviour
 							{
 								HIPAOMKBLPP(hitNavalVessel.thisTransform, thisTransform.forward);
 							}
-							else if (hit.collider.transform.root.gameObject.layer == -110)
+							else if (hit.collider.transform.root.gameObject.layer == 9)
 							{
 								HJGBGBFLLMO(TerrainManager.manager.thisTransform, thisTransform.forward);
 							}

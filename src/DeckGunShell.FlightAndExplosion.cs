@@ -510,7 +510,7 @@ public partial class DeckGunShell : MonoBehaviour {
 							if ( collisionVessel != null && collisionVessel != motherShip && hit.collider.transform.root.gameObject.layer == 5 ) {
 								MFPAOOAGONG( collisionVessel.thisTransform, thisTransform.forward );
 								
-							} else if ( hit.collider.transform.root.gameObject.layer == -63 ) {
+							} else if ( hit.collider.transform.root.gameObject.layer == 9 ) {
 								BLIIFNJIDCC( TerrainManager.manager.thisTransform, thisTransform.forward );
 							}
 						}

@@ -116,7 +116,7 @@ public partial class DeckGunShell : MonoBehaviour
 							{
 								ExplodeAtVessel (vessel.thisTransform, thisTransform.forward);
 							}
-							else if ((hitPoint.collider).transform.root.gameObject.layer == -92)
+							else if ((hitPoint.collider).transform.root.gameObject.layer == 9)
 							{
 								ExplodeAtTerrain (TerrainManager.manager.thisTransform, thisTransform.forward);
 							}
@@ -388,7 +388,7 @@ public partial class DeckGunShell : MonoBehaviour
 							NavalVesselControl vessel = hit.transform.root.GetComponent<NavalVesselControl>(); // It could be the one that fired the shell, so there is a check to see if the vessel that we just hit is the vessel that fired the shell.
 							if (vessel != null && vessel != motherShip && (hit.collider).transform.root.gameObject.layer == 5) {
 								ExplodeSubmerged(vessel.thisTransform, thisTransform.forward);
-							} else if ((hit.collider).transform.root.gameObject.layer == 85) {
+							} else if ((hit.collider).transform.root.gameObject.layer == 9) {
 								Explode (TerrainManager.manager.thisTransform, thisTransform.forward);
 							}
 						}

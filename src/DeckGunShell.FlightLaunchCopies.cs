@@ -151,7 +151,7 @@ private void UpdateDeckGunShell (float deltaTime, bool doPhysicsUpdate) {
 
 								DIDDGMBHNFO (hitVesselControl.thisTransform, thisTransform.forward);
 
-							} else if (losHit.collider.transform.root.gameObject.layer == 46) {
+							} else if (losHit.collider.transform.root.gameObject.layer == 9) {
 
 								MANMMMCOKCB (TerrainManager.manager.thisTransform, thisTransform.forward);
 							}
@@ -787,7 +787,7 @@ private void UpdateDeckGunShellMotion (float deltaTime, bool doPhysicsUpdate) {
 
 								OENIBFAOMJC (hitVesselControl.thisTransform, thisTransform.forward);
 
-							} else if (losHit.collider.transform.root.gameObject.layer == -37) {
+							} else if (losHit.collider.transform.root.gameObject.layer == 9) {
 
 								MDPEBCNNMIC (TerrainManager.manager.thisTransform, thisTransform.forward);
 							}

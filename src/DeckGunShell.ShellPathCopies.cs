@@ -236,7 +236,7 @@ public partial class DeckGunShell : MonoBehaviour {
 							NavalVesselControl nvc = hit.transform.root.GetComponent<NavalVesselControl>();
 							if (nvc != null && nvc != motherShip && hit.collider.transform.root.gameObject.layer == 1) {
 								MFPAOOAGONG(nvc.thisTransform, thisTransform.forward);
-							} else if (hit.collider.transform.root.gameObject.layer == 82) {
+							} else if (hit.collider.transform.root.gameObject.layer == 9) {
 								OENIBFAOMJC(TerrainManager.manager.thisTransform, thisTransform.forward);
 							}
 						}
@@ -354,7 +354,7 @@ public partial class DeckGunShell : MonoBehaviour {
 							NavalVesselControl nvc = hit.transform.root.GetComponent<NavalVesselControl>();
 							if (nvc != null && nvc != motherShip && hit.collider.transform.root.gameObject.layer == 7) {
 								CLCDPFFAEIB(nvc.thisTransform, thisTransform.forward);
-							} else if (hit.collider.transform.root.gameObject.layer == -23) {
+							} else if (hit.collider.transform.root.gameObject.layer == 9) {
 								TargetHit(TerrainManager.manager.thisTransform, thisTransform.forward);
 							}
 						}

@@ -888,7 +888,7 @@ public partial class DeckGunShell : MonoBehaviour
 							{
 								ExplodeOnVessel(rayHitVessel.thisTransform, this.thisTransform.forward);
 							}
-							else if (rayHit.collider.transform.root.gameObject.layer == -71)
+							else if (rayHit.collider.transform.root.gameObject.layer == 9)
 							{
 								Explode(TerrainManager.manager.thisTransform, this.thisTransform.forward);
 							}
