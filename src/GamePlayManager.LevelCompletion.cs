@@ -171,13 +171,13 @@ public partial class GamePlayManager : MonoBehaviour {
         UnityEngine.SceneManagement.SceneManager.LoadScene("Menu");
     }
     /// <summary>
-    /// Index 0 is skipped, so the first vessel in the list never takes these settings. Each data
-    /// array is optional, and a missing or shorter array leaves the remaining vessels unchanged.
+    /// Each data array is optional, and a missing or shorter array leaves the remaining vessels
+    /// unchanged.
     /// </summary>
     void ApplyEnemyVesselSettings(LevelData levelData, List<NavalVesselControl> vessels)
     {
         int count = vessels.Count;
-        for (int i = 1; i < count; i++)
+        for (int i = 0; i < count; i++)
         {
             if (((levelData.enemyVesselPatrolPaths != null) && (i < levelData.enemyVesselPatrolPaths.Length)) && (levelData.enemyVesselPatrolPaths[i] != null))
             {
@@ -193,7 +193,7 @@ public partial class GamePlayManager : MonoBehaviour {
             }
             if (((levelData.enemyVesselStartingStates != null) && (i < levelData.enemyVesselStartingStates.Length)) && !levelData.enemyVesselStartingStates[i])
             {
-                vessels[i].gameObject.SetActive (true);
+                vessels[i].gameObject.SetActive (false);
             }
             // Wait times apply only when hasWaitTimes is set, even if the array is filled in.
             if (((levelData.hasWaitTimes && (levelData.waitBeforePatrolTimes != null)) && (i < levelData.waitBeforePatrolTimes.Length)))
