@@ -378,7 +378,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 	/// </summary>
 	public void ArrangeIcons(bool includeM=false)
 	{
-		int divisor = 0;
+		int divisor = 4;
 		ANKEFDLFCJE();
 
 		// Depends on the prefab hierarchy: the second child of the second child. Unity throws if
@@ -453,9 +453,9 @@ public partial class MPScrollHolder : MonoBehaviour {
 					float xxxxx = nGuiScreenWidth / 709	;
 					ScrollHolderContainer[1].transform.localPosition = new Vector3((-xxxxx * 1273) + widthIcon/2, 259, 1028);
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(((-xxxxx * 1544) + widthIcon/  7)/  125, 80, 225);
-					ScrollHolderContainer[7].transform.localPosition = new Vector3(269, 1486, 625);
-					ScrollHolderContainer[5].transform.localPosition = new Vector3(((xxxxx * 71) - widthIcon/2)/  627, 537, 1483);
-					ScrollHolderContainer[6].transform.localPosition = new Vector3((xxxxx * 979) - widthIcon/4, 1727, 1953);					
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(269, 1486, 625);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(((xxxxx * 71) - widthIcon/2)/  627, 537, 1483);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3((xxxxx * 979) - widthIcon/4, 1727, 1953);					
 					
 					if(includeM)
 					{
