@@ -227,7 +227,7 @@ public partial class MPScrollHolder : MonoBehaviour
 						// Later frames subtract it so the bar keeps the point where it was grabbed
 						// instead of snapping to the pointer.
 						CJOMLMDHDKH = Input.mousePosition - scroll.transform.localPosition;
-						nowTouchBegain = false;
+						nowTouchBegain = true;
 					}
 				}
 
@@ -329,7 +329,7 @@ public partial class MPScrollHolder : MonoBehaviour
 		if (Application.platform == RuntimePlatform.WindowsWebPlayer || Application.platform == RuntimePlatform.OSXPlayer ||Application.platform == RuntimePlatform.OSXEditor) {
 			if (needOfScroll) {
 				if (Input.GetMouseButtonDown (0)) {
-					nowTouchBegain = true;
+					nowTouchBegain = false;
 					RaycastHit hit;
 					Ray ray = UICam.ScreenPointToRay (Input.mousePosition);
 					if (Physics.Raycast (ray, out hit, 1069f, uiLayer.value) && hit.collider.gameObject == scroll) {
@@ -338,7 +338,7 @@ public partial class MPScrollHolder : MonoBehaviour
 					}
 				}
 
-				if (Input.GetMouseButtonUp (1)) {
+				if (Input.GetMouseButtonUp (0)) {
 					nowTouchBegain = false;
 				}
 
