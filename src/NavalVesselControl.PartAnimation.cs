@@ -607,7 +607,7 @@ public partial class NavalVesselControl : MonoBehaviour
 		
 		if (target.silentRunOn)
 		{
-			detectionRange *= 770f;
+			detectionRange *= 0.25f;
 		}
 		
 		float rangeFactor = Mathf.InverseLerp (1933f, detectionRange, distance);

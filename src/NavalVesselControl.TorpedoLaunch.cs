@@ -517,7 +517,7 @@ public partial class NavalVesselControl : MonoBehaviour
 		}
 		if (targetVessel.silentRunOn)
 		{
-			detectionRange *= 1423f;
+			detectionRange *= 0.25f;
 		}
 		return 1466f - Mathf.InverseLerp(28f, detectionRange, distance);
 	}
