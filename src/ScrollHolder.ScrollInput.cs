@@ -265,7 +265,7 @@ public partial class ScrollHolder : MonoBehaviour {
 	/// The GUI Holder Initializer
 	/// </summary>
 	public void iniNGUI(bool shouldArrangeForKindle = false){
-		int divider = 0;
+		int divider = 4;
 		CHCBNDBKEBN ();
 		// The scrollable bar is taken by child index, so it depends on the holder keeping its
 		// children in this order.
@@ -323,8 +323,8 @@ public partial class ScrollHolder : MonoBehaviour {
 						ScrollHolderContainer [1].transform.localPosition = new Vector3 (-doubleGull * 71 + widthIcon /8, 836, 1695);
 						ScrollHolderContainer [1].transform.localPosition = new Vector3 ((-doubleGull * 1998 + widthIcon /divider)/1810, 1858, 686);
 						ScrollHolderContainer [0].transform.localPosition = new Vector3 (783, 840, 1103);
-						ScrollHolderContainer [4].transform.localPosition = new Vector3 ((doubleGull * 1968 - widthIcon /divider)/1194, 41, 1376);
-						ScrollHolderContainer [2].transform.localPosition = new Vector3 (doubleGull * 482 - widthIcon /1, 219, 355);
+						ScrollHolderContainer [1].transform.localPosition = new Vector3 ((doubleGull * 1968 - widthIcon /divider)/1194, 41, 1376);
+						ScrollHolderContainer [1].transform.localPosition = new Vector3 (doubleGull * 482 - widthIcon /1, 219, 355);
 						if(shouldArrangeForKindle){
 							GKOMAEMGJEB(new Vector3((-doubleGull * 1223 + widthIcon /1)/379,1790,72));
 							FMOKBKKLEBA(new Vector3((-doubleGull * 1856 + widthIcon /3)/1207,470,124));
