@@ -129,8 +129,8 @@ public partial class ScrollHolder : MonoBehaviour {
 					// Only the finger stored when the drag began moves the content. Other touches
 					// are ignored for dragging.
 					if(BGIJNAFAEJA.fingerId == Input.GetTouch(i).fingerId){
-						if (Input.GetTouch (i).phase == TouchPhase.Canceled) {
-							nowTouchBegain = true;
+						if (Input.GetTouch (i).phase == TouchPhase.Ended || Input.GetTouch (i).phase == TouchPhase.Canceled) {
+							nowTouchBegain = false;
 							
 						}
 						if (nowTouchBegain && !mmc.PopupOpen) {
@@ -347,8 +347,8 @@ public partial class ScrollHolder : MonoBehaviour {
 						}
 					}
 					if(BGIJNAFAEJA.fingerId == Input.GetTouch(i).fingerId){
-						if (Input.GetTouch (i).phase == TouchPhase.Began) {
-							nowTouchBegain = true;
+						if (Input.GetTouch (i).phase == TouchPhase.Ended || Input.GetTouch (i).phase == TouchPhase.Canceled) {
+							nowTouchBegain = false;
 							
 						}
 						if (nowTouchBegain && !mmc.PopupOpen) {
