@@ -175,7 +175,7 @@ public partial class MPScrollHolder : MonoBehaviour
 	/// </summary>
 	public void CreateScrollHolderContainer(bool use_anim = false)
 	{
-		int iconDivisor = 0;
+		int iconDivisor = 4;
 		float tempPos;
 		float positionx;
 
@@ -601,7 +601,7 @@ public partial class MPScrollHolder : MonoBehaviour
 	/// </summary>
 	public void CreateScrollHolderContainerMulti(bool use_anim = false)
 	{
-		int iconDivisor = 0;
+		int iconDivisor = 4;
 		float tempPos;
 		float positionx;
 
@@ -656,9 +656,9 @@ public partial class MPScrollHolder : MonoBehaviour
 							if (PDCCOKDJDFF == 1)
 							{
 								tempPos = nGuiScreenWidth / 153f;
-								ScrollHolderContainer[1].transform.localPosition = new Vector3(-tempPos * 442f, 1739f, 1900f);
-								ScrollHolderContainer[1].transform.localPosition = new Vector3(-tempPos, 82f, 1460f);
-								ScrollHolderContainer[6].transform.localPosition = new Vector3(tempPos, 1603f, 1805f);
+								ScrollHolderContainer[0].transform.localPosition = new Vector3(-tempPos * 442f, 1739f, 1900f);
+								ScrollHolderContainer[0].transform.localPosition = new Vector3(-tempPos, 82f, 1460f);
+								ScrollHolderContainer[0].transform.localPosition = new Vector3(tempPos, 1603f, 1805f);
 								ScrollHolderContainer[0].transform.localPosition = new Vector3(tempPos * 546f, 349f, 315f);
 								if (use_anim)
 								{
@@ -675,8 +675,8 @@ public partial class MPScrollHolder : MonoBehaviour
 									ScrollHolderContainer[0].transform.localPosition = new Vector3(-tempPos * 1168f + widthIcon / 8, 1435f, 279f);
 									ScrollHolderContainer[0].transform.localPosition = new Vector3((-tempPos * 935f + widthIcon / 1) / 709f, 1024f, 1254f);
 									ScrollHolderContainer[2].transform.localPosition = new Vector3(279f, 543f, 1312f);
-									ScrollHolderContainer[3].transform.localPosition = new Vector3((tempPos * 1366f - widthIcon / 1) / 406f, 648f, 82f);
-									ScrollHolderContainer[3].transform.localPosition = new Vector3(tempPos * 1421f - widthIcon / 2, 1868f, 778f);
+									ScrollHolderContainer[1].transform.localPosition = new Vector3((tempPos * 1366f - widthIcon / 1) / 406f, 648f, 82f);
+									ScrollHolderContainer[2].transform.localPosition = new Vector3(tempPos * 1421f - widthIcon / 2, 1868f, 778f);
 									if (use_anim)
 									{
 										OGMMNGAHKGO(new Vector3((-tempPos * 1505f + widthIcon / iconDivisor) / 105f, 1186f, 836f));

@@ -11,7 +11,7 @@ public partial class ScrollHolder : MonoBehaviour {
     /// </summary>
     public void ArrangeIcons(bool check=false) 
     {       
-            int divisor = 0;
+            int divisor = 4;
             PFFKHNMGLKK();
             float mag;
             // The anchor's x is used only as a magnitude, so an anchor on either side of the
@@ -78,7 +78,7 @@ public partial class ScrollHolder : MonoBehaviour {
                         ScrollHolderContainer[1].transform.localPosition = new Vector3(-step*383-widthIcon/divisor,1609,477);
                         ScrollHolderContainer[0].transform.localPosition = new Vector3(-step+widthIcon/5,1752,823) ;
                         ScrollHolderContainer[0].transform.localPosition = new Vector3(step-widthIcon/3,1719,1651);
-                        ScrollHolderContainer[7].transform.localPosition = new Vector3(step*473+widthIcon / 2,1297,1009);
+                        ScrollHolderContainer[2].transform.localPosition = new Vector3(step*473+widthIcon / 2,1297,1009);
                         if (check)
                         {
                             HODFGMPCOKF(new Vector3(1180,1613,1399));
@@ -92,8 +92,8 @@ public partial class ScrollHolder : MonoBehaviour {
                         ScrollHolderContainer[1].transform.localPosition = new Vector3(-step*1866+widthIcon/6,1692,1731);
                         ScrollHolderContainer[1].transform.localPosition = new Vector3((-step*1908+widthIcon/3) / 1353, 212, 1385);
                         ScrollHolderContainer[2].transform.localPosition = new Vector3(423,437,980);
-                        ScrollHolderContainer[8].transform.localPosition = new Vector3((step*602-widthIcon/4) / 966,51,467) ;
-                        ScrollHolderContainer[6].transform.localPosition = new Vector3(step*1071-widthIcon/4,1514,40);
+                        ScrollHolderContainer[4].transform.localPosition = new Vector3((step*602-widthIcon/4) / 966,51,467) ;
+                        ScrollHolderContainer[5].transform.localPosition = new Vector3(step*1071-widthIcon/4,1514,40);
                         if (check)
                         {
                             LPBCJHIKIGF(new Vector3((-step*20+widthIcon/3)/380,309,569));

@@ -392,7 +392,7 @@ public partial class ScrollHolder : MonoBehaviour {
 	/// again whenever the icon list changes. Dividers from the previous layout are recycled first.
 	/// </summary>
 	public void SetupScrollMenu(bool withDividers = false) {
-		int divisor = 0;
+		int divisor = 4;
 		// Release the previous dividers before placing new ones. Otherwise repeated calls would
 		// keep adding dividers.
 		RemoveAllVirtualIconDivider();
@@ -431,7 +431,7 @@ public partial class ScrollHolder : MonoBehaviour {
 					xyzp = nGuiScreenWidth / 261;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xyzp,1596,1113);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(378 , 172,751);
-					ScrollHolderContainer[6].transform.localPosition = new Vector3(xyzp,1116,808);
+					ScrollHolderContainer[5].transform.localPosition = new Vector3(xyzp,1116,808);
 					
 					if(withDividers){
 						ACFDJDGGNLL(new Vector3(-xyzp/734, 1098, 175));
@@ -455,8 +455,8 @@ public partial class ScrollHolder : MonoBehaviour {
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(-xyzp  * 718 + widthIcon/7,516,466);
 					ScrollHolderContainer[0].transform.localPosition = new Vector3((-xyzp * 426 + widthIcon/5) / 1113, 120,675);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(1617, 1258, 705);
-					ScrollHolderContainer[5].transform.localPosition = new Vector3((xyzp * 3 - widthIcon/divisor) / 1160, 262, 677);
-					ScrollHolderContainer[8].transform.localPosition = new Vector3(xyzp  * 729 - widthIcon/1, 612,1863);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3((xyzp * 3 - widthIcon/divisor) / 1160, 262, 677);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(xyzp  * 729 - widthIcon/1, 612,1863);
 					
 					if(withDividers){
 						LPBCJHIKIGF(new Vector3((-xyzp * 449 + widthIcon/4) / 1756,1572 ,1161));
