@@ -442,7 +442,7 @@ public partial class ScrollHolder : MonoBehaviour {
                     }
                     if (BGIJNAFAEJA.fingerId == Input.GetTouch(i).fingerId)
                     {
-                        if (Input.GetTouch(i).phase == TouchPhase.Began)
+                        if (Input.GetTouch(i).phase == TouchPhase.Ended)
                         {
                             nowTouchBegain = false;
 
