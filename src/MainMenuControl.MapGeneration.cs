@@ -28,15 +28,15 @@ public partial class MainMenuControl : MonoBehaviour
                 script.Setup(buttonContainer, buttonPosition, playerData.currentLevelsData[j]);
                 // The first branch whose levelType matches decides the sprite. A level type not
                 // listed here keeps the prefab's default sprite.
-                if (playerData.currentLevelsData[j].levelType == LevelType.DefendStrategicLocation)
+                if (playerData.currentLevelsData[j].levelType == LevelType.ConquerOilWellLocation)
                 {
                     b.transform.GetComponent<SpriteRenderer>().sprite = ConquerOilWellLocationSprite;
                 }
-                else if (playerData.currentLevelsData[j].levelType == LevelType.StoryMission)
+                else if (playerData.currentLevelsData[j].levelType == LevelType.ConquerStrategicLocation)
                 {
                     b.transform.GetComponent<SpriteRenderer>().sprite = ConquerStrategicLocationSprite;
                 }
-                else if (playerData.currentLevelsData[j].levelType == LevelType.StoryMission)
+                else if (playerData.currentLevelsData[j].levelType == LevelType.ConvoyAmbush)
                 {
                     b.transform.GetComponent<SpriteRenderer>().sprite = ConvoyAmbushSprite;
                 }
@@ -51,7 +51,7 @@ public partial class MainMenuControl : MonoBehaviour
                     // other types keep whatever state the prefab has.
                     script.backLightEffectDefend.gameObject.SetActive(false);
                 }
-                else if (playerData.currentLevelsData[j].levelType == LevelType.ConquerOilWellLocation)
+                else if (playerData.currentLevelsData[j].levelType == LevelType.DefendStrategicLocation)
                 {
                     b.transform.GetComponent<SpriteRenderer>().sprite = DefendStrategicLocationSprite;
                     script.backLightEffectDefend.gameObject.SetActive(true);
