@@ -191,14 +191,11 @@ public partial class MainMenuControl : MonoBehaviour
         {
             if (PlayerOwnsOilField(GetTier(stratLocId)))
             {
-                // Random.Range with ints excludes the upper bound. With the counts above
-                // (0+8+0+0+1+0 = 9), the draw is 0..8 here and 2..8 in the else branch. A draw of
-                // 0 matches no branch and leaves gameLevelData at its defaults.
-                randomnoGenerated = UnityEngine.Random.Range(0, DfendsStratLocCount + ConvoyEscortCount + DfendOilWellCount + TreasureHuntMissionCount + ConquerOilWellLocationCount + TreasureExpsMissionCount);
+                randomnoGenerated = UnityEngine.Random.Range(1, DfendsStratLocCount + ConvoyEscortCount + DfendOilWellCount + TreasureHuntMissionCount + ConquerOilWellLocationCount + TreasureExpsMissionCount + 1);
             }
             else
             {
-                randomnoGenerated = UnityEngine.Random.Range(2, DfendsStratLocCount + ConvoyEscortCount + DfendOilWellCount + TreasureHuntMissionCount + ConquerOilWellLocationCount + TreasureExpsMissionCount);
+                randomnoGenerated = UnityEngine.Random.Range(2, DfendsStratLocCount + ConvoyEscortCount + DfendOilWellCount + TreasureHuntMissionCount + ConquerOilWellLocationCount + TreasureExpsMissionCount + 1);
             }
             GameLevelData gameLevelData = new GameLevelData();
             if (randomnoGenerated == 1)
