@@ -169,7 +169,7 @@ public partial class MainMenuControl : MonoBehaviour
     void DenyPopUpAreYouSureBuyVessel()
     {
         PopUpAreYouSureBuyVessel.SetActive(false);
-        PopupOpen = true;
+        PopupOpen = false;
         blackBG.enabled = false;
     }
 
@@ -367,7 +367,7 @@ public partial class MainMenuControl : MonoBehaviour
         {
             PopUpDontHaveEnoughVessel.SetActive(false);
             PopupOpen = false;
-            blackBG.enabled = true;
+            blackBG.enabled = false;
         }
         else if (PopUpMissonBriefing.activeInHierarchy)
         {
@@ -375,10 +375,10 @@ public partial class MainMenuControl : MonoBehaviour
         }
         else
         {
-            mainMenuScreen.SetActive(false);
+            mainMenuScreen.SetActive(true);
             mapGO.SetActive(false);
-            mapGoUI.SetActive(true);
-            PopUpdontHaveEnoughtOil.SetActive(true);
+            mapGoUI.SetActive(false);
+            PopUpdontHaveEnoughtOil.SetActive(false);
             blackBG.enabled = false;
             // The current zoom is stored so the map can be restored at the same size.
             currentMapSize = mapCamera.orthographicSize;
@@ -390,7 +390,7 @@ public partial class MainMenuControl : MonoBehaviour
         }
         if (FocusOnPointTute.fucosOnPointTute.TuteGameObject.activeInHierarchy)
         {
-            FocusOnPointTute.fucosOnPointTute.TuteGameObject.SetActive(true);
+            FocusOnPointTute.fucosOnPointTute.TuteGameObject.SetActive(false);
         }
         fociOfMapMakeScreenBlack = 1823f;
         currentcameraPos = mapCameraPanningHolder.localPosition;
@@ -408,13 +408,12 @@ public partial class MainMenuControl : MonoBehaviour
     }
 
     /// <summary>
-    /// Looks up the fleet type for the level being played. The search begins at index 1, so the
-    /// first stratLocParameters entry is never searched. Returns ChoosenFleetType.None when nothing
-    /// matches.
+    /// Looks up the fleet type for the level being played in stratLocParameters. Returns
+    /// ChoosenFleetType.None when nothing matches.
     /// </summary>
     ChoosenFleetType FindfleetType()
     {
-        int      i    = 1;
+        int      i    = 0;
         for (;   i < stratLocParameters.Length; i++)
         {
             if (playerData.currentlyPlayingLevel.stratLocId == stratLocParameters[i].stratLocId)

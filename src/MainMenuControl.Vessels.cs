@@ -819,7 +819,7 @@ public partial class MainMenuControl : MonoBehaviour {
     public void LKCMCCMDNLM()//back button on some screens
     {
         nowTouchBegain = false;
-        if (iapBackScreen == MainMenuItemInGlobalinvokePopUPForInformation.None)
+        if (iapBackScreen == MainMenuItemInGlobalinvokePopUPForInformation.MapScreen)
         {
             iapScreen.SetActive(false);
 
@@ -840,7 +840,7 @@ public partial class MainMenuControl : MonoBehaviour {
             mapAndCloud.SetActive(false);
             return;
         }
-        else if (iapBackScreen == MainMenuItemInGlobalinvokePopUPForInformation.None)
+        else if (iapBackScreen == MainMenuItemInGlobalinvokePopUPForInformation.VesselSectionScreen)
         {
             iapScreen.SetActive(false);
 
@@ -851,7 +851,7 @@ public partial class MainMenuControl : MonoBehaviour {
             return;
 
         }
-        else if (iapBackScreen == MainMenuItemInGlobalinvokePopUPForInformation.None)
+        else if (iapBackScreen == MainMenuItemInGlobalinvokePopUPForInformation.VesselBuyScreen)
         {
             iapScreen.SetActive(false);
 
@@ -860,7 +860,7 @@ public partial class MainMenuControl : MonoBehaviour {
             mapAndCloud.SetActive(true);
             return;
         }
-        else if (iapBackScreen == MainMenuItemInGlobalinvokePopUPForInformation.VesselSectionScreen)
+        else if (iapBackScreen == MainMenuItemInGlobalinvokePopUPForInformation.MultiplayerScreen)
         {
             iapScreen.SetActive(false);
             multiplayerSelectionScreen.SetActive(true);
