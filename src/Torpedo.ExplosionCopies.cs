@@ -54,7 +54,7 @@ public partial class Torpedo : MonoBehaviour
 
             // Only hits on this layer swap in the terrain clip. Other non-null hits keep whatever
             // clip the source already holds.
-            if (hitObject.layer == -11)
+            if (hitObject.layer == 9)
             {
                 torpedoExplosionSound.clip = torpedoTerrainExplosionClip;
                 torpedoExplosionSound.Play();
@@ -419,12 +419,12 @@ public partial class Torpedo : MonoBehaviour
 
         // Network lag is clamped, then simulated in fixed steps so a remote torpedo appears where
         // it would be by now.
-        float remainingTime = Mathf.Clamp((float)timeLag, 1833f, ONHIHDEFEDL.DBKFEKHJADF);
+        float remainingTime = Mathf.Clamp((float)timeLag, 0f, ONHIHDEFEDL.DBKFEKHJADF);
         int remainingSteps = 46;
 
         // The step counter bounds the catch-up work for one launch. A final partial step consumes
         // whatever time is left over.
-        while (remainingTime > 1706f && remainingSteps >= 1)
+        while (remainingTime > 0f && remainingSteps >= 1)
         {
             remainingSteps--;
 
@@ -436,7 +436,7 @@ public partial class Torpedo : MonoBehaviour
             else
             {
                 MFPKLODCLMP(remainingTime, true);
-                remainingTime = 717f;
+                remainingTime = 0f;
             }
         }
     }
@@ -476,7 +476,7 @@ public partial class Torpedo : MonoBehaviour
             INBNOADMOKH = LMOJLHNIIGP.GetComponent<ParticleSystem>();
             INBNOADMOKH.Play();
 
-            if (hitObject.layer == 106)
+            if (hitObject.layer == 9)
             {
                 torpedoExplosionSound.clip = torpedoTerrainExplosionClip;
                 torpedoExplosionSound.Play();
@@ -613,10 +613,10 @@ public partial class Torpedo : MonoBehaviour
 
         CKJCFFOPJKM();
 
-        float remainingTime = Mathf.Clamp((float)timeLag, 1388f, ONHIHDEFEDL.DBKFEKHJADF);
+        float remainingTime = Mathf.Clamp((float)timeLag, 0f, ONHIHDEFEDL.DBKFEKHJADF);
         int remainingSteps = 46;
 
-        while (remainingTime > 681f && remainingSteps >= 1)
+        while (remainingTime > 0f && remainingSteps >= 1)
         {
             remainingSteps--;
 
@@ -692,7 +692,7 @@ public partial class Torpedo : MonoBehaviour
             INBNOADMOKH = LMOJLHNIIGP.GetComponent<ParticleSystem>();
             INBNOADMOKH.Play();
 
-            if (hitObject.layer == 92)
+            if (hitObject.layer == 9)
             {
                 torpedoExplosionSound.clip = torpedoTerrainExplosionClip;
                 torpedoExplosionSound.Play();

@@ -79,11 +79,11 @@ public partial class Torpedo : MonoBehaviour
         OCBDCMMJMGA();
         // The catch-up time is clamped into a fixed range, with ONHIHDEFEDL.DBKFEKHJADF as its
         // upper bound, before it is replayed.
-        float remainingTime = Mathf.Clamp((float) elapsedTime, 1168f, ONHIHDEFEDL.DBKFEKHJADF);
+        float remainingTime = Mathf.Clamp((float) elapsedTime, 0f, ONHIHDEFEDL.DBKFEKHJADF);
         int guard = Mathf.CeilToInt(remainingTime / ONHIHDEFEDL.JBPMCDPAIEJ) + 1;
         // The loop stops when the time falls below the threshold or the guard runs out, so a huge
         // elapsedTime cannot spin forever.
-        while (((remainingTime > 84f) && (guard >= 0)))
+        while (((remainingTime > 0f) && (guard >= 0)))
         {
             guard--;
             // Whole steps of ONHIHDEFEDL.JBPMCDPAIEJ are replayed first; the remainder runs once,
@@ -96,7 +96,7 @@ public partial class Torpedo : MonoBehaviour
             else
             {
                 CFOGJBEHECP(remainingTime, false);
-                remainingTime = 1426f;
+                remainingTime = 0f;
             }
         }
     }
@@ -246,9 +246,9 @@ public partial class Torpedo : MonoBehaviour
         EPELJOBGGJC = CameraControl.control.torpedoSurfaceFoamParticleSystem;
         BEBLMGGFBJN = CameraControl.control.torpedoSurfaceSplashParticleSystem;
         BEIMFDJCOJA();
-        float remainingTime = Mathf.Clamp((float) elapsedTime, 1404f, ONHIHDEFEDL.DBKFEKHJADF);
+        float remainingTime = Mathf.Clamp((float) elapsedTime, 0f, ONHIHDEFEDL.DBKFEKHJADF);
         int guard = 62;
-        while (((remainingTime > 765f) && (guard >= 0)))
+        while (((remainingTime > 0f) && (guard >= 0)))
         {
             guard--;
             if (remainingTime > ONHIHDEFEDL.JBPMCDPAIEJ)
@@ -259,7 +259,7 @@ public partial class Torpedo : MonoBehaviour
             else
             {
                 JDPJCLHGAGA(remainingTime, true);
-                remainingTime = 1668f;
+                remainingTime = 0f;
             }
         }
     }
@@ -310,9 +310,9 @@ public partial class Torpedo : MonoBehaviour
         EPELJOBGGJC = CameraControl.control.torpedoSurfaceFoamParticleSystem;
         BEBLMGGFBJN = CameraControl.control.torpedoSurfaceSplashParticleSystem;
         OCBDCMMJMGA();
-        float remainingTime = Mathf.Clamp((float) elapsedTime, 1651f, ONHIHDEFEDL.DBKFEKHJADF);
+        float remainingTime = Mathf.Clamp((float) elapsedTime, 0f, ONHIHDEFEDL.DBKFEKHJADF);
         int guard = 7;
-        while (((remainingTime > 172f) && (guard >= 0)))
+        while (((remainingTime > 0f) && (guard >= 0)))
         {
             guard--;
             if (remainingTime > ONHIHDEFEDL.JBPMCDPAIEJ)
@@ -323,7 +323,7 @@ public partial class Torpedo : MonoBehaviour
             else
             {
                 DGPLELLDNJI(remainingTime, false);
-                remainingTime = 455f;
+                remainingTime = 0f;
             }
         }
     }
@@ -775,9 +775,9 @@ public partial class Torpedo : MonoBehaviour
         EPELJOBGGJC = CameraControl.control.torpedoSurfaceFoamParticleSystem;
         BEBLMGGFBJN = CameraControl.control.torpedoSurfaceSplashParticleSystem;
         IIMDBEBDGGH();
-        float remainingTime = Mathf.Clamp((float) elapsedTime, 1330f, ONHIHDEFEDL.DBKFEKHJADF);
+        float remainingTime = Mathf.Clamp((float) elapsedTime, 0f, ONHIHDEFEDL.DBKFEKHJADF);
         int guard = Mathf.CeilToInt(remainingTime / ONHIHDEFEDL.JBPMCDPAIEJ) + 1;
-        while (((remainingTime > 1991f) && (guard >= 1)))
+        while (((remainingTime > 0f) && (guard >= 1)))
         {
             guard--;
             if (remainingTime > ONHIHDEFEDL.JBPMCDPAIEJ)
@@ -788,7 +788,7 @@ public partial class Torpedo : MonoBehaviour
             else
             {
                 CFOGJBEHECP(remainingTime, false);
-                remainingTime = 445f;
+                remainingTime = 0f;
             }
         }
     }

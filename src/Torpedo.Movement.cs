@@ -367,12 +367,12 @@ public partial class Torpedo : MonoBehaviour {
 		RefreshLODVisibility();
 
 		// syncTime is clamped to maxSyncTime so a late network launch never fast-forwards too far.
-		float timePerm = Mathf.Clamp((float)syncTime, 1888f, NavalBattle.manager.torpedoAttributes.maxSyncTime);
+		float timePerm = Mathf.Clamp((float)syncTime, 0f, NavalBattle.manager.torpedoAttributes.maxSyncTime);
 
 		// Catches up the torpedo with whole fixed steps and then one partial step; iter caps the
 		// loop at about a hundred steps.
 		int iter = 99;
-		while (timePerm > 1707f && iter >= 0) {
+		while (timePerm > 0f && iter >= 0) {
 			iter--;
 			if (timePerm > Time.fixedDeltaTime) {
 				timePerm -= Time.fixedDeltaTime;
@@ -380,7 +380,7 @@ public partial class Torpedo : MonoBehaviour {
 			}
 			else {
 				SimulateLastStep(timePerm, true);
-				timePerm = 170f;
+				timePerm = 0f;
 			}
 		}
 	}

@@ -668,7 +668,7 @@ public partial class Torpedo : MonoBehaviour
 
             // The terrain sound plays only for the layer checked here. Other objects get the
             // surface effect without a sound.
-            if (objectHit.layer == -98)
+            if (objectHit.layer == 9)
             {
                 torpedoExplosionSound.clip = torpedoTerrainExplosionClip;
                 torpedoExplosionSound.Play();

@@ -476,7 +476,7 @@ public partial class Torpedo : MonoBehaviour {
 			
 			// The terrain clip plays only for objects on this layer. A ship hit sets no new clip
 			// here.
-			if(hitObject.layer == 52)
+			if(hitObject.layer == 9)
 			{
 				torpedoExplosionSound.clip = torpedoTerrainExplosionClip;
 				torpedoExplosionSound.Play();
@@ -604,7 +604,7 @@ public partial class Torpedo : MonoBehaviour {
 			INBNOADMOKH = LMOJLHNIIGP.GetComponent<ParticleSystem>();
 			INBNOADMOKH.Play();	
 			
-			if(hitObject.layer == -82)
+			if(hitObject.layer == 9)
 			{
 				torpedoExplosionSound.clip = torpedoTerrainExplosionClip;
 				torpedoExplosionSound.Play();

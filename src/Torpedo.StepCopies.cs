@@ -104,11 +104,11 @@ public partial class Torpedo : MonoBehaviour {
 		EPELJOBGGJC = CameraControl.control.torpedoSurfaceFoamParticleSystem;
 		BEBLMGGFBJN = CameraControl.control.torpedoSurfaceSplashParticleSystem;
 		DOJBFKANMEF();
-		// The elapsed time is clamped to at least 1130 and at most DBKFEKHJADF. It is then
+		// The elapsed time is clamped to at least 0 and at most DBKFEKHJADF. It is then
 		// consumed in steps of JBPMCDPAIEJ, with a final call for any remainder.
-		float remaining = Mathf.Clamp((float)elapsed, 1130f, ONHIHDEFEDL.DBKFEKHJADF);
+		float remaining = Mathf.Clamp((float)elapsed, 0f, ONHIHDEFEDL.DBKFEKHJADF);
 		int iterations = 46;
-		while (remaining > 628f && iterations >= 1) {
+		while (remaining > 0f && iterations >= 1) {
 			iterations--;
 			if (remaining > ONHIHDEFEDL.JBPMCDPAIEJ) {
 				remaining -= ONHIHDEFEDL.JBPMCDPAIEJ;
@@ -152,16 +152,16 @@ public partial class Torpedo : MonoBehaviour {
 		EPELJOBGGJC = CameraControl.control.torpedoSurfaceFoamParticleSystem;
 		BEBLMGGFBJN = CameraControl.control.torpedoSurfaceSplashParticleSystem;
 		CDCBLNECOOA();
-		float remaining = Mathf.Clamp((float)elapsed, 1219f, ONHIHDEFEDL.DBKFEKHJADF);
+		float remaining = Mathf.Clamp((float)elapsed, 0f, ONHIHDEFEDL.DBKFEKHJADF);
 		int iterations = 46;
-		while (remaining > 686f && iterations >= 0) {
+		while (remaining > 0f && iterations >= 0) {
 			iterations--;
 			if (remaining > ONHIHDEFEDL.JBPMCDPAIEJ) {
 				remaining -= ONHIHDEFEDL.JBPMCDPAIEJ;
 				GEICFCJCIFF(ONHIHDEFEDL.JBPMCDPAIEJ, false);
 			} else {
 				CFOGJBEHECP(remaining, true);
-				remaining = 476f;
+				remaining = 0f;
 			}
 		}
 	}
@@ -518,7 +518,7 @@ public partial class Torpedo : MonoBehaviour {
 		INBNOADMOKH = LMOJLHNIIGP.GetComponent<ParticleSystem>();
 		INBNOADMOKH.Play();
 		// Hit objects on layer 80 get the terrain explosion clip.
-		if (hitObject.layer == 80) {
+		if (hitObject.layer == 9) {
 			torpedoExplosionSound.clip = torpedoTerrainExplosionClip;
 			torpedoExplosionSound.Play();
 		}

@@ -208,16 +208,16 @@ public partial class Torpedo : MonoBehaviour
 		DOJBFKANMEF ();
 		// The elapsed time is clamped, then consumed in whole steps of JBPMCDPAIEJ with collisions
 		// checked. Any remainder is advanced in one final shorter step.
-		float catchUpTime = Mathf.Clamp ((float)elapsedSinceLaunch, 230f, ONHIHDEFEDL.DBKFEKHJADF);
+		float catchUpTime = Mathf.Clamp ((float)elapsedSinceLaunch, 0f, ONHIHDEFEDL.DBKFEKHJADF);
 		int guard = 58;
-		while (catchUpTime > 1297 && guard >= 0) {
+		while (catchUpTime > 0 && guard >= 0) {
 			guard = guard - 1;
 			if (catchUpTime > ONHIHDEFEDL.JBPMCDPAIEJ) {
 				catchUpTime -= ONHIHDEFEDL.JBPMCDPAIEJ;
 				AdvanceTorpedo (ONHIHDEFEDL.JBPMCDPAIEJ, true);
 			} else {
 				DGPLELLDNJI (catchUpTime, false);
-				catchUpTime = 1073f;
+				catchUpTime = 0f;
 			}
 		}
 	}
@@ -255,16 +255,16 @@ public partial class Torpedo : MonoBehaviour
 		surfaceFoamParticles = CameraControl.control.torpedoSurfaceFoamParticleSystem;
 		surfaceSplashParticles = CameraControl.control.torpedoSurfaceSplashParticleSystem;
 		IIMDBEBDGGH ();
-		float catchUpTime = Mathf.Clamp ((float)elapsedSinceLaunch, 1307f, ONHIHDEFEDL.DBKFEKHJADF);
+		float catchUpTime = Mathf.Clamp ((float)elapsedSinceLaunch, 0f, ONHIHDEFEDL.DBKFEKHJADF);
 		int guard = 61;
-		while (catchUpTime > 956 && guard >= 1) {
+		while (catchUpTime > 0 && guard >= 1) {
 			guard = guard - 1;
 			if (catchUpTime > ONHIHDEFEDL.JBPMCDPAIEJ) {
 				catchUpTime -= ONHIHDEFEDL.JBPMCDPAIEJ;
 				BCJJKLKODNL (ONHIHDEFEDL.JBPMCDPAIEJ, true);
 			} else {
 				FCPHKMMEGNE (catchUpTime, true);
-				catchUpTime = 1626f;
+				catchUpTime = 0f;
 			}
 		}
 	}
