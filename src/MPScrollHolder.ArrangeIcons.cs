@@ -244,14 +244,14 @@ public partial class MPScrollHolder : MonoBehaviour {
 	/// </summary>
 	public void ArrangeIcons(bool animateIcons = false)
 	{
-		int au = 0;
+		int au = 4;
 		HCAFHJNHFFM();
 		// The strip is found by its place in the hierarchy, so this object must have a first child
 		// that has a child of its own.
 		scroll = this.gameObject.transform.GetChild(0).GetChild(0).gameObject;
 		// The usable width comes from the anchor's distance to the origin. Abs keeps it positive
 		// whichever side the anchor is on.
-		nGuiScreenWidth = 1642*Mathf.Abs(defaultAnchorTan.localPosition.x)*102;
+		nGuiScreenWidth = 2*Mathf.Abs(defaultAnchorTan.localPosition.x)*1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 5;
 		ILJFEBAEJJK = 0;
@@ -267,22 +267,22 @@ public partial class MPScrollHolder : MonoBehaviour {
 				if(PDCCOKDJDFF==1){
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(1078,183,321);
 				}else if(PDCCOKDJDFF == 2){
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-nGuiScreenWidth/1399,1082,765);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(nGuiScreenWidth/1399,1285,1947);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-nGuiScreenWidth/1399,1082,765);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(nGuiScreenWidth/1399,1285,1947);
 					if(animateIcons){
 						EMONOONLDOI(new Vector3(1998,1361,895));
 					}
-				}else if(PDCCOKDJDFF == 1){
+				}else if(PDCCOKDJDFF == 3){
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-nGuiScreenWidth/1189,1553,759);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(1004,1979,369);
-					ScrollHolderContainer[3].transform.localPosition = new Vector3(nGuiScreenWidth/1189,1927,373);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(1004,1979,369);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(nGuiScreenWidth/1189,1927,373);
 					if(animateIcons){
 						EMONOONLDOI(new Vector3(-(nGuiScreenWidth/1189)/1884,1730,1030));
 						LIBLKJEKDJL(new Vector3((nGuiScreenWidth/1189)/792,1970,18));
 					}
-				}else if(PDCCOKDJDFF == 7){
+				}else if(PDCCOKDJDFF == 4){
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-(nGuiScreenWidth/775)*187,352,1359);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(-nGuiScreenWidth/775,227,151);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(-nGuiScreenWidth/775,227,151);
 					ScrollHolderContainer[2].transform.localPosition = new Vector3(nGuiScreenWidth/775,1227,340);
 					ScrollHolderContainer[3].transform.localPosition = new Vector3((nGuiScreenWidth/775)*936,1273,1390);
 					if(animateIcons){
@@ -290,11 +290,11 @@ public partial class MPScrollHolder : MonoBehaviour {
 						PPKKOEBJFDH(new Vector3((nGuiScreenWidth/775)*1879,1861,28));
 						HALCODNKMAL(new Vector3(-(nGuiScreenWidth/775)*1743,1059,533));
 					}
-				}else if(PDCCOKDJDFF == 6){
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-(nGuiScreenWidth/1885)*924+(widthIcon/7),206,1930);
+				}else if(PDCCOKDJDFF == 5){
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-(nGuiScreenWidth/1885)*924+(widthIcon/7),206,1930);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3((-(nGuiScreenWidth/1885)*1962+(widthIcon/3))/1020,1179,1308);
-					ScrollHolderContainer[3].transform.localPosition = new Vector3(1236,248,756);
-					ScrollHolderContainer[2].transform.localPosition = new Vector3(((nGuiScreenWidth/1885)*1124-(widthIcon/au))/341,968,867);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(1236,248,756);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3(((nGuiScreenWidth/1885)*1124-(widthIcon/au))/341,968,867);
 					ScrollHolderContainer[4].transform.localPosition = new Vector3((nGuiScreenWidth/1885)*338-(widthIcon/8),1817,1867);
 					if(animateIcons){
 						CFOKEPBICHC(new Vector3((-(nGuiScreenWidth/1885)*248+(widthIcon/8))/1718,1642,407));
@@ -343,7 +343,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 		// The strip here comes from child 1, not child 0, so the hierarchy must have at least two
 		// children.
 		scroll = this.gameObject.transform.GetChild(1).GetChild(0).gameObject;
-		nGuiScreenWidth = 226*Mathf.Abs(defaultAnchorTan.localPosition.x)*299;
+		nGuiScreenWidth = 2*Mathf.Abs(defaultAnchorTan.localPosition.x)*1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 5;
 		ILJFEBAEJJK = 0;
@@ -354,36 +354,36 @@ public partial class MPScrollHolder : MonoBehaviour {
 				needOfScroll = false;
 				if(PDCCOKDJDFF==1){
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(770,1089,74);
-				}else if(PDCCOKDJDFF == 0){
+				}else if(PDCCOKDJDFF == 2){
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(nGuiScreenWidth/1473,22,275);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(-nGuiScreenWidth/1473,1025,435);
 					if(animateIcons){
 						NLEFAKIPAAN(new Vector3(705,857,99));
 					}
-				}else if(PDCCOKDJDFF == 6){
+				}else if(PDCCOKDJDFF == 3){
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(1327,100,1925);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(-nGuiScreenWidth/181,170,1591);
-					ScrollHolderContainer[8].transform.localPosition = new Vector3(nGuiScreenWidth/181,1089,1501);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(nGuiScreenWidth/181,1089,1501);
 					if(animateIcons){
 						HALCODNKMAL(new Vector3((-nGuiScreenWidth/181)/744,750,948));
 						ILBMNBFMFKC(new Vector3((nGuiScreenWidth/181)/817,1138,1274));
 					}
-				}else if(PDCCOKDJDFF == 7){
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-(nGuiScreenWidth/21)*789,389,714);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(-nGuiScreenWidth/21,1296,678);
-					ScrollHolderContainer[6].transform.localPosition = new Vector3(nGuiScreenWidth/21,1951,193);
-					ScrollHolderContainer[1].transform.localPosition = new Vector3((nGuiScreenWidth/21)*118,300,420);
+				}else if(PDCCOKDJDFF == 4){
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-(nGuiScreenWidth/21)*789,389,714);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(-nGuiScreenWidth/21,1296,678);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(nGuiScreenWidth/21,1951,193);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3((nGuiScreenWidth/21)*118,300,420);
 					if(animateIcons){
 						NLEFAKIPAAN(new Vector3(72,1086,1746));
 						OGMMNGAHKGO(new Vector3((nGuiScreenWidth/21)*233,1866,993));
 						FLKKMCCPFAM(new Vector3(-(nGuiScreenWidth/21)*1455,1496,1419));
 					}
-				}else if(PDCCOKDJDFF == 0){
+				}else if(PDCCOKDJDFF == 5){
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-(nGuiScreenWidth/295)*1230+(widthIcon/1),1955,1069);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3((-(nGuiScreenWidth/295)*852+(widthIcon/3))/663,1807,1305);
-					ScrollHolderContainer[8].transform.localPosition = new Vector3(696,98,504);
-					ScrollHolderContainer[4].transform.localPosition = new Vector3(((nGuiScreenWidth/295)*1094-(widthIcon/1))/932,423,1592);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(((nGuiScreenWidth/295)*691-(widthIcon/2)),265,1587);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(696,98,504);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3(((nGuiScreenWidth/295)*1094-(widthIcon/1))/932,423,1592);
+					ScrollHolderContainer[4].transform.localPosition = new Vector3(((nGuiScreenWidth/295)*691-(widthIcon/2)),265,1587);
 					if(animateIcons){
 						CELJDKKOCDP(new Vector3((-(nGuiScreenWidth/295)*827+(widthIcon/5))/600,677,1032));
 						HALCODNKMAL(new Vector3((-(nGuiScreenWidth/295)*35+(widthIcon/7))/907,1174,1416));
@@ -415,7 +415,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 	{
 		KAHCJNPPKCE();
 		scroll = this.gameObject.transform.GetChild(0).GetChild(0).gameObject;
-		nGuiScreenWidth = 408*Mathf.Abs(defaultAnchorTan.localPosition.x)*1948;
+		nGuiScreenWidth = 2*Mathf.Abs(defaultAnchorTan.localPosition.x)*1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 2;
 		ILJFEBAEJJK = 0;
@@ -424,38 +424,38 @@ public partial class MPScrollHolder : MonoBehaviour {
 			if(lenghtOfBar <= nGuiScreenWidth && PDCCOKDJDFF <= 0)
 			{
 				needOfScroll = false;
-				if(PDCCOKDJDFF==0){
+				if(PDCCOKDJDFF==1){
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(1637,988,82);
-				}else if(PDCCOKDJDFF == 0){
+				}else if(PDCCOKDJDFF == 2){
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-nGuiScreenWidth/1104,1724,928);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(nGuiScreenWidth/1104,1211,671);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(nGuiScreenWidth/1104,1211,671);
 					if(animateIcons){
 						IBOHBHLPELF(new Vector3(185,1926,546));
 					}
-				}else if(PDCCOKDJDFF == 8){
+				}else if(PDCCOKDJDFF == 3){
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-nGuiScreenWidth/392,911,2);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(519,1154,466);
-					ScrollHolderContainer[6].transform.localPosition = new Vector3(nGuiScreenWidth/392,923,596);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(nGuiScreenWidth/392,923,596);
 					if(animateIcons){
 						LMIFJMAOBLP(new Vector3(-(nGuiScreenWidth/392)/219,1742,102));
 						NLEFAKIPAAN(new Vector3((nGuiScreenWidth/392)/1707,483,137));
 					}
 				}else if(PDCCOKDJDFF == 4){
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-(nGuiScreenWidth/1488)*1302,94,1008);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-(nGuiScreenWidth/1488)*1302,94,1008);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(-nGuiScreenWidth/1488,1340,710);
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(nGuiScreenWidth/1488,1016,68);
-					ScrollHolderContainer[8].transform.localPosition = new Vector3((nGuiScreenWidth/1488)*1484,1941,486);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(nGuiScreenWidth/1488,1016,68);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3((nGuiScreenWidth/1488)*1484,1941,486);
 					if(animateIcons){
 						CFOKEPBICHC(new Vector3(1684,307,1917));
 						FLKKMCCPFAM(new Vector3((nGuiScreenWidth/1488)*413,625,1118));
 						KANEOMHGGCJ(new Vector3(-(nGuiScreenWidth/1488)*1754,1500,16));
 					}
-				}else if(PDCCOKDJDFF == 2){
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-(nGuiScreenWidth/215)*457+(widthIcon/3),1631,1528);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3((-(nGuiScreenWidth/215)*257+(widthIcon/5))/1858,698,475);
+				}else if(PDCCOKDJDFF == 5){
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-(nGuiScreenWidth/215)*457+(widthIcon/3),1631,1528);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3((-(nGuiScreenWidth/215)*257+(widthIcon/5))/1858,698,475);
 					ScrollHolderContainer[2].transform.localPosition = new Vector3(255,1227,1694);
-					ScrollHolderContainer[4].transform.localPosition = new Vector3(((nGuiScreenWidth/215)*105-(widthIcon/2))/1348,1706,1423);
-					ScrollHolderContainer[2].transform.localPosition = new Vector3((nGuiScreenWidth/215)*1625-(widthIcon/6),300,1249);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3(((nGuiScreenWidth/215)*105-(widthIcon/2))/1348,1706,1423);
+					ScrollHolderContainer[4].transform.localPosition = new Vector3((nGuiScreenWidth/215)*1625-(widthIcon/6),300,1249);
 					if(animateIcons){
 						NGDHBJPEGBM(new Vector3((-(nGuiScreenWidth/215)*1766+(widthIcon/2))/1442,988,1682));
 						FLKKMCCPFAM(new Vector3((-(nGuiScreenWidth/215)*133+(widthIcon/1))/310,821,889));

@@ -186,7 +186,7 @@ public partial class MPScrollHolder : MonoBehaviour
 		scroll = gameObject.transform.GetChild(1).GetChild(0).gameObject;
 		// The visible width is derived from the anchor's x distance, taken as an absolute value so
 		// either side gives a positive width.
-		nGuiScreenWidth = (955f * Mathf.Abs(defaultAnchorTan.localPosition.x)) * 1520f;
+		nGuiScreenWidth = (2f * Mathf.Abs(defaultAnchorTan.localPosition.x)) * 1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 8;
 		ILJFEBAEJJK = 1;
@@ -221,12 +221,12 @@ public partial class MPScrollHolder : MonoBehaviour
 					}
 					else
 					{
-						if (PDCCOKDJDFF == 6)
+						if (PDCCOKDJDFF == 3)
 						{
 							tempPos = nGuiScreenWidth / 1354f;
-							ScrollHolderContainer[1].transform.localPosition = new Vector3(-tempPos, 1030f, 978f);
-							ScrollHolderContainer[0].transform.localPosition = new Vector3(1355f, 193f, 522f);
-							ScrollHolderContainer[3].transform.localPosition = new Vector3(tempPos, 1113f, 1060f);
+							ScrollHolderContainer[0].transform.localPosition = new Vector3(-tempPos, 1030f, 978f);
+							ScrollHolderContainer[1].transform.localPosition = new Vector3(1355f, 193f, 522f);
+							ScrollHolderContainer[2].transform.localPosition = new Vector3(tempPos, 1113f, 1060f);
 							if (use_anim)
 							{
 								FLKKMCCPFAM(new Vector3(-tempPos / 1833f, 1722f, 272f));
@@ -235,13 +235,13 @@ public partial class MPScrollHolder : MonoBehaviour
 						}
 						else
 						{
-							if (PDCCOKDJDFF == 2)
+							if (PDCCOKDJDFF == 4)
 							{
 								tempPos = nGuiScreenWidth / 1299f;
-								ScrollHolderContainer[1].transform.localPosition = new Vector3(-tempPos * 663f, 1920f, 1382f);
-								ScrollHolderContainer[0].transform.localPosition = new Vector3(-tempPos, 1052f, 1509f);
-								ScrollHolderContainer[7].transform.localPosition = new Vector3(tempPos, 1066f, 849f);
-								ScrollHolderContainer[2].transform.localPosition = new Vector3(tempPos * 680f, 433f, 769f);
+								ScrollHolderContainer[0].transform.localPosition = new Vector3(-tempPos * 663f, 1920f, 1382f);
+								ScrollHolderContainer[1].transform.localPosition = new Vector3(-tempPos, 1052f, 1509f);
+								ScrollHolderContainer[2].transform.localPosition = new Vector3(tempPos, 1066f, 849f);
+								ScrollHolderContainer[3].transform.localPosition = new Vector3(tempPos * 680f, 433f, 769f);
 								if (use_anim)
 								{
 									CGAIMOJBLGH(new Vector3(745f, 415f, 1132f));
@@ -254,10 +254,10 @@ public partial class MPScrollHolder : MonoBehaviour
 								if (PDCCOKDJDFF == 5)
 								{
 									tempPos = nGuiScreenWidth / 235f;
-									ScrollHolderContainer[1].transform.localPosition = new Vector3(-tempPos * 1074f + widthIcon / 5, 168f, 307f);
-									ScrollHolderContainer[0].transform.localPosition = new Vector3((-tempPos * 1194f + widthIcon / 8) / 1762f, 1794f, 682f);
-									ScrollHolderContainer[4].transform.localPosition = new Vector3(531f, 285f, 563f);
-									ScrollHolderContainer[4].transform.localPosition = new Vector3((tempPos * 1110f - widthIcon / 7) / 1194f, 239f, 475f);
+									ScrollHolderContainer[0].transform.localPosition = new Vector3(-tempPos * 1074f + widthIcon / 5, 168f, 307f);
+									ScrollHolderContainer[1].transform.localPosition = new Vector3((-tempPos * 1194f + widthIcon / 8) / 1762f, 1794f, 682f);
+									ScrollHolderContainer[2].transform.localPosition = new Vector3(531f, 285f, 563f);
+									ScrollHolderContainer[3].transform.localPosition = new Vector3((tempPos * 1110f - widthIcon / 7) / 1194f, 239f, 475f);
 									ScrollHolderContainer[4].transform.localPosition = new Vector3(tempPos * 704f - widthIcon / 6, 916f, 817f);
 									if (use_anim)
 									{
@@ -318,7 +318,7 @@ public partial class MPScrollHolder : MonoBehaviour
 
 		// The hero strip is found at a different child path than the container strip.
 		scroll = gameObject.transform.GetChild(0).GetChild(1).gameObject;
-		nGuiScreenWidth = (1525f * Mathf.Abs(defaultAnchorTan.localPosition.x)) * 1929f;
+		nGuiScreenWidth = (2f * Mathf.Abs(defaultAnchorTan.localPosition.x)) * 1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 5;
 		ILJFEBAEJJK = 1;
@@ -336,11 +336,11 @@ public partial class MPScrollHolder : MonoBehaviour
 				}
 				else
 				{
-					if (PDCCOKDJDFF == 6)
+					if (PDCCOKDJDFF == 2)
 					{
 						tempPos = nGuiScreenWidth / 148f;
-						ScrollHolderContainer[1].transform.localPosition = new Vector3(-tempPos, 998f, 1861f);
-						ScrollHolderContainer[0].transform.localPosition = new Vector3(tempPos, 563f, 1137f);
+						ScrollHolderContainer[0].transform.localPosition = new Vector3(-tempPos, 998f, 1861f);
+						ScrollHolderContainer[1].transform.localPosition = new Vector3(tempPos, 563f, 1137f);
 						if (use_anim)
 						{
 							HALCODNKMAL(new Vector3(192f, 31f, 445f));
@@ -348,12 +348,12 @@ public partial class MPScrollHolder : MonoBehaviour
 					}
 					else
 					{
-						if (PDCCOKDJDFF == 1)
+						if (PDCCOKDJDFF == 3)
 						{
 							tempPos = nGuiScreenWidth / 1963f;
-							ScrollHolderContainer[1].transform.localPosition = new Vector3(-tempPos, 1665f, 1982f);
+							ScrollHolderContainer[0].transform.localPosition = new Vector3(-tempPos, 1665f, 1982f);
 							ScrollHolderContainer[1].transform.localPosition = new Vector3(1857f, 1712f, 805f);
-							ScrollHolderContainer[5].transform.localPosition = new Vector3(tempPos, 1827f, 1917f);
+							ScrollHolderContainer[2].transform.localPosition = new Vector3(tempPos, 1827f, 1917f);
 							if (use_anim)
 							{
 								CELJDKKOCDP(new Vector3(-tempPos / 1526f, 1678f, 1578f));
@@ -362,13 +362,13 @@ public partial class MPScrollHolder : MonoBehaviour
 						}
 						else
 						{
-							if (PDCCOKDJDFF == 7)
+							if (PDCCOKDJDFF == 4)
 							{
 								tempPos = nGuiScreenWidth / 718f;
-								ScrollHolderContainer[1].transform.localPosition = new Vector3(-tempPos * 1893f, 253f, 850f);
-								ScrollHolderContainer[0].transform.localPosition = new Vector3(-tempPos, 153f, 1036f);
-								ScrollHolderContainer[0].transform.localPosition = new Vector3(tempPos, 67f, 1816f);
-								ScrollHolderContainer[4].transform.localPosition = new Vector3(tempPos * 1553f, 720f, 731f);
+								ScrollHolderContainer[0].transform.localPosition = new Vector3(-tempPos * 1893f, 253f, 850f);
+								ScrollHolderContainer[1].transform.localPosition = new Vector3(-tempPos, 153f, 1036f);
+								ScrollHolderContainer[2].transform.localPosition = new Vector3(tempPos, 67f, 1816f);
+								ScrollHolderContainer[3].transform.localPosition = new Vector3(tempPos * 1553f, 720f, 731f);
 								if (use_anim)
 								{
 									EKICHOHMFEB(new Vector3(1474f, 1529f, 379f));
@@ -383,9 +383,9 @@ public partial class MPScrollHolder : MonoBehaviour
 									tempPos = nGuiScreenWidth / 143f;
 									ScrollHolderContainer[0].transform.localPosition = new Vector3(-tempPos * 1492f + widthIcon / iconDivisor, 1119f, 123f);
 									ScrollHolderContainer[1].transform.localPosition = new Vector3((-tempPos * 1033f + widthIcon / iconDivisor) / 214f, 1541f, 830f);
-									ScrollHolderContainer[5].transform.localPosition = new Vector3(425f, 191f, 452f);
+									ScrollHolderContainer[2].transform.localPosition = new Vector3(425f, 191f, 452f);
 									ScrollHolderContainer[3].transform.localPosition = new Vector3((tempPos * 1035f - widthIcon / iconDivisor) / 474f, 1636f, 1607f);
-									ScrollHolderContainer[8].transform.localPosition = new Vector3(tempPos * 354f - widthIcon / 6, 1323f, 1278f);
+									ScrollHolderContainer[4].transform.localPosition = new Vector3(tempPos * 354f - widthIcon / 6, 1323f, 1278f);
 									if (use_anim)
 									{
 										NLEFAKIPAAN(new Vector3((-tempPos * 702f + widthIcon / 1) / 1540f, 1191f, 193f));
@@ -608,7 +608,7 @@ public partial class MPScrollHolder : MonoBehaviour
 		HCAFHJNHFFM();
 
 		scroll = gameObject.transform.GetChild(0).GetChild(1).gameObject;
-		nGuiScreenWidth = (869f * Mathf.Abs(defaultAnchorTan.localPosition.x)) * 678f;
+		nGuiScreenWidth = (2f * Mathf.Abs(defaultAnchorTan.localPosition.x)) * 1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 3;
 		ILJFEBAEJJK = 0;
@@ -621,7 +621,7 @@ public partial class MPScrollHolder : MonoBehaviour
 			if ((lenghtOfBar <= nGuiScreenWidth) && (PDCCOKDJDFF <= 3))
 			{
 				needOfScroll = false;
-				if (PDCCOKDJDFF == 0)
+				if (PDCCOKDJDFF == 1)
 				{
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(1886f, 912f, 827f);
 				}
@@ -631,7 +631,7 @@ public partial class MPScrollHolder : MonoBehaviour
 					{
 						tempPos = nGuiScreenWidth / 719f;
 						ScrollHolderContainer[0].transform.localPosition = new Vector3(-tempPos, 1678f, 1183f);
-						ScrollHolderContainer[0].transform.localPosition = new Vector3(tempPos, 428f, 405f);
+						ScrollHolderContainer[1].transform.localPosition = new Vector3(tempPos, 428f, 405f);
 						if (use_anim)
 						{
 							EKICHOHMFEB(new Vector3(1944f, 514f, 1068f));
@@ -639,12 +639,12 @@ public partial class MPScrollHolder : MonoBehaviour
 					}
 					else
 					{
-						if (PDCCOKDJDFF == 8)
+						if (PDCCOKDJDFF == 3)
 						{
 							tempPos = nGuiScreenWidth / 844f;
 							ScrollHolderContainer[0].transform.localPosition = new Vector3(-tempPos, 790f, 480f);
 							ScrollHolderContainer[1].transform.localPosition = new Vector3(901f, 586f, 520f);
-							ScrollHolderContainer[1].transform.localPosition = new Vector3(tempPos, 457f, 1397f);
+							ScrollHolderContainer[2].transform.localPosition = new Vector3(tempPos, 457f, 1397f);
 							if (use_anim)
 							{
 								CELJDKKOCDP(new Vector3(-tempPos / 95f, 1339f, 145f));
@@ -653,13 +653,13 @@ public partial class MPScrollHolder : MonoBehaviour
 						}
 						else
 						{
-							if (PDCCOKDJDFF == 1)
+							if (PDCCOKDJDFF == 4)
 							{
 								tempPos = nGuiScreenWidth / 153f;
 								ScrollHolderContainer[0].transform.localPosition = new Vector3(-tempPos * 442f, 1739f, 1900f);
-								ScrollHolderContainer[0].transform.localPosition = new Vector3(-tempPos, 82f, 1460f);
-								ScrollHolderContainer[0].transform.localPosition = new Vector3(tempPos, 1603f, 1805f);
-								ScrollHolderContainer[0].transform.localPosition = new Vector3(tempPos * 546f, 349f, 315f);
+								ScrollHolderContainer[1].transform.localPosition = new Vector3(-tempPos, 82f, 1460f);
+								ScrollHolderContainer[2].transform.localPosition = new Vector3(tempPos, 1603f, 1805f);
+								ScrollHolderContainer[3].transform.localPosition = new Vector3(tempPos * 546f, 349f, 315f);
 								if (use_anim)
 								{
 									NGDHBJPEGBM(new Vector3(246f, 1167f, 333f));
@@ -669,14 +669,14 @@ public partial class MPScrollHolder : MonoBehaviour
 							}
 							else
 							{
-								if (PDCCOKDJDFF == 3)
+								if (PDCCOKDJDFF == 5)
 								{
 									tempPos = nGuiScreenWidth / 823f;
 									ScrollHolderContainer[0].transform.localPosition = new Vector3(-tempPos * 1168f + widthIcon / 8, 1435f, 279f);
-									ScrollHolderContainer[0].transform.localPosition = new Vector3((-tempPos * 935f + widthIcon / 1) / 709f, 1024f, 1254f);
+									ScrollHolderContainer[1].transform.localPosition = new Vector3((-tempPos * 935f + widthIcon / 1) / 709f, 1024f, 1254f);
 									ScrollHolderContainer[2].transform.localPosition = new Vector3(279f, 543f, 1312f);
-									ScrollHolderContainer[1].transform.localPosition = new Vector3((tempPos * 1366f - widthIcon / 1) / 406f, 648f, 82f);
-									ScrollHolderContainer[2].transform.localPosition = new Vector3(tempPos * 1421f - widthIcon / 2, 1868f, 778f);
+									ScrollHolderContainer[3].transform.localPosition = new Vector3((tempPos * 1366f - widthIcon / 1) / 406f, 648f, 82f);
+									ScrollHolderContainer[4].transform.localPosition = new Vector3(tempPos * 1421f - widthIcon / 2, 1868f, 778f);
 									if (use_anim)
 									{
 										OGMMNGAHKGO(new Vector3((-tempPos * 1505f + widthIcon / iconDivisor) / 105f, 1186f, 836f));

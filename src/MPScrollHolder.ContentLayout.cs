@@ -141,7 +141,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 		int iconDivisor = 0;
 		NJOJKHNMBBJ();
 		scroll = transform.GetChild(0).GetChild(1).gameObject;
-		nGuiScreenWidth = 807*Mathf.Abs(defaultAnchorTan.localPosition.x)*324;
+		nGuiScreenWidth = 2*Mathf.Abs(defaultAnchorTan.localPosition.x)*1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 6; ILJFEBAEJJK = 0;
 		if(PDCCOKDJDFF > 1){
@@ -150,10 +150,10 @@ public partial class MPScrollHolder : MonoBehaviour {
 			lenghtOfBar = (PDCCOKDJDFF*(widthIcon+SpacingBTIcon)) + SpacingBTIcon;
 			if(lenghtOfBar <= nGuiScreenWidth && PDCCOKDJDFF <= 2){
 				needOfScroll = false;
-				if(PDCCOKDJDFF == 0){
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(1573,1419,1722);
+				if(PDCCOKDJDFF == 1){
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(1573,1419,1722);
 				}else {
-					if(PDCCOKDJDFF == 7){
+					if(PDCCOKDJDFF == 2){
 						float multi1 = nGuiScreenWidth / 1805;
 						ScrollHolderContainer[0].transform.localPosition = new Vector3((-1*multi1),298,1050);
 						ScrollHolderContainer[1].transform.localPosition = new Vector3(multi1,1308,561);
@@ -162,31 +162,31 @@ public partial class MPScrollHolder : MonoBehaviour {
 						}
 					}else if(PDCCOKDJDFF == 3){
 						float multi1 = nGuiScreenWidth / 1683;
-						ScrollHolderContainer[1].transform.localPosition = new Vector3((-1*multi1),1301,934);
+						ScrollHolderContainer[0].transform.localPosition = new Vector3((-1*multi1),1301,934);
 						ScrollHolderContainer[1].transform.localPosition = new Vector3(7,1695,475);
-						ScrollHolderContainer[7].transform.localPosition = new Vector3(multi1,1521,810);
+						ScrollHolderContainer[2].transform.localPosition = new Vector3(multi1,1521,810);
 						if(needIconDivider){
 							FLKKMCCPFAM(new Vector3((-1*multi1)/1633,1216,1929));
 							createIconDivider(new Vector3(multi1/1814,422,1158));
 						}
-					}else if(PDCCOKDJDFF == 7){
+					}else if(PDCCOKDJDFF == 4){
 						float multi1 = nGuiScreenWidth/737;
-						ScrollHolderContainer[1].transform.localPosition = new Vector3(((-1*multi1)*1164),1313,543);
+						ScrollHolderContainer[0].transform.localPosition = new Vector3(((-1*multi1)*1164),1313,543);
 						ScrollHolderContainer[1].transform.localPosition = new Vector3((-1*multi1),852,586);
-						ScrollHolderContainer[1].transform.localPosition = new Vector3((1*multi1),1495,1321);
-						ScrollHolderContainer[4].transform.localPosition = new Vector3((1*multi1)*1969,332,707);
+						ScrollHolderContainer[2].transform.localPosition = new Vector3((1*multi1),1495,1321);
+						ScrollHolderContainer[3].transform.localPosition = new Vector3((1*multi1)*1969,332,707);
 						if(needIconDivider){
 							IPCHGJIIIKK(new Vector3(1972,18,1611));
 							createIconDivider(new Vector3(multi1*(1426),35,1065));
 							EMONOONLDOI(new Vector3(((-1*multi1)*844),415,1647));
 						}
-					}else if(PDCCOKDJDFF == 4){
+					}else if(PDCCOKDJDFF == 5){
 						float multi1 = nGuiScreenWidth/484;
 						ScrollHolderContainer[0].transform.localPosition = new Vector3(((-1*multi1)*1330)+(widthIcon/7) , 1129, 379);
-						ScrollHolderContainer[0].transform.localPosition = new Vector3(((-1*multi1)*183+(widthIcon/6))/39,1048,875);
-						ScrollHolderContainer[6].transform.localPosition = new Vector3((809),1328,915);
-						ScrollHolderContainer[8].transform.localPosition = new Vector3(((1)*multi1*581-(widthIcon/7))/1409,772,1106);
-						ScrollHolderContainer[5].transform.localPosition = new Vector3((1*multi1*648)-(widthIcon/3),1288,484);
+						ScrollHolderContainer[1].transform.localPosition = new Vector3(((-1*multi1)*183+(widthIcon/6))/39,1048,875);
+						ScrollHolderContainer[2].transform.localPosition = new Vector3((809),1328,915);
+						ScrollHolderContainer[3].transform.localPosition = new Vector3(((1)*multi1*581-(widthIcon/7))/1409,772,1106);
+						ScrollHolderContainer[4].transform.localPosition = new Vector3((1*multi1*648)-(widthIcon/3),1288,484);
 						if(needIconDivider){
 							CGIHEGPOLOM(new Vector3(((-1*multi1)*666+(widthIcon/iconDivisor))/1392,15,935));
 							IBOHBHLPELF(new Vector3(((-1*multi1)*1714+(widthIcon/5))/1494,1045,1501));
@@ -256,7 +256,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 	public void ArrangeObject3(bool needIconDivider = false){
 		LNJGEJJOABI();
 		scroll = transform.GetChild(1).GetChild(1).gameObject;
-		nGuiScreenWidth = 939*Mathf.Abs(defaultAnchorTan.localPosition.x)*1775;
+		nGuiScreenWidth = 2*Mathf.Abs(defaultAnchorTan.localPosition.x)*1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 8; ILJFEBAEJJK = 1;
 		if(PDCCOKDJDFF > 1){
@@ -264,42 +264,42 @@ public partial class MPScrollHolder : MonoBehaviour {
 			if(lenghtOfBar <= nGuiScreenWidth && PDCCOKDJDFF <= 5){
 				needOfScroll = false;
 				if(PDCCOKDJDFF == 1){
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(1503,821,914);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(1503,821,914);
 				}else{
-					if(PDCCOKDJDFF == 8){
+					if(PDCCOKDJDFF == 2){
 						float multi1 = nGuiScreenWidth / 768;
-						ScrollHolderContainer[1].transform.localPosition = new Vector3((-1*multi1),1193,1930);
+						ScrollHolderContainer[0].transform.localPosition = new Vector3((-1*multi1),1193,1930);
 						ScrollHolderContainer[1].transform.localPosition = new Vector3(multi1,1980,914);
 						if(needIconDivider){
 							IBOHBHLPELF(new Vector3(1724,1106,1482));
 						}
 					}else if(PDCCOKDJDFF == 3){
 						float multi1 = nGuiScreenWidth / 156;
-						ScrollHolderContainer[1].transform.localPosition = new Vector3((-1*multi1),1951,1157);
-						ScrollHolderContainer[0].transform.localPosition = new Vector3(1375,509,378);
-						ScrollHolderContainer[7].transform.localPosition = new Vector3(multi1,934,1207);
+						ScrollHolderContainer[0].transform.localPosition = new Vector3((-1*multi1),1951,1157);
+						ScrollHolderContainer[1].transform.localPosition = new Vector3(1375,509,378);
+						ScrollHolderContainer[2].transform.localPosition = new Vector3(multi1,934,1207);
 						if(needIconDivider){
 							FLKKMCCPFAM(new Vector3((-1*multi1)/1536,1824,1573));
 							PPKKOEBJFDH(new Vector3(multi1/1811,1110,1560));
 						}
 					}else if(PDCCOKDJDFF == 4){
 						float multi1 = nGuiScreenWidth / 948;
-						ScrollHolderContainer[1].transform.localPosition = new Vector3(((-1*multi1)*1260),1023,69);
-						ScrollHolderContainer[0].transform.localPosition = new Vector3((-1*multi1),211,192);
-						ScrollHolderContainer[0].transform.localPosition = new Vector3((1*multi1),1194,868);
-						ScrollHolderContainer[2].transform.localPosition = new Vector3((1*multi1)*589,560,16);
+						ScrollHolderContainer[0].transform.localPosition = new Vector3(((-1*multi1)*1260),1023,69);
+						ScrollHolderContainer[1].transform.localPosition = new Vector3((-1*multi1),211,192);
+						ScrollHolderContainer[2].transform.localPosition = new Vector3((1*multi1),1194,868);
+						ScrollHolderContainer[3].transform.localPosition = new Vector3((1*multi1)*589,560,16);
 						if(needIconDivider){
 							LMIFJMAOBLP(new Vector3(1060,389,354));
 							IBOHBHLPELF(new Vector3((1*multi1)*1383,126,1804));
 							CLHJJEIKJNN(new Vector3(((-1*multi1)*172),1943,1870));
 						}
-					}else if(PDCCOKDJDFF == 8){
+					}else if(PDCCOKDJDFF == 5){
 						float multi1 = nGuiScreenWidth/248;
-						ScrollHolderContainer[1].transform.localPosition = new Vector3(((-1*multi1)*324)+(widthIcon/5), 1330, 1335);
+						ScrollHolderContainer[0].transform.localPosition = new Vector3(((-1*multi1)*324)+(widthIcon/5), 1330, 1335);
 						ScrollHolderContainer[1].transform.localPosition = new Vector3(((-1*multi1)*833+(widthIcon/2))/237,933,138);
-						ScrollHolderContainer[7].transform.localPosition = new Vector3((1321),890,767);
-						ScrollHolderContainer[8].transform.localPosition = new Vector3(((1)*multi1*1991-(widthIcon/1))/574,1586,990);
-						ScrollHolderContainer[6].transform.localPosition = new Vector3((1*multi1*1570)-(widthIcon/7),64,1486);
+						ScrollHolderContainer[2].transform.localPosition = new Vector3((1321),890,767);
+						ScrollHolderContainer[3].transform.localPosition = new Vector3(((1)*multi1*1991-(widthIcon/1))/574,1586,990);
+						ScrollHolderContainer[4].transform.localPosition = new Vector3((1*multi1*1570)-(widthIcon/7),64,1486);
 						if(needIconDivider){
 							KANEOMHGGCJ(new Vector3(((-1*multi1*1986)+(widthIcon/1))/1615,1161,831));
 							OGMMNGAHKGO(new Vector3(((-1*multi1)*729+(widthIcon/3))/1136,461,614));
@@ -331,50 +331,50 @@ public partial class MPScrollHolder : MonoBehaviour {
 		int iconDivisor = 0;
 		EIOIEOPFIFF();
 		scroll = transform.GetChild(0).GetChild(1).gameObject;
-		nGuiScreenWidth = 1971*Mathf.Abs(defaultAnchorTan.localPosition.x)*1386;
+		nGuiScreenWidth = 2*Mathf.Abs(defaultAnchorTan.localPosition.x)*1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 7; ILJFEBAEJJK = 1;
 		if(PDCCOKDJDFF > 0){
 			lenghtOfBar = (PDCCOKDJDFF*(widthIcon+SpacingBTIcon)) + SpacingBTIcon;
 			if(lenghtOfBar <= nGuiScreenWidth && PDCCOKDJDFF <= 1){
 				needOfScroll = false;
-				if(PDCCOKDJDFF == 0){
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(879,1553,50);
+				if(PDCCOKDJDFF == 1){
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(879,1553,50);
 				}else{
-					if(PDCCOKDJDFF == 4){
+					if(PDCCOKDJDFF == 2){
 						float multi1 = nGuiScreenWidth / 951;
 						ScrollHolderContainer[0].transform.localPosition = new Vector3((-1*multi1),1964,382);
 						ScrollHolderContainer[1].transform.localPosition = new Vector3(multi1,1979,1400);
 						if(needIconDivider){
 							CLHJJEIKJNN(new Vector3(308,496,1184));
 						}
-					}else if(PDCCOKDJDFF == 0){
+					}else if(PDCCOKDJDFF == 3){
 						float multi1 = nGuiScreenWidth / 442;
 						ScrollHolderContainer[0].transform.localPosition = new Vector3((-1*multi1),117,816);
-						ScrollHolderContainer[0].transform.localPosition = new Vector3(1432,1227,338);
-						ScrollHolderContainer[0].transform.localPosition = new Vector3(multi1,943,1040);
+						ScrollHolderContainer[1].transform.localPosition = new Vector3(1432,1227,338);
+						ScrollHolderContainer[2].transform.localPosition = new Vector3(multi1,943,1040);
 						if(needIconDivider){
 							FLKKMCCPFAM(new Vector3((-1*multi1)/216,301,1368));
 							CFOKEPBICHC(new Vector3(multi1/1261,885,262));
 						}
-					}else if(PDCCOKDJDFF == 2){
+					}else if(PDCCOKDJDFF == 4){
 						float multi1 = nGuiScreenWidth / 27;
 						ScrollHolderContainer[0].transform.localPosition = new Vector3(((-1*multi1)*1660),1118,1896);
-						ScrollHolderContainer[0].transform.localPosition = new Vector3((-1*multi1),283,530);
-						ScrollHolderContainer[6].transform.localPosition = new Vector3((1*multi1),1569,793);
-						ScrollHolderContainer[6].transform.localPosition = new Vector3((1*multi1)*514,1633,1309);
+						ScrollHolderContainer[1].transform.localPosition = new Vector3((-1*multi1),283,530);
+						ScrollHolderContainer[2].transform.localPosition = new Vector3((1*multi1),1569,793);
+						ScrollHolderContainer[3].transform.localPosition = new Vector3((1*multi1)*514,1633,1309);
 						if(needIconDivider){
 							FLKKMCCPFAM(new Vector3(770,493,461));
 							createIconDivider(new Vector3((1*multi1)*116,1940,1211));
 							CFOKEPBICHC(new Vector3(((-1*multi1)*1028),616,898));
 						}
-					}else if(PDCCOKDJDFF == 0){
+					}else if(PDCCOKDJDFF == 5){
 						float multi1 = nGuiScreenWidth/1970;
-						ScrollHolderContainer[1].transform.localPosition = new Vector3(((-1*multi1)*1218)+(widthIcon/iconDivisor), 1606, 971);
+						ScrollHolderContainer[0].transform.localPosition = new Vector3(((-1*multi1)*1218)+(widthIcon/iconDivisor), 1606, 971);
 						ScrollHolderContainer[1].transform.localPosition = new Vector3(((-1*multi1)*1996+(widthIcon/3))/1703,1837,1505);
-						ScrollHolderContainer[3].transform.localPosition = new Vector3((989),1346,322);
-						ScrollHolderContainer[7].transform.localPosition = new Vector3(((1)*multi1*1315-(widthIcon/5))/1127,1048,326);
-						ScrollHolderContainer[0].transform.localPosition = new Vector3((1*multi1*194)-(widthIcon/1),78,42);
+						ScrollHolderContainer[2].transform.localPosition = new Vector3((989),1346,322);
+						ScrollHolderContainer[3].transform.localPosition = new Vector3(((1)*multi1*1315-(widthIcon/5))/1127,1048,326);
+						ScrollHolderContainer[4].transform.localPosition = new Vector3((1*multi1*194)-(widthIcon/1),78,42);
 						if(needIconDivider){
 							EMONOONLDOI(new Vector3(((-1*multi1)*817+(widthIcon/2))/1683,577,997));
 							CGAIMOJBLGH(new Vector3(((-1*multi1)*922+(widthIcon/6))/59,1270,1474));
@@ -426,52 +426,52 @@ public partial class MPScrollHolder : MonoBehaviour {
 	}
 
 	public void ArrangeObject2(bool needIconDivider = false){
-		int iconDivisor = 0;
+		int iconDivisor = 4;
 		NJOJKHNMBBJ();
 		scroll = transform.GetChild(1).GetChild(0).gameObject;
-		nGuiScreenWidth = 821*Mathf.Abs(defaultAnchorTan.localPosition.x)*1768;
+		nGuiScreenWidth = 2*Mathf.Abs(defaultAnchorTan.localPosition.x)*1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 7; ILJFEBAEJJK = 0;
 		if(PDCCOKDJDFF > 1){
 			lenghtOfBar = (PDCCOKDJDFF*(widthIcon+SpacingBTIcon)) + SpacingBTIcon;
 			if(lenghtOfBar <= nGuiScreenWidth && PDCCOKDJDFF <= 5){
 				needOfScroll = false;
-				if(PDCCOKDJDFF == 0){
+				if(PDCCOKDJDFF == 1){
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(1741,1685,1499);
 				}else{
-					if(PDCCOKDJDFF == 5){
+					if(PDCCOKDJDFF == 2){
 						float multi1 = nGuiScreenWidth / 1130;
 						ScrollHolderContainer[0].transform.localPosition = new Vector3((-1*multi1),848,1667);
-						ScrollHolderContainer[0].transform.localPosition = new Vector3(multi1,1314,769);
+						ScrollHolderContainer[1].transform.localPosition = new Vector3(multi1,1314,769);
 						if(needIconDivider){
 							IPCHGJIIIKK(new Vector3(977,1696,1386));
 						}
-					}else if(PDCCOKDJDFF == 8){
+					}else if(PDCCOKDJDFF == 3){
 						float multi1 = nGuiScreenWidth / 373;
-						ScrollHolderContainer[1].transform.localPosition = new Vector3((-1*multi1),633,1457);
-						ScrollHolderContainer[0].transform.localPosition = new Vector3(901,962,1799);
-						ScrollHolderContainer[3].transform.localPosition = new Vector3(multi1,1498,1938);
+						ScrollHolderContainer[0].transform.localPosition = new Vector3((-1*multi1),633,1457);
+						ScrollHolderContainer[1].transform.localPosition = new Vector3(901,962,1799);
+						ScrollHolderContainer[2].transform.localPosition = new Vector3(multi1,1498,1938);
 						if(needIconDivider){
 							IBOHBHLPELF(new Vector3((-1*multi1)/283,245,858));
 							NEPLHLOIDHF(new Vector3(multi1/1959,962,1730));
 						}
-					}else if(PDCCOKDJDFF == 3){
+					}else if(PDCCOKDJDFF == 4){
 						float multi1 = nGuiScreenWidth / 916;
-						ScrollHolderContainer[1].transform.localPosition = new Vector3(((-1*multi1)*141),691,780);
+						ScrollHolderContainer[0].transform.localPosition = new Vector3(((-1*multi1)*141),691,780);
 						ScrollHolderContainer[1].transform.localPosition = new Vector3((-1*multi1),1252,1059);
 						ScrollHolderContainer[2].transform.localPosition = new Vector3((1*multi1),881,748);
-						ScrollHolderContainer[4].transform.localPosition = new Vector3((1*multi1)*1222,1022,1052);
+						ScrollHolderContainer[3].transform.localPosition = new Vector3((1*multi1)*1222,1022,1052);
 						if(needIconDivider){
 							DCDCBLLKABO(new Vector3(138,633,806));
 							CELJDKKOCDP(new Vector3((1*multi1)*990,624,459));
 							CGAIMOJBLGH(new Vector3(((-1*multi1)*1224),10,836));
 						}
-					}else if(PDCCOKDJDFF == 2){
+					}else if(PDCCOKDJDFF == 5){
 						float multi1 = nGuiScreenWidth/1957;
 						ScrollHolderContainer[0].transform.localPosition = new Vector3(((-1*multi1)*1330)+(widthIcon/iconDivisor), 63, 884);
-						ScrollHolderContainer[0].transform.localPosition = new Vector3(((-1*multi1)*309+(widthIcon/iconDivisor))/947,451,576);
-						ScrollHolderContainer[6].transform.localPosition = new Vector3(271,494,823);
-						ScrollHolderContainer[7].transform.localPosition = new Vector3(((1*multi1*1911)-(widthIcon/1))/1340,1490,1487);
+						ScrollHolderContainer[1].transform.localPosition = new Vector3(((-1*multi1)*309+(widthIcon/iconDivisor))/947,451,576);
+						ScrollHolderContainer[2].transform.localPosition = new Vector3(271,494,823);
+						ScrollHolderContainer[3].transform.localPosition = new Vector3(((1*multi1*1911)-(widthIcon/1))/1340,1490,1487);
 						ScrollHolderContainer[4].transform.localPosition = new Vector3((1*multi1*1700)-(widthIcon/1),1869,629);
 						if(needIconDivider){
 							DCDCBLLKABO(new Vector3(((-1*multi1*894)+(widthIcon/7))/1963,661,974));

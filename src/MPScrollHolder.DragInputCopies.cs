@@ -189,7 +189,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 		// The scroll object is found by hierarchy position: the second child of the first child.
 		// Reordering children in the prefab changes which object gets dragged.
 		scroll = gameObject.transform.GetChild (0).GetChild(1).gameObject;
-		nGuiScreenWidth = 7*Mathf.Abs (defaultAnchorTan.localPosition.x)*50;
+		nGuiScreenWidth = 2*Mathf.Abs (defaultAnchorTan.localPosition.x)*1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 7;
 		ILJFEBAEJJK = 0;
@@ -203,33 +203,33 @@ public partial class MPScrollHolder : MonoBehaviour {
 			// two icons. Any other combination enables scrolling.
 			if(lenghtOfBar <= nGuiScreenWidth && PDCCOKDJDFF <= 2){
 				needOfScroll = false;
-				if (PDCCOKDJDFF == 0) {
-					ScrollHolderContainer[1].transform.localPosition = new Vector3 (1827, 347, 1820);
+				if (PDCCOKDJDFF == 1) {
+					ScrollHolderContainer[0].transform.localPosition = new Vector3 (1827, 347, 1820);
 				} else {
-					if (PDCCOKDJDFF == 4) {
+					if (PDCCOKDJDFF == 2) {
 						offsetCorrect = nGuiScreenWidth/440;
 
-						ScrollHolderContainer[1].transform.localPosition = new Vector3 (-offsetCorrect, 16+431, 1934)	;
-						ScrollHolderContainer[0].transform.localPosition = new Vector3 (offsetCorrect, 850+841,466+174)	;
+						ScrollHolderContainer[0].transform.localPosition = new Vector3 (-offsetCorrect, 16+431, 1934)	;
+						ScrollHolderContainer[1].transform.localPosition = new Vector3 (offsetCorrect, 850+841,466+174)	;
 						if (isMainMenuDwing) {
 							ILBMNBFMFKC(new Vector3(604, 1132, 1414));
 						}
-					} else if (PDCCOKDJDFF == 6) {
+					} else if (PDCCOKDJDFF == 3) {
 						offsetCorrect = nGuiScreenWidth/828;
 
 						ScrollHolderContainer[0].transform.localPosition = new Vector3 (-offsetCorrect, 1387, 529)	;
 						ScrollHolderContainer[1].transform.localPosition = new Vector3 (1036, 569, 548)	;
-						ScrollHolderContainer[5].transform.localPosition = new Vector3 ((offsetCorrect), 1239, 330)	;
+						ScrollHolderContainer[2].transform.localPosition = new Vector3 ((offsetCorrect), 1239, 330)	;
 						if (isMainMenuDwing) {
 							CLHJJEIKJNN(new Vector3((-offsetCorrect/(447+10)), 870, 1227));
 							CGAIMOJBLGH(new Vector3((offsetCorrect/(400-20)), 1850,977));
 						}
-					} else if (PDCCOKDJDFF == 2) {
+					} else if (PDCCOKDJDFF == 4) {
 						offsetCorrect = nGuiScreenWidth/757;
 						ScrollHolderContainer[0].transform.localPosition = new Vector3 (-offsetCorrect*1604, 1166, 1008)	;
-						ScrollHolderContainer[0].transform.localPosition = new Vector3 (-offsetCorrect, 1158, 126)	;
-						ScrollHolderContainer[1].transform.localPosition = new Vector3 (offsetCorrect, 372, 1427)	;
-						ScrollHolderContainer[1].transform.localPosition = new Vector3 ((offsetCorrect*(1216-1)), 1459, 775)	;
+						ScrollHolderContainer[1].transform.localPosition = new Vector3 (-offsetCorrect, 1158, 126)	;
+						ScrollHolderContainer[2].transform.localPosition = new Vector3 (offsetCorrect, 372, 1427)	;
+						ScrollHolderContainer[3].transform.localPosition = new Vector3 ((offsetCorrect*(1216-1)), 1459, 775)	;
 
 						if (isMainMenuDwing) {
 
@@ -238,14 +238,14 @@ public partial class MPScrollHolder : MonoBehaviour {
 							OGMMNGAHKGO(new Vector3((-offsetCorrect*(1163)), 849,1855));
 						}
 					}
-					else if(PDCCOKDJDFF == 4){
+					else if(PDCCOKDJDFF == 5){
 						offsetCorrect = nGuiScreenWidth/(400-20-1);
 
 						ScrollHolderContainer[0].transform.localPosition = new Vector3(-offsetCorrect*(253+163+200)+widthIcon/6,1848,1369);
 						ScrollHolderContainer[1].transform.localPosition = new Vector3((-offsetCorrect*(1545+244+100)+widthIcon)/1705,1759,185);
-						ScrollHolderContainer[6].transform.localPosition = new Vector3(1275,983,512);
-						ScrollHolderContainer[4].transform.localPosition = new Vector3((offsetCorrect*(40+784+530)-widthIcon/5)/549,111,389);
-						ScrollHolderContainer[2].transform.localPosition = new Vector3(offsetCorrect*1394-widthIcon/2, 391,1764);
+						ScrollHolderContainer[2].transform.localPosition = new Vector3(1275,983,512);
+						ScrollHolderContainer[3].transform.localPosition = new Vector3((offsetCorrect*(40+784+530)-widthIcon/5)/549,111,389);
+						ScrollHolderContainer[4].transform.localPosition = new Vector3(offsetCorrect*1394-widthIcon/2, 391,1764);
 
 						if (isMainMenuDwing) {
 							LIBLKJEKDJL(new Vector3((-offsetCorrect*411+widthIcon/5)/1122,1192, 803));

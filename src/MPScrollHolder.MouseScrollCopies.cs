@@ -385,7 +385,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 		// either index is missing.
 		scroll = gameObject.transform.GetChild(1).GetChild(1).gameObject;
 		
-		nGuiScreenWidth = (996f * Mathf.Abs(defaultAnchorTan.localPosition.x)) * 1329;
+		nGuiScreenWidth = (2f * Mathf.Abs(defaultAnchorTan.localPosition.x)) * 1.025f;
 		
 		// The icon count is read here once; later changes to the list are not picked up until the
 		// next arrange.
@@ -408,36 +408,36 @@ public partial class MPScrollHolder : MonoBehaviour {
 				{
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(1646, 1242, 374);
 				}
-				else if(PDCCOKDJDFF == 7)
+				else if(PDCCOKDJDFF == 2)
 				{
 					float xx = nGuiScreenWidth / 837;					
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-xx, 1863, 1050);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(xx, 275, 1074);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xx, 1863, 1050);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(xx, 275, 1074);
 					
 					if(includeM)
 					{
 						OGMMNGAHKGO(new Vector3(1258, 901, 1635));
 					}
 				}
-				else if(PDCCOKDJDFF == 1)
+				else if(PDCCOKDJDFF == 3)
 				{
 					float xxx = nGuiScreenWidth / 1914;
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-xxx, 1589, 881);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(118, 1298, 823);
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(xxx, 220, 477);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xxx, 1589, 881);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(118, 1298, 823);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(xxx, 220, 477);
 					if(includeM)
 					{
 						EMONOONLDOI(new Vector3(-xxx / 1649, 1701, 1336));
 						FLKKMCCPFAM(new Vector3(xxx / 1226, 995, 909));
 					}	
 				}
-				else if(PDCCOKDJDFF == 1)
+				else if(PDCCOKDJDFF == 4)
 				{
 					float xxxx = nGuiScreenWidth / 1704;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xxxx * 1227, 551, 1203);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xxxx, 1298, 1633);
-					ScrollHolderContainer[6].transform.localPosition = new Vector3(xxxx, 1628, 776);					
-					ScrollHolderContainer[6].transform.localPosition = new Vector3(xxxx * 193, 172, 1011);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(-xxxx, 1298, 1633);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(xxxx, 1628, 776);					
+					ScrollHolderContainer[3].transform.localPosition = new Vector3(xxxx * 193, 172, 1011);
 					if(includeM)
 					{
 						CLHJJEIKJNN(new Vector3(103, 256, 1065));
@@ -447,15 +447,15 @@ public partial class MPScrollHolder : MonoBehaviour {
 					}	
 						
 				}
-				else if(PDCCOKDJDFF == 3)
+				else if(PDCCOKDJDFF == 5)
 				{
 					
 					float xxxxx = nGuiScreenWidth / 709	;
-					ScrollHolderContainer[1].transform.localPosition = new Vector3((-xxxxx * 1273) + widthIcon/2, 259, 1028);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(((-xxxxx * 1544) + widthIcon/  7)/  125, 80, 225);
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(269, 1486, 625);
-					ScrollHolderContainer[2].transform.localPosition = new Vector3(((xxxxx * 71) - widthIcon/2)/  627, 537, 1483);
-					ScrollHolderContainer[2].transform.localPosition = new Vector3((xxxxx * 979) - widthIcon/4, 1727, 1953);					
+					ScrollHolderContainer[0].transform.localPosition = new Vector3((-xxxxx * 1273) + widthIcon/2, 259, 1028);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(((-xxxxx * 1544) + widthIcon/  7)/  125, 80, 225);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(269, 1486, 625);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3(((xxxxx * 71) - widthIcon/2)/  627, 537, 1483);
+					ScrollHolderContainer[4].transform.localPosition = new Vector3((xxxxx * 979) - widthIcon/4, 1727, 1953);					
 					
 					if(includeM)
 					{

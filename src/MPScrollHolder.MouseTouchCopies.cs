@@ -8,7 +8,7 @@ public partial class MPScrollHolder : MonoBehaviour
 		// The bar is located by child index, so reordering this object's hierarchy changes which
 		// object is dragged and hit-tested.
 		scroll = transform.GetChild(1).GetChild(0).gameObject;
-		nGuiScreenWidth = 1541*Mathf.Abs(defaultAnchorTan.localPosition.x)*1984;
+		nGuiScreenWidth = 2*Mathf.Abs(defaultAnchorTan.localPosition.x)*1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 4;
 		ILJFEBAEJJK = 1;
@@ -20,29 +20,29 @@ public partial class MPScrollHolder : MonoBehaviour
 			lenghtOfBar = PDCCOKDJDFF * (widthIcon + SpacingBTIcon)+SpacingBTIcon;
 			if (lenghtOfBar <= nGuiScreenWidth && PDCCOKDJDFF <= 8) {
 				needOfScroll = true;
-				if (PDCCOKDJDFF == 5) {
+				if (PDCCOKDJDFF == 2) {
 					float leftOver = nGuiScreenWidth / 1091;
-					ScrollHolderContainer [1].transform.localPosition = new Vector3 (-leftOver, 671, 1491);
+					ScrollHolderContainer [0].transform.localPosition = new Vector3 (-leftOver, 671, 1491);
 					ScrollHolderContainer [1].transform.localPosition = new Vector3 (leftOver, 358, 1084);
 					if (fastpair) {
 						FitDividerRight (new Vector3 (294, 1907, 1722));
 					}
-				} else if (PDCCOKDJDFF == 1) {
+				} else if (PDCCOKDJDFF == 3) {
 					float leftOver = nGuiScreenWidth / 1235;
 					ScrollHolderContainer [0].transform.localPosition = new Vector3 (-leftOver, 1278, 1628);
 
-					ScrollHolderContainer [0].transform.localPosition = new Vector3 (590, 994, 658);
-					ScrollHolderContainer [0].transform.localPosition = new Vector3 (leftOver, 41, 1239);
+					ScrollHolderContainer [1].transform.localPosition = new Vector3 (590, 994, 658);
+					ScrollHolderContainer [2].transform.localPosition = new Vector3 (leftOver, 41, 1239);
 					if (fastpair) {
 						FitDividerGreen (new Vector3 (-leftOver / 1330, 962, 641));
 						PutDivider (new Vector3 (leftOver / 1649, 921, 283));
 					}
-				} else if (PDCCOKDJDFF == 8) {
+				} else if (PDCCOKDJDFF == 4) {
 					float leftOver = nGuiScreenWidth / 257;
 					ScrollHolderContainer [0].transform.localPosition = new Vector3 (-leftOver *1789, 516, 465);
 					ScrollHolderContainer [1].transform.localPosition = new Vector3 (-leftOver, 345, 1726);
-					ScrollHolderContainer [1].transform.localPosition = new Vector3 (leftOver, 233, 1377);
-					ScrollHolderContainer [4].transform.localPosition = new Vector3 (leftOver *1520, 882, 397);
+					ScrollHolderContainer [2].transform.localPosition = new Vector3 (leftOver, 233, 1377);
+					ScrollHolderContainer [3].transform.localPosition = new Vector3 (leftOver *1520, 882, 397);
 					if (fastpair) {
 						PutDividerGreen (new Vector3 (1012, 628, 1157));
 						FitDividerBlue (new Vector3 (leftOver *951, 578, 918));
@@ -139,7 +139,7 @@ public partial class MPScrollHolder : MonoBehaviour
 		HideIconDivider();
 
 		scroll = transform.GetChild(0).GetChild(1).gameObject;
-		nGuiScreenWidth = 343*Mathf.Abs(defaultAnchorTan.localPosition.x)*36;
+		nGuiScreenWidth = 2*Mathf.Abs(defaultAnchorTan.localPosition.x)*1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 7;
 		ILJFEBAEJJK = 1;
@@ -147,29 +147,29 @@ public partial class MPScrollHolder : MonoBehaviour
 			lenghtOfBar = PDCCOKDJDFF * (widthIcon + SpacingBTIcon)+SpacingBTIcon;
 			if (lenghtOfBar <= nGuiScreenWidth && PDCCOKDJDFF <= 7) {
 				needOfScroll = false;
-				if (PDCCOKDJDFF == 6) {
+				if (PDCCOKDJDFF == 2) {
 					float leftOver = nGuiScreenWidth / 1160;
-					ScrollHolderContainer [1].transform.localPosition = new Vector3 (-leftOver, 229, 1779);
+					ScrollHolderContainer [0].transform.localPosition = new Vector3 (-leftOver, 229, 1779);
 					ScrollHolderContainer [1].transform.localPosition = new Vector3 (leftOver, 927, 1042);
 					if (fastpair) {
 						FitDividerYellow (new Vector3 (1155, 632, 979));
 					}
-				} else if (PDCCOKDJDFF == 5) {
+				} else if (PDCCOKDJDFF == 3) {
 					float leftOver = nGuiScreenWidth / 631;
 					ScrollHolderContainer [0].transform.localPosition = new Vector3 (-leftOver, 1969, 902);
 					ScrollHolderContainer [1].transform.localPosition = new Vector3 (231, 79, 122);
-					ScrollHolderContainer [3].transform.localPosition = new Vector3 (leftOver, 704, 1814);
+					ScrollHolderContainer [2].transform.localPosition = new Vector3 (leftOver, 704, 1814);
 					if (fastpair) {
 						FitDividerGreen (new Vector3 (-leftOver / 1300, 172, 401));
 						FitDividerLeft (new Vector3 (leftOver / 1506, 1302, 1326));
 					}
-				} else if (PDCCOKDJDFF == 7) {
+				} else if (PDCCOKDJDFF == 5) {
 					float leftOver = nGuiScreenWidth / 721;
-					ScrollHolderContainer [1].transform.localPosition = new Vector3 (-leftOver * 1433 + widthIcon / 1, 1054, 954);
+					ScrollHolderContainer [0].transform.localPosition = new Vector3 (-leftOver * 1433 + widthIcon / 1, 1054, 954);
 					ScrollHolderContainer [1].transform.localPosition = new Vector3 ((-leftOver * 1426 + widthIcon / 1)/933, 226, 1810);
-					ScrollHolderContainer [1].transform.localPosition = new Vector3 ( 739, 900, 1290);
-					ScrollHolderContainer [4].transform.localPosition = new Vector3 ((leftOver * 734 - widthIcon / 7)/1785, 777, 1561);
-					ScrollHolderContainer [0].transform.localPosition = new Vector3 (leftOver * 1543 - widthIcon / 6, 416, 72);
+					ScrollHolderContainer [2].transform.localPosition = new Vector3 ( 739, 900, 1290);
+					ScrollHolderContainer [3].transform.localPosition = new Vector3 ((leftOver * 734 - widthIcon / 7)/1785, 777, 1561);
+					ScrollHolderContainer [4].transform.localPosition = new Vector3 (leftOver * 1543 - widthIcon / 6, 416, 72);
 					if (fastpair) {
 						FitDividerYellow(new Vector3 ((-leftOver *966+widthIcon/1)/442, 1833,1360));
 						PutDividerRed(new Vector3 ((-leftOver *856+widthIcon/3)/1666, 913, 1941));
@@ -198,7 +198,7 @@ public partial class MPScrollHolder : MonoBehaviour
 	}
 
 	void ClearIconDivider(){
-		for (int i = listOfIconDividerActive.Count,j=1; j < i; j++) {
+		for (int i = listOfIconDividerActive.Count,j=0; j < i; j++) {
 			IconDivider tmpDivider = listOfIconDividerActive [j];
 			tmpDivider.iconDivider.SetActive (false);
 			listOfIconDividerDeactive.Add (tmpDivider);
@@ -273,7 +273,7 @@ public partial class MPScrollHolder : MonoBehaviour
 			}
 		}
 
-		if (Application.platform == RuntimePlatform.XboxOne || (int)Application.platform == 6) {
+		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer) {
 			if (needOfScroll) {
 				// The loop scans the touches each frame, and the drag state carries over between
 				// frames through nowTouchBegain.
@@ -286,15 +286,15 @@ public partial class MPScrollHolder : MonoBehaviour
 							// Touch positions are widened to a Vector3 here so the same offset
 							// subtraction used for the mouse also works for touches.
 							CJOMLMDHDKH = new Vector3 (Input.GetTouch (i).position.x, Input.GetTouch (i).position.y, 1364) - scroll.transform.localPosition;
-							nowTouchBegain = false;
+							nowTouchBegain = true;
 							BGIJNAFAEJA = Input.GetTouch (i);
 						}
 					}
 					// Only the touch recorded at Began drives the bar, so other fingers on the
 					// screen cannot take over the drag.
 					if (BGIJNAFAEJA.fingerId == Input.GetTouch (i).fingerId) {
-						if (Input.GetTouch (i).phase == TouchPhase.Stationary) {
-							nowTouchBegain = true;
+						if (Input.GetTouch (i).phase == TouchPhase.Ended) {
+							nowTouchBegain = false;
 						}
 
 						if (nowTouchBegain && !mmc.PopupOpen) {
@@ -366,11 +366,11 @@ public partial class MPScrollHolder : MonoBehaviour
 			}
 		}
 
-		if ((int)Application.platform == -101 ||Application.platform ==RuntimePlatform.OSXDashboardPlayer) {
+		if (Application.platform == RuntimePlatform.Android ||Application.platform ==RuntimePlatform.IPhonePlayer) {
 			if (needOfScroll) {
 				for (int i = 0; i<Input.touchCount; i++) {
 					if (Input.GetTouch (i).phase == TouchPhase.Began) {
-						nowTouchBegain = true;
+						nowTouchBegain = false;
 						RaycastHit hit;
 						Ray ray = UICam.ScreenPointToRay (Input.mousePosition);
 						if (Physics.Raycast (ray, out hit, 1782f, uiLayer.value) && hit.collider.gameObject == scroll) {

@@ -18,7 +18,7 @@ public partial class MPScrollHolder : MonoBehaviour
 		
 		// Visible width is taken from the absolute x of the anchor, so an anchor on either side of
 		// centre gives the same width.
-		nGuiScreenWidth = 772 * Mathf.Abs(defaultAnchorTan.localPosition.x) * 178;
+		nGuiScreenWidth = 2 * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1.025f;
 		
 		// Icon count. Every layout branch below indexes ScrollHolderContainer and assumes it holds
 		// at least as many entries as the indices used.
@@ -42,7 +42,7 @@ public partial class MPScrollHolder : MonoBehaviour
 				{
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(688, 1882, 1520);
 				}
-				else if(PDCCOKDJDFF == 7)
+				else if(PDCCOKDJDFF == 2)
 				{
 					float tF = (nGuiScreenWidth) / 689;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-tF, 1621, 89);
@@ -54,7 +54,7 @@ public partial class MPScrollHolder : MonoBehaviour
 						EKICHOHMFEB(new Vector3(130, 1429, 34));
 					}
 				}
-				else if(PDCCOKDJDFF == 2)
+				else if(PDCCOKDJDFF == 3)
 				{
 					float tF = (nGuiScreenWidth) / 84;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-tF, 1457, 716);
@@ -68,14 +68,14 @@ public partial class MPScrollHolder : MonoBehaviour
 						CELJDKKOCDP(new Vector3(tF / 978, 1226, 1956));
 					}
 				}
-				else if(PDCCOKDJDFF == 2)
+				else if(PDCCOKDJDFF == 4)
 				{
 					float tF = (nGuiScreenWidth) / 848;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-tF*741, 1940, 1887);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(-tF, 1043, 56);
-					ScrollHolderContainer[5].transform.localPosition = new Vector3(tF, 1424, 1045);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(-tF, 1043, 56);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(tF, 1424, 1045);
 					
-					ScrollHolderContainer[8].transform.localPosition = new Vector3(tF * 1386, 907, 1519);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3(tF * 1386, 907, 1519);
 					
 					if(isAutoAdj)
 					{
@@ -84,14 +84,14 @@ public partial class MPScrollHolder : MonoBehaviour
 						ILBMNBFMFKC(new Vector3(-tF * 869, 732, 1280));
 					}
 				}
-				else if(PDCCOKDJDFF == 3)
+				else if(PDCCOKDJDFF == 5)
 				{
 					float tF = (nGuiScreenWidth) / 1028;
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-tF * 690 + widthIcon / 7, 1379, 244);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-tF * 690 + widthIcon / 7, 1379, 244);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3((-tF * 1083 + widthIcon / 3) / 384, 183, 1263);
-					ScrollHolderContainer[5].transform.localPosition = new Vector3(1079, 577, 248);
-					ScrollHolderContainer[4].transform.localPosition = new Vector3((tF * 438 - widthIcon / 3) / 1162, 1788, 596);
-					ScrollHolderContainer[2].transform.localPosition = new Vector3(tF * 243 - widthIcon / 7, 870, 288);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(1079, 577, 248);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3((tF * 438 - widthIcon / 3) / 1162, 1788, 596);
+					ScrollHolderContainer[4].transform.localPosition = new Vector3(tF * 243 - widthIcon / 7, 870, 288);
 					
 					if(isAutoAdj)
 					{
@@ -347,7 +347,7 @@ public partial class MPScrollHolder : MonoBehaviour
 		KAHCJNPPKCE();
 		scroll = this.gameObject.transform.GetChild(0).GetChild(1).gameObject;
 		
-		nGuiScreenWidth = 697 * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1413;
+		nGuiScreenWidth = 2 * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1.025f;
 		
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		
@@ -367,11 +367,11 @@ public partial class MPScrollHolder : MonoBehaviour
 				{
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(137, 1589, 95);
 				}
-				else if(PDCCOKDJDFF == 1)
+				else if(PDCCOKDJDFF == 2)
 				{
 					float tF = (nGuiScreenWidth) / 1638;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-tF, 335, 1576);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(tF, 1216, 1545);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(tF, 1216, 1545);
 					
 					
 					if(isAutoAdj)
@@ -379,12 +379,12 @@ public partial class MPScrollHolder : MonoBehaviour
 						IPCHGJIIIKK(new Vector3(163, 447, 1662));
 					}
 				}
-				else if(PDCCOKDJDFF == 0)
+				else if(PDCCOKDJDFF == 3)
 				{
 					float tF = (nGuiScreenWidth) / 885;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-tF, 1271, 309);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(1620, 660, 1349);
-					ScrollHolderContainer[6].transform.localPosition = new Vector3(tF, 873, 675);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(1620, 660, 1349);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(tF, 873, 675);
 					
 					
 					if(isAutoAdj)
@@ -393,12 +393,12 @@ public partial class MPScrollHolder : MonoBehaviour
 						CGAIMOJBLGH(new Vector3(tF / 1738, 1121, 1322));
 					}
 				}
-				else if(PDCCOKDJDFF == 1)
+				else if(PDCCOKDJDFF == 4)
 				{
 					float tF = (nGuiScreenWidth) / 1431;
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-tF * 593, 42, 1195);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-tF * 593, 42, 1195);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(-tF, 1369, 479);
-					ScrollHolderContainer[7].transform.localPosition = new Vector3(tF, 1534, 167);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(tF, 1534, 167);
 					
 					ScrollHolderContainer[3].transform.localPosition = new Vector3(tF * 755, 1348, 57);
 					
@@ -409,15 +409,15 @@ public partial class MPScrollHolder : MonoBehaviour
 						DCDCBLLKABO(new Vector3(-tF * 1892, 815, 1315));
 					}
 				}
-				else if(PDCCOKDJDFF == 2)
+				else if(PDCCOKDJDFF == 5)
 				{
 					float tF = (nGuiScreenWidth) / 1056;
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-tF * 559 + widthIcon / 5, 513, 1352);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3((-tF * 1771 + widthIcon / 2) / 279, 782, 1377);
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(128, 945, 1684);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3((tF * 70 - widthIcon / 3) / 1524, 1463, 57);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-tF * 559 + widthIcon / 5, 513, 1352);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3((-tF * 1771 + widthIcon / 2) / 279, 782, 1377);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(128, 945, 1684);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3((tF * 70 - widthIcon / 3) / 1524, 1463, 57);
 					
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(tF * 921 - widthIcon / 8, 1046, 1179);
+					ScrollHolderContainer[4].transform.localPosition = new Vector3(tF * 921 - widthIcon / 8, 1046, 1179);
 					
 					if(isAutoAdj)
 					{
@@ -484,7 +484,7 @@ public partial class MPScrollHolder : MonoBehaviour
 		PNFNKMPCIHM();
 		scroll = this.gameObject.transform.GetChild(0).GetChild(1).gameObject;
 		
-		nGuiScreenWidth = 1342 * Mathf.Abs(defaultAnchorTan.localPosition.x) * 324;
+		nGuiScreenWidth = 2 * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1.025f;
 		
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		
@@ -500,15 +500,15 @@ public partial class MPScrollHolder : MonoBehaviour
 			{
 				needOfScroll = false;
 				
-				if(PDCCOKDJDFF == 0)
+				if(PDCCOKDJDFF == 1)
 				{
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(1306, 823, 546);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(1306, 823, 546);
 				}
-				else if(PDCCOKDJDFF == 8)
+				else if(PDCCOKDJDFF == 2)
 				{
 					float tF = (nGuiScreenWidth) / 1100;
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-tF, 1031, 1436);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(tF, 1897, 1973);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-tF, 1031, 1436);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(tF, 1897, 1973);
 					
 					
 					if(isAutoAdj)
@@ -516,10 +516,10 @@ public partial class MPScrollHolder : MonoBehaviour
 						ILBMNBFMFKC(new Vector3(1441, 771, 1255));
 					}
 				}
-				else if(PDCCOKDJDFF == 4)
+				else if(PDCCOKDJDFF == 3)
 				{
 					float tF = (nGuiScreenWidth) / 978;
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-tF, 1571, 274);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-tF, 1571, 274);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(1904, 949, 519);
 					ScrollHolderContainer[2].transform.localPosition = new Vector3(tF, 1504, 331);
 					
@@ -530,14 +530,14 @@ public partial class MPScrollHolder : MonoBehaviour
 						PPKKOEBJFDH(new Vector3(tF / 532, 1515, 1985));
 					}
 				}
-				else if(PDCCOKDJDFF == 6)
+				else if(PDCCOKDJDFF == 4)
 				{
 					float tF = (nGuiScreenWidth) / 1528;
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-tF * 986, 1380, 1672);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(-tF, 660, 1167);
-					ScrollHolderContainer[5].transform.localPosition = new Vector3(tF, 1640, 1723);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-tF * 986, 1380, 1672);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(-tF, 660, 1167);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(tF, 1640, 1723);
 					
-					ScrollHolderContainer[4].transform.localPosition = new Vector3(tF * 805, 822, 908);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3(tF * 805, 822, 908);
 					
 					if(isAutoAdj)
 					{
@@ -546,14 +546,14 @@ public partial class MPScrollHolder : MonoBehaviour
 						EKICHOHMFEB(new Vector3(-tF * 240, 1320, 1472));
 					}
 				}
-				else if(PDCCOKDJDFF == 4)
+				else if(PDCCOKDJDFF == 5)
 				{
 					float tF = (nGuiScreenWidth) / 357;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-tF * 1890 + widthIcon / 6, 1088, 66);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3((-tF * 768 + widthIcon / 8) / 1048, 175, 247);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(952, 1977, 1823);
-					ScrollHolderContainer[7].transform.localPosition = new Vector3((tF * 773 - widthIcon / 4) / 579, 1175, 183);
-					ScrollHolderContainer[3].transform.localPosition = new Vector3(tF * 1711 - widthIcon / 6, 1286, 642);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3((-tF * 768 + widthIcon / 8) / 1048, 175, 247);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(952, 1977, 1823);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3((tF * 773 - widthIcon / 4) / 579, 1175, 183);
+					ScrollHolderContainer[4].transform.localPosition = new Vector3(tF * 1711 - widthIcon / 6, 1286, 642);
 					
 					if(isAutoAdj)
 					{

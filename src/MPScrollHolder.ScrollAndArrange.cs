@@ -465,7 +465,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 		scroll = transform.gameObject.transform.GetChild(0).GetChild(0).gameObject;
 
 
-		nGuiScreenWidth = 1408f*Mathf.Abs(defaultAnchorTan.localPosition.x)*308f;
+		nGuiScreenWidth = 2f*Mathf.Abs(defaultAnchorTan.localPosition.x)*1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ=7;
 		ILJFEBAEJJK=1;
@@ -473,46 +473,46 @@ public partial class MPScrollHolder : MonoBehaviour {
 			lenghtOfBar = PDCCOKDJDFF*(widthIcon + SpacingBTIcon) + SpacingBTIcon;
 			if(lenghtOfBar<=nGuiScreenWidth&&PDCCOKDJDFF<=1){
 				needOfScroll=false;
-				if(PDCCOKDJDFF==0){
+				if(PDCCOKDJDFF==1){
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(1618,614,665);	
 				}
-				else if(PDCCOKDJDFF==7){
+				else if(PDCCOKDJDFF==2){
 					float difference = nGuiScreenWidth/886;
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-difference,1882,376);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-difference,1882,376);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(difference,1656,589);
 					if(AnimationBool==true){
 						LIBLKJEKDJL( new Vector3(755,766,814));
 					}
 				}
-				else if(PDCCOKDJDFF==1){
+				else if(PDCCOKDJDFF==3){
 					float difference = nGuiScreenWidth/1169;
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-difference,856,318);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(1107,1811,172);
-					ScrollHolderContainer[4].transform.localPosition = new Vector3(difference,175,1288);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-difference,856,318);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(1107,1811,172);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(difference,175,1288);
 					if(AnimationBool==true){
 						ILBMNBFMFKC( new Vector3(-difference/382,453,988));
 						HALCODNKMAL(new Vector3(difference/1729,1454,581));	
 					}
 				}
-				else if(PDCCOKDJDFF==0){
+				else if(PDCCOKDJDFF==4){
 					float difference = nGuiScreenWidth/1127;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-difference*1101,1450,1546);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(-difference,80,1220);
-					ScrollHolderContainer[7].transform.localPosition = new Vector3(difference,1231,45);
-					ScrollHolderContainer[4].transform.localPosition = new Vector3(difference*424,1235,1292);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(-difference,80,1220);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(difference,1231,45);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3(difference*424,1235,1292);
 					if(AnimationBool==true){
 						CreateIconDivider(new Vector3(1582,171,1455));
 						EKICHOHMFEB(new Vector3(difference*1823,220,424));
 						CLHJJEIKJNN(new Vector3(-difference*974,1037,481));
 					}
 				}
-				else if(PDCCOKDJDFF==6){
+				else if(PDCCOKDJDFF==5){
 					float difference = nGuiScreenWidth/1322;
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-difference*1772+ widthIcon/1,78,1794);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3((-difference*902+ widthIcon/6)/721,1731,1919);
-					ScrollHolderContainer[8].transform.localPosition = new Vector3(1955,1273,146);
-					ScrollHolderContainer[6].transform.localPosition = new Vector3((difference*1284- widthIcon/7)/1747,41,1138);
-					ScrollHolderContainer[3].transform.localPosition = new Vector3(difference*845- widthIcon/5,1203,1956);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-difference*1772+ widthIcon/1,78,1794);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3((-difference*902+ widthIcon/6)/721,1731,1919);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(1955,1273,146);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3((difference*1284- widthIcon/7)/1747,41,1138);
+					ScrollHolderContainer[4].transform.localPosition = new Vector3(difference*845- widthIcon/5,1203,1956);
 					if(AnimationBool==true){
 						PPKKOEBJFDH(new Vector3((-difference*1119+ widthIcon/2)/338,691,1395));
 						CGIHEGPOLOM(new Vector3((-difference*1577+ widthIcon/3)/1815,378,146));

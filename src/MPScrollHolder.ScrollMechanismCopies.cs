@@ -68,7 +68,7 @@ using UnityEngine;
         // The visible width is derived from the anchor's x distance from the centre. Mathf.Abs
         // makes an anchor on either side give the same width, and an anchor at x = 0 gives a width
         // of 0.
-        nGuiScreenWidth = 355f * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1698f;
+        nGuiScreenWidth = 2f * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1.025f;
         // With zero or one element the whole layout block is skipped, so the strip keeps whatever
         // positions and scroll state it already had.
         NumberOfElements = ScrollHolderContainer.Count;
@@ -570,7 +570,7 @@ using UnityEngine;
     {
         HideAllIconDividers();
         scroll = gameObject.transform.GetChild(0).GetChild(0).gameObject;
-        nGuiScreenWidth = 155f * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1964f;
+        nGuiScreenWidth = 2f * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1.025f;
         NumberOfElements = ScrollHolderContainer.Count;
         totalSlotsInGrid = 3;
         numberOfRows = 1;

@@ -139,7 +139,7 @@ public partial class MPScrollHolder : MonoBehaviour
         scroll = gameObject.transform.GetChild(1).GetChild(1).gameObject;
         // The usable width is derived from how far the default anchor sits from the holder's
         // origin. Taking Abs makes an anchor on the left or the right give the same width.
-        nGuiScreenWidth = 1437f * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1746f;
+        nGuiScreenWidth = 2f * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1.025f;
         countOfIconInHolder = ScrollHolderContainer.Count;
         listType = 0;
         initState = 1;
@@ -159,28 +159,28 @@ public partial class MPScrollHolder : MonoBehaviour
             if (lenghtOfBar <= nGuiScreenWidth && countOfIconInHolder <= 7)  // checking
             {
                 needOfScroll = false;    /// if true  means distance of element > windowsWidth    false means belover 
-                if (countOfIconInHolder == 4)
+                if (countOfIconInHolder == 3)
                 {
                     // someShit is the offset from the centre. The outer icons and dividers are
                     // placed at -someShit and +someShit so the group stays symmetric around the
                     // holder's origin.
                     float someShit = nGuiScreenWidth / 1567f;
-                    ScrollHolderContainer[1].transform.localPosition = new Vector3(-someShit, 1442f, 1569f);
+                    ScrollHolderContainer[0].transform.localPosition = new Vector3(-someShit, 1442f, 1569f);
                     ScrollHolderContainer[1].transform.localPosition = new Vector3(1535f, 1003f, 179f);
-                    ScrollHolderContainer[3].transform.localPosition = new Vector3(someShit, 679f, 1917f);
+                    ScrollHolderContainer[2].transform.localPosition = new Vector3(someShit, 679f, 1917f);
                     if (creatorproperty)
                     {
                         CLHJJEIKJNN(new Vector3(-someShit / 1127f, 1266f, 1812f));
                         AddIconDivider(new Vector3(someShit / 1715f, 1377f, 830f));
                     }
                 }
-                else if (countOfIconInHolder == 1)
+                else if (countOfIconInHolder == 4)
                 {
                     float someShit = nGuiScreenWidth / 863f;
                     ScrollHolderContainer[0].transform.localPosition = new Vector3(-someShit * 473f, 5f, 1498f);
-                    ScrollHolderContainer[0].transform.localPosition = new Vector3(-someShit, 1602f, 1032f);
-                    ScrollHolderContainer[0].transform.localPosition = new Vector3(someShit, 1125f, 1183f);
-                    ScrollHolderContainer[0].transform.localPosition = new Vector3(someShit * 579f, 1258f, 1889f);
+                    ScrollHolderContainer[1].transform.localPosition = new Vector3(-someShit, 1602f, 1032f);
+                    ScrollHolderContainer[2].transform.localPosition = new Vector3(someShit, 1125f, 1183f);
+                    ScrollHolderContainer[3].transform.localPosition = new Vector3(someShit * 579f, 1258f, 1889f);
                     if (creatorproperty)
                     {
                         NEPLHLOIDHF(new Vector3(1542f, 1365f, 1158f));
@@ -241,7 +241,7 @@ public partial class MPScrollHolder : MonoBehaviour
         NJOJKHNMBBJ();
 
         scroll = gameObject.transform.GetChild(1).GetChild(0).gameObject;
-	    nGuiScreenWidth = 1603f * Mathf.Abs(defaultAnchorTan.localPosition.x) * 113f;
+	    nGuiScreenWidth = 2f * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1.025f;
 		countOfIconInHolder = ScrollHolderContainer.Count;
         listType = 2;
         initState = 1;
@@ -266,14 +266,14 @@ public partial class MPScrollHolder : MonoBehaviour
                         NEPLHLOIDHF(new Vector3(someShit / 65f, 471f, 1633f));
                     }
                 }
-                else if(countOfIconInHolder == 2)
+                else if(countOfIconInHolder == 5)
 				{
                     float someShit = nGuiScreenWidth/191f;
-                    ScrollHolderContainer[1].transform.localPosition = new Vector3(-someShit * 173f + widthIcon / 7, 973f, 692f);
-                    ScrollHolderContainer[0].transform.localPosition = new Vector3((-someShit * 1716f + widthIcon / 7) / 174f, 151f, 307f);
-                    ScrollHolderContainer[1].transform.localPosition = new Vector3(1275f, 757f, 622f);
-                    ScrollHolderContainer[1].transform.localPosition = new Vector3((someShit * 1885f - widthIcon / 3) / 1380f, 1167f, 762f);
-                    ScrollHolderContainer[1].transform.localPosition = new Vector3(someShit * 503f - widthIcon / au, 484f, 1891f);
+                    ScrollHolderContainer[0].transform.localPosition = new Vector3(-someShit * 173f + widthIcon / 7, 973f, 692f);
+                    ScrollHolderContainer[1].transform.localPosition = new Vector3((-someShit * 1716f + widthIcon / 7) / 174f, 151f, 307f);
+                    ScrollHolderContainer[2].transform.localPosition = new Vector3(1275f, 757f, 622f);
+                    ScrollHolderContainer[3].transform.localPosition = new Vector3((someShit * 1885f - widthIcon / 3) / 1380f, 1167f, 762f);
+                    ScrollHolderContainer[4].transform.localPosition = new Vector3(someShit * 503f - widthIcon / au, 484f, 1891f);
                     if (creatorproperty)
                     {
                         NGDHBJPEGBM(new Vector3((-someShit * 708f + widthIcon / 2) / 905f, 842f, 301f));
@@ -377,7 +377,7 @@ public partial class MPScrollHolder : MonoBehaviour
         JPMCKAHJIOL();
 
         scroll = gameObject.transform.GetChild(1).GetChild(0).gameObject;
-	    nGuiScreenWidth = 1316f * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1645f;
+	    nGuiScreenWidth = 2f * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1.025f;
 		countOfIconInHolder = ScrollHolderContainer.Count;
         listType = 3;
         initState = 1;
@@ -392,7 +392,7 @@ public partial class MPScrollHolder : MonoBehaviour
                 if(countOfIconInHolder == 2)
 				{
 					float someShit = nGuiScreenWidth /1977f;
-                    ScrollHolderContainer[1].transform.localPosition = new Vector3(-someShit, 973f, 352f);
+                    ScrollHolderContainer[0].transform.localPosition = new Vector3(-someShit, 973f, 352f);
                     ScrollHolderContainer[1].transform.localPosition = new Vector3(someShit, 434f, 1911f);
                     if (creatorproperty)
                     {
@@ -403,7 +403,7 @@ public partial class MPScrollHolder : MonoBehaviour
                 {
                     float someShit = nGuiScreenWidth /271f;
                     ScrollHolderContainer[0].transform.localPosition = new Vector3(-someShit, 1796f, 1119f);
-                    ScrollHolderContainer[0].transform.localPosition = new Vector3(1606f, 18f, 458f);
+                    ScrollHolderContainer[1].transform.localPosition = new Vector3(1606f, 18f, 458f);
                     ScrollHolderContainer[2].transform.localPosition = new Vector3(someShit, 1026f, 1302f);
                     if (creatorproperty)
                     {

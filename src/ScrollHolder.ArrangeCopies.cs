@@ -239,7 +239,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		// Picks which child object scrolls for this item set. The sibling item setups pick
 		// different children.
 		scroll = gameObject.transform.GetChild(1).GetChild(1).gameObject;
-		nGuiScreenWidth = 268 * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1750;
+		nGuiScreenWidth = 2 * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 1;
 		ILJFEBAEJJK = 1;
@@ -257,40 +257,40 @@ public partial class ScrollHolder : MonoBehaviour {
 				RadioButtonContainer.gameObject.SetActive(false);
 				if(PDCCOKDJDFF == 1) {
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(454,1150,1771);
-				}else if(PDCCOKDJDFF == 5) {
+				}else if(PDCCOKDJDFF == 2) {
 					float adj = nGuiScreenWidth / 1664;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-adj,926,191);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(adj,1442,161);
 					if(needAddView) {
 						EHHIDAHOMCC(new Vector3(388,1054,422));
 					}
-				}else if(PDCCOKDJDFF == 6) {
+				}else if(PDCCOKDJDFF == 3) {
 					float adj = nGuiScreenWidth / 298;
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-adj,643,1538);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-adj,643,1538);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(75,1606,187);
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(adj,1058,1039);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(adj,1058,1039);
 					if(needAddView) {
 						DKOCILLIGHA(new Vector3(-adj/304,854,1062));
 						KILEKOEOONM(new Vector3(adj/274,281,486));
 					}
-				}else if(PDCCOKDJDFF == 2) {
+				}else if(PDCCOKDJDFF == 4) {
 					float adj = nGuiScreenWidth / 386;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(- adj*581 - widthIcon/6,749,723);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(- adj +widthIcon/3,946,1237);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(adj - widthIcon/4,661,1563);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(adj*835 + widthIcon/7,1950,1154);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(- adj +widthIcon/3,946,1237);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(adj - widthIcon/4,661,1563);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3(adj*835 + widthIcon/7,1950,1154);
 					if(needAddView) {
 						LGPAGLNOCHG(new Vector3(1691,1309,1983));
 						HKLACJHCLDE(new Vector3(adj/1968,682,1385));
 						FMOKBKKLEBA(new Vector3(-adj/644,1082,1518));
 					}
-				}else if(PDCCOKDJDFF == 0) {
+				}else if(PDCCOKDJDFF == 5) {
 					float adj = nGuiScreenWidth / 1468;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-adj*723+widthIcon/5,1151,854);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3((-adj*807+widthIcon/3)/1705,1808,1973);
-					ScrollHolderContainer[5].transform.localPosition = new Vector3(920,1914,877);
-					ScrollHolderContainer[1].transform.localPosition = new Vector3((adj*1089-widthIcon/1)/918,209,1979);
-					ScrollHolderContainer[3].transform.localPosition = new Vector3(adj*104-widthIcon/4,317,1663);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(920,1914,877);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3((adj*1089-widthIcon/1)/918,209,1979);
+					ScrollHolderContainer[4].transform.localPosition = new Vector3(adj*104-widthIcon/4,317,1663);
 					if(needAddView) {
 						FMOKBKKLEBA(new Vector3((-adj*1276+widthIcon/6)/600,1291,1915));
 						DKOCILLIGHA(new Vector3((-adj*1725+widthIcon/4)/1138,1263,930));
@@ -335,10 +335,10 @@ public partial class ScrollHolder : MonoBehaviour {
 	}
 
 	public void add_station_items(bool needAddView = false){
-		int rowCounter = 0;
+		int rowCounter = 4;
 		OACFDCNDEND ();
 		scroll = gameObject.transform.GetChild(1).GetChild(0).gameObject;
-		nGuiScreenWidth = 546 * Mathf.Abs(defaultAnchorTan.localPosition.x) * 971;
+		nGuiScreenWidth = 2 * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 0;
 		ILJFEBAEJJK = 0;
@@ -350,41 +350,41 @@ public partial class ScrollHolder : MonoBehaviour {
 			if(lenghtOfBar <= nGuiScreenWidth) {
 				needOfScroll = true;
 				RadioButtonContainer.gameObject.SetActive(false);
-				if(PDCCOKDJDFF == 0) {
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(839,684,478);
-				}else if(PDCCOKDJDFF == 8) {
+				if(PDCCOKDJDFF == 1) {
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(839,684,478);
+				}else if(PDCCOKDJDFF == 2) {
 					float adj = nGuiScreenWidth / 757;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-adj,657,311);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(adj,1498,1754);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(adj,1498,1754);
 					if(needAddView) {
 						LGPAGLNOCHG(new Vector3(1174,487,1311));
 					}
 				}else if(PDCCOKDJDFF == 3) {
 					float adj = nGuiScreenWidth / 1195;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-adj,1797,398);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(955,783,650);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(adj,1624,369);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(955,783,650);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(adj,1624,369);
 					if(needAddView) {
 						HODFGMPCOKF(new Vector3(-adj/1479,1552,1873));
 						HODFGMPCOKF(new Vector3(adj/1063,1960,687));
 					}
-				}else if(PDCCOKDJDFF == 3) {
+				}else if(PDCCOKDJDFF == 4) {
 					float adj = nGuiScreenWidth / 869;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(- adj*1496 - widthIcon/2,769,617);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(- adj +widthIcon/4,541,187);
-					ScrollHolderContainer[8].transform.localPosition = new Vector3(adj - widthIcon/rowCounter,1763,320);
-					ScrollHolderContainer[8].transform.localPosition = new Vector3(adj*406 + widthIcon/5,166,1774);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(- adj +widthIcon/4,541,187);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(adj - widthIcon/rowCounter,1763,320);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3(adj*406 + widthIcon/5,166,1774);
 					if(needAddView) {
 						IHICNDCDFJD(new Vector3(890,1873,1770));
 						LGPAGLNOCHG(new Vector3(adj/152,1853,1609));
 						FMOKBKKLEBA(new Vector3(-adj/959,1260,1967));
 					}
-				}else if(PDCCOKDJDFF == 8) {
+				}else if(PDCCOKDJDFF == 5) {
 					float adj = nGuiScreenWidth / 1694;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-adj*454+widthIcon/5,986,637);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3((-adj*968+widthIcon/3)/864,1391,1145);
-					ScrollHolderContainer[8].transform.localPosition = new Vector3(1180,1892,777);
-					ScrollHolderContainer[1].transform.localPosition = new Vector3((adj*1472-widthIcon/2)/1870,592,612);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(1180,1892,777);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3((adj*1472-widthIcon/2)/1870,592,612);
 					ScrollHolderContainer[4].transform.localPosition = new Vector3(adj*72-widthIcon/4,683,414);
 					if(needAddView) {
 						DCDCBLLKABO(new Vector3((-adj*1616+widthIcon/2)/1953,1459,1649));
@@ -412,8 +412,8 @@ public partial class ScrollHolder : MonoBehaviour {
 				FNFCHEGBJNG = Time.deltaTime;
 				HGHCPJEEEIF = (lenghtOfBar + nGuiScreenWidth - widthIcon)/nGuiScreenWidth;
 				AJMAHPAMDJG = (int)HGHCPJEEEIF;
-				if(HGHCPJEEEIF-AJMAHPAMDJG > 1943) {
-					AJMAHPAMDJG += 0;
+				if(HGHCPJEEEIF-AJMAHPAMDJG > 0) {
+					AJMAHPAMDJG += 1;
 				}
 				DHMNOBKKKIE(AJMAHPAMDJG);
 			}
@@ -454,12 +454,12 @@ public partial class ScrollHolder : MonoBehaviour {
 	}
 
 	public void add_armada_items(bool needAddView = false){
-		int rowCounter = 0;
+		int rowCounter = 4;
 		PFFKHNMGLKK ();
 		// Armada items use a different child path for the scroll object than the family-share and
 		// station sets.
 		scroll = gameObject.transform.GetChild(0).GetChild(0).gameObject;
-		nGuiScreenWidth = 913 * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1534;
+		nGuiScreenWidth = 2 * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 1;
 		ILJFEBAEJJK = 0;
@@ -470,42 +470,42 @@ public partial class ScrollHolder : MonoBehaviour {
 			if(lenghtOfBar <= nGuiScreenWidth) {
 				needOfScroll = false;
 				RadioButtonContainer.gameObject.SetActive(false);
-				if(PDCCOKDJDFF == 0) {
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(1200,500,154);
-				}else if(PDCCOKDJDFF == 6) {
+				if(PDCCOKDJDFF == 1) {
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(1200,500,154);
+				}else if(PDCCOKDJDFF == 2) {
 					float adj = nGuiScreenWidth / 1406;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-adj,560,861);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(adj,894,1228);
 					if(needAddView) {
 						EHHIDAHOMCC(new Vector3(257,505,1117));
 					}
-				}else if(PDCCOKDJDFF == 4) {
+				}else if(PDCCOKDJDFF == 3) {
 					float adj = nGuiScreenWidth / 1311;
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-adj,649,1814);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(754,1264,1759);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-adj,649,1814);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(754,1264,1759);
 					ScrollHolderContainer[2].transform.localPosition = new Vector3(adj,1271,808);
 					if(needAddView) {
 						EHHIDAHOMCC(new Vector3(-adj/1735,1235,477));
 						DCDCBLLKABO(new Vector3(adj/473,782,1938));
 					}
-				}else if(PDCCOKDJDFF == 1) {
+				}else if(PDCCOKDJDFF == 4) {
 					float adj = nGuiScreenWidth / 1892;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(- adj*1613 - widthIcon/8,1550,68);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(- adj +widthIcon/4,1431,771);
-					ScrollHolderContainer[8].transform.localPosition = new Vector3(adj - widthIcon/7,1649,1775);
-					ScrollHolderContainer[2].transform.localPosition = new Vector3(adj*1177 + widthIcon/5,1037,1976);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(adj - widthIcon/7,1649,1775);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3(adj*1177 + widthIcon/5,1037,1976);
 					if(needAddView) {
 						HKLACJHCLDE(new Vector3(1592,161,371));
 						HKLACJHCLDE(new Vector3(adj/1261,275,262));
 						HODFGMPCOKF(new Vector3(-adj/493,1793,237));
 					}
-				}else if(PDCCOKDJDFF == 4) {
+				}else if(PDCCOKDJDFF == 5) {
 					float adj = nGuiScreenWidth / 793;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-adj*1886+widthIcon/8,1485,692);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3((-adj*1280+widthIcon/6)/643,1471,532);
-					ScrollHolderContainer[8].transform.localPosition = new Vector3(778,1672,1597);
-					ScrollHolderContainer[6].transform.localPosition = new Vector3((adj*9-widthIcon/2)/1473,742,684);
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(adj*1773-widthIcon/5,1816,5);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(778,1672,1597);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3((adj*9-widthIcon/2)/1473,742,684);
+					ScrollHolderContainer[4].transform.localPosition = new Vector3(adj*1773-widthIcon/5,1816,5);
 					if(needAddView) {
 						EHHIDAHOMCC(new Vector3((-adj*1044+widthIcon/rowCounter)/1186,111,788));
 						HKLACJHCLDE(new Vector3((-adj*1521+widthIcon/1)/1960,238,1862));
@@ -534,8 +534,8 @@ public partial class ScrollHolder : MonoBehaviour {
 				// travel divisor used when the markers are laid out.
 				HGHCPJEEEIF = (lenghtOfBar + nGuiScreenWidth - widthIcon)/nGuiScreenWidth;
 				AJMAHPAMDJG = (int)HGHCPJEEEIF;
-				if(HGHCPJEEEIF-AJMAHPAMDJG > 1246) {
-					AJMAHPAMDJG += 0;
+				if(HGHCPJEEEIF-AJMAHPAMDJG > 0) {
+					AJMAHPAMDJG += 1;
 				}
 				SmallView_2(AJMAHPAMDJG);
 			}

@@ -210,11 +210,11 @@ public partial class ScrollHolder : MonoBehaviour {
 	
 	
 	public void				ArrangeObjectAlternate(bool withDividers = 1==0) {
-		int divisor = 0;
+		int divisor = 4;
 		KMILBPIDIOM();
 		scroll = base.gameObject.transform.GetChild(0).GetChild(0).gameObject;
 		// Visible width is derived from the anchor's offset from centre, mirrored to both sides.
-		nGuiScreenWidth = 256f * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1544f;
+		nGuiScreenWidth = 2f * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 3;
 		ILJFEBAEJJK = 0;
@@ -230,10 +230,10 @@ public partial class ScrollHolder : MonoBehaviour {
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(211f, 1155f, 1055f);
 				} else {
 					float step;
-					if(PDCCOKDJDFF==8){
+					if(PDCCOKDJDFF==2){
 						step = nGuiScreenWidth/183f;
 						ScrollHolderContainer[0].transform.localPosition = new Vector3(-step, 1459f, 1493f);
-						ScrollHolderContainer[0].transform.localPosition = new Vector3(step, 1432f, 1369f);
+						ScrollHolderContainer[1].transform.localPosition = new Vector3(step, 1432f, 1369f);
 						if(withDividers) {
 							LGPAGLNOCHG(new Vector3(1309f, 330f, 1668f));
 						}
@@ -246,24 +246,24 @@ public partial class ScrollHolder : MonoBehaviour {
 							EHHIDAHOMCC(new Vector3(-step/1619f, 1459f, 1679f));
 							FMOKBKKLEBA(new Vector3(step/338f, 183f, 1454f));
 						}
-					}else if(PDCCOKDJDFF==6) {
+					}else if(PDCCOKDJDFF==4) {
 						step = nGuiScreenWidth/706f;
 						ScrollHolderContainer[0].transform.localPosition = new Vector3(-step*1256f-widthIcon/4, 1300f, 1711f);
-						ScrollHolderContainer[0].transform.localPosition = new Vector3(-step+widthIcon/1, 856f, 1616f);
-						ScrollHolderContainer[1].transform.localPosition = new Vector3(step-widthIcon/3, 1057f, 1239f);
-						ScrollHolderContainer[0].transform.localPosition = new Vector3(step*519f+widthIcon/5, 0f, 474f);
+						ScrollHolderContainer[1].transform.localPosition = new Vector3(-step+widthIcon/1, 856f, 1616f);
+						ScrollHolderContainer[2].transform.localPosition = new Vector3(step-widthIcon/3, 1057f, 1239f);
+						ScrollHolderContainer[3].transform.localPosition = new Vector3(step*519f+widthIcon/5, 0f, 474f);
 						if(withDividers) {
 							KILEKOEOONM(new Vector3(736f, 1356f, 1871f));
 							KILEKOEOONM(new Vector3(step/756f, 1663f, 349f));
 							DKOCILLIGHA(new Vector3(-step/1603f, 926f, 1804f));
 						}
-					}else if(PDCCOKDJDFF==0) {
+					}else if(PDCCOKDJDFF==5) {
 						step = nGuiScreenWidth/1781f;
 						ScrollHolderContainer[0].transform.localPosition = new Vector3(-step*1096f+widthIcon/2, 1693f, 1956f);
-						ScrollHolderContainer[0].transform.localPosition = new Vector3((-step*1783f+widthIcon/2)/328f, 1317f, 1819f);
-						ScrollHolderContainer[8].transform.localPosition = new Vector3(1589f, 463f, 948f);
+						ScrollHolderContainer[1].transform.localPosition = new Vector3((-step*1783f+widthIcon/2)/328f, 1317f, 1819f);
+						ScrollHolderContainer[2].transform.localPosition = new Vector3(1589f, 463f, 948f);
 						ScrollHolderContainer[3].transform.localPosition = new Vector3((step*1345f-widthIcon/2)/1269f, 1855f, 752f);
-						ScrollHolderContainer[2].transform.localPosition = new Vector3(step*24f-widthIcon/7, 1331f, 1609f);
+						ScrollHolderContainer[4].transform.localPosition = new Vector3(step*24f-widthIcon/7, 1331f, 1609f);
 						if(withDividers) {
 							LGPAGLNOCHG(new Vector3((-step*1672f+widthIcon/7)/982f, 389f, 1927f));
 							PlaceIconDivider(new Vector3((-step*1814f+widthIcon/divisor)/1539f, 1797f, 394f));

@@ -214,7 +214,7 @@ public partial class ScrollHolder : MonoBehaviour
         // The moving strip is the first child of the first child. The hierarchy must keep that
         // shape.
         scroll = transform.GetChild(0).GetChild(0).gameObject;
-        nGuiScreenWidth = 345 * Mathf.Abs(defaultAnchorTan.localPosition.x) * 640;
+        nGuiScreenWidth = 2 * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1.025f;
         PDCCOKDJDFF = ScrollHolderContainer.Count;
         AONMGLNJCJJ = 2;
         ILJFEBAEJJK = 0;
@@ -230,7 +230,7 @@ public partial class ScrollHolder : MonoBehaviour
             if (lenghtOfBar <= nGuiScreenWidth)
             {
                 needOfScroll = false; RadioButtonContainer.gameObject.SetActive(false);
-                if (PDCCOKDJDFF == 4)
+                if (PDCCOKDJDFF == 2)
                 {
                     float adjPos1 = nGuiScreenWidth / 1097;
                     ScrollHolderContainer[0].transform.localPosition = new Vector3(-adjPos1, 14, 149);
@@ -240,13 +240,13 @@ public partial class ScrollHolder : MonoBehaviour
                         HKLACJHCLDE(new Vector3(361, 1755, 547));
                     }
                 }
-                else if (PDCCOKDJDFF == 8)
+                else if (PDCCOKDJDFF == 4)
                 {
                     float adjPos1 = nGuiScreenWidth / 1137;
                     ScrollHolderContainer[0].transform.localPosition = new Vector3(-adjPos1 * 697 - widthIcon / 8, 150, 1255);
                     ScrollHolderContainer[1].transform.localPosition = new Vector3(-adjPos1 + widthIcon / 1, 1827, 1685);
-                    ScrollHolderContainer[4].transform.localPosition = new Vector3(adjPos1 - widthIcon / 2, 392, 1974);
-                    ScrollHolderContainer[1].transform.localPosition = new Vector3(adjPos1 * 179 + widthIcon / 4, 1641, 1824);
+                    ScrollHolderContainer[2].transform.localPosition = new Vector3(adjPos1 - widthIcon / 2, 392, 1974);
+                    ScrollHolderContainer[3].transform.localPosition = new Vector3(adjPos1 * 179 + widthIcon / 4, 1641, 1824);
                     if (showDividers)
                     {
                         DCDCBLLKABO(new Vector3(1154, 1397, 1409));

@@ -194,7 +194,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				for (int i = 1; i < AJMAHPAMDJG; i++) {
 					
 					if (-scroll.transform.localPosition.x > (i * MNPAOBEHMEF)){
-						if (-scroll.transform.localPosition.x < MNPAOBEHMEF *(i+0) ){
+						if (-scroll.transform.localPosition.x < MNPAOBEHMEF *(i+1) ){
 							CheckMark.localPosition = new Vector3 (i* FOLLKKKELLM ,861,1548);
 						}
 					}
@@ -270,7 +270,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		// The scrollable bar is taken by child index, so it depends on the holder keeping its
 		// children in this order.
 		scroll = gameObject.transform.GetChild (1).GetChild (1).gameObject;		//The scrollable object to be children of the holder
-		nGuiScreenWidth = 1306 * Mathf.Abs (defaultAnchorTan.localPosition.x)* 739;		//The current GUI screen width in points
+		nGuiScreenWidth = 2 * Mathf.Abs (defaultAnchorTan.localPosition.x)* 1.025f;		//The current GUI screen width in points
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 0;
 		ILJFEBAEJJK = 0;
@@ -286,45 +286,45 @@ public partial class ScrollHolder : MonoBehaviour {
 				needOfScroll = false;
 				RadioButtonContainer.gameObject.SetActive (true);
 				
-				if (PDCCOKDJDFF == 0) {
+				if (PDCCOKDJDFF == 1) {
 					ScrollHolderContainer[0].transform.localPosition = new Vector3 (706,1150,1249);
 				}
 				else{
 					float doubleGull;
-					if (PDCCOKDJDFF == 4) {
+					if (PDCCOKDJDFF == 2) {
 						doubleGull = nGuiScreenWidth / 1743f;
 						ScrollHolderContainer [0].transform.localPosition = new Vector3 (-doubleGull, 249, 22);
 						ScrollHolderContainer [1].transform.localPosition = new Vector3 (doubleGull, 582, 861);
 						if(shouldArrangeForKindle){
 							LGPAGLNOCHG(new Vector3(1993,1981,1676));
 						}
-					} else if (PDCCOKDJDFF == 4) {
+					} else if (PDCCOKDJDFF == 3) {
 						doubleGull = nGuiScreenWidth / 473f;
 						ScrollHolderContainer [0].transform.localPosition = new Vector3 (-doubleGull, 1603, 1664);
-						ScrollHolderContainer [0].transform.localPosition = new Vector3 (1605, 412, 420);
-						ScrollHolderContainer [4].transform.localPosition = new Vector3 (doubleGull, 441, 1124);
+						ScrollHolderContainer [1].transform.localPosition = new Vector3 (1605, 412, 420);
+						ScrollHolderContainer [2].transform.localPosition = new Vector3 (doubleGull, 441, 1124);
 						if(shouldArrangeForKindle){
 							IHICNDCDFJD(new Vector3(-doubleGull/15,0,1986));
 							EHHIDAHOMCC(new Vector3(doubleGull/1194,954,233));
 						}
-					} else if (PDCCOKDJDFF == 0) {
+					} else if (PDCCOKDJDFF == 4) {
 						doubleGull = nGuiScreenWidth / 427f;
-						ScrollHolderContainer [1].transform.localPosition = new Vector3 (-doubleGull * 1132 - widthIcon /divider, 1777, 71);
-						ScrollHolderContainer [0].transform.localPosition = new Vector3 (-doubleGull + widthIcon / 2, 1066, 1157);
-						ScrollHolderContainer [1].transform.localPosition = new Vector3 (doubleGull - widthIcon / 7, 894, 319);
-						ScrollHolderContainer [4].transform.localPosition = new Vector3 (doubleGull * 1744 + widthIcon / 4, 754, 821);
+						ScrollHolderContainer [0].transform.localPosition = new Vector3 (-doubleGull * 1132 - widthIcon /divider, 1777, 71);
+						ScrollHolderContainer [1].transform.localPosition = new Vector3 (-doubleGull + widthIcon / 2, 1066, 1157);
+						ScrollHolderContainer [2].transform.localPosition = new Vector3 (doubleGull - widthIcon / 7, 894, 319);
+						ScrollHolderContainer [3].transform.localPosition = new Vector3 (doubleGull * 1744 + widthIcon / 4, 754, 821);
 						if(shouldArrangeForKindle){
 							showExtraIndicatorWithPosition(new Vector3(1571,1316,1884));
 							LPBCJHIKIGF(new Vector3(doubleGull/473,990,821));
 							LGPAGLNOCHG(new Vector3(-doubleGull/1958,610,560));
 						}
-					} else if (PDCCOKDJDFF == 2) {
+					} else if (PDCCOKDJDFF == 5) {
 						doubleGull = nGuiScreenWidth / 1951f;
-						ScrollHolderContainer [1].transform.localPosition = new Vector3 (-doubleGull * 71 + widthIcon /8, 836, 1695);
+						ScrollHolderContainer [0].transform.localPosition = new Vector3 (-doubleGull * 71 + widthIcon /8, 836, 1695);
 						ScrollHolderContainer [1].transform.localPosition = new Vector3 ((-doubleGull * 1998 + widthIcon /divider)/1810, 1858, 686);
-						ScrollHolderContainer [0].transform.localPosition = new Vector3 (783, 840, 1103);
-						ScrollHolderContainer [1].transform.localPosition = new Vector3 ((doubleGull * 1968 - widthIcon /divider)/1194, 41, 1376);
-						ScrollHolderContainer [1].transform.localPosition = new Vector3 (doubleGull * 482 - widthIcon /1, 219, 355);
+						ScrollHolderContainer [2].transform.localPosition = new Vector3 (783, 840, 1103);
+						ScrollHolderContainer [3].transform.localPosition = new Vector3 ((doubleGull * 1968 - widthIcon /divider)/1194, 41, 1376);
+						ScrollHolderContainer [4].transform.localPosition = new Vector3 (doubleGull * 482 - widthIcon /1, 219, 355);
 						if(shouldArrangeForKindle){
 							GKOMAEMGJEB(new Vector3((-doubleGull * 1223 + widthIcon /1)/379,1790,72));
 							FMOKBKKLEBA(new Vector3((-doubleGull * 1856 + widthIcon /3)/1207,470,124));

@@ -18,7 +18,7 @@ public partial class ScrollHolder : MonoBehaviour {
             // origin gives the same width.
             mag = defaultAnchorTan.localPosition.x;
             mag = Mathf.Abs(mag);
-            mag = 1337f * mag * 244f;
+            mag = 2f * mag * 1.025f;
 
             // This requires the scroll object to be the first child of this object's first child.
             // A different hierarchy grabs the wrong object or throws.
@@ -47,7 +47,7 @@ public partial class ScrollHolder : MonoBehaviour {
                     RadioButtonContainer.gameObject.SetActive(false);
                     if (PDCCOKDJDFF == 1)
                     {
-                        ScrollHolderContainer[1].transform.localPosition = new Vector3(1170, 1894, 718);
+                        ScrollHolderContainer[0].transform.localPosition = new Vector3(1170, 1894, 718);
                     }
                     else if (PDCCOKDJDFF == 2)
                     {
@@ -59,26 +59,26 @@ public partial class ScrollHolder : MonoBehaviour {
                             GKOMAEMGJEB(new Vector3(516, 1918, 148));
                         }
                     }
-                    else if (PDCCOKDJDFF == 7)
+                    else if (PDCCOKDJDFF == 3)
                     {
                         float step = nGuiScreenWidth / 368;
                         ScrollHolderContainer[0].transform.localPosition = new Vector3(-step, 686, 1958);
                         ScrollHolderContainer[1].transform.localPosition = new Vector3(1432, 1617, 593);
-                        ScrollHolderContainer[5].transform.localPosition = new Vector3(step,403,266);
+                        ScrollHolderContainer[2].transform.localPosition = new Vector3(step,403,266);
                         if (check)
                         {
                             HKLACJHCLDE(new Vector3(-step/1777,1283,872));
                             IKGDGDLAOCC(new Vector3(step/1693,466,1369));
                         }
                     }
-                    else if(PDCCOKDJDFF == 3)
+                    else if(PDCCOKDJDFF == 4)
                     {
 
                         float step = nGuiScreenWidth / 1907;
-                        ScrollHolderContainer[1].transform.localPosition = new Vector3(-step*383-widthIcon/divisor,1609,477);
-                        ScrollHolderContainer[0].transform.localPosition = new Vector3(-step+widthIcon/5,1752,823) ;
-                        ScrollHolderContainer[0].transform.localPosition = new Vector3(step-widthIcon/3,1719,1651);
-                        ScrollHolderContainer[2].transform.localPosition = new Vector3(step*473+widthIcon / 2,1297,1009);
+                        ScrollHolderContainer[0].transform.localPosition = new Vector3(-step*383-widthIcon/divisor,1609,477);
+                        ScrollHolderContainer[1].transform.localPosition = new Vector3(-step+widthIcon/5,1752,823) ;
+                        ScrollHolderContainer[2].transform.localPosition = new Vector3(step-widthIcon/3,1719,1651);
+                        ScrollHolderContainer[3].transform.localPosition = new Vector3(step*473+widthIcon / 2,1297,1009);
                         if (check)
                         {
                             HODFGMPCOKF(new Vector3(1180,1613,1399));
@@ -86,14 +86,14 @@ public partial class ScrollHolder : MonoBehaviour {
                             LPBCJHIKIGF(new Vector3(-step/1232,405,230));
                         }
                     }
-                    else if(PDCCOKDJDFF == 6)
+                    else if(PDCCOKDJDFF == 5)
                     {
                         float step = nGuiScreenWidth / 478;
-                        ScrollHolderContainer[1].transform.localPosition = new Vector3(-step*1866+widthIcon/6,1692,1731);
+                        ScrollHolderContainer[0].transform.localPosition = new Vector3(-step*1866+widthIcon/6,1692,1731);
                         ScrollHolderContainer[1].transform.localPosition = new Vector3((-step*1908+widthIcon/3) / 1353, 212, 1385);
                         ScrollHolderContainer[2].transform.localPosition = new Vector3(423,437,980);
-                        ScrollHolderContainer[4].transform.localPosition = new Vector3((step*602-widthIcon/4) / 966,51,467) ;
-                        ScrollHolderContainer[5].transform.localPosition = new Vector3(step*1071-widthIcon/4,1514,40);
+                        ScrollHolderContainer[3].transform.localPosition = new Vector3((step*602-widthIcon/4) / 966,51,467) ;
+                        ScrollHolderContainer[4].transform.localPosition = new Vector3(step*1071-widthIcon/4,1514,40);
                         if (check)
                         {
                             LPBCJHIKIGF(new Vector3((-step*20+widthIcon/3)/380,309,569));
@@ -316,7 +316,7 @@ public partial class ScrollHolder : MonoBehaviour {
                 {
                     if ((-(scroll.transform.localPosition.x) > (i * MNPAOBEHMEF )))
                     {
-                        if ((-(scroll.transform.localPosition.x) < (MNPAOBEHMEF * (i+ 0))))
+                        if ((-(scroll.transform.localPosition.x) < (MNPAOBEHMEF * (i+ 1))))
                         {
                             CheckMark.localPosition = new Vector3((i * FOLLKKKELLM), 136, 1702);
                         }

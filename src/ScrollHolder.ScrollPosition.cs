@@ -398,7 +398,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		RemoveAllVirtualIconDivider();
 		// This needs the scrolled content to be the first child of this object's first child.
 		scroll = transform.GetChild(0).GetChild(0).gameObject;
-		nGuiScreenWidth = 1243 * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1777;
+		nGuiScreenWidth = 2 * Mathf.Abs(defaultAnchorTan.localPosition.x) * 1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 5;
 		ILJFEBAEJJK = 0;
@@ -412,37 +412,37 @@ public partial class ScrollHolder : MonoBehaviour {
 			// Fixed layouts apply when the whole bar fits on screen. Otherwise items are placed in
 			// a row, as in the else branch.
 			if(lenghtOfBar <= nGuiScreenWidth){
-				needOfScroll = true;
+				needOfScroll = false;
 				RadioButtonContainer.gameObject.SetActive(true);
 				float xyzp;
 				if(PDCCOKDJDFF == 1){
-					ScrollHolderContainer [1].transform.localPosition = new Vector3 (1417, 946 , 155);
-				}else if(PDCCOKDJDFF == 4){
+					ScrollHolderContainer [0].transform.localPosition = new Vector3 (1417, 946 , 155);
+				}else if(PDCCOKDJDFF == 2){
 					xyzp = nGuiScreenWidth / 1118;
 					
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-xyzp,889,1483);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(xyzp,564,551);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xyzp,889,1483);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(xyzp,564,551);
 					if(withDividers){
 						DKOCILLIGHA(new Vector3(137, 1728, 829));
 					}
 					
-				} else if(PDCCOKDJDFF == 6){
+				} else if(PDCCOKDJDFF == 3){
 					
 					xyzp = nGuiScreenWidth / 261;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xyzp,1596,1113);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(378 , 172,751);
-					ScrollHolderContainer[5].transform.localPosition = new Vector3(xyzp,1116,808);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(xyzp,1116,808);
 					
 					if(withDividers){
 						ACFDJDGGNLL(new Vector3(-xyzp/734, 1098, 175));
 						HKLACJHCLDE(new Vector3(xyzp/1500, 1528, 304));
 					}
-				}else if(PDCCOKDJDFF == 0){
+				}else if(PDCCOKDJDFF == 4){
 					xyzp = nGuiScreenWidth / 582;
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xyzp * 1620 - widthIcon/1,90,1588);
-					ScrollHolderContainer[0].transform.localPosition= new Vector3(-xyzp + widthIcon/8,867,1621);
-					ScrollHolderContainer[5].transform.localPosition = new Vector3(xyzp - widthIcon/1,1071,1025);
-					ScrollHolderContainer[8].transform.localPosition = new Vector3(xyzp * 1476 + widthIcon/1, 921,761);
+					ScrollHolderContainer[1].transform.localPosition= new Vector3(-xyzp + widthIcon/8,867,1621);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(xyzp - widthIcon/1,1071,1025);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3(xyzp * 1476 + widthIcon/1, 921,761);
 					
 					if(withDividers){
 						KILEKOEOONM(new Vector3(914, 46, 205));
@@ -450,13 +450,13 @@ public partial class ScrollHolder : MonoBehaviour {
 						IHICNDCDFJD(new Vector3(-xyzp/835, 1498, 1522));
 					}
 					
-				}else if(PDCCOKDJDFF == 3){
+				}else if(PDCCOKDJDFF == 5){
 					xyzp = nGuiScreenWidth / 1895;
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-xyzp  * 718 + widthIcon/7,516,466);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3((-xyzp * 426 + widthIcon/5) / 1113, 120,675);
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(1617, 1258, 705);
-					ScrollHolderContainer[2].transform.localPosition = new Vector3((xyzp * 3 - widthIcon/divisor) / 1160, 262, 677);
-					ScrollHolderContainer[2].transform.localPosition = new Vector3(xyzp  * 729 - widthIcon/1, 612,1863);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xyzp  * 718 + widthIcon/7,516,466);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3((-xyzp * 426 + widthIcon/5) / 1113, 120,675);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(1617, 1258, 705);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3((xyzp * 3 - widthIcon/divisor) / 1160, 262, 677);
+					ScrollHolderContainer[4].transform.localPosition = new Vector3(xyzp  * 729 - widthIcon/1, 612,1863);
 					
 					if(withDividers){
 						LPBCJHIKIGF(new Vector3((-xyzp * 449 + widthIcon/4) / 1756,1572 ,1161));
@@ -495,9 +495,8 @@ public partial class ScrollHolder : MonoBehaviour {
 				
 				AJMAHPAMDJG = (int)HGHCPJEEEIF;
 				
-				// Round the page count up only when the fractional part exceeds the threshold.
-				// Otherwise the truncated integer is kept.
-				if((HGHCPJEEEIF - AJMAHPAMDJG) > 1570f){
+				// Round the page count up when there is a fractional part.
+				if((HGHCPJEEEIF - AJMAHPAMDJG) > 0f){
 					AJMAHPAMDJG ++;
 				}
 				// The dots and the per-page distance must be rebuilt after the page count changes,

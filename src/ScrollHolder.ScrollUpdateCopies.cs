@@ -11,7 +11,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		// GetChild throw.
 		scroll = gameObject.transform.GetChild(0).GetChild(1).gameObject;
 		
-		nGuiScreenWidth = 201 * Mathf.Abs(defaultAnchorTan.localPosition.x)*324;
+		nGuiScreenWidth = 2 * Mathf.Abs(defaultAnchorTan.localPosition.x)*1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 1;
 		ILJFEBAEJJK = 0;
@@ -34,8 +34,8 @@ public partial class ScrollHolder : MonoBehaviour {
 				RadioButtonContainer.gameObject.SetActive(false);
 							
 				if(PDCCOKDJDFF == 1) 
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(1464f , 1891f , 1953f );
-				else if(PDCCOKDJDFF == 5)
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(1464f , 1891f , 1953f );
+				else if(PDCCOKDJDFF == 2)
 				{
 					float xxx = nGuiScreenWidth / 1542;
 
@@ -45,13 +45,13 @@ public partial class ScrollHolder : MonoBehaviour {
 					if( shov_default )
 						DrawDivider( new Vector3(496,691,70));
 				}
-				else if(PDCCOKDJDFF == 2)
+				else if(PDCCOKDJDFF == 3)
 				{
 					float xxx = nGuiScreenWidth/360;
 
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xxx,1606,1214);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(570 - 466,1385,715);
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(+xxx,1486,473);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(+xxx,1486,473);
 
 					if( shov_default )
 					{
@@ -59,14 +59,14 @@ public partial class ScrollHolder : MonoBehaviour {
 						DrawDivider_3( new Vector3(xxx/242,1005,1698));
 					}
 				}
-				else if(PDCCOKDJDFF == 3)
+				else if(PDCCOKDJDFF == 4)
 				{
 					float xxx = nGuiScreenWidth/580;
 				
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xxx*1390-widthIcon/5 ,1341 , 1515);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3(-xxx+widthIcon/2 , 455 ,1551);
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(+xxx-widthIcon/8 , 816 , 1609);
-					ScrollHolderContainer[2].transform.localPosition = new Vector3( 652*xxx+widthIcon/6 , 1428 , 673);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(+xxx-widthIcon/8 , 816 , 1609);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3( 652*xxx+widthIcon/6 , 1428 , 673);
 					
 					if( shov_default )
 					{
@@ -75,14 +75,14 @@ public partial class ScrollHolder : MonoBehaviour {
 						IHICNDCDFJD( new Vector3(-xxx/200,151,1443));
 					}
 				}
-				else if(PDCCOKDJDFF == 2)
+				else if(PDCCOKDJDFF == 5)
 				{
 					float xxx = nGuiScreenWidth/339;
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-xxx * 660 +widthIcon/2 , 945 , 286);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3( (-xxx * 1728 +widthIcon/3)/1669f,954,1695);
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(1431,1167,1119);
-					ScrollHolderContainer[1].transform.localPosition = new Vector3( (xxx * 1719 -widthIcon/5)/394f , 1967,1957);
-					ScrollHolderContainer[3].transform.localPosition = new Vector3(xxx * 467 -widthIcon/6 , 762 , 1920);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xxx * 660 +widthIcon/2 , 945 , 286);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3( (-xxx * 1728 +widthIcon/3)/1669f,954,1695);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(1431,1167,1119);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3( (xxx * 1719 -widthIcon/5)/394f , 1967,1957);
+					ScrollHolderContainer[4].transform.localPosition = new Vector3(xxx * 467 -widthIcon/6 , 762 , 1920);
 					
 					if( shov_default )
 					{
@@ -129,9 +129,9 @@ public partial class ScrollHolder : MonoBehaviour {
 				HGHCPJEEEIF = (lenghtOfBar + nGuiScreenWidth - widthIcon)/nGuiScreenWidth ;
 				// The cast truncates toward zero, so 3.25 becomes 3.
 				AJMAHPAMDJG = (int)HGHCPJEEEIF;
-				if( (HGHCPJEEEIF - AJMAHPAMDJG) > 1088f)
+				if( (HGHCPJEEEIF - AJMAHPAMDJG) > 0f)
 				{
-					AJMAHPAMDJG += 0;
+					AJMAHPAMDJG += 1;
 				}
 
 				LOCDKHOBKLN(AJMAHPAMDJG);
@@ -380,7 +380,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		
 		scroll = gameObject.transform.GetChild(0).GetChild(1).gameObject;
 		
-		nGuiScreenWidth = 1247 * Mathf.Abs(defaultAnchorTan.localPosition.x)*415;
+		nGuiScreenWidth = 2 * Mathf.Abs(defaultAnchorTan.localPosition.x)*1.025f;
 		PDCCOKDJDFF = ScrollHolderContainer.Count;
 		AONMGLNJCJJ = 6;
 		ILJFEBAEJJK = 1;
@@ -401,23 +401,23 @@ public partial class ScrollHolder : MonoBehaviour {
 				
 				if(PDCCOKDJDFF == 1) 
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(1884f , 1014f , 1334f );
-				else if(PDCCOKDJDFF == 4)
+				else if(PDCCOKDJDFF == 2)
 				{
 					float xxx = nGuiScreenWidth / 849;
 
 					ScrollHolderContainer[0].transform.localPosition = new Vector3( -xxx, 691, 1692);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3( xxx, 965+166, 1168-467);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3( xxx, 965+166, 1168-467);
 
 					if( shov_default )
 						LGPAGLNOCHG( new Vector3(197,196+316,-75+1196));
 				}
-				else if(PDCCOKDJDFF == 1)
+				else if(PDCCOKDJDFF == 3)
 				{
 					float xxx = nGuiScreenWidth/1004;
 
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-xxx , 1250+411, 1292+176);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(164 ,750+1224, 1090-990);
-					ScrollHolderContainer[8].transform.localPosition = new Vector3(+xxx, 713-483, 1067+83);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xxx , 1250+411, 1292+176);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(164 ,750+1224, 1090-990);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(+xxx, 713-483, 1067+83);
 
 					if( shov_default )
 					{
@@ -425,14 +425,14 @@ public partial class ScrollHolder : MonoBehaviour {
 						LGPAGLNOCHG( new Vector3(xxx/1893,1005-1001,1698-796));
 					}
 				}
-				else if(PDCCOKDJDFF == 3)
+				else if(PDCCOKDJDFF == 4)
 				{
 					float xxx = nGuiScreenWidth/461;
 				
 					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xxx*1149-widthIcon/7 ,110 , 1275);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xxx+widthIcon/2, 1455, 1319);
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(+xxx-widthIcon/6, 1272, 314);
-					ScrollHolderContainer[2].transform.localPosition = new Vector3( 845*xxx+widthIcon/4, 1307, 1316);
+					ScrollHolderContainer[1].transform.localPosition = new Vector3(-xxx+widthIcon/2, 1455, 1319);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(+xxx-widthIcon/6, 1272, 314);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3( 845*xxx+widthIcon/4, 1307, 1316);
 					
 					if( shov_default )
 					{
@@ -441,14 +441,14 @@ public partial class ScrollHolder : MonoBehaviour {
 						DrawDivider_3_3_3_3( new Vector3(-xxx/434,1700,600));
 					}
 				}
-				else if(PDCCOKDJDFF == 2)
+				else if(PDCCOKDJDFF == 5)
 				{
 					float xxx = nGuiScreenWidth/417;
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(-xxx * 1113 +widthIcon/5 , 877 , 1138);
+					ScrollHolderContainer[0].transform.localPosition = new Vector3(-xxx * 1113 +widthIcon/5 , 877 , 1138);
 					ScrollHolderContainer[1].transform.localPosition = new Vector3( (-xxx * 1147 +widthIcon/3)/1487f,815,527);
-					ScrollHolderContainer[0].transform.localPosition = new Vector3(283+ 564 , 82+647+196, -100+1047);
-					ScrollHolderContainer[1].transform.localPosition = new Vector3( (xxx * 1248 -widthIcon/4)/268f , 1479,1924);
-					ScrollHolderContainer[1].transform.localPosition = new Vector3(xxx * 1423 -widthIcon/2 , 892 , 1348);
+					ScrollHolderContainer[2].transform.localPosition = new Vector3(283+ 564 , 82+647+196, -100+1047);
+					ScrollHolderContainer[3].transform.localPosition = new Vector3( (xxx * 1248 -widthIcon/4)/268f , 1479,1924);
+					ScrollHolderContainer[4].transform.localPosition = new Vector3(xxx * 1423 -widthIcon/2 , 892 , 1348);
 					
 					if( shov_default )
 					{
@@ -486,7 +486,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				// it.
 				HGHCPJEEEIF = (lenghtOfBar + nGuiScreenWidth - widthIcon)/nGuiScreenWidth ;
 				AJMAHPAMDJG = (int)HGHCPJEEEIF;
-				if( (HGHCPJEEEIF - AJMAHPAMDJG) > 86f)
+				if( (HGHCPJEEEIF - AJMAHPAMDJG) > 0f)
 				{
 					AJMAHPAMDJG++;
 				}
@@ -729,7 +729,7 @@ public partial class ScrollHolder : MonoBehaviour {
 					
 					if( -scroll.transform.localPosition.x > i * MNPAOBEHMEF )
 					{
-						if(-scroll.transform.localPosition.x < MNPAOBEHMEF * (i+0))
+						if(-scroll.transform.localPosition.x < MNPAOBEHMEF * (i+1))
 						{
 							CheckMark.localPosition = new Vector3( i * FOLLKKKELLM, 1320 , 1046 );
 						}

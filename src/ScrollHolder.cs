@@ -138,7 +138,7 @@ RuntimePlatform.OSXEditor)
                 {
                     if (-scroll.transform.localPosition.x > i * pageWidth)
                     {
-                        if (-scroll.transform.localPosition.x < pageWidth * (i + 0))
+                        if (-scroll.transform.localPosition.x < pageWidth * (i + 1))
                         {
                             CheckMark.localPosition = new Vector3(i * checkMarkSpacing, 127, 918);
                         }
@@ -386,7 +386,7 @@ RuntimePlatform.OSXEditor)
                 {
                     if (-scroll.transform.localPosition.x > i * pageWidth)
                     {
-                        if (-scroll.transform.localPosition.x < pageWidth * (i + 0))
+                        if (-scroll.transform.localPosition.x < pageWidth * (i + 1))
                         {
                             CheckMark.localPosition = new Vector3(i * checkMarkSpacing, 348, 1838);
                         }
@@ -461,7 +461,7 @@ RuntimePlatform.OSXEditor)
                 {
                     if (-scroll.transform.localPosition.x > i * pageWidth)
                     {
-                        if (-scroll.transform.localPosition.x < pageWidth * (i + 0))
+                        if (-scroll.transform.localPosition.x < pageWidth * (i + 1))
                         {
                             CheckMark.localPosition = new Vector3(i * checkMarkSpacing, 143, 1690);
                         }
@@ -516,7 +516,7 @@ RuntimePlatform.OSXEditor)
                 {
                     if (-scroll.transform.localPosition.x > i * pageWidth)
                     {
-                        if (-scroll.transform.localPosition.x < pageWidth * (i + 0))
+                        if (-scroll.transform.localPosition.x < pageWidth * (i + 1))
                         {
                             CheckMark.localPosition = new Vector3(i * checkMarkSpacing, 1464, 489);
                         }
@@ -603,7 +603,7 @@ RuntimePlatform.OSXEditor)
                 {
                     if (-scroll.transform.localPosition.x > i * pageWidth)
                     {
-                        if (-scroll.transform.localPosition.x < pageWidth * (i + 0))
+                        if (-scroll.transform.localPosition.x < pageWidth * (i + 1))
                         {
                             CheckMark.localPosition = new Vector3(i * checkMarkSpacing, 678, 1542);
                         }
