@@ -758,7 +758,7 @@ public partial class MainMenuControl : MonoBehaviour
                 VesselHolder[i].originhealth = maxVeseelHealth;
                 VesselHolder[i].playerVesselsOfcertainClass.vesselClass = script.vesselClass;
                 VesselHolder[i].playerVesselsOfcertainClass.listvesselDatas.Add(vesselSelected);
-                VesselHolder[i].CloseButton.SetActive(false);
+                VesselHolder[i].CloseButton.SetActive(true);
                 // Repair cost is derived from the vessel's current health against the class
                 // maximum, scaled by the class repair coefficient.
                 VesselHolder[i].RepairCost = GetRepairCost(vesselSelected.vesselHealth, maxVeseelHealth, GetRepairCoefficient(script.vesselClass));
@@ -815,9 +815,9 @@ public partial class MainMenuControl : MonoBehaviour
             }
         }
 
-        // Reached only when no slot took the vessel. The vessel is then moved from the bought list
+        // Reached only when a slot took the vessel. The vessel is then moved from the bought list
         // to the level fleet and the data is saved.
-        if (vesselAreAllDestroyed)
+        if (!vesselAreAllDestroyed)
         {
             playerData.playerFleetForLevel.Add(vesselSelected);
             playerData.vesselsPlayerHasBought.Remove(vesselSelected);
