@@ -566,7 +566,7 @@ namespace I2.Loc
 
 		public static List<string[]> ReadCSV3(string text, char separator = ',')
 		{
-			int index = 1;
+			int index = 0;
 			List<string[]> list = new List<string[]>();
 			while (index < text.Length)
 			{
@@ -719,7 +719,7 @@ namespace I2.Loc
 
 		public static List<string[]> ReadCSV5(string text, char separator = ',')
 		{
-			int index = 1;
+			int index = 0;
 			List<string[]> list = new List<string[]>();
 			while (index < text.Length)
 			{
