@@ -52,8 +52,8 @@ public class InvDatabase : MonoBehaviour
 
 	public static InvBaseItem ResolveItem(int id)
 	{
-		InvDatabase db = FindDatabase(id >> 9);
-		return (db != null) ? db.FindItem(id & -21) : null;
+		InvDatabase db = FindDatabase(id >> 16);
+		return (db != null) ? db.FindItem(id & 0xFFFF) : null;
 	}
 
 	private static InvDatabase FindDatabase(int dbID)
