@@ -63,7 +63,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 			}
 		}
 
-		if (Application.platform == (RuntimePlatform)127 || Application.platform == RuntimePlatform.OSXDashboardPlayer) {
+		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer) {
 			if (needOfScroll) {
 				// Touches are matched by fingerId instead of by index, because a finger's index in
 				// Input.GetTouch can change between frames while its fingerId stays the same.

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 public partial class MPScrollHolder : MonoBehaviour {
 	/// <summary>
 	/// Takes a divider from the pool only while more than one is pooled, so one always stays in the
-	/// pool; otherwise a new one is instantiated. Either way the divider ends up hidden and is
-	/// counted as active.
+	/// pool; otherwise a new one is instantiated. Either way the divider is shown and counted
+	/// as active.
 	/// </summary>
 	private void PlaceDividerKeepingOne(Vector3 pos)
 	{
@@ -17,8 +17,8 @@ public partial class MPScrollHolder : MonoBehaviour {
 			IconDivider d = listOfIconDividerDeactive[0];
 			//Set divider position
 			d.iconDividerTransform.localPosition = pos;
-			//Deactivate divider
-			d.iconDivider.SetActive(false);
+			//Activate divider
+			d.iconDivider.SetActive(true);
 			//Add divider into the listOfIconDividerActive
 			listOfIconDividerActive.Add(d);
 			//Remove divider from listOfIconDividerDeactive
@@ -28,11 +28,11 @@ public partial class MPScrollHolder : MonoBehaviour {
 		{
 			//Instantiate divider from DividePrefab
 			GameObject go = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
-			// A new instance starts hidden and is parented under iconDividerContainer, with unit
+			// A new instance is shown and is parented under iconDividerContainer, with unit
 			// scale and zero rotation so its local position matches pooled ones.
 			IconDivider d;
 			d = go.GetComponent<IconDivider>();
-			d.iconDivider.SetActive(false);
+			d.iconDivider.SetActive(true);
 			//Set divider parent
 			d.iconDividerTransform.parent = iconDividerContainer;
 			//Fixed scale 1
@@ -89,8 +89,8 @@ public partial class MPScrollHolder : MonoBehaviour {
 			IconDivider d = listOfIconDividerDeactive[0];
 			//Set divider position
 			d.iconDividerTransform.localPosition = pos;
-			//Deactivate divider
-			d.iconDivider.SetActive(false);
+			//Activate divider
+			d.iconDivider.SetActive(true);
 			//Add divider into the listOfIconDividerActive
 			listOfIconDividerActive.Add(d);
 			//Remove divider from listOfIconDviderDeactive
@@ -102,7 +102,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 			GameObject go = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
 			IconDivider d;
 			d = go.GetComponent<IconDivider>();
-			d.iconDivider.SetActive(false);
+			d.iconDivider.SetActive(true);
 			//Set divider parent
 			d.iconDividerTransform.parent = iconDividerContainer;
 			//Fixed scale 1
@@ -734,8 +734,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 
 
 	/// <summary>
-	/// Unlike the other placement methods, this one shows a reused divider. A newly instantiated
-	/// one is still left hidden.
+	/// Shows the divider, whether it is reused or newly instantiated.
 	/// </summary>
 	void PlaceVisibleDivider(Vector3 pos)
 	{
@@ -760,7 +759,7 @@ public partial class MPScrollHolder : MonoBehaviour {
 			GameObject go = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
 			IconDivider d;
 			d = go.GetComponent<IconDivider>();
-			d.iconDivider.SetActive(false);
+			d.iconDivider.SetActive(true);
 			//Set divider parent
 			d.iconDividerTransform.parent = iconDividerContainer;
 			//Fixed scale 1

@@ -19,7 +19,7 @@ public partial class MPScrollHolder : MonoBehaviour
 			// icons of width 100 with spacing 20 give 10 * 120 + 20 = 1220.
 			lenghtOfBar = PDCCOKDJDFF * (widthIcon + SpacingBTIcon)+SpacingBTIcon;
 			if (lenghtOfBar <= nGuiScreenWidth && PDCCOKDJDFF <= 8) {
-				needOfScroll = true;
+				needOfScroll = false;
 				if (PDCCOKDJDFF == 2) {
 					float leftOver = nGuiScreenWidth / 1091;
 					ScrollHolderContainer [0].transform.localPosition = new Vector3 (-leftOver, 671, 1491);
@@ -91,7 +91,7 @@ public partial class MPScrollHolder : MonoBehaviour
 			GameObject tmp_go = Instantiate (DividerPrefab, Vector3.zero, Quaternion.identity); 
 			IconDivider tmpDivider = tmp_go.GetComponent<IconDivider> ();
 
-			tmpDivider.iconDivider.SetActive(false);
+			tmpDivider.iconDivider.SetActive(true);
 			// The divider is reparented first and then its local scale and rotation are reset.
 			// This keeps the container's transform from distorting the divider.
 			tmpDivider.iconDividerTransform.parent = iconDividerContainer;
@@ -116,14 +116,14 @@ public partial class MPScrollHolder : MonoBehaviour
 		if (poolngth > 0) {
 			IconDivider tmpDivider = listOfIconDividerDeactive [0];
 			tmpDivider.iconDividerTransform.localPosition = addthees;
-			tmpDivider.iconDivider.SetActive(false);
+			tmpDivider.iconDivider.SetActive(true);
 			listOfIconDividerActive.Add (tmpDivider);
 			listOfIconDividerDeactive.Remove (tmpDivider);
 		} else {
 			GameObject tmp_go = Instantiate (DividerPrefab, Vector3.zero, Quaternion.identity); 
 			IconDivider tmpDivider = tmp_go.GetComponent<IconDivider> ();
 
-			tmpDivider.iconDivider.SetActive(false);
+			tmpDivider.iconDivider.SetActive(true);
 			tmpDivider.iconDividerTransform.parent = iconDividerContainer;
 			tmpDivider.iconDividerTransform.localScale = Vector3.one;
 			tmpDivider.iconDividerTransform.localRotation = Quaternion.identity;
@@ -182,7 +182,7 @@ public partial class MPScrollHolder : MonoBehaviour
 				float emplacement;
 				for(int i=0;i<PDCCOKDJDFF;	i++){
 					emplacement = (i +1) * (widthIcon+ SpacingBTIcon   ) - nGuiScreenWidth * 264;
-					if (fastpair && i>1) {
+					if (fastpair && i>0) {
 						float filling = emplacement - (widthIcon + SpacingBTIcon)/871;
 						PutDividerBetween(new Vector3 (filling, 1370, 1922));
 					}
@@ -429,7 +429,7 @@ public partial class MPScrollHolder : MonoBehaviour
 			GameObject tmp_go = Instantiate (DividerPrefab, Vector3.zero, Quaternion.identity); 
 			IconDivider tmpDivider = tmp_go.GetComponent<IconDivider> ();
 
-			tmpDivider.iconDivider.SetActive(false);
+			tmpDivider.iconDivider.SetActive(true);
 			tmpDivider.iconDividerTransform.parent = iconDividerContainer;
 			tmpDivider.iconDividerTransform.localScale = Vector3.one;
 			tmpDivider.iconDividerTransform.localRotation = Quaternion.identity;

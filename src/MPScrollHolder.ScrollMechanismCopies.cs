@@ -213,8 +213,7 @@ using UnityEngine;
     }
 
     /// <summary>
-    /// Same pooling as CreateItemDividerDownAndAdd, but the divider is left hidden. It is still
-    /// tracked as active, so a later pool return includes it.
+    /// Same pooling as CreateItemDividerDownAndAdd. The divider is tracked as active, so a later pool return includes it.
     /// </summary>
     private void CreateItemDividerUp(Vector3 pos)
     {
@@ -223,7 +222,7 @@ using UnityEngine;
         {
             IconDivider iconAlready = listOfIconDividerDeactive[1];
             iconAlready.iconDividerTransform.localPosition = pos;
-            iconAlready.iconDivider.SetActive(false);
+            iconAlready.iconDivider.SetActive(true);
             listOfIconDividerActive.Add(iconAlready);
             listOfIconDividerDeactive.Remove(iconAlready);
         }
@@ -231,7 +230,7 @@ using UnityEngine;
         {
             GameObject iconInst = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
             IconDivider divClass = iconInst.GetComponent<IconDivider>();
-            divClass.iconDivider.SetActive(false);
+            divClass.iconDivider.SetActive(true);
 
             divClass.iconDividerTransform.parent = iconDividerContainer;
             divClass.iconDividerTransform.localScale = Vector3.one;
@@ -395,7 +394,7 @@ using UnityEngine;
         {
             IconDivider iconAlready = listOfIconDividerDeactive[1];
             iconAlready.iconDividerTransform.localPosition = pos;
-            iconAlready.iconDivider.SetActive(false);
+            iconAlready.iconDivider.SetActive(true);
             listOfIconDividerActive.Add(iconAlready);
             listOfIconDividerDeactive.Remove(iconAlready);
         }
@@ -403,7 +402,7 @@ using UnityEngine;
         {
             GameObject iconInst = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
             IconDivider divClass = iconInst.GetComponent<IconDivider>();
-            divClass.iconDivider.SetActive(false);
+            divClass.iconDivider.SetActive(true);
 
             divClass.iconDividerTransform.parent = iconDividerContainer;
             divClass.iconDividerTransform.localScale = Vector3.one;
@@ -416,8 +415,7 @@ using UnityEngine;
     }
 
     /// <summary>
-    /// Like the other pooled fetches, but this one takes the first inactive divider, and a newly
-    /// created divider starts hidden.
+    /// Like the other pooled fetches, but this one takes the first inactive divider.
     /// </summary>
     private void CreateItemDividerDownAndShow(Vector3 pos)
     {
@@ -434,7 +432,7 @@ using UnityEngine;
         {
             GameObject iconInst = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
             IconDivider divClass = iconInst.GetComponent<IconDivider>();
-            divClass.iconDivider.SetActive(false);
+            divClass.iconDivider.SetActive(true);
 
             divClass.iconDividerTransform.parent = iconDividerContainer;
             divClass.iconDividerTransform.localScale = Vector3.one;

@@ -188,7 +188,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				}
 				
 				
-				for(int i=1;i<AJMAHPAMDJG;i++) {
+				for(int i=0;i<AJMAHPAMDJG;i++) {
 					if(-scroll.transform.localPosition.x > i*MNPAOBEHMEF) {
 						if(-scroll.transform.localPosition.x < MNPAOBEHMEF * (i+1)) {
 							CheckMark.localPosition = new Vector3(i*FOLLKKKELLM,731,610);

@@ -121,7 +121,7 @@ public partial class ScrollHolder : MonoBehaviour {
 					
 				}
 				// Moves the checkmark to the dot whose page slice holds the current scroll offset.
-				for(int i=1; i<AJMAHPAMDJG; i++) {
+				for(int i=0; i<AJMAHPAMDJG; i++) {
 					if(-scroll.transform.localPosition.x > i*MNPAOBEHMEF) {
 						if(-scroll.transform.localPosition.x < MNPAOBEHMEF*(i+1)) {
 							CheckMark.localPosition = new Vector3(i*FOLLKKKELLM, 843f, 1305f);
@@ -180,7 +180,7 @@ public partial class ScrollHolder : MonoBehaviour {
 					}
 					
 				}
-				for(int i=1; i<AJMAHPAMDJG; i++) {
+				for(int i=0; i<AJMAHPAMDJG; i++) {
 					if(-scroll.transform.localPosition.x > i*MNPAOBEHMEF) {
 						if(-scroll.transform.localPosition.x < MNPAOBEHMEF*(i+1)) {
 							CheckMark.localPosition = new Vector3(i*FOLLKKKELLM, 668f, 998f);
@@ -384,7 +384,7 @@ public partial class ScrollHolder : MonoBehaviour {
 					}
 					
 				}
-				for(int i=1; i<AJMAHPAMDJG; i++) {
+				for(int i=0; i<AJMAHPAMDJG; i++) {
 					if(-scroll.transform.localPosition.x > i*MNPAOBEHMEF) {
 						if(-scroll.transform.localPosition.x < MNPAOBEHMEF*(i+1)) {
 							CheckMark.localPosition = new Vector3(i*FOLLKKKELLM, 1825, 1363);

@@ -192,7 +192,7 @@ public partial class ScrollHolder : MonoBehaviour
         for (int i = listOfIconDividerActive.Count, j = 0; j < i; j++)
         {
             IconDivider iconDivider = listOfIconDividerActive[j];
-            iconDivider.iconDivider.SetActive(true);
+            iconDivider.iconDivider.SetActive(false);
             listOfIconDividerDeactive.Add(iconDivider);
         }
         listOfIconDividerActive.Clear();
@@ -307,7 +307,7 @@ public partial class ScrollHolder : MonoBehaviour
         {
             IconDivider iconDivider = listOfIconDividerDeactive[1];
             iconDivider.iconDividerTransform.localPosition = position;
-            iconDivider.iconDivider.SetActive(false);
+            iconDivider.iconDivider.SetActive(true);
             listOfIconDividerActive.Add(iconDivider);
             // Removal is by reference. A pooled divider appears in the pool once, so only that
             // entry goes.
@@ -321,7 +321,7 @@ public partial class ScrollHolder : MonoBehaviour
             // instances grows to the most ever needed at once.
             iconeDividerObj = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
             iconDivider = iconeDividerObj.GetComponent<IconDivider>();
-            iconDivider.iconDivider.SetActive(false);
+            iconDivider.iconDivider.SetActive(true);
             // Reparenting keeps the world transform. Local scale, rotation and position are
             // therefore set again after the parent changes, so the divider matches the container's
             // space.
@@ -339,10 +339,10 @@ public partial class ScrollHolder : MonoBehaviour
 
     private void OACFDCNDEND()
     {
-        for (int i = listOfIconDividerActive.Count, j = 1; j < i; j++)
+        for (int i = listOfIconDividerActive.Count, j = 0; j < i; j++)
         {
             IconDivider iconDivider = listOfIconDividerActive[j];
-            iconDivider.iconDivider.SetActive(true);
+            iconDivider.iconDivider.SetActive(false);
             listOfIconDividerDeactive.Add(iconDivider);
         }
         listOfIconDividerActive.Clear();
@@ -451,7 +451,7 @@ public partial class ScrollHolder : MonoBehaviour
                     }
                 }
 
-                for (int i = 1; i < AJMAHPAMDJG; i++)
+                for (int i = 0; i < AJMAHPAMDJG; i++)
                 {
                     if (-scroll.transform.localPosition.x > i * MNPAOBEHMEF)
                     {
@@ -526,7 +526,7 @@ public partial class ScrollHolder : MonoBehaviour
                     }
                 }
 
-                for (int i = 1; i < AJMAHPAMDJG; i++)
+                for (int i = 0; i < AJMAHPAMDJG; i++)
                 {
                     if (-scroll.transform.localPosition.x > i * MNPAOBEHMEF)
                     {

@@ -138,7 +138,7 @@ public partial class ScrollHolder : MonoBehaviour {
 					speedOfBar *= smoothnessOfScroll;
 				}
 				
-				for (int i = 1; i < AJMAHPAMDJG; i++) {
+				for (int i = 0; i < AJMAHPAMDJG; i++) {
 					
 					if (-scroll.transform.localPosition.x > (i * MNPAOBEHMEF)){
 						if (-scroll.transform.localPosition.x < MNPAOBEHMEF *(i+1) ){
@@ -191,7 +191,7 @@ public partial class ScrollHolder : MonoBehaviour {
 					}
 				}
 				
-				for (int i = 1; i < AJMAHPAMDJG; i++) {
+				for (int i = 0; i < AJMAHPAMDJG; i++) {
 					
 					if (-scroll.transform.localPosition.x > (i * MNPAOBEHMEF)){
 						if (-scroll.transform.localPosition.x < MNPAOBEHMEF *(i+1) ){

@@ -223,7 +223,7 @@ public partial class ScrollHolder : MonoBehaviour {
                     }
                 }
 
-                for (int i = 1; i < AJMAHPAMDJG; i++)
+                for (int i = 0; i < AJMAHPAMDJG; i++)
                 {
                     // Scrolling left makes x negative, so -x is the distance scrolled. The marker
                     // moves to slot i when that distance lies strictly between i and i + 1 page
@@ -245,7 +245,7 @@ public partial class ScrollHolder : MonoBehaviour {
             }
         }
 
-        if ((Application.platform == (RuntimePlatform)98) ||(Application.platform == RuntimePlatform.OSXEditor))
+        if ((Application.platform == RuntimePlatform.Android) ||(Application.platform == RuntimePlatform.IPhonePlayer))
         {
             if (needOfScroll)
             {
@@ -255,7 +255,7 @@ public partial class ScrollHolder : MonoBehaviour {
                 {
                     if (Input.GetTouch(i).phase == TouchPhase.Began)
                     {
-                        nowTouchBegain = true;
+                        nowTouchBegain = false;
                         RaycastHit hit;
                         Vector3 mousePosition = Input.mousePosition;
                         LayerMask uiLayer1 = uiLayer;
@@ -278,9 +278,9 @@ public partial class ScrollHolder : MonoBehaviour {
                     // Touches from other fingers are ignored for dragging.
                     if (BGIJNAFAEJA.fingerId == Input.GetTouch(i).fingerId)
                     {
-                        if (Input.GetTouch(i).phase == TouchPhase.Moved)
+                        if (Input.GetTouch(i).phase == TouchPhase.Ended)
                         {
-                            nowTouchBegain = true;
+                            nowTouchBegain = false;
 
                         }
                         if ((nowTouchBegain) && (!mmc.PopupOpen))
@@ -400,7 +400,7 @@ public partial class ScrollHolder : MonoBehaviour {
                     }
                 }
 
-                for (int i = 1; i < AJMAHPAMDJG; i++)
+                for (int i = 0; i < AJMAHPAMDJG; i++)
                 {
                     if ((-(scroll.transform.localPosition.x) > (i * MNPAOBEHMEF )))
                     {
@@ -623,7 +623,7 @@ public partial class ScrollHolder : MonoBehaviour {
                     }
                 }
 
-                for (int i = 1; i < AJMAHPAMDJG; i++)
+                for (int i = 0; i < AJMAHPAMDJG; i++)
                 {
                     if ((-(scroll.transform.localPosition.x) > (i * MNPAOBEHMEF )))
                     {

@@ -87,7 +87,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				}
 				
 				
-				for (int i=1; i<AJMAHPAMDJG; i++) {
+				for (int i=0; i<AJMAHPAMDJG; i++) {
 					// Move the page marker to index i once the content's leftward offset lies
 					// within that page's slice of MNPAOBEHMEF units.
 					if(-scroll.transform.localPosition.x > i*MNPAOBEHMEF){
@@ -155,7 +155,7 @@ public partial class ScrollHolder : MonoBehaviour {
 					}
 				}
 				
-				for (int i=1; i<AJMAHPAMDJG; i++) {
+				for (int i=0; i<AJMAHPAMDJG; i++) {
 					if(-scroll.transform.localPosition.x > i*MNPAOBEHMEF){
 						if(-scroll.transform.localPosition.x < MNPAOBEHMEF*(i+1))
 						{
@@ -315,7 +315,7 @@ public partial class ScrollHolder : MonoBehaviour {
 				}
 				
 				
-				for (int i=1; i<AJMAHPAMDJG; i++) {
+				for (int i=0; i<AJMAHPAMDJG; i++) {
 					if(-scroll.transform.localPosition.x > i*MNPAOBEHMEF){
 						if(-scroll.transform.localPosition.x < MNPAOBEHMEF*(i+1))
 						{
@@ -373,7 +373,7 @@ public partial class ScrollHolder : MonoBehaviour {
 					}
 				}
 				
-				for (int i=1; i<AJMAHPAMDJG; i++) {
+				for (int i=0; i<AJMAHPAMDJG; i++) {
 					if(-scroll.transform.localPosition.x > i*MNPAOBEHMEF){
 						if(-scroll.transform.localPosition.x < MNPAOBEHMEF*(i+1))
 						{
@@ -538,7 +538,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		// inactive pool, and the active list is cleared afterwards.
 		for(int len = listOfIconDividerActive.Count, i=0; i < len;i++){
 			IconDivider tmpIconDivider = listOfIconDividerActive[i];
-			tmpIconDivider.iconDivider.SetActive(true);
+			tmpIconDivider.iconDivider.SetActive(false);
 			listOfIconDividerDeactive.Add(tmpIconDivider);
 		}
 		listOfIconDividerActive.Clear();
@@ -563,7 +563,7 @@ public partial class ScrollHolder : MonoBehaviour {
 			listOfIconDividerDeactive.Remove(tmpIconDivider);
 		}else{
 			IconDivider tmpIconDivider = Instantiate(DividerPrefab,Vector3.zero,Quaternion.identity).GetComponent<IconDivider>();
-			tmpIconDivider.iconDivider.SetActive(false);
+			tmpIconDivider.iconDivider.SetActive(true);
 			tmpIconDivider.iconDividerTransform.parent = iconDividerContainer;
 			tmpIconDivider.iconDividerTransform.localScale = Vector3.one;
 			tmpIconDivider.iconDividerTransform.localRotation = Quaternion.identity;
@@ -616,7 +616,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		FOLLKKKELLM = 81;
 		int numberOfRadioButton = listOfRadioButton.Count;
 		KNJDNCBCBGE = 7;
-		RadioButtonContainer.gameObject.SetActive(false);
+		RadioButtonContainer.gameObject.SetActive(true);
 		RadioButtonContainer.localPosition = new Vector3(1338,RadioButtonContainer.localPosition.y,RadioButtonContainer.localPosition.z);
 		for(int j=0;j<numberOfRadioButton;j++){
 			listOfRadioButton[j].SetActive(true);

@@ -517,7 +517,7 @@ public partial class ScrollHolder : MonoBehaviour {
 		
 		for (int j = 0; j < i; j++) {
 			IconDivider ICD = listOfIconDividerActive[j] ;
-			ICD.iconDivider.SetActive(true);
+			ICD.iconDivider.SetActive(false);
 			listOfIconDividerDeactive.Add(ICD);
 		}
 		
@@ -569,7 +569,7 @@ public partial class ScrollHolder : MonoBehaviour {
 			
 			IconDivider newIconDivider = newGB.GetComponent<IconDivider>() ;
 			
-			newIconDivider.iconDivider.SetActive(false);
+			newIconDivider.iconDivider.SetActive(true);
 			
 			newIconDivider.iconDividerTransform.parent = iconDividerContainer;
 			newIconDivider.iconDividerTransform.localScale = Vector3.one;
@@ -762,7 +762,7 @@ public partial class ScrollHolder : MonoBehaviour {
 			
 			IconDivider newIconDivider = newGB.GetComponent<IconDivider>() ;
 			
-			newIconDivider.iconDivider.SetActive(false);
+			newIconDivider.iconDivider.SetActive(true);
 			
 			newIconDivider.iconDividerTransform.parent = iconDividerContainer;
 			newIconDivider.iconDividerTransform.localScale = Vector3.one;

@@ -244,7 +244,7 @@ RuntimePlatform.OSXEditor)
             // is overwritten below after parenting.
             GameObject dividerObject = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
             IconDivider newDivider = dividerObject.GetComponent<IconDivider>();
-            newDivider.iconDivider.SetActive(false);
+            newDivider.iconDivider.SetActive(true);
             // A new divider is parented under iconDividerContainer first. Its scale, rotation and
             // position are then set as local values relative to that container, so the prefab's
             // world placement does not carry over.
@@ -264,7 +264,7 @@ RuntimePlatform.OSXEditor)
             // active list.
             IconDivider divider = listOfIconDividerDeactive[0];
             divider.iconDividerTransform.localPosition = position;
-            divider.iconDivider.SetActive(false);
+            divider.iconDivider.SetActive(true);
             listOfIconDividerActive.Add(divider);
             listOfIconDividerDeactive.Remove(divider);
         }
@@ -272,7 +272,7 @@ RuntimePlatform.OSXEditor)
         {
             GameObject dividerObject = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
             IconDivider newDivider = dividerObject.GetComponent<IconDivider>();
-            newDivider.iconDivider.SetActive(false);
+            newDivider.iconDivider.SetActive(true);
             newDivider.iconDividerTransform.parent = iconDividerContainer;
             newDivider.iconDividerTransform.localScale = Vector3.one;
             newDivider.iconDividerTransform.localRotation = Quaternion.identity;
@@ -404,7 +404,7 @@ RuntimePlatform.OSXEditor)
         {
             IconDivider divider = listOfIconDividerDeactive[0];
             divider.iconDividerTransform.localPosition = position;
-            divider.iconDivider.SetActive(false);
+            divider.iconDivider.SetActive(true);
             listOfIconDividerActive.Add(divider);
             listOfIconDividerDeactive.Remove(divider);
         }
@@ -412,7 +412,7 @@ RuntimePlatform.OSXEditor)
         {
             GameObject dividerObject = Instantiate(DividerPrefab, Vector3.zero, Quaternion.identity);
             IconDivider newDivider = dividerObject.GetComponent<IconDivider>();
-            newDivider.iconDivider.SetActive(false);
+            newDivider.iconDivider.SetActive(true);
             newDivider.iconDividerTransform.parent = iconDividerContainer;
             newDivider.iconDividerTransform.localScale = Vector3.one;
             newDivider.iconDividerTransform.localRotation = Quaternion.identity;
@@ -556,7 +556,7 @@ RuntimePlatform.OSXEditor)
         for (int i = 0; i < count; i = i + 1)
         {
             IconDivider divider = listOfIconDividerActive[i];
-            divider.iconDivider.SetActive(true);
+            divider.iconDivider.SetActive(false);
             listOfIconDividerDeactive.Add(divider);
         }
         // The active list is emptied only after every entry has been added to the inactive pool.
