@@ -213,7 +213,8 @@ using UnityEngine;
     }
 
     /// <summary>
-    /// Same pooling as CreateItemDividerDownAndAdd. The divider is tracked as active, so a later pool return includes it.
+    /// Same pooling as CreateItemDividerDownAndAdd. The divider is tracked as active, so a later
+    /// pool return includes it.
     /// </summary>
     private void CreateItemDividerUp(Vector3 pos)
     {
